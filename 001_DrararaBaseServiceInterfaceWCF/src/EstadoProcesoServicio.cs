@@ -1,0 +1,20 @@
+using System.Web;
+using System.ServiceModel;
+using Drarara.Base.ServiceInterface;
+using Drarara.Base.Common;
+using Drarara.Base.Modelo;
+using System.Web.Services;
+using System.ServiceModel.Channels;
+namespace Drarara.Base.ServiceInterfaceWCF
+{
+	/// <summary>
+	/// Without a ServiceBehavior attribute, this class takes WCF's default instancing rather than
+	/// per-call.
+	/// </summary>
+	public class EstadoProcesoServicio	:	IEstadoProcesoServicio
+	{
+		public void DoWork()
+		{
+		}
+	}
+}

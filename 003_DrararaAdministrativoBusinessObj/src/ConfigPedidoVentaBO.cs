@@ -1,0 +1,436 @@
+/// <summary>
+/// Este es un objeto que contiene la estructura de tabla de saConfigPedidoVenta.
+/// Este es un objeto TablaBO
+/// </summary>
+using System;
+using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using System.Collections.Generic;
+using Drarara.Administrativo.DefinicionBO;
+
+namespace Drarara.Administrativo.BusinessObjects
+{
+	/// <summary>
+	/// Configuration record for sales orders, stored in saConfigPedidoVenta. Its shape matches the
+	/// customer return configuration except that it has no Co_Serie_ncr.
+	/// </summary>
+	[Serializable]
+	[DatabaseTable("saConfigPedidoVenta")]
+	[DatabaseColumn("Campo", ColumnDomain.StringFixed, Size = 6, CRUD = CRUD.Search)]
+    public class ConfigPedidoVentaBO : Drarara.Base.BusinessObjects.TablaBO, IConfigPedidoVentaBO
+	{
+		#region Constructores
+
+        /// <summary>
+        /// The persisted text fields start empty. The unmapped strings and both lists stay null
+        /// until they are assigned.
+        /// </summary>
+        public ConfigPedidoVentaBO()
+        {
+            Pk_Co_Config = string.Empty;
+            Des_Config = string.Empty;
+            Co_Usuario = string.Empty;
+            Co_Mapa = string.Empty;
+            Xml_Data = string.Empty;
+            Xml_Reglas = string.Empty;
+        }
+
+        /// <summary>
+        /// Builds the object from its key interface. The empty-string defaults of the other
+        /// constructor are not applied.
+        /// </summary>
+        public ConfigPedidoVentaBO(IPKConfigPedidoVentaBO objPk_ConfigPedidoVentaBO)
+        {
+            ActualizarObjetoBaseDesdeObjeto(objPk_ConfigPedidoVentaBO);            
+        }
+
+        #endregion
+		
+		#region IPKConfigPedidoVentaBO Members
+
+		
+        private string  _pk_co_config;
+        /// <summary>
+        /// One property maps to two key columns. Co_ConfigOri, marked GetObjectOld, serves insert
+        /// and select. Co_Config serves delete, insert and update. Both are limited to 8
+        /// characters.
+        /// </summary>
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.String, Size = 8, IsPk = true, GetObjectOld=true, CRUD = CRUD.Insert|CRUD.Select)]
+		[DatabaseColumn("Co_Config", ColumnDomain.String, Size = 8, IsPk = true, CRUD = CRUD.Delete | CRUD.Insert | CRUD.Update)]
+		public string Pk_Co_Config
+		{
+			get
+			{
+				return _pk_co_config;
+			}
+			set
+			{
+				// Setting the same value returns early, so no change notification is raised.
+				if (_pk_co_config == value) return;
+				_pk_co_config = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Pk_Co_Config"));
+			}
+		}
+
+		#endregion
+		#region IConfigPedidoVentaBO Members
+
+		
+        private string  _des_config;
+		[DatabaseColumn("Des_Config", ColumnDomain.String, Size = 60, Nullable = true, IsDescripcion = true)]
+		public string Des_Config
+		{
+			get
+			{
+				return _des_config;
+			}
+			set
+			{
+				if (_des_config == value) return;
+				_des_config = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Des_Config"));
+			}
+		}
+
+		
+        private string  _coUsuario;
+		[DatabaseColumn("Co_Usuario", ColumnDomain.String, Size = 6, Nullable = true)]
+		public string Co_Usuario
+		{
+			get
+			{
+				return _coUsuario;
+			}
+			set
+			{
+				if (_coUsuario == value) return;
+				_coUsuario = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Co_Usuario"));
+			}
+		}
+
+		
+        private string  _coMapa;
+		[DatabaseColumn("Co_Mapa", ColumnDomain.String, Size = 6, Nullable = true)]
+		public string Co_Mapa
+		{
+			get
+			{
+				return _coMapa;
+			}
+			set
+			{
+				if (_coMapa == value) return;
+				_coMapa = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Co_Mapa"));
+			}
+		}
+
+		
+
+        /// <summary>
+        /// Not mapped to a column. Replacing the list raises no change notification.
+        /// </summary>
+        private System.Collections.Generic.List<IConfigProcesoBO> _lista;
+		
+		public System.Collections.Generic.List<IConfigProcesoBO> ListaControles
+		{
+			get
+			{
+				return _lista;
+			}
+			set
+			{
+				if (_lista == value) return;
+				_lista = value;
+			}
+		}
+
+		
+        /// <summary>
+        /// XML kept as plain text. Its content is not validated by this class.
+        /// </summary>
+        private string  _xmlData;
+		[DatabaseColumn("Xml_Data", ColumnDomain.Text, Nullable = true)]
+		public string Xml_Data
+		{
+			get
+			{
+				return _xmlData;
+			}
+			set
+			{
+				if (_xmlData == value) return;
+				_xmlData = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Xml_Data"));
+			}
+		}
+
+		
+        private string  _xmlReglas;
+		[DatabaseColumn("Xml_Reglas", ColumnDomain.Text, Nullable = true)]
+		public string Xml_Reglas
+		{
+			get
+			{
+				return _xmlReglas;
+			}
+			set
+			{
+				if (_xmlReglas == value) return;
+				_xmlReglas = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Xml_Reglas"));
+			}
+		}
+
+		
+        private string  _codigo;
+		
+		/// <summary>
+		/// Codigo and the properties below have no column attribute, so they are not saved with the
+		/// record.
+		/// </summary>
+		public string Codigo
+		{
+			get
+			{
+				return _codigo;
+			}
+			set
+			{
+				if (_codigo == value) return;
+				_codigo = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Codigo"));
+			}
+		}
+
+		
+        private string  _coIngr;
+		
+		public string CoIngr
+		{
+			get
+			{
+				return _coIngr;
+			}
+			set
+			{
+				if (_coIngr == value) return;
+				_coIngr = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("CoIngr"));
+			}
+		}
+
+		
+
+        /// <summary>
+        /// Not persisted, and replacing it raises no change notification.
+        /// </summary>
+        private System.Collections.Generic.List<IConfigGridBO> _listaGrid;
+		
+		public System.Collections.Generic.List<IConfigGridBO> ListaGrid
+		{
+			get
+			{
+				return _listaGrid;
+			}
+			set
+			{
+				if (_listaGrid == value) return;
+				_listaGrid = value;
+			}
+		}
+
+		
+        private string  _moneda;
+		
+		public string Moneda
+		{
+			get
+			{
+				return _moneda;
+			}
+			set
+			{
+				if (_moneda == value) return;
+				_moneda = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Moneda"));
+			}
+		}
+
+		
+        private string  _almacen;
+		
+		public string Almacen
+		{
+			get
+			{
+				return _almacen;
+			}
+			set
+			{
+				if (_almacen == value) return;
+				_almacen = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Almacen"));
+			}
+		}
+
+		
+        private string  _cantidad;
+		
+		public string Cantidad
+		{
+			get
+			{
+				return _cantidad;
+			}
+			set
+			{
+				if (_cantidad == value) return;
+				_cantidad = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Cantidad"));
+			}
+		}
+
+		
+        private string  _coTransporte;
+		
+		/// <summary>
+		/// The property name is spelled Co_Trasporte, unlike its field. Data bindings must use this
+		/// spelling.
+		/// </summary>
+		public string Co_Trasporte
+		{
+			get
+			{
+				return _coTransporte;
+			}
+			set
+			{
+				if (_coTransporte == value) return;
+				_coTransporte = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Co_Trasporte"));
+			}
+		}
+
+		
+        private string  _coCondicion;
+		
+		public string Co_Condicion
+		{
+			get
+			{
+				return _coCondicion;
+			}
+			set
+			{
+				if (_coCondicion == value) return;
+				_coCondicion = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Co_Condicion"));
+			}
+		}
+
+		
+        private string  _coVendedor;
+		
+		public string Co_Vendedor
+		{
+			get
+			{
+				return _coVendedor;
+			}
+			set
+			{
+				if (_coVendedor == value) return;
+				_coVendedor = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Co_Vendedor"));
+			}
+		}
+
+		
+        private string  _coCliente;
+		
+		public string Co_Cliente
+		{
+			get
+			{
+				return _coCliente;
+			}
+			set
+			{
+				if (_coCliente == value) return;
+				_coCliente = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Co_Cliente"));
+			}
+		}
+
+		
+        private string  _coSucur;
+		
+		public string Co_Sucur
+		{
+			get
+			{
+				return _coSucur;
+			}
+			set
+			{
+				if (_coSucur == value) return;
+				_coSucur = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Co_Sucur"));
+			}
+		}
+
+		
+        private string  _serie;
+		
+		public string Co_Serie
+		{
+			get
+			{
+				return _serie;
+			}
+			set
+			{
+				if (_serie == value) return;
+				_serie = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Co_Serie"));
+			}
+		}
+
+		
+        private string  _nroControl;
+		
+		public string Nro_Control
+		{
+			get
+			{
+				return _nroControl;
+			}
+			set
+			{
+				if (_nroControl == value) return;
+				_nroControl = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Nro_Control"));
+			}
+		}
+
+		
+        private string  _reporte;
+		
+		public string Reporte
+		{
+			get
+			{
+				return _reporte;
+			}
+			set
+			{
+				if (_reporte == value) return;
+				_reporte = value;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Reporte"));
+			}
+		}		
+
+		#endregion
+	}
+}

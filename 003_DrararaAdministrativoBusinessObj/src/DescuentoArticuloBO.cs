@@ -1,0 +1,54 @@
+using System;
+using System.ComponentModel;
+using Drarara.Administrativo.DefinicionBO;
+using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using Drarara.Base.DefinicionBO.DatabaseTableATR;
+
+namespace Drarara.Administrativo.BusinessObjects
+{
+    /// <summary>
+    /// Maps to saDescArticulo and inherits the rest of its columns and key from DescuentoBO.
+    /// </summary>
+    [DatabaseTable("saDescArticulo")]
+    [Serializable()]
+    public class DescuentoArticuloBO : DescuentoBO
+    {
+        #region Atributos
+        string _coArt;
+        #endregion
+
+        #region Constructores
+
+        public DescuentoArticuloBO(IPKDescuentoBO objPk)
+        {
+            // Copies the key values from the key object into this instance.
+            ActualizarObjetoBaseDesdeObjeto(objPk);
+        }
+
+        public DescuentoArticuloBO()
+        {
+            PkCoDesc = string.Empty;
+            // The parameterless constructor sets the execution context to client-server, and the
+            // key-based constructor does not.
+            Contexto = ContextoExec.ClienteServidor;
+        }
+
+        #endregion
+
+        #region Propiedades
+
+        [DatabaseColumn("Co_Art",ColumnDomain.String,Size=30)]
+        public string CoArt
+        {
+            get { return _coArt; }
+            set
+            {
+                // Skips the change event when the value is unchanged.
+                if (_coArt == value) return;
+                _coArt = value;
+                OnPropertyChanged(new PropertyChangedEventArgs("CoArt"));
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,57 @@
+using System;
+using System.Data;
+using Drarara.Base.DefinicionBO;
+using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using Drarara.Base.DefinicionBO.Exceptions;
+using Drarara.Administrativo.DefinicionBO;
+using Drarara.Base.BusinessObjects;
+
+namespace Drarara.Administrativo.BusinessObjects
+{
+    /// <summary>
+    /// Key object for saArtCompuesto, navigated by co_artc.
+    /// </summary>
+    [Serializable]
+    [DatabaseTable("saArtCompuesto")]
+    [Navegacion("Columna1", SqlDbType.VarChar, "co_artc")]
+    public class PKCompuestoBO : PKManejaConcurrenciaBO, IPKCompuestoBO
+    {
+        #region Datos
+        protected string _pkCodArtC;
+        #endregion
+        #region Propiedades
+        public PKCompuestoBO()
+        {
+        }
+
+        /// <summary>
+        /// The key value is filled in by the base constructor, not here.
+        /// </summary>
+        public PKCompuestoBO(ICompuestoBO objCompuestoBO) : base(objCompuestoBO)
+        {
+        }
+
+        /// <summary>
+        /// The code allows up to 20 characters. Co_ArtC is used on create and delete. Co_ArtCOri
+        /// carries the old value on update.
+        /// </summary>
+        [DatabaseColumn("CampoClave1", ColumnDomain.CaracterSimple, Size = 20, IsPk = true, CRUD = CRUD.CreateOrReadOrDelete)]
+        [DatabaseColumn("Co_ArtC", ColumnDomain.CaracterSimple, Size = 20, IsPk = true, CRUD = CRUD.Create | CRUD.Delete)]
+        [DatabaseColumn("Co_ArtCOri", ColumnDomain.CaracterSimple, Size = 20, IsPk = true, CRUD = CRUD.UpdateOld)]
+        public string Pk_Co_ArtC
+        {
+            get
+            {
+                return _pkCodArtC;
+            }
+            set
+            {
+                if (_pkCodArtC != value)
+                {
+                    _pkCodArtC = value;
+                }
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using Drarara.Administrativo.DefinicionBO;
+
+namespace Drarara.Administrativo.BusinessObjects
+{
+    [Serializable]
+    public class PKDevolucionClienteRenglonBO : PKProcesoVentaRenglonBO, IPKDevolucionClienteRenglonBO
+    {
+        public PKDevolucionClienteRenglonBO()
+        {
+            // Both constructors set the same context; the copy constructor sets it again after the
+            // base constructor runs.
+            Contexto = AuxiliarDefinicionBO.IdPantalla.DespachoDevolucion;
+        }
+
+        /// <summary>
+        /// The cast chooses the base constructor that takes a sales-line object.
+        /// </summary>
+        public PKDevolucionClienteRenglonBO(IDevolucionClienteRenglonBO objDevolucionClienteRenglonBO)
+            : base((IProcesoVentaRenglonBO)objDevolucionClienteRenglonBO)
+        {
+            Contexto = AuxiliarDefinicionBO.IdPantalla.DespachoDevolucion;
+        }        
+        
+        
+        
+    }//Fin Clase PKDevolucionClienteRenglonBO
+}//Fin del Namespace Drarara.Administrativo.BusinessObjects

@@ -1,0 +1,52 @@
+using System.Data;
+using Drarara.Base.BusinessObjects;
+using Drarara.Administrativo.DefinicionBO;
+using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using DatabaseTableATR = Drarara.Base.DefinicionBO.DatabaseTableATR;
+
+namespace Drarara.Administrativo.BusinessObjects
+{
+    /// <summary>
+    /// Key of a bank movement. Navigation searches on mov_num.
+    /// </summary>
+    [System.Serializable]    
+    [Navegacion("Columna1", System.Data.SqlDbType.VarChar, "mov_num")]
+    [DatabaseTableAttribute("saMovimientoBanco")]
+    public class PKMovimientoBancoBO : PKManejaConcurrenciaBO, IPKMovimientoBancoBO
+    {
+        private string _pk_Mov_Num;
+
+        #region Constructores
+
+        public PKMovimientoBancoBO()
+        {
+        }
+
+        public PKMovimientoBancoBO(IMovimientoBancoBO objMovimientoBancoBO) : base(objMovimientoBancoBO){}
+
+        #endregion Constructores
+
+        #region Propiedades
+		/// <summary>
+		/// Maps to CampoClave1 for select, Mov_NumOri for reading the old row and Mov_Num for
+		/// insert. All three are limited to 20 characters.
+		/// </summary>
+		[DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 20, IsPk = true, CRUD = DatabaseTableATR.CRUDVersion.Select)]
+        [DatabaseColumnAttribute("Mov_NumOri", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 20, IsPk = true, CRUD = DatabaseTableATR.CRUDVersion.GetObjectOld)]
+        [DatabaseColumnAttribute("Mov_Num", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 20, IsPk = true, CRUD = DatabaseTableATR.CRUDVersion.Insert)]
+        public string Pk_Mov_Num
+        {
+            get 
+            { 
+                return _pk_Mov_Num;
+            }
+            set
+            {
+                if (_pk_Mov_Num != value)
+                    _pk_Mov_Num = value;
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Data;
+using Drarara.Administrativo.DefinicionBO;
+using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using Drarara.Base.DefinicionBO.DatabaseTableATR;
+
+namespace Drarara.Administrativo.BusinessObjects
+{
+    [Serializable]
+    [Navegacion("Columna1", SqlDbType.Char, "Doc_Num")]
+    [DatabaseTableAttribute("saNotaDespachoVenta")]
+    public class PKNotaDespachoBO : PKProcesoVentaBO<INotaDespachoBO, INotaDespachoRenglonBO>, IPKNotaDespachoBO
+    {
+        /// <summary>
+        /// Both constructors set the screen context; the one taking a document sets it again after
+        /// the base copy so the dispatch context always wins.
+        /// </summary>
+        public PKNotaDespachoBO()
+        {
+            Contexto = IdPantalla.NotaDespachoVenta;
+        }
+        public PKNotaDespachoBO(INotaDespachoBO objNotaDespachoBO)
+            : base(objNotaDespachoBO)
+        {
+            Contexto = IdPantalla.NotaDespachoVenta;
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Data;
+using Drarara.Base.BusinessObjects;
+using Drarara.Base.DefinicionBO;
+using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using Drarara.Administrativo.DefinicionBO;
+using DefinicionBO = Drarara.Administrativo.DefinicionBO;
+
+namespace Drarara.Administrativo.BusinessObjects
+{
+    /// <summary>
+    /// Key object for saSegmento. Navigation moves through co_seg as a varchar column.
+    /// </summary>
+    [Serializable]
+    [DatabaseTable("saSegmento")]
+    [Navegacion("Columna1", SqlDbType.VarChar, "co_seg")]
+    public class PKSegmentoBO : PKManejaConcurrenciaBO, IPKSegmentoBO
+    {
+        #region Datos
+        protected string _pk_Co_Seg;
+        #endregion
+        #region Propiedades
+        public PKSegmentoBO()
+        {
+        }
+        public PKSegmentoBO(ISegmentoBO objSegmentoBO) : base(objSegmentoBO)
+        {
+        }
+
+        /// <summary>
+        /// The same key feeds three parameters. Co_Seg is used on create, CampoClave1 on create,
+        /// read and delete, and Co_SegOri carries it on update.
+        /// </summary>
+        [DatabaseColumn("Co_Seg", ColumnDomain.CaracterSimple, Size = 6, IsPk = true, CRUD = CRUD.Create)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.CaracterSimple, Size = 6, IsPk = true, CRUD = CRUD.CreateOrReadOrDelete)]
+        [DatabaseColumn("Co_SegOri", ColumnDomain.CaracterSimple, Size = 6, IsPk = true, CRUD = CRUD.Update)]
+        public string PK_Co_Seg
+        {
+            get
+            {
+                return _pk_Co_Seg;
+            }
+            set
+            {
+                // The setter raises no change notification. This holds for the key classes below
+                // too.
+                if (_pk_Co_Seg != value)
+                {
+                    _pk_Co_Seg = value;
+                }
+            }
+        }
+        #endregion
+    }
+}

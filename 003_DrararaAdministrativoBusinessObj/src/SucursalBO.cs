@@ -1,0 +1,96 @@
+using System.ComponentModel;
+using Drarara.Administrativo.DefinicionBO;
+using Drarara.Base.BusinessObjects;
+using Drarara.Base.DefinicionBO;
+using Drarara.Base.DefinicionBO.DatabaseTableATR;
+
+namespace Drarara.Administrativo.BusinessObjects
+{
+   /// <summary>
+   /// Represents the information layer of a Sucursal in the system
+   /// 
+   /// The structure of this class is dinamically generated. 
+   /// Visit for template and write your code
+   /// </summary>
+   [System.Serializable()]
+   [DatabaseTable(TableName = "saSucursal")]
+   [DatabaseColumn(ColumnName = "Campo", Domain = ColumnDomain.CHAR, Size = 6, CRUD = (int)CRUD_ATR.INSERT_UPDATE_SELECT)]
+	public class SucursalBO : TablaBO, ISucursalBO
+	{
+		#region Definicion de Campos Privados
+
+		private string _pk_Co_Sucur;
+		private string _sucur_Des;
+
+		#endregion //Definicion de Campos Privados
+
+		#region Definicion de Constructores
+
+		/// <summary>
+		/// Sets the fields directly rather than through the properties, so creating the object
+		/// raises no change events.
+		/// </summary>
+		public SucursalBO()
+		{
+			_pk_Co_Sucur = string.Empty;
+			_sucur_Des = string.Empty;
+		}
+
+		/// <summary>
+		/// The given key object is not read; the result is identical to the parameterless
+		/// constructor.
+		/// </summary>
+		public SucursalBO(IPKSucursalBO objPk_SucursalBO)
+		{
+			_pk_Co_Sucur = string.Empty;
+			_sucur_Des = string.Empty;
+		}
+
+		#endregion //Definicion de Constructores
+
+		#region Definicion de Propiedades Publicas
+
+		/// <summary>
+		/// Pk_Co_Sucur
+		/// </summary>
+		[DatabaseColumn(ColumnName = "Co_Sucur", Domain = ColumnDomain.CHAR, Size = 6, IsPk = true, CRUD = (int)CRUD_ATR.INSERT_SELECT_UPOK)]
+		[DatabaseColumn(ColumnName = "Co_SucurOri", Domain = ColumnDomain.CHAR, Size = 6, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD_ATR.UPDATE_WHERE_CHANGE)]
+		public string Pk_Co_Sucur
+		{
+			get
+			{
+				return _pk_Co_Sucur;
+			}
+			set
+			{
+				if (_pk_Co_Sucur != value)
+				{
+					_pk_Co_Sucur = value;
+					OnPropertyChanged(new PropertyChangedEventArgs("Pk_Co_Sucur"));
+				}
+			}
+		}
+
+		/// <summary>
+		/// Sucur_Des
+		/// </summary>
+		[DatabaseColumn(ColumnName = "Sucur_Des", Domain = ColumnDomain.VARCHAR, Size = 120, Nullable = false, IsDescripcion = true)]
+		public string Sucur_Des
+		{
+			get
+			{
+				return _sucur_Des;
+			}
+			set
+			{
+				if (_sucur_Des != value)
+				{
+					_sucur_Des = value;
+					OnPropertyChanged(new PropertyChangedEventArgs("Sucur_Des"));
+				}
+			}
+		}
+
+		#endregion //Definicion de Propiedades Publicas
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using PantalladeBusqueda;
+
+namespace Drarara.Base.DefinicionBO
+{
+    /// <summary>
+    /// Tax unit record keyed by an integer.
+    /// </summary>
+    public interface IUnidadTributariaBO : ITablaBO, IPKUnidadTributariaBO
+    {
+        #region Propiedades
+
+        /// <summary>
+        /// Redeclared with new to attach combo metadata; the key stays an int.
+        /// </summary>
+        [IfCombo(0, "Uni_Fec", "Código Unidad Tributaria", true)]
+        new int Pk_Uni_Fec { get; set; }
+        [IfCombo(1, "Uni_Gact", true, "Descripción Unidad Tributaria")]
+        string Uni_Gact { get; set; }
+
+        DateTime Uni_Fecp { get; set; }
+
+        /// <summary>
+        /// Amount of the tax unit.
+        /// </summary>
+        decimal Valor { get; set; }
+
+        #endregion
+    }
+}

@@ -1,0 +1,11 @@
+namespace Drarara.Nomina.Data
+{
+    public static class GeneralD
+    {
+        public enum ParametrosUsuario
+        {
+            Login,
+            Password
+        }
+    }
+}

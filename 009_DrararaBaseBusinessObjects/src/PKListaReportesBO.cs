@@ -1,0 +1,45 @@
+using System;
+using Drarara.Base.DefinicionBO;
+
+namespace Drarara.Base.BusinessObjects
+{
+   /// <summary>
+   /// The column mapping is also attached to the class itself, not only to its properties.
+   /// </summary>
+   [Serializable]
+   [DatabaseTableATR.DatabaseColumn("Columna1", DatabaseTableATR.ColumnDomain.DtChar, Size = 6, CRUD = (int)(DatabaseTableATR.ColumnCRUD.UPDATE))]
+   public sealed class PKListaReportesBO : PKPersistenteBO, IPKListaReportesBO
+   {
+      #region Declaracion de variables
+
+      private string _pkProducto;
+
+      #endregion
+
+      #region Propiedades
+
+      /// <summary>
+      /// One value is mapped to three key columns: CampoClave1 and Producto for updates, and
+      /// ProductoOri with CRUD 8 for the original value.
+      /// </summary>
+      [DatabaseTableATR.DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.DtChar, Size = 6, IsPk = true, CRUD = (int)DatabaseTableATR.ColumnCRUD.UPDATE)]
+      [DatabaseTableATR.DatabaseColumnAttribute("Producto", DatabaseTableATR.ColumnDomain.DtChar, Size = 6, IsPk = true, CRUD = (int)DatabaseTableATR.ColumnCRUD.UPDATE)]
+      [DatabaseTableATR.DatabaseColumnAttribute("ProductoOri", DatabaseTableATR.ColumnDomain.DtChar, Size = 6, IsPk = true, CRUD = 8)]
+      public string Pk_Producto
+      {
+         get
+         {
+            return _pkProducto;
+         }
+
+         set
+         {
+            if (_pkProducto != value)
+            {
+               _pkProducto = value;
+            }
+         }
+      }
+      #endregion
+   }
+}

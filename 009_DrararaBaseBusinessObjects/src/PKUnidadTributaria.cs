@@ -1,0 +1,63 @@
+using System;
+
+using Drarara.Base.DefinicionBO;
+using Drarara.Base.DefinicionBO.DatabaseTableATR;
+
+namespace Drarara.Base.BusinessObjects
+{
+    [Serializable()]
+    
+    public class PKUnidadTributaria : PKPersistenteBO, IPKUnidadTributariaBO
+    {
+        /// <summary>
+        /// Tax unit key is a date. Each of the three mappings applies to a different CRUD
+        /// operation.
+        /// </summary>
+        private DateTime pk_co_fec;
+
+        /// <summary>
+        /// Constructor vacío de la clase
+        /// </summary>
+        public PKUnidadTributaria()
+            : base()
+        { 
+            // Only the date part is kept.
+            this.Pk_Co_Fec = DateTime.Today;
+
+            // The result is discarded, so this call has no effect. In a format string, "mm" means
+            // minutes, not month.
+            this.Pk_Co_Fec.ToString("dd/mm/yyyy");
+        }
+
+        /// <summary>
+        /// Constructor con parámetros, rellena la primary key de la Unidad Tributaria
+        /// </summary>
+        /// <param name="objAlmacenBO"></param>
+        public PKUnidadTributaria(IUnidadTributariaBO objAlmacenBO)
+            : base (objAlmacenBO)
+        { 
+                
+        }
+
+        /// <summary>
+        /// Fecha de la Unidad Tributaria
+        /// </summary>
+        [DatabaseColumnAttribute("Co_Fec", ColumnDomain.Datetime, IsPk = true, CRUD = Crup.CrupInsert)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.Datetime, IsPk = true, CRUD = Crup.CrupDelete)]
+        [DatabaseColumnAttribute("Co_FecOri", ColumnDomain.Datetime, IsPk = true, CRUD = Crup.CrupUpdateWhere)]
+        public DateTime Pk_Co_Fec
+        {
+            get
+            {
+                return this.pk_co_fec;
+            }
+            set
+            {
+                if(this.pk_co_fec != value)
+                {
+                    this.pk_co_fec = value;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using Drarara.Base.DefinicionBO;
+using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using Drarara.Base.BusinessObjects;
+using Drarara.Base.ServiceInterface.Interfaces;
+using Drarara.Base.ServiceInterfaceWCF.Interfaz.Interfaces;
+using System;
+
+namespace Drarara.Base.ServiceInterface
+{
+    /// <summary>
+    /// Interfaz basica de catalogo para tablas de referencias (codigo, descripcion,....).
+    /// </summary>
+    /// <typeparam name="TPK">Objeto que identifica unívocamente a TOBJ.</typeparam>
+    /// <typeparam name="TOBJ">Es un BusinessObject que actua de replica de su BD.</typeparam>
+    /// <typeparam name="TRA">Implementa las operaciones de Lectura/Escritura. Este parámetro no se expone</typeparam>
+    public abstract class TablaContextoSVC<TPK, TOBJ, TRA> : PersistenteContextoSVC<TPK, TOBJ, TRA>, ITablaContextoSC
+        where TPK : IPKPersistenteBO
+        where TOBJ : ITablaBO
+        where TRA : ITablaContextoRA<TPK, TOBJ>, new()
+    {
+        /// <summary>
+        /// Acceso a primer registro.
+        /// </summary>
+        /// <param name="token">Identificador utilizado por el WCF para validar si tiene acceso.</param>
+        /// <returns>Retorna el objeto asociado a la PK.</returns>
+        public abstract TOBJ ArmarObtenerPrimero(IDrararaTokenBO token, Int32 contexto);
+
+        /// <summary>
+        /// Acceso a último registro.
+        /// </summary>
+        /// <param name="token">Identificador utilizado por el WCF para validar si tiene acceso.</param>
+        /// <returns>Retorna el objeto asociado a la PK.</returns>
+        public abstract TOBJ ArmarObtenerUltimo(IDrararaTokenBO token, Int32 contexto);
+
+        /// <summary>
+        /// Acceso a siguiente registro.
+        /// </summary>
+        /// <param name="pk">Objeto que contiene la parte lógica de la PK.</param>
+        /// <param name="tokenBO">Identificador utilizado por el WCF para validar si tiene acceso.</param>
+        /// <returns>Retorna el objeto asociado a la PK.</returns>
+        public abstract TOBJ ArmarObtenerSiguiente(TPK pk, IDrararaTokenBO tokenBO, Int32 contexto);
+
+        /// <summary>
+        /// Acceso a anterior registro.
+        /// </summary>
+        /// <param name="pk">Objeto que contiene la parte lógica de la PK.</param>
+        /// <param name="tokenBO">Identificador utilizado por el WCF para validar si tiene acceso.</param>
+        /// <returns>Retorna el objeto asociado a la PK.</returns>
+        public abstract TOBJ ArmarObtenerAnterior(TPK pk, IDrararaTokenBO tokenBO, Int32 contexto);
+
+        /// <summary>
+        /// Próximo código.
+        /// </summary>
+        /// <param name="codigo">Objeto serializado que contiene la parte lógica de la PK.</param>
+        /// <param name="tokenSer">Token serializado.</param>
+        /// <param name="contexto">Contexto.</param>
+        /// <returns>Retorna el Código.</returns>
+        public String ObtenerProximoCodigo(String codigo, object[] tokenSer, Int32 contexto)
+        {
+            var tokenBO = InicializarServicio(IdPropiedadesPantalla.BaseAcceso, tokenSer);
+            return ArmarObtenerProximoCodigo(codigo, tokenBO, contexto);
+        }
+
+        public virtual String ArmarObtenerProximoCodigo(String pk, IDrararaTokenBO tokenBO, Int32 contexto)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

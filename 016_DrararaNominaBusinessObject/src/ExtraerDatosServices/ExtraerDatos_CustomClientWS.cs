@@ -1,0 +1,23 @@
+using System.ComponentModel;
+using System.Web.Services;
+using System.Xml.Serialization;
+using System.Security.Cryptography.X509Certificates;
+using Microsoft.Practices.EnterpriseLibrary.Validation;
+
+namespace Drarara.Nomina.BusinessObject.ExtraerDatosServices
+{   
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3031")]
+    public delegate void ActualizarCompletedEventHandler(object sender, ActualizarCompletedEventArgs e);
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3031")]
+    public delegate void ExtraerCompletedEventHandler(object sender, ExtraerCompletedEventArgs e);
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3031")]
+    public delegate void EliminarProcesosCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3031")]
+    public delegate void EstadoProcesosCompletedEventHandler(object sender, EstadoProcesosCompletedEventArgs e);
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3031")]
+    public delegate void ObtenerObjetoCompletedEventHandler(object sender, ObtenerObjetoCompletedEventArgs e);
+}

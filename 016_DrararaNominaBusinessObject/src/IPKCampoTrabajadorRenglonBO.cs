@@ -1,0 +1,23 @@
+namespace Drarara.Nomina.BusinessObject
+{
+    /// <summary>
+    /// Two-part key: employee code plus Pk_Co_Var, with no Marca_Tiempo.
+    /// </summary>
+    interface IPKCampoTrabajadorRenglonBO
+    {
+        #region Llaves Primarias
+
+        string Pk_Cod_Emp
+        {
+            get;
+            set;
+        }
+
+        string Pk_Co_Var
+        {
+            get;
+            set;
+        }
+        #endregion
+    }
+}

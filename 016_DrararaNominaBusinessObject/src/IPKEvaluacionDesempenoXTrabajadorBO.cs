@@ -1,0 +1,25 @@
+using System;
+
+namespace Drarara.Nomina.BusinessObject
+{
+    /// <summary>
+    /// Key contract: employee code Pk_Cod_Emp, with Marca_Tiempo carried as a byte array.
+    /// </summary>
+    interface IPKEvaluacionDesempenoXTrabajadorBO
+    {
+        #region LLaves Primarias
+
+        string Pk_Cod_Emp
+        {
+            get;
+            set;
+        }
+
+        Byte[] Marca_Tiempo
+        {
+            get;
+            set;
+        }
+        #endregion
+    }
+}
