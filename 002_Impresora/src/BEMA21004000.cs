@@ -78,5 +78,94 @@ namespace Impresora
         {
             return false;
         }
+
+        public override string Modelo2()
+        {
+            return string.Empty;
+        }
+
+        public override bool ReporteZ()
+        {
+            return false;
+        }
+
+        public override bool EncabezadoDevolucion(string cliente, string rif, string direccion, string telefono, string Nfact_profit, string fechafact, string serial, string Ndevol)
+        {
+            return false;
+        }
+
+        public override bool RenglonesDevolucion(string tasa, decimal cantidad, decimal precio, string descripcion, string codigo, decimal descuento)
+        {
+            return false;
+        }
+
+        public override bool CierreDevolucion(ref string fact_num, ref string serial, ref string NumZ, int tipo, string telef, string direc, string vendedor, string turno, string num_fac, string caja, string sucursal, string cajero, string totalItems, string vuelto)
+        {
+            return false;
+        }
+
+        public override bool CierreDevolucionParcial(decimal descuento, decimal recargo)
+        {
+            return true;
+        }
+
+        public override bool LimpiaBuffer()
+        {
+            return false;
+        }
+
+        public override bool AnularFactura()
+        {
+            return false;
+        }
+
+        public override bool AbreDocumentoNOFiscal()
+        {
+            return false;
+        }
+
+        public override bool RenglonDocumentoNOFiscal(string linea)
+        {
+            return false;
+        }
+
+        public override bool CierreDocumentoNOFiscal(string linea)
+        {
+            return false;
+        }
+
+        public override string UltimoZ()
+        {
+            return string.Empty;
+        }
+
+        public override string UltimaFactura()
+        {
+            return string.Empty;
+        }
+
+        public override string SerialImpre()
+        {
+            return string.Empty;
+        }
+
+        public override bool ProbarConexion()
+        {
+            return false;
+        }
+
+        public override bool abrirGaveta()
+        {
+            return false;
+        }
+
+        public override bool RenglonesComentario(string linea)
+        {
+            return false;
+        }
+
+        public override void imprimeComentarioFinal(string vendedor, string turno, string num_fac, string caja, string sucursal, string supervisor)
+        {
+        }
     }
 }

@@ -753,5 +753,50 @@ namespace Impresora
             return false;
         }
         #endregion
+
+        public override bool CierreDevolucion(ref string fact_num, ref string serial, ref string NumZ, int tipo, string telef, string direc, string vendedor, string turno, string num_fac, string caja, string sucursal, string cajero, string totalItems, string vuelto)
+        {
+            // The credit note is closed like the receipt, with the same payment and read-backs.
+            return CierreFacturaFinal(ref fact_num, ref serial, ref NumZ, tipo, telef, direc, vendedor, turno, num_fac, caja, sucursal, cajero, totalItems, vuelto, 0) == 1;
+        }
+
+        public override bool CierreDevolucionParcial(decimal descuento, decimal recargo)
+        {
+            return CierreFacturaParcial(descuento, recargo);
+        }
+
+        public override bool LimpiaBuffer()
+        {
+            // Cancels whatever receipt the printer currently has open.
+            return AnularFactura();
+        }
+
+        public override string Modelo2()
+        {
+            return string.Empty;
+        }
+
+        public override bool RenglonDocumentoNOFiscal(string linea)
+        {
+            // Prints on the managerial report opened by AbreDocumentoNOFiscal.
+            int n = Bematech_FI_InformeGerencial(linea);
+            return n == 1;
+        }
+
+        public override bool CierreDocumentoNOFiscal(string linea)
+        {
+            int n = Bematech_FI_CierraInformeGerencial();
+            return n == 1;
+        }
+
+        public override bool RenglonesComentario(string linea)
+        {
+            throw new NotSupportedException();
+        }
+
+        public override void imprimeComentarioFinal(string vendedor, string turno, string num_fac, string caja, string sucursal, string supervisor)
+        {
+            throw new NotSupportedException();
+        }
     }
 }

@@ -554,5 +554,41 @@ namespace Impresora
 
             return true;
         }
+
+        public override bool LimpiaBuffer()
+        {
+            throw new System.NotSupportedException();
+        }
+
+        public override bool AbreDocumentoNOFiscal()
+        {
+            string respuesta = Mi_enlace.Abrir_No_Fiscal();
+            string[] elementos = respuesta.Split(Convert.ToChar(","));
+            return elementos[2].ToString().Equals("200");
+        }
+
+        public override bool RenglonDocumentoNOFiscal(string linea)
+        {
+            if (linea.Length > 80)
+            {
+                linea = linea.Substring(0, 80);
+            }
+
+            string respuesta = Mi_enlace.Texto_No_Fiscal(linea);
+            string[] elementos = respuesta.Split(Convert.ToChar(","));
+            return elementos[2].ToString().Equals("200");
+        }
+
+        public override bool CierreDocumentoNOFiscal(string linea)
+        {
+            string respuesta = Mi_enlace.Cerrar_No_Fiscal();
+            string[] elementos = respuesta.Split(Convert.ToChar(","));
+            return elementos[2].ToString().Equals("200");
+        }
+
+        public override void imprimeComentarioFinal(string vendedor, string turno, string num_fac, string caja, string sucursal, string supervisor)
+        {
+            throw new System.NotSupportedException();
+        }
     }
 }

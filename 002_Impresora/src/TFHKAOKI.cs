@@ -464,5 +464,38 @@ namespace Impresora
             return false;
         }
 
+        public override Boolean AbreDocumentoNOFiscal()
+        {
+            throw new NotSupportedException();
+        }
+
+        /// <summary>
+        /// Closes the return as the invoice is closed: "3", the payment, then the status upload.
+        /// </summary>
+        public override Boolean CierreDevolucion(ref string fact_num, ref string serial, ref string NumZ, int tipo, string telef, string direc, string vendedor, string turno, string num_fac, string caja, string sucursal, string cajero, string totalItems, string vuelto)
+        {
+            return CierreFacturaFinal(ref fact_num, ref serial, ref NumZ, tipo, telef, direc, vendedor, turno, num_fac, caja, sucursal, cajero, totalItems, vuelto, 0) == 1;
+        }
+
+        public override Boolean CierreDevolucionParcial(decimal descuento, decimal recargo)
+        {
+            return CierreFacturaParcial(descuento, recargo);
+        }
+
+        public override Boolean ProbarConexion()
+        {
+            port_status = Mi_Enlace.UploadReportCmd("S1", "nombre.txt");
+            return port_status;
+        }
+
+        public override Boolean RenglonesComentario(string linea)
+        {
+            throw new NotSupportedException();
+        }
+
+        public override void imprimeComentarioFinal(string vendedor, string turno, string num_fac, string caja, string sucursal, string supervisor)
+        {
+            throw new NotSupportedException();
+        }
     }
 }

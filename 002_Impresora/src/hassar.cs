@@ -577,5 +577,15 @@ namespace Impresora
                 return "Error al ejecutar el comando";
         }
 
+        public override bool LimpiaBuffer()
+        {
+            // Cancels the open document, as AnularFactura does.
+            return AnularFactura();
+        }
+
+        public override string Modelo2()
+        {
+            return string.Empty;
+        }
     }
 }

@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using Drarara.Logger;
+using Drarara.Nomina.Logger;
+using Drarara.Seguridad;
+using Xunit;
+
+namespace Drarara.Tests
+{
+    public class BaseTests
+    {
+        [Fact]
+        public void EncriptarYDesEncriptarDevuelvenElTexto()
+        {
+            string cifrado = Encripta.Encriptar("Data Source=127.0.0.1;Initial Catalog=demo");
+            Assert.NotEqual("Data Source=127.0.0.1;Initial Catalog=demo", cifrado);
+            Assert.Equal("Data Source=127.0.0.1;Initial Catalog=demo", Encripta.DesEncriptar(cifrado));
+        }
+
+        [Fact]
+        public void ValidadorLicenciaRechazaUnaLicenciaAjena()
+        {
+            string empresa = Encripta.Encriptar("J-12345678-9DEMO");
+            Assert.False(Encripta.ValidadorLicencia(empresa, Encripta.Encriptar("AAAA-BBBB-CCCC")));
+            Assert.False(Encripta.ValidadorLicencia(empresa, Encripta.Encriptar(string.Empty)));
+        }
+
+        [Fact]
+        public void ErrorLoggerEscribeDondeApuntaSuConfiguracion()
+        {
+            string archivo = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".log");
+            File.WriteAllText(archivo, string.Empty);
+            ErrorLogger.UbicacionArchivoLog = archivo;
+            Assert.True(ErrorLogger.ErrorEjecutado(new Exception("fallo de prueba 015"), "Drarara", 7, 1));
+            Assert.Contains("fallo de prueba 015", File.ReadAllText(archivo));
+        }
+
+        [Fact]
+        public void MensajeDeNominaEscribeElErrorEnDisco()
+        {
+            // Error = 2 (Disco): the applicationSettings value of the logger's own settings class.
+            var ajustes = (System.Configuration.ApplicationSettingsBase)typeof(Mensaje).Assembly
+                .GetType("Drarara.Nomina.Logger.ConfigurationLogger").GetProperty("Default").GetValue(null);
+            ajustes["Error"] = 2;
+            string archivo = AppDomain.CurrentDomain.BaseDirectory + "ArchivoLog.txt";
+            Mensaje.Guardar("fallo de prueba 007", "Drarara.Nomina", 3, Drarara.Nomina.Logger.Configuracion.TipoMensaje.Error);
+            Assert.Contains("fallo de prueba 007", File.ReadAllText(archivo));
+        }
+    }
+}

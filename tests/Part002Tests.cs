@@ -1,0 +1,20 @@
+using Impresora;
+using Xunit;
+
+namespace Drarara.Tests
+{
+    public class Part002Tests
+    {
+        [Fact]
+        public void TFHKA350StarArmaElRenglonDeFacturaYSuDescuento()
+        {
+            TFHKA350Star impresora = new TFHKA350Star();
+
+            Assert.True(impresora.RenglonesFactura("12", 2.5m, 12.345m, "Harina PAN", "001", 0m));
+            Assert.Equal("!" + "0000001234" + "00002500" + "Harina PAN".PadRight(36), impresora.lcadena);
+
+            Assert.True(impresora.RenglonesFactura("0", 1m, 10m, "Sal", "002", 5.5m));
+            Assert.Equal("p-0550", impresora.lcadena);
+        }
+    }
+}
