@@ -44,6 +44,20 @@ namespace Drarara.Base.DefinicionBO
 
         #endregion
 
+        /// <summary>
+        /// Column operations as flags, with the bit values of the constants above; the CRUD field
+        /// of DatabaseColumnAttribute holds them as an int.
+        /// </summary>
+        [Flags]
+        public enum CRUD
+        {
+            Nothing = Ninguna,
+            Insert = Crear,
+            Select = Buscar,
+            Update = Actualizar,
+            Delete = Eliminar
+        }
+
         #region Atributos de la base de datos para objetos de negocios
 
         /// <summary>
@@ -112,7 +126,20 @@ namespace Drarara.Base.DefinicionBO
             Personalizado4,
             Personalizado5,
             Personalizado6,
-            Personalizado7
+            Personalizado7,
+
+            Insert = Insertar,
+            Update = Actualizar,
+            UpdateEncabezadoRenglones = ActualizarEncabezadoRenglones,
+            Delete = Borrar,
+            Navegar = Navegacion,
+            SpPersonalizado1 = Personalizado1,
+            SpPersonalizado2 = Personalizado2,
+            SpPersonalizado3 = Personalizado3,
+            SpPersonalizado4 = Personalizado4,
+            SpPersonalizado5 = Personalizado5,
+            SpPersonalizado6 = Personalizado6,
+            SpPersonalizado7 = Personalizado7
         }
 
         /// <summary>
@@ -166,7 +193,8 @@ namespace Drarara.Base.DefinicionBO
             Float,
             Guid,
             Xml,
-            BigInteger
+            BigInteger,
+            String
         }
 
         /// <summary>
@@ -249,6 +277,13 @@ namespace Drarara.Base.DefinicionBO
             /// Tamaño en la base de datos.
             /// </summary>
             public int Size;
+
+            /// <summary>
+            /// Etiqueta de la columna y valor constante de la columna.
+            /// </summary>
+            public string IdLabel = String.Empty;
+            public string ValorCtte = String.Empty;
+
             /// <summary>           
             /// Atributo a nivel de Columna que realiza la creación del Database
             /// </summary>
@@ -262,7 +297,36 @@ namespace Drarara.Base.DefinicionBO
                 // from the Crear/Actualizar/Eliminar constants above.
                 this.ColumnName = column;
                 this.DataType = dataType;
-            }            
+            }
+
+            /// <summary>
+            /// Columna con su tamaño en la base de datos.
+            /// </summary>
+            public DatabaseColumnAttribute(string column, ColumnDomain dataType, int size) : this(column, dataType)
+            {
+                this.Size = size;
+            }
+        }
+
+        /// <summary>
+        /// Procedimiento almacenado de un método del objeto de negocios; TipoOperacion toma los
+        /// valores de las constantes de operación.
+        /// </summary>
+        [AttributeUsage(AttributeTargets.Method, Inherited = true, AllowMultiple = true)]
+        public class DatabaseMethodAttribute : Attribute
+        {
+            public readonly String StoredProcCommand;
+            public int TipoOperacion = Buscar;
+            public DatabaseMethodAttribute(String storedProcCommand)
+            {
+                this.StoredProcCommand = storedProcCommand;
+            }
+        }
+
+        [AttributeUsage(AttributeTargets.Property, Inherited = true, AllowMultiple = true)]
+        public class ReflectionAttribute : Attribute
+        {
+            public Boolean Cambia = true;
         }
 
         /// <summary>

@@ -1,4 +1,4 @@
-using PantalladeBusqueda;
+using static Drarara.Base.DefinicionBO.PantalladeBusqueda;
 
 namespace Drarara.Base.DefinicionBO
 {
@@ -6,21 +6,13 @@ namespace Drarara.Base.DefinicionBO
     /// Descripción breve de IEmpresaBO.
     /// </summary>
     /// 
-    public interface IEmpresaBO : ITablaBO, IPKEmpresaBO
+    public partial interface IEmpresaBO : ITablaBO, IPKEmpresaBO
     {
 
 
 
         #region Propiedades
         #region Llaves
-        /// <summary>
-        /// Key column is varchar(3); longer codes do not fit the binding.
-        /// </summary>
-        [Drarara.BusinessObject.KeyProperty()]
-        [IfCombo(0, "Cod_Empresa", "Código Empresa", true)]
-        [Drarara.BusinessObject.BindAttribute("Cod_Empresa", System.Data.SqlDbType.VarChar, 3, true, false, MasterEntry="Cod_Empresa")]
-        [Drarara.BusinessObject.CloneAttribute("Cod_Empresa")]
-        string Pk_Cod_Empresa { get; set; }
         #endregion
         #region Comun
 

@@ -12,7 +12,7 @@ namespace Drarara.Base.DefinicionBO
 	/// <summary>
 	/// Company business object; key and description columns drive the search grid.
 	/// </summary>
-	public interface IEmpresaBO : IBaseBO, IPKEmpresaBO {
+	public partial interface IEmpresaBO : IBaseBO, IPKEmpresaBO {
 
 		#region Propiedades de la interfaz
 

@@ -1,4 +1,4 @@
-using PantalladeBusqueda;
+using static Drarara.Base.DefinicionBO.PantalladeBusqueda;
 
 namespace Drarara.Base.DefinicionBO
 {

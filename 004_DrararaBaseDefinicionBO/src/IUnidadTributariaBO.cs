@@ -1,5 +1,5 @@
 using System;
-using PantalladeBusqueda;
+using static Drarara.Base.DefinicionBO.PantalladeBusqueda;
 
 namespace Drarara.Base.DefinicionBO
 {

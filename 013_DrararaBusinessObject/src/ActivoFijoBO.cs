@@ -8,9 +8,9 @@ using System.Xml.Serialization;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using System.Runtime.Remoting.Metadata;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using System.ComponentModel;
-using GeneralBO;
+using static Drarara.BusinessObject.GeneralBO;
 using Drarara.Seguridad;
 using Drarara.BusinessObject.ActivoFijoServices;
 
@@ -23,7 +23,7 @@ namespace Drarara.BusinessObject
     /// </summary>
     [Serializable()]
     [DatabaseTableAttribute("SCACTIVO")]
-    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 50, ValorCtte = "co_acti", CRUD = DatabaseTableATR.CRUD.ProximoNumero)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 50, ValorCtte = "co_acti", CRUD = DatabaseTableATR.ProximoCodigo)]
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
     public class ActivoFijoBO : TablaBO<PK_ActivoFijoBO, ActivoFijoBO>, IPKActivoFijoBO
     {
@@ -91,8 +91,8 @@ namespace Drarara.BusinessObject
         /// from the old object on update, so the update can find the row even after the code was
         /// changed.
         /// </summary>
-        [DatabaseColumn("Co_Acti", ColumnDomain.Char, Size = 10, IsPk = true, CRUD = DatabaseTableATR.CRUD.Insert | DatabaseTableATR.CRUD.Query | DatabaseTableATR.CRUD.Update)]
-        [DatabaseColumn("Co_ActiOri", ColumnDomain.Char, Size = 10, IsPk = true, GetObjectOld = true, CRUD = DatabaseTableATR.CRUD.Update)]
+        [DatabaseColumn("Co_Acti", ColumnDomain.Char, Size = 10, IsPk = true, CRUD = Create | Read | Update)]
+        [DatabaseColumn("Co_ActiOri", ColumnDomain.Char, Size = 10, IsPk = true, GetObjectOld = true, CRUD = Update)]
         [StringLengthValidator(1, 10, Ruleset = "RuleSet", MessageTemplate = "El código para CentroCosto debe estar entre 1 y 10 caracteres")]
         public String Pk_Co_Acti
 	    {
@@ -554,7 +554,7 @@ namespace Drarara.BusinessObject
         /// Loads one record by key. The service returns XML, which is deserialized into a new
         /// instance rather than into this one.
         /// </summary>
-        [DatabaseMethod("pSeleccionarActivo", TipoOperacion = DataBaseBO.tipoOperacionBD.Query)]
+        [DatabaseMethod("pSeleccionarActivo", TipoOperacion = Read)]
         protected override ActivoFijoBO ArmarObtenerObjeto(PK_ActivoFijoBO ObjPk_ActivoFijo)
         {
             this.IniServicios();
@@ -566,7 +566,7 @@ namespace Drarara.BusinessObject
         /// The first and last records come from the service without any key. The ContextoMenu
         /// argument is not used.
         /// </summary>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DataBaseBO.tipoOperacionBD.FirstLast)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override ActivoFijoBO ArmarPrimero(ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -574,7 +574,7 @@ namespace Drarara.BusinessObject
             return objActivoFijoBO;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DataBaseBO.tipoOperacionBD.FirstLast)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override ActivoFijoBO ArmarUltimo(ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -582,7 +582,7 @@ namespace Drarara.BusinessObject
             return objActivoFijoBO;
         }
         
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DataBaseBO.tipoOperacionBD.FirstLast)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override ActivoFijoBO ArmarSiguiente(ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -594,7 +594,7 @@ namespace Drarara.BusinessObject
             return objActivoFijoBO;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DataBaseBO.tipoOperacionBD.FirstLast)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override ActivoFijoBO ArmarAnterior(ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -608,9 +608,9 @@ namespace Drarara.BusinessObject
         /// One service call covers insert, update and delete. The attributes name the procedure
         /// used for each operation.
         /// </summary>
-        [DatabaseMethod("pActualizarActivo", TipoOperacion = DataBaseBO.tipoOperacionBD.Update)]
-        [DatabaseMethod("pEliminarActivo", TipoOperacion = DataBaseBO.tipoOperacionBD.Delete)]
-        [DatabaseMethod("pInsertarActivo", TipoOperacion = DataBaseBO.tipoOperacionBD.Insert)]
+        [DatabaseMethod("pActualizarActivo", TipoOperacion = Update)]
+        [DatabaseMethod("pEliminarActivo", TipoOperacion = Delete)]
+        [DatabaseMethod("pInsertarActivo", TipoOperacion = Create)]
         protected override void ArmarActualizar(ref ActivoFijoBO ObjActivoFijoBO)
         {
             this.IniServicios();
@@ -626,7 +626,7 @@ namespace Drarara.BusinessObject
         /// The service returns the next free code for the given prefix. The code is then used to
         /// fill Pk_Co_Acti on new records.
         /// </summary>
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DataBaseBO.tipoOperacionBD.Other)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             this.IniServicios();

@@ -10,7 +10,7 @@ using System.Xml.Serialization;
 using System.Runtime.Remoting.Metadata;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
 
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 
 namespace Drarara.BusinessObject
 {
@@ -104,7 +104,7 @@ namespace Drarara.BusinessObject
             base.ValoresPorDefecto();
         }
 
-        [DatabaseTableATR.DatabaseMethodAttribute("pSeleccionarAtributo", TipoOperacion=TipoOperacionMetodo.Select)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pSeleccionarAtributo", TipoOperacion=Read)]
         protected override AtributoBO ArmarObtenerObjeto(PK_AtributoBO objPK_Atributo)
         {
             IniServicios();
@@ -114,7 +114,7 @@ namespace Drarara.BusinessObject
             return objAtributoBO;
         }
         
-        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStrStr", TipoOperacion=TipoOperacionMetodo.SelectTop1)]        
+        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStrStr", TipoOperacion=Find)]        
         protected override AtributoBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -123,7 +123,7 @@ namespace Drarara.BusinessObject
         }
         
         
-        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStrStr",TipoOperacion=TipoOperacionMetodo.SelectTop1)]        
+        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStrStr",TipoOperacion=Find)]        
         protected override AtributoBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -132,7 +132,7 @@ namespace Drarara.BusinessObject
         }
         
         
-        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStrStr",TipoOperacion=TipoOperacionMetodo.SelectTop1)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStrStr",TipoOperacion=Find)]
         protected override AtributoBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -144,7 +144,7 @@ namespace Drarara.BusinessObject
             return objAtributoBO;
         }
         
-        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStrStr",TipoOperacion=TipoOperacionMetodo.SelectTop1)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStrStr",TipoOperacion=Find)]
         protected override AtributoBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -156,9 +156,9 @@ namespace Drarara.BusinessObject
         }
         
         
-        [DatabaseTableATR.DatabaseMethodAttribute("pActualizarAtributo",TipoOperacion=TipoOperacionMetodo.Update)]
-        [DatabaseTableATR.DatabaseMethodAttribute("pInsertarAtributo",TipoOperacion=TipoOperacionMetodo.Insert)]
-        [DatabaseTableATR.DatabaseMethodAttribute("pEliminarAtributo",TipoOperacion=TipoOperacionMetodo.Delete)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pActualizarAtributo",TipoOperacion=Update)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pInsertarAtributo",TipoOperacion=Create)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pEliminarAtributo",TipoOperacion=Delete)]
         protected override void ArmarActualizar(ref AtributoBO objAtributoBo)
         {
             IniServicios();
@@ -172,7 +172,7 @@ namespace Drarara.BusinessObject
         }
         
         
-        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerProximoNumero",TipoOperacion=TipoOperacionMetodo.Max)]  
+        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerProximoNumero",TipoOperacion=DatabaseTableATR.ProximoCodigo)]  
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             IniServicios();

@@ -11,7 +11,7 @@ using System.Runtime.Remoting.Metadata.W3cXsd2001;
 
 using System.Xml.Serialization;
 
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 
 
 namespace Drarara.BusinessObject
@@ -98,7 +98,7 @@ namespace Drarara.BusinessObject
             base.ValoresPorDefecto();
         }
 
-        [DatabaseTableATR.DatabaseMethodAttribute("pSeleccionarCentroCosto",TipoOperacion=TipoOperacionMetodo.Select)] 
+        [DatabaseTableATR.DatabaseMethodAttribute("pSeleccionarCentroCosto",TipoOperacion=Read)] 
 		protected override CentroCostoBO ArmarObtenerObjeto(PK_CentroCostoBO ObjPk_CentroCosto)
 		{
             IniServicios();
@@ -108,7 +108,7 @@ namespace Drarara.BusinessObject
             return objCentroCostoBO;
 	    }
         
-        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr",TipoOperacion=TipoOperacionMetodo.SelectTop1)]        
+        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr",TipoOperacion=Find)]        
 		protected override CentroCostoBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
 		{
             IniServicios();
@@ -116,7 +116,7 @@ namespace Drarara.BusinessObject
             return objCentroCostoBO;
         }
         
-        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr",TipoOperacion=TipoOperacionMetodo.SelectTop1)]        
+        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr",TipoOperacion=Find)]        
 		protected override CentroCostoBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
 		{
             IniServicios();
@@ -124,7 +124,7 @@ namespace Drarara.BusinessObject
             return objCentroCostoBO;
         }
         
-        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr",TipoOperacion=TipoOperacionMetodo.SelectTop1)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr",TipoOperacion=Find)]
 		protected override CentroCostoBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
 		{
             IniServicios();
@@ -136,7 +136,7 @@ namespace Drarara.BusinessObject
             return objCentroCostoBO;
         }
         
-        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr",TipoOperacion=TipoOperacionMetodo.SelectTop1)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr",TipoOperacion=Find)]
 		protected override CentroCostoBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
 		{
             IniServicios();
@@ -146,9 +146,9 @@ namespace Drarara.BusinessObject
             return objCentroCostoBO;
         }
         
-        [DatabaseTableATR.DatabaseMethodAttribute("pEliminarCentroCosto",TipoOperacion=TipoOperacionMetodo.Delete)]
-        [DatabaseTableATR.DatabaseMethodAttribute("pInsertarCentroCosto",TipoOperacion=TipoOperacionMetodo.Insert)]
-		[DatabaseTableATR.DatabaseMethodAttribute("pActualizarCentroCosto",TipoOperacion=TipoOperacionMetodo.Update)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pEliminarCentroCosto",TipoOperacion=Delete)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pInsertarCentroCosto",TipoOperacion=Create)]
+		[DatabaseTableATR.DatabaseMethodAttribute("pActualizarCentroCosto",TipoOperacion=Update)]
 		protected override void ArmarActualizar(ref CentroCostoBO ObjCentroCostoBO)
 		{
 			IniServicios();
@@ -162,7 +162,7 @@ namespace Drarara.BusinessObject
             ObjCentroCostoBO.ReiniciarObjetoViejo();
         }
         
-        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerProximoNumero",TipoOperacion=TipoOperacionMetodo.Max)]  
+        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerProximoNumero",TipoOperacion=DatabaseTableATR.ProximoCodigo)]  
 		public override string ArmarProximoCodigo(string sPrefijo)
 		{
             IniServicios();

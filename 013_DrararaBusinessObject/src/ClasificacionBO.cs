@@ -3,20 +3,13 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Drarara.BusinessObject.ClasificacionServices;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Preview;
-using DevExpress.XtraPrintingLinks;
-using DevExpress.XtraPrinting.Export.XLS;
 using System.Web.Services.Protocols;
 using System.Data.Sql;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
-using DevExpress.XtraPrinting.Export;
 using System.ComponentModel.Design;
-using DevExpress.Utils.Serializing;
 using System.Data.SqlClient;
-using Drarara.BusinessObject.Common;
-using Drarara.BusinessObject.Reportes;
 
+using static Drarara.BusinessObject.DatabaseTableATR;
 namespace Drarara.BusinessObject
 {
     /// <summary>
@@ -24,7 +17,7 @@ namespace Drarara.BusinessObject
     /// state.
     /// </summary>
     [DatabaseTable("SCCLASIF")]
-    [DatabaseColumn("Campo", ColumnDomain.VarChar, 50, ValorCtte = "co_clasif", CRUD = CommandOptions.Read | CommandOptions.ReadXml | CommandOptions.ReadSearch | CommandOptions.ReadCampoValor)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, 50, ValorCtte = "co_clasif", CRUD = Read | Find)]
     
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
     [Serializable]
@@ -43,8 +36,8 @@ namespace Drarara.BusinessObject
         /// checked is the one left after TrimEnd.
         /// </summary>
         [Microsoft.Practices.EnterpriseLibrary.Validation.Validators.StringLengthValidator(1, 6, Ruleset = "RuleSet", MessageTemplate = "El código para Clasificación debe estar entre 1 y 6 caracteres")]
-        [DatabaseColumn("Co_Clasif", ColumnDomain.Char, 6, IsPk = true, CRUD = CommandOptions.Insert | CommandOptions.Read | CommandOptions.ReadXml | CommandOptions.ReadSearch | CommandOptions.Update | CommandOptions.Delete)]
-        [DatabaseColumn("Co_ClasifOri", ColumnDomain.Char, 6, IsPk = true, GetObjectOld = true, CRUD = CommandOptions.Update | CommandOptions.Delete)]
+        [DatabaseColumn("Co_Clasif", ColumnDomain.Char, 6, IsPk = true, CRUD = Create | Read | Update | Delete | Find)]
+        [DatabaseColumn("Co_ClasifOri", ColumnDomain.Char, 6, IsPk = true, GetObjectOld = true, CRUD = Update | Delete)]
         public string Pk_Co_Clasif
         {
             set
@@ -118,28 +111,28 @@ namespace Drarara.BusinessObject
             Des_Clasif = String.Empty;
             base.ValoresPorDefecto();
         }
-        [DatabaseMethod("pSeleccionarClasificacion", TipoOperacion = CommandOptions.ReadGetObjeto)]
+        [DatabaseMethod("pSeleccionarClasificacion", TipoOperacion = Read)]
         protected override ClasificacionBO ArmarObtenerObjeto(PK_ClasificacionBO ObjPk_Clasificacion)
         {
             IniServicios();
             ClasificacionBO objClasificacionBO_Aux = (ClasificacionBO)objGeneralBOMetodos.Deserializar(objServiciosClasificacion.ObtenerObjeto(ObjPk_Clasificacion.ConvertirAXml()));
             return objClasificacionBO_Aux;
         }
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = CommandOptions.ReadPrimero)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override ClasificacionBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
             ClasificacionBO objClasificacionBO_Aux = (ClasificacionBO)objGeneralBOMetodos.Deserializar(objServiciosClasificacion.ObtenerPrimero());
             return objClasificacionBO_Aux;
         }
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = CommandOptions.ReadUltimo)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override ClasificacionBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
             ClasificacionBO objClasificacionBO_Aux = (ClasificacionBO)objGeneralBOMetodos.Deserializar(objServiciosClasificacion.ObtenerUltimo());
             return objClasificacionBO_Aux;
         }
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = CommandOptions.ReadSiguiente)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override ClasificacionBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -150,7 +143,7 @@ namespace Drarara.BusinessObject
             objClasificacionBO_Aux = (ClasificacionBO)objGeneralBOMetodos.Deserializar(objServiciosClasificacion.ObtenerSiguiente(objPk_Clasificacion_Aux.ConvertirAXml()));
             return objClasificacionBO_Aux;
         }
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = CommandOptions.ReadAnterior)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override ClasificacionBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -159,9 +152,9 @@ namespace Drarara.BusinessObject
             objClasificacionBO_Aux = (ClasificacionBO)objGeneralBOMetodos.Deserializar(objServiciosClasificacion.ObtenerAnterior(objPk_Clasificacion_Aux.ConvertirAXml()));
             return objClasificacionBO_Aux;
         }
-        [DatabaseMethod("pEliminarClasificacion", TipoOperacion = CommandOptions.Delete)]
-        [DatabaseMethod("pActualizarClasificacion", TipoOperacion = CommandOptions.Update)]
-        [DatabaseMethod("pInsertarClasificacion", TipoOperacion = CommandOptions.Insert)]
+        [DatabaseMethod("pEliminarClasificacion", TipoOperacion = Delete)]
+        [DatabaseMethod("pActualizarClasificacion", TipoOperacion = Update)]
+        [DatabaseMethod("pInsertarClasificacion", TipoOperacion = Create)]
         protected override void ArmarActualizar(ref ClasificacionBO ObjClasificacionBO)
         {
             IniServicios();
@@ -172,7 +165,7 @@ namespace Drarara.BusinessObject
             ObjClasificacionBO.ReiniciarObjetoViejo();
         }
 
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = CommandOptions.ReadProximoNumero)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override String ArmarProximoCodigo(String sPrefijo)
         {
             IniServicios();

@@ -1,5 +1,5 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using System.Runtime.Remoting.Metadata;
 using System.ComponentModel;
@@ -118,7 +118,7 @@ namespace Drarara.BusinessObject
             throw new Exception("The method or operation is not implemented.");
         }
 
-        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = DatabaseMethodAttribute.TipoDatabaseOperation.IdGenerator)]
+        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             throw new Exception("The method or operation is not implemented.");

@@ -6,7 +6,6 @@ using System.Configuration;
 using System.Runtime.Remoting.Metadata;
 
 using Drarara.Compresor;
-using Drarara.BD;
 using Drarara.Exceptions.Business;
 using Drarara.BusinessObject.ComprobanteDiarioServices;
 

@@ -1,9 +1,8 @@
 using System;
 using Drarara.BusinessObject;
-using Drarara.ComprimirData;
 using ICSharpCode.SharpZipLib.GZip;
 using ICSharpCode.SharpZipLib.Core;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using Drarara.BusinessObject.ComprobanteModeloServices;
@@ -90,8 +89,8 @@ namespace Drarara.BusinessObject
         {
             base.ValoresPorDefecto();
         }
-        [DatabaseMethod("pSeleccionarComprobanteModelo", TipoOperacion = TipoOperacionSql.Seleccionar)]
-        [DatabaseMethod("pSeleccionarComprobanteModeloRenglon", TipoOperacion = TipoOperacionSql.Renglon)]
+        [DatabaseMethod("pSeleccionarComprobanteModelo", TipoOperacion = Read)]
+        [DatabaseMethod("pSeleccionarComprobanteModeloRenglon", TipoOperacion = BuscarRenglones)]
         protected override ComprobanteModeloBO ArmarObtenerObjeto(PK_ComprobanteModeloBO objPk_ComprobanteModeloBO)
         {
             IniServicios();
@@ -106,8 +105,8 @@ namespace Drarara.BusinessObject
 
             return objPk_ComprobanteModeloBO;
         }
-        [DatabaseMethod("pSeleccionarComprobanteModeloRenglon", TipoOperacion = TipoOperacionSql.Renglon)]
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = TipoOperacionSql.Condicion)]
+        [DatabaseMethod("pSeleccionarComprobanteModeloRenglon", TipoOperacion = BuscarRenglones)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Find)]
         protected override ComprobanteModeloBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -116,8 +115,8 @@ namespace Drarara.BusinessObject
 
             return objComprobanteModeloBO;
         }
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = TipoOperacionSql.Condicion)]
-        [DatabaseMethod("pSeleccionarComprobanteModeloRenglon", TipoOperacion = TipoOperacionSql.Renglon)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Find)]
+        [DatabaseMethod("pSeleccionarComprobanteModeloRenglon", TipoOperacion = BuscarRenglones)]
         protected override ComprobanteModeloBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -126,8 +125,8 @@ namespace Drarara.BusinessObject
 
             return objComprobanteModeloBO;
         }
-        [DatabaseMethod("pSeleccionarComprobanteModeloRenglon", TipoOperacion = TipoOperacionSql.Renglon)]
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = TipoOperacionSql.Condicion)]
+        [DatabaseMethod("pSeleccionarComprobanteModeloRenglon", TipoOperacion = BuscarRenglones)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Find)]
         protected override ComprobanteModeloBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -140,8 +139,8 @@ namespace Drarara.BusinessObject
             objComprobanteModeloBO = (ComprobanteModeloBO)objGeneralBOMetodos.Deserializar(objServiciosComprobanteModelo.ObtenerSiguiente(objPk_ComprobanteModeloBO.ConvertirAXml(), objGeneralBOMetodos.Serializar(iContextoMenu)));
             return objComprobanteModeloBO;
         }
-        [DatabaseMethod("pSeleccionarComprobanteModeloRenglon", TipoOperacion = TipoOperacionSql.Renglon)]
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = TipoOperacionSql.Condicion)]
+        [DatabaseMethod("pSeleccionarComprobanteModeloRenglon", TipoOperacion = BuscarRenglones)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Find)]
         protected override ComprobanteModeloBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -152,10 +151,10 @@ namespace Drarara.BusinessObject
             objComprobanteModeloBO = (ComprobanteModeloBO)objGeneralBOMetodos.Deserializar(objServiciosComprobanteModelo.ObtenerAnterior(objPk_ComprobanteModeloBO.ConvertirAXml(), objGeneralBOMetodos.Serializar(iContextoMenu)));
             return objComprobanteModeloBO;
         }
-        [DatabaseMethod("pInsertarComprobanteModelo", TipoOperacion = TipoOperacionSql.Insertar)]
-        [DatabaseMethod("pEliminarComprobanteModelo", TipoOperacion = TipoOperacionSql.Eliminar)]
-        [DatabaseMethod("pObtenerProximoConsecutivo", TipoOperacion = TipoOperacionSql.Desconocido)]
-        [DatabaseMethod("pActualizarComprobanteModelo", TipoOperacion = TipoOperacionSql.Actualizar)]
+        [DatabaseMethod("pInsertarComprobanteModelo", TipoOperacion = Create)]
+        [DatabaseMethod("pEliminarComprobanteModelo", TipoOperacion = Delete)]
+        [DatabaseMethod("pObtenerProximoConsecutivo", TipoOperacion = ProximoConsecutivoComp)]
+        [DatabaseMethod("pActualizarComprobanteModelo", TipoOperacion = Update)]
         protected override void ArmarActualizar(ref ComprobanteModeloBO objComprobanteModeloBO)
         {
             // An empty Origen gives -1. Otherwise the text must be a name or number of OrigenComp,

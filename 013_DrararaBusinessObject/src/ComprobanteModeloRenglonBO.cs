@@ -6,8 +6,6 @@ using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using System.Xml.Serialization;
 using System.Runtime.Remoting.Metadata;
-using Drarara.Seguridad.BO;
-using Drarara.Utilitarios;
 
 namespace Drarara.BusinessObject
 {
@@ -196,13 +194,13 @@ namespace Drarara.BusinessObject
             System.Text.StringBuilder strbQuery = this.ConstruirQueryValoresCuenta();
             GenericoBO objDatosCuenta = new GenericoBO(strbQuery.ToString(), false);
             // Without a DrararaBO.Instancia the query is not run and the line keeps its values.
-            if (Drarara.Seguridad.BO.DrararaBO.Instancia != null)
+            if (DrararaBO.Instancia != null)
             {
                 objDatosCuenta = this.BuscarValoresCuenta(strbQuery, objDatosCuenta);
             }
         }
 
-        protected override void AsignarValoresDeCuentaARenglon(Drarara.Seguridad.BO.DrararaTokenBO objDrararaTokenBO, bool pIsCliente)
+        protected override void AsignarValoresDeCuentaARenglon(DrararaTokenBO objDrararaTokenBO, bool pIsCliente)
         {            
             System.Text.StringBuilder strbQuery = this.ConstruirQueryValoresCuenta();
             GenericoBO objDatosCuenta = new GenericoBO(strbQuery.ToString(), false, objDrararaTokenBO, pIsCliente);
@@ -267,9 +265,9 @@ namespace Drarara.BusinessObject
             throw new Exception("The method or operation is not implemented.");
         }
 
-        [DatabaseTableATR.DatabaseMethodAttribute("pActualizarComprobanteModeloRenglon", TipoOperacion = (int)DatabaseTableATR.TypeOperation.UPDATE),
-        DatabaseTableATR.DatabaseMethodAttribute("pEliminarComprobanteModeloRenglon", TipoOperacion = (int)DatabaseTableATR.TypeOperation.DELETE),
-        DatabaseTableATR.DatabaseMethodAttribute("pInsertarComprobanteModeloRenglon", TipoOperacion = (int)DatabaseTableATR.TypeOperation.INSERT)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pActualizarComprobanteModeloRenglon", TipoOperacion = DatabaseTableATR.Update),
+        DatabaseTableATR.DatabaseMethodAttribute("pEliminarComprobanteModeloRenglon", TipoOperacion = DatabaseTableATR.Delete),
+        DatabaseTableATR.DatabaseMethodAttribute("pInsertarComprobanteModeloRenglon", TipoOperacion = DatabaseTableATR.Create)]
         protected override void ArmarActualizar(ref ComprobanteModeloRenglonBO objeto)
         {
             throw new Exception("The method or operation is not implemented.");

@@ -4,9 +4,9 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using Drarara.Exceptions.UI;
 using Drarara.Exceptions.Business;
-using Drarara.Exceptions.DB;
 using Drarara.Exceptions;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
+using static Drarara.BusinessObject.GeneralBO;
 
 using System.Runtime.Serialization.Formatters.Soap;
 
@@ -14,8 +14,6 @@ namespace Drarara.BusinessObject
 {
     using DataBaseTableAttribute = DatabaseTableATR.DatabaseTableAttribute;
     using ColumnDbAttribute = DatabaseTableATR.DatabaseColumnAttribute;
-    using CrudType = DatabaseTableATR.CrudType;
-    using CamposBDCollMinijAttribute = DatabaseTableATR.CamposBDCollMinijAttribute;
 
     [Serializable]
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
@@ -84,8 +82,8 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Obtiene o fija el mes del año.
         /// </summary>
-        [DatabaseTableATR.DatabaseColumn("Mes", ColumnDomain.Integer, IsPk = true, CRUD = CrudType.View | CrudType.Update | CrudType.Parameter)]
-        [DatabaseTableATR.DatabaseColumn("MesOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = CrudType.Delete)]
+        [DatabaseTableATR.DatabaseColumn("Mes", ColumnDomain.Integer, IsPk = true, CRUD = Read | Update | Delete)]
+        [DatabaseTableATR.DatabaseColumn("MesOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = Delete)]
         public int Pk_Mes
         {
             get { return this.Pk_Fecha_Emision.Month; }
@@ -95,8 +93,8 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Obtiene o fija el año.
         /// </summary>
-        [DatabaseTableATR.DatabaseColumn("Anho", ColumnDomain.Integer, IsPk = true, CRUD = CrudType.View | CrudType.Update |  CrudType.Parameter)]
-        [DatabaseTableATR.DatabaseColumn("AnhoOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = CrudType.Delete)]
+        [DatabaseTableATR.DatabaseColumn("Anho", ColumnDomain.Integer, IsPk = true, CRUD = Read | Update | Delete)]
+        [DatabaseTableATR.DatabaseColumn("AnhoOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = Delete)]
         public int Pk_Anho
         {
             get { return this.Pk_Fecha_Emision.Year; }
@@ -126,8 +124,8 @@ namespace Drarara.BusinessObject
 
         #region Implementación de Metodos Abstractos
 
-        [DatabaseMethod("pSeleccionarComprobantePresuRenglon",TipoOperacion = TipoOperacion.Obtener | TipoOperacion.ObtenerTodos)]
-        [DatabaseMethod("pSeleccionarComprobantePresupuesto",  TipoOperacion = TipoOperacion.Primero | TipoOperacion.Ultimo | TipoOperacion.Siguiente | TipoOperacion.Anterior)]
+        [DatabaseMethod("pSeleccionarComprobantePresuRenglon",TipoOperacion = Read | BuscarRenglones)]
+        [DatabaseMethod("pSeleccionarComprobantePresupuesto",  TipoOperacion = Find)]
         protected override ComprobantePresupuestoBO ArmarObtenerObjeto(PK_ComprobantePresupuestoBO objPK_Comprobante)
         {
             IniServicios();
@@ -136,8 +134,8 @@ namespace Drarara.BusinessObject
             return objComprobante;
         }
 
-        [DatabaseMethod("pSeleccionarComprobantePresuRenglon", TipoOperacion = TipoOperacion.Obtener | TipoOperacion.ObtenerTodos)]
-        [DatabaseMethod("pObtenerTablaIntIntInt", TipoOperacion = TipoOperacion.Primero)]
+        [DatabaseMethod("pSeleccionarComprobantePresuRenglon", TipoOperacion = Read | BuscarRenglones)]
+        [DatabaseMethod("pObtenerTablaIntIntInt", TipoOperacion = Find)]
         protected override ComprobantePresupuestoBO ArmarPrimero(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -146,8 +144,8 @@ namespace Drarara.BusinessObject
             return objComprobante;
         }
 
-        [DatabaseMethod("pObtenerTablaIntIntInt", TipoOperacion = TipoOperacion.Ultimo)]
-        [DatabaseMethod("pSeleccionarComprobantePresuRenglon", TipoOperacion = TipoOperacion.Obtener | TipoOperacion.ObtenerTodos)]
+        [DatabaseMethod("pObtenerTablaIntIntInt", TipoOperacion = Find)]
+        [DatabaseMethod("pSeleccionarComprobantePresuRenglon", TipoOperacion = Read | BuscarRenglones)]
         protected override ComprobantePresupuestoBO ArmarUltimo(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -156,8 +154,8 @@ namespace Drarara.BusinessObject
             return objComprobante;
         }
 
-        [DatabaseMethod("pSeleccionarComprobantePresuRenglon", TipoOperacion = TipoOperacion.Obtener | TipoOperacion.ObtenerTodos)]
-        [DatabaseMethod("pObtenerTablaIntIntInt", TipoOperacion = TipoOperacion.Siguiente)]
+        [DatabaseMethod("pSeleccionarComprobantePresuRenglon", TipoOperacion = Read | BuscarRenglones)]
+        [DatabaseMethod("pObtenerTablaIntIntInt", TipoOperacion = Find)]
         protected override ComprobantePresupuestoBO ArmarSiguiente(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -167,8 +165,8 @@ namespace Drarara.BusinessObject
             return objComprobante;
         }
 
-        [DatabaseMethod("pSeleccionarComprobantePresuRenglon",TipoOperacion = TipoOperacion.Obtener | TipoOperacion.ObtenerTodos)]
-        [DatabaseMethod("pObtenerTablaIntIntInt", TipoOperacion = TipoOperacion.Anterior)]
+        [DatabaseMethod("pSeleccionarComprobantePresuRenglon",TipoOperacion = Read | BuscarRenglones)]
+        [DatabaseMethod("pObtenerTablaIntIntInt", TipoOperacion = Find)]
         protected override ComprobantePresupuestoBO ArmarAnterior(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -178,10 +176,10 @@ namespace Drarara.BusinessObject
             return objComprobante;
         }
 
-        [DatabaseMethod("pEliminarComprobantePresupuesto", TipoOperacion = TipoOperacion.Delete)]
-        [DatabaseMethod("pInsertarComprobantePresupuesto", TipoOperacion = TipoOperacion.Save)]
-        [DatabaseMethod("pActualizarComprobantePresupuesto", TipoOperacion = TipoOperacion.Update)]
-        [DatabaseMethod("pObtenerProximoConsecutivoComp", TipoOperacion = TipoOperacion.ProximoID)]
+        [DatabaseMethod("pEliminarComprobantePresupuesto", TipoOperacion = Delete)]
+        [DatabaseMethod("pInsertarComprobantePresupuesto", TipoOperacion = Create | Update)]
+        [DatabaseMethod("pActualizarComprobantePresupuesto", TipoOperacion = Update)]
+        [DatabaseMethod("pObtenerProximoConsecutivoComp", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         protected override void ArmarActualizar(ref ComprobantePresupuestoBO ObjComprobantePresupuesto)
         {
             int origen = -1;

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using System.Reflection;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using System.Data;
 using System.Runtime.Serialization;
 
@@ -51,8 +51,8 @@ namespace Drarara.BusinessObject
 
         #region Propiedades
         protected int pk_comp_num;
-        [DatabaseColumnAttribute("Comp_NumOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = CRUDOperations.GetObjectOld),
-        DatabaseColumnAttribute("Comp_Num", ColumnDomain.Integer, IsPk = true, CRUD = CRUDOperations.Retrieve | CRUDOperations.Insert | CRUDOperations.Update)]
+        [DatabaseColumnAttribute("Comp_NumOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = Update | Delete),
+        DatabaseColumnAttribute("Comp_Num", ColumnDomain.Integer, IsPk = true, CRUD = Create | Read | Update)]
         public int Pk_Comp_Num
         {
             get { return pk_comp_num; }
@@ -79,16 +79,16 @@ namespace Drarara.BusinessObject
         /// Month and year are mapped key columns, but the day is not. The full date goes out
         /// through Fec_Emis.
         /// </summary>
-        [DatabaseColumnAttribute("MesOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = CRUDOperations.GetObjectOld),
-        DatabaseColumnAttribute("Mes", ColumnDomain.Integer, IsPk = true, CRUD = CRUDOperations.Retrieve | CRUDOperations.Insert | CRUDOperations.Update)]
+        [DatabaseColumnAttribute("MesOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = Update | Delete),
+        DatabaseColumnAttribute("Mes", ColumnDomain.Integer, IsPk = true, CRUD = Create | Read | Update)]
         public int Pk_Mes
         {
             get { return Pk_Fecha_Emision.Month; }
             set { pk_fecha_emision = new DateTime(Pk_Anho, value, Pk_Dia); }
         }
 
-        [DatabaseColumnAttribute("AnhoOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = CRUDOperations.GetObjectOld),
-        DatabaseColumnAttribute("Anho", ColumnDomain.Integer, IsPk = true, CRUD = CRUDOperations.Retrieve | CRUDOperations.Insert | CRUDOperations.Update)]
+        [DatabaseColumnAttribute("AnhoOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = Update | Delete),
+        DatabaseColumnAttribute("Anho", ColumnDomain.Integer, IsPk = true, CRUD = Create | Read | Update)]
         public int Pk_Anho
         {
             get { return Pk_Fecha_Emision.Year; }
@@ -96,7 +96,7 @@ namespace Drarara.BusinessObject
         }
 
         protected DateTime pk_fecha_emision;
-        [DatabaseColumnAttribute("Fec_Emis", ColumnDomain.SmallDateTime, IsPk = true, CRUD = CRUDOperations.Retrieve | CRUDOperations.Insert | CRUDOperations.Update)]
+        [DatabaseColumnAttribute("Fec_Emis", ColumnDomain.SmallDateTime, IsPk = true, CRUD = Create | Read | Update)]
         public DateTime Pk_Fecha_Emision
         {
             get { return pk_fecha_emision; }
@@ -217,9 +217,9 @@ namespace Drarara.BusinessObject
             throw new Exception("The method or operation is not implemented.");
         }
         //SE51MAR082007RMUOFTE203-BEGIN
-        [DatabaseMethodAttribute("pEliminarComprobantePresuRenglon", TipoOperacion = OperationTypes.Eliminar),
-        DatabaseMethodAttribute("pActualizarComprobantePresuRenglon", TipoOperacion = OperationTypes.Actualizar),
-        DatabaseMethodAttribute("pInsertarComprobantePresuRenglon", TipoOperacion = OperationTypes.Insertar)]
+        [DatabaseMethodAttribute("pEliminarComprobantePresuRenglon", TipoOperacion = Delete),
+        DatabaseMethodAttribute("pActualizarComprobantePresuRenglon", TipoOperacion = Update),
+        DatabaseMethodAttribute("pInsertarComprobantePresuRenglon", TipoOperacion = Create)]
         //SE51MAR082007RMUOFTE203-END
         protected override void ArmarActualizar(ref ComprobantePresupuestoRenglonBO objeto)
         {

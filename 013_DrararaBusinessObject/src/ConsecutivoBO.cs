@@ -6,9 +6,7 @@ using Drarara.BusinessObject.ConsecutivoServices;
 using Drarara.BusinessObject;
 using Drarara.Seguridad;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using Drarara.Persistencia;
-using Drarara.Controlador;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 
 namespace Drarara.BusinessObject
 {
@@ -64,8 +62,8 @@ namespace Drarara.BusinessObject
         /// stored value.
         /// </summary>
         [StringLengthValidator(1, 20, Ruleset = "RuleSet", MessageTemplate = "El código para Consecutivos debe estar entre 1 y 20 caracteres")]
-		[DatabaseColumnAttribute("CampoOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true,CRUD = (int)ColumnCRUD.OnlyWhere)]
-		[DatabaseColumnAttribute("Campo", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = (int)ColumnCRUD.OnlyWhereNew)]
+		[DatabaseColumnAttribute("CampoOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true,CRUD = Update | Delete)]
+		[DatabaseColumnAttribute("Campo", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Update)]
 		public string Pk_Campo
 		{
 			get { return pk_campo; }
@@ -93,8 +91,8 @@ namespace Drarara.BusinessObject
 		/// The stored stamp (VALIDADOROri) is used only in the WHERE clause. VALIDADOR is written
 		/// only as the new value.
 		/// </summary>
-		[DatabaseColumnAttribute("VALIDADOROri", ColumnDomain.TimeStamp, Nullable = false, GetObjectOld = true,CRUD = (int)ColumnCRUD.OnlyWhere)]
-		[DatabaseColumnAttribute("VALIDADOR", ColumnDomain.TimeStamp, Nullable = false, CRUD = (int)ColumnCRUD.OnlyNew )]
+		[DatabaseColumnAttribute("VALIDADOROri", ColumnDomain.TimeStamp, Nullable = false, GetObjectOld = true,CRUD = Update | Delete)]
+		[DatabaseColumnAttribute("VALIDADOR", ColumnDomain.TimeStamp, Nullable = false, CRUD = Create )]
 		public byte[] Marca_Tiempo
 		{
 			get { return marca_tiempo; }
@@ -104,7 +102,7 @@ namespace Drarara.BusinessObject
 			}
 		}
 
-		[DatabaseColumnAttribute("CO_US_IN", ColumnDomain.Char, Size = 6, CRUD = (int)ColumnCRUD.OnlyNewUpdate)]
+		[DatabaseColumnAttribute("CO_US_IN", ColumnDomain.Char, Size = 6, CRUD = Create | Update)]
 		public string Co_Us_In
 		{
 			get { return co_us_in; }
@@ -114,7 +112,7 @@ namespace Drarara.BusinessObject
 			}
 		}
 
-		[DatabaseColumnAttribute("CO_US_MO", ColumnDomain.Char, Size = 6, CRUD = (int)ColumnCRUD.OnlyWhereNew)]
+		[DatabaseColumnAttribute("CO_US_MO", ColumnDomain.Char, Size = 6, CRUD = Update)]
 		public string Co_Us_Mo
 		{
 			get { return co_us_mo; }
@@ -124,7 +122,7 @@ namespace Drarara.BusinessObject
 			}
 		}
 
-		[DatabaseColumnAttribute("FE_US_IN", ColumnDomain.DateTime, CRUD = (int)ColumnCRUD.OnlyNew)]
+		[DatabaseColumnAttribute("FE_US_IN", ColumnDomain.DateTime, CRUD = Create)]
 		public DateTime Fe_Us_In
 		{
 			get { return fe_us_in; }
@@ -134,7 +132,7 @@ namespace Drarara.BusinessObject
 			}
 		}
 
-		[DatabaseColumnAttribute("FE_US_MO", ColumnDomain.DateTime, CRUD = (int)ColumnCRUD.OnlyNew)]
+		[DatabaseColumnAttribute("FE_US_MO", ColumnDomain.DateTime, CRUD = Create)]
 		public DateTime Fe_Us_Mo
 		{
 			get { return fe_us_mo; }
@@ -154,7 +152,7 @@ namespace Drarara.BusinessObject
 			Fe_Us_Mo=default(DateTime);
 		base.ValoresPorDefecto ();
 		}
-        [DatabaseMethodAttribute("pSeleccionarConsecutivo", TipoOperacion = (int)MethodType.Get)]
+        [DatabaseMethodAttribute("pSeleccionarConsecutivo", TipoOperacion = Read)]
         protected override ConsecutivoBO ArmarObtenerObjeto(PK_ConsecutivoBO ObjPk_Consecutivo)
         {
             // The proxy must be rebuilt here because it is not serialized and can be null after
@@ -164,7 +162,7 @@ namespace Drarara.BusinessObject
             return oConsecutivoBO;
         }
 
-        [DatabaseMethodAttribute("pActualizarConsecutivo", TipoOperacion = (int)MethodType.Update)]
+        [DatabaseMethodAttribute("pActualizarConsecutivo", TipoOperacion = Update)]
         protected override void ArmarActualizar(ref ConsecutivoBO ObjConsecutivoBO)
         {
             IniServicios();

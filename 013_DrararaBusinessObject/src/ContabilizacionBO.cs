@@ -1,9 +1,8 @@
 using System;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
-using Drarara.BusinessObject.ValidadorBO;
 using Drarara.Exceptions;
 using Drarara.BusinessObject.ContabilizacionServices;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using System.Configuration;
 
 namespace Drarara.BusinessObject

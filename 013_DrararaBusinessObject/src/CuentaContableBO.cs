@@ -5,10 +5,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Runtime.Remoting.Metadata;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using Drarara.Exceptions;
-using GeneralBO;
-using GeneralMOD;
+using static Drarara.BusinessObject.GeneralBO;
 
 #endregion
 
@@ -510,7 +509,7 @@ namespace Drarara.BusinessObject
             }
         }
 
-        [DatabaseMethod("pSeleccionarCuenta", TipoOperacion = EOperation.Select)]
+        [DatabaseMethod("pSeleccionarCuenta", TipoOperacion = Read)]
         protected override CuentaContableBO ArmarObtenerObjeto(PK_CuentaContableBO objPK_CuentaContable)
         {
             IniServicios();
@@ -519,7 +518,7 @@ namespace Drarara.BusinessObject
             return objCuentaContableBO;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = EOperation.SelectGen)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override CuentaContableBO ArmarPrimero(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -527,7 +526,7 @@ namespace Drarara.BusinessObject
             return objCuentaContableBO;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = EOperation.SelectGen)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override CuentaContableBO ArmarUltimo(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -536,7 +535,7 @@ namespace Drarara.BusinessObject
             return objCuentaContableBO;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = EOperation.SelectGen)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override CuentaContableBO ArmarSiguiente(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -548,7 +547,7 @@ namespace Drarara.BusinessObject
             return objCuentaContableBO;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = EOperation.SelectGen)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override CuentaContableBO ArmarAnterior(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -559,9 +558,9 @@ namespace Drarara.BusinessObject
             return objCuentaContableBO;
         }
 
-        [DatabaseMethod("pActualizarCuenta", TipoOperacion = EOperation.Update)]
-        [DatabaseMethod("pEliminarCuenta", TipoOperacion = EOperation.Delete)]
-        [DatabaseMethod("pInsertarCuenta", TipoOperacion = EOperation.Insert)]
+        [DatabaseMethod("pActualizarCuenta", TipoOperacion = Update)]
+        [DatabaseMethod("pEliminarCuenta", TipoOperacion = Delete)]
+        [DatabaseMethod("pInsertarCuenta", TipoOperacion = Create)]
         protected override void ArmarActualizar(ref CuentaContableBO objCuentaContableBO)
         {
             IniServicios();
@@ -618,7 +617,7 @@ namespace Drarara.BusinessObject
           // An existing record whose Detalle went from false to true.
           return TipoObjeto==TipoObjeto.Viejo ? (!((CuentaContableBO)Old).Detalle && Detalle ? true : false):false;
        }
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = EOperation.SelNumProx)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             IniServicios();

@@ -5,9 +5,9 @@ using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Drarara.BusinessObject;
 using System.Xml.Serialization;
-using Drarara.Seguridad.BO;
 using System.Runtime.Remoting.Metadata;
 
+using static Drarara.BusinessObject.DatabaseTableATR;
 namespace Drarara.BusinessObject
 {
     /// <summary>
@@ -68,7 +68,7 @@ namespace Drarara.BusinessObject
             // A new proxy and token are built on every call, so each request carries the token of
             // the current DrararaBO.Instancia.
             this.objServiciosCuentaGasto = new Drarara.BusinessObject.CuentaGastoServices.CuentaGasto();
-            this.objDrararaTokenBOXml = new DrararaTokenBOXml(new DrararaTokenBO(Drarara.Seguridad.BO.DrararaBO.Instancia));
+            this.objDrararaTokenBOXml = new DrararaTokenBOXml(new DrararaTokenBO(DrararaBO.Instancia));
             this.objServiciosCuentaGasto.DrararaTokenBOXmlValue = objDrararaTokenBOXml;
             // This reads the TiempoEspera key, not TiempoEsperaProcesos. A missing key gives 0,
             // and a non-numeric value throws FormatException.
@@ -105,7 +105,7 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Retorna el siguiente número consecutivo
         /// </summary>
-        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = (int)DatabaseTableATR.TypeOperation.MAXIMOWITHPARAMETERS)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             IniServicios();
@@ -117,7 +117,7 @@ namespace Drarara.BusinessObject
         /// Selecciona un objeto.
         /// </summary>	
         /// <param name="ObjPk_CuentaGasto">Pk_Co_Gas a buscar.</param>
-        [DatabaseTableATR.DatabaseMethodAttribute("pSeleccionarGasto", TipoOperacion = (int)DatabaseTableATR.TypeOperation.GET)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pSeleccionarGasto", TipoOperacion = Read)]
         protected override CuentaGastoBO ArmarObtenerObjeto(PK_CuentaGastoBO ObjPk_CuentaGasto)
         {
             IniServicios();
@@ -128,7 +128,7 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Retorna el Primer registro de la tabla.
         /// </summary>
-        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)DatabaseTableATR.TypeOperation.MASSIVE)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Find)]
         protected override CuentaGastoBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -139,7 +139,7 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Retorna el Ultimo registro de la tabla
         /// </summary>
-        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)DatabaseTableATR.TypeOperation.MASSIVE)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Find)]
         protected override CuentaGastoBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -150,7 +150,7 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Retorna el registro Siguiente al Pk_Co_Gas actual
         /// </summary>
-        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)DatabaseTableATR.TypeOperation.MASSIVE)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Find)]
         protected override CuentaGastoBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -165,7 +165,7 @@ namespace Drarara.BusinessObject
         /// <summary>
         ///  Retorna el registro Anterior al Pk_Co_Gas actual
         /// </summary>
-        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)DatabaseTableATR.TypeOperation.MASSIVE)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Find)]
         protected override CuentaGastoBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -179,9 +179,9 @@ namespace Drarara.BusinessObject
         /// Metodo para guardar el objeto en la DB.
         /// </summary>
         /// <param name="ObjCuentaGasto">Objeto enviado por referencia, no retorna nada =)</param>
-        [DatabaseTableATR.DatabaseMethodAttribute("pActualizarGasto", TipoOperacion = (int)DatabaseTableATR.TypeOperation.UPDATE),
-        DatabaseTableATR.DatabaseMethodAttribute("pEliminarGasto", TipoOperacion = (int)DatabaseTableATR.TypeOperation.DELETE),
-        DatabaseTableATR.DatabaseMethodAttribute("pInsertarGasto", TipoOperacion = (int)DatabaseTableATR.TypeOperation.INSERT)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pActualizarGasto", TipoOperacion = Update),
+        DatabaseTableATR.DatabaseMethodAttribute("pEliminarGasto", TipoOperacion = Delete),
+        DatabaseTableATR.DatabaseMethodAttribute("pInsertarGasto", TipoOperacion = Create)]
         protected override void ArmarActualizar(ref CuentaGastoBO ObjCuentaGasto)
         {
             IniServicios();

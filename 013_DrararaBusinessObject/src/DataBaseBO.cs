@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Serialization;
 using Drarara.Exceptions;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 
 namespace Drarara.BusinessObject
 {
@@ -35,7 +35,7 @@ namespace Drarara.BusinessObject
 		/// <summary>
 		/// Marca de tiempo
 		/// </summary>
-		[DatabaseTableATR.DatabaseColumnAttribute("VALIDADOR", DatabaseTableATR.ColumnDomain.TimeStamp, Nullable = false, CRUD = DatabaseTableATR.ColumnCrudAction.ReadOnly)]
+		[DatabaseTableATR.DatabaseColumnAttribute("VALIDADOR", DatabaseTableATR.ColumnDomain.TimeStamp, Nullable = false, CRUD = Read)]
 		public byte[] Marca_Tiempo
 		{
 			// The row version column VALIDADOR is mapped ReadOnly and not nullable, so the
@@ -47,7 +47,7 @@ namespace Drarara.BusinessObject
 		/// <summary>
 		/// Fecha de ingreso
 		/// </summary>
-		[DatabaseColumnAttribute("FE_US_IN", DatabaseTableATR.ColumnDomain.DateTime, CRUD = DatabaseTableATR.ColumnCrudAction.ReadOnly)]
+		[DatabaseColumnAttribute("FE_US_IN", DatabaseTableATR.ColumnDomain.DateTime, CRUD = Read)]
 		public DateTime Fe_Us_In
 		{
             get { return fe_us_in; }
@@ -57,7 +57,7 @@ namespace Drarara.BusinessObject
 		/// <summary>
 		/// Fecha de modificacion
 		/// </summary>
-		[DatabaseColumnAttribute("FE_US_MO", DatabaseTableATR.ColumnDomain.DateTime, CRUD = DatabaseTableATR.ColumnCrudAction.ReadOnly)]
+		[DatabaseColumnAttribute("FE_US_MO", DatabaseTableATR.ColumnDomain.DateTime, CRUD = Read)]
 		public DateTime Fe_Us_Mo
 		{
 			get { return fe_us_mo; }
@@ -67,7 +67,7 @@ namespace Drarara.BusinessObject
 		/// <summary>
 		/// Codigo de usuario que realizo el ingreso
 		/// </summary>
-		[DatabaseColumnAttribute("CO_US_IN", DatabaseTableATR.ColumnDomain.VarChar, CRUD = DatabaseTableATR.ColumnCrudAction.None)]
+		[DatabaseColumnAttribute("CO_US_IN", DatabaseTableATR.ColumnDomain.VarChar, CRUD = Ninguna)]
 		public string Co_Us_In
 		{
 			// Both user codes are mapped with CRUD None, unlike the audit dates, which are
@@ -79,7 +79,7 @@ namespace Drarara.BusinessObject
 		/// <summary>
 		/// Codigo de usuario que realizo la ultima modificacion
 		/// </summary>
-		[DatabaseColumnAttribute("CO_US_MO", DatabaseTableATR.ColumnDomain.VarChar, CRUD = DatabaseTableATR.ColumnCrudAction.None)]
+		[DatabaseColumnAttribute("CO_US_MO", DatabaseTableATR.ColumnDomain.VarChar, CRUD = Ninguna)]
 		public string Co_Us_Mo
 		{
 			get { return co_us_mo; }

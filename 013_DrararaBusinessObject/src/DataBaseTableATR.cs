@@ -75,6 +75,11 @@ namespace Drarara.BusinessObject
                 this.DataType = dataType;
                 this.Order = GenerateOrderNumber();
             }
+            public DatabaseColumnAttribute(String column, ColumnDomain dataType, int size)
+                : this(column, dataType)
+            {
+                this.Size = size;
+            }
             public static int GenerateOrderNumber()
             {
                 // Post-increment returns the current value before adding one, so the first

@@ -1,7 +1,6 @@
 using System;
 using Drarara.BusinessObject;
 
-using ICSharpCode.SharpZipLib.Checksums;
 using ICSharpCode.SharpZipLib.Zip;
 
 

@@ -1,9 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using Drarara.BusinessObject.EtiquetaServices;
-using Drarara.Utilitarios;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using System.Web.Services.Protocols;
 using System.Configuration;
@@ -64,7 +63,7 @@ namespace Drarara.BusinessObject
         this.valor = value;
       }
     }
-    [DatabaseColumnAttribute("SIZE", ColumnDomain.Integer, CRUD = CRUDType.Creation | CRUDType.Update | CRUDType.Selection)]
+    [DatabaseColumnAttribute("SIZE", ColumnDomain.Integer, CRUD = Create | Read | Update)]
     public int Size
     {
       get
@@ -76,7 +75,7 @@ namespace Drarara.BusinessObject
         this.size = value;
       }
     }
-    [DatabaseColumnAttribute("ITALIC", ColumnDomain.Boolean, CRUD= CRUDType.Creation | CRUDType.Update | CRUDType.Selection)]
+    [DatabaseColumnAttribute("ITALIC", ColumnDomain.Boolean, CRUD= Create | Read | Update)]
     public bool Italic
     {
       get
@@ -88,7 +87,7 @@ namespace Drarara.BusinessObject
         this.italic = value;
       }
     }
-    [DatabaseColumnAttribute("BOLD", ColumnDomain.Boolean, CRUD = CRUDType.Creation | CRUDType.Update | CRUDType.Selection)]
+    [DatabaseColumnAttribute("BOLD", ColumnDomain.Boolean, CRUD = Create | Read | Update)]
     public bool Bold
     {
       get
@@ -100,7 +99,7 @@ namespace Drarara.BusinessObject
         this.bold = value;
       }
     }
-    [DatabaseColumnAttribute("MAXLENGTH", ColumnDomain.Integer, CRUD = CRUDType.Creation | CRUDType.Update | CRUDType.Selection)]
+    [DatabaseColumnAttribute("MAXLENGTH", ColumnDomain.Integer, CRUD = Create | Read | Update)]
     public int Maxlength
     {
       get
@@ -112,7 +111,7 @@ namespace Drarara.BusinessObject
         this.maxlength = value;
       }
     }
-    [DatabaseColumnAttribute("Producto", ColumnDomain.Char, CRUD=CRUDType.All, Size=6,IsPk = true)]
+    [DatabaseColumnAttribute("Producto", ColumnDomain.Char, CRUD=Create | Read | Update | Delete, Size=6,IsPk = true)]
     public string Pk_Producto
     {
       get
@@ -124,7 +123,7 @@ namespace Drarara.BusinessObject
         this.pk_producto = value;
       }
     }
-    [DatabaseColumnAttribute("Co_Etiqueta", ColumnDomain.Char, CRUD=CRUDType.All , Size = 12 , IsPk = true)]
+    [DatabaseColumnAttribute("Co_Etiqueta", ColumnDomain.Char, CRUD=Create | Read | Update | Delete , Size = 12 , IsPk = true)]
     public string Pk_Co_Etiqueta
     {
       get
@@ -137,9 +136,9 @@ namespace Drarara.BusinessObject
       }
     }
     /// <summary>
-    /// Listed only for selection, while product and label code are marked CRUDType.All.
+    /// Listed only for selection, while product and label code are marked Create | Read | Update | Delete.
     /// </summary>
-    [DatabaseColumnAttribute("Co_Idioma", ColumnDomain.Char, CRUD = CRUDType.Selection, Size = 6, IsPk = true)]
+    [DatabaseColumnAttribute("Co_Idioma", ColumnDomain.Char, CRUD = Read, Size = 6, IsPk = true)]
     public string Pk_Co_Idioma
     {
       get { return this.pk_co_idioma; }

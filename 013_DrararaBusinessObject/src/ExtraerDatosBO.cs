@@ -9,7 +9,7 @@ using System.IO;
 using System.Reflection;
 using System.Text;
 using Microsoft.CSharp;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using System.Runtime.Remoting.Metadata;
 using Drarara.BusinessObject.ExtraerDatosServices;
 using Drarara.Exceptions.Business;
@@ -96,7 +96,7 @@ namespace Drarara.BusinessObject
 
         #region Propiedades
 
-        [DatabaseColumn("co_extdat", ColumnDomain.VarChar, IsPk = true, Nullable = false, Size = 6, CRUD = CRUD.Create)]
+        [DatabaseColumn("co_extdat", ColumnDomain.VarChar, IsPk = true, Nullable = false, Size = 6, CRUD = Create)]
         public String Co_ExtDat
         {
             get
@@ -134,7 +134,7 @@ namespace Drarara.BusinessObject
             }
         }
 
-        [DatabaseColumn("Extraer", ColumnDomain.VarChar, IsDescripcion = false, Nullable = false, Size = 60, CRUD = CRUD.Create)]
+        [DatabaseColumn("Extraer", ColumnDomain.VarChar, IsDescripcion = false, Nullable = false, Size = 60, CRUD = Create)]
         public String ArchivoExtraer
         {
             get
@@ -152,7 +152,7 @@ namespace Drarara.BusinessObject
             }
         }
 
-        [DatabaseColumn("Generar", ColumnDomain.VarChar, IsDescripcion = false, Nullable = false, Size = 60, CRUD = CRUD.Create)]
+        [DatabaseColumn("Generar", ColumnDomain.VarChar, IsDescripcion = false, Nullable = false, Size = 60, CRUD = Create)]
         public String ArchivoGenerar
         {
             get
@@ -208,7 +208,7 @@ namespace Drarara.BusinessObject
             }
         }
 
-        [DatabaseColumn("F_Fecha", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = CRUD.Create)]
+        [DatabaseColumn("F_Fecha", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = Create)]
         public bool FiltroFecha
         {
             get
@@ -226,7 +226,7 @@ namespace Drarara.BusinessObject
             }
         }
 
-        [DatabaseColumn("Sol_Ruta", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = CRUD.Create)]
+        [DatabaseColumn("Sol_Ruta", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = Create)]
         public bool SolicitarRuta
         {
             get
@@ -244,7 +244,7 @@ namespace Drarara.BusinessObject
             }
         }
 
-        [DatabaseColumn("Nom_Sug", ColumnDomain.VarChar, IsDescripcion = false, Nullable = false, Size =60, CRUD = CRUD.Create)]
+        [DatabaseColumn("Nom_Sug", ColumnDomain.VarChar, IsDescripcion = false, Nullable = false, Size =60, CRUD = Create)]
         public string NombreSugerido
         {
             get
@@ -262,7 +262,7 @@ namespace Drarara.BusinessObject
             }
         }
 
-        [DatabaseColumn("Ruta_Def", ColumnDomain.VarChar, IsDescripcion = false, Nullable = false, Size = 200, CRUD = CRUD.Create)]
+        [DatabaseColumn("Ruta_Def", ColumnDomain.VarChar, IsDescripcion = false, Nullable = false, Size = 200, CRUD = Create)]
         public string RutaPorDefecto
         {
             get
@@ -280,7 +280,7 @@ namespace Drarara.BusinessObject
             }
         }
 
-        [DatabaseColumn("Concatenar", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = CRUD.Create)]
+        [DatabaseColumn("Concatenar", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = Create)]
         public bool ConcatenarFecha
         {
             get
@@ -298,7 +298,7 @@ namespace Drarara.BusinessObject
             }
         }
 
-        [DatabaseColumn("Tip_Concat", ColumnDomain.Integer, IsDescripcion = false, Nullable = false, CRUD = CRUD.Create)]
+        [DatabaseColumn("Tip_Concat", ColumnDomain.Integer, IsDescripcion = false, Nullable = false, CRUD = Create)]
         public int TipoConcatenacion
         {
             get
@@ -316,7 +316,7 @@ namespace Drarara.BusinessObject
             }
         }
 
-        [DatabaseColumn("Deshabilitado", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = CRUD.Create)]
+        [DatabaseColumn("Deshabilitado", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = Create)]
         public bool Inhabilitado
         {
             get
@@ -335,7 +335,7 @@ namespace Drarara.BusinessObject
         }
 
         //F_FILTRO2
-        [DatabaseColumn("f_filtro2", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = CRUD.Create)]
+        [DatabaseColumn("f_filtro2", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = Create)]
         public bool bCuentaContable
         {
             get
@@ -388,7 +388,7 @@ namespace Drarara.BusinessObject
         }
 
         //F_FILTRO3
-        [DatabaseColumn("f_filtro3", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = CRUD.Create)]
+        [DatabaseColumn("f_filtro3", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = Create)]
         public bool bCentroCosto
         {
             get
@@ -441,7 +441,7 @@ namespace Drarara.BusinessObject
         }
 
         //F_FILTRO4
-        [DatabaseColumn("f_filtro4", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = CRUD.Create)]
+        [DatabaseColumn("f_filtro4", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = Create)]
         public bool bCuentaGasto
         {
             get
@@ -494,7 +494,7 @@ namespace Drarara.BusinessObject
         }
 
         //F_FILTRO5
-        [DatabaseColumn("f_filtro5", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = CRUD.Create)]
+        [DatabaseColumn("f_filtro5", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = Create)]
         public bool bMoneda
         {
             get
@@ -530,7 +530,7 @@ namespace Drarara.BusinessObject
         }
 
         //F_FILTRO6
-        [DatabaseColumn("f_filtro6", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = CRUD.Create)]
+        [DatabaseColumn("f_filtro6", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = Create)]
         public bool bNumeroComprobante
         {
             get
@@ -566,7 +566,7 @@ namespace Drarara.BusinessObject
         }
 
         //F_FILTRO7
-        [DatabaseColumn("f_filtro7", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = CRUD.Create)]
+        [DatabaseColumn("f_filtro7", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = Create)]
         public bool bTipoComprobante
         {
             get
@@ -605,7 +605,7 @@ namespace Drarara.BusinessObject
         }
 
         //F_FILTRO8
-        [DatabaseColumn("f_filtro8", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = CRUD.Create)]
+        [DatabaseColumn("f_filtro8", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = Create)]
         public bool bGrupoPPE
         {
             get
@@ -658,7 +658,7 @@ namespace Drarara.BusinessObject
         }
 
         //F_FILTRO9
-        [DatabaseColumn("f_filtro9", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = CRUD.Create)]
+        [DatabaseColumn("f_filtro9", ColumnDomain.Boolean, IsDescripcion = false, Nullable = false, CRUD = Create)]
         public bool bUbicacionPPE
         {
             get
@@ -776,7 +776,7 @@ namespace Drarara.BusinessObject
             objServiciosExtraerDatos.Timeout = Convert.ToInt32(ConfigurationManager.AppSettings.Get("TiempoEsperaProcesos"));
         }
 
-        [DatabaseMethodAttribute("pSeleccionarMpExtDat", TipoOperacion = TipoOperacion.Obtener)]
+        [DatabaseMethodAttribute("pSeleccionarMpExtDat", TipoOperacion = Read)]
         protected override ExtraerDatosBO ArmarObtenerObjeto(PK_ExtraerDatosBO ObjetoPk)
         {
             // Services are initialised here because the proxy field is not serialized and is null
@@ -787,6 +787,14 @@ namespace Drarara.BusinessObject
                 (ExtraerDatosBO)objGeneralBOMetodos.Deserializar(objServiciosExtraerDatos.ObtenerObjeto(ObjetoPk.ConvertirAXml()));
 
             return objeto;
+        }
+
+        protected override void ArmarActualizar(ref ExtraerDatosBO objeto)
+        {
+            IniServicios();
+            DataBaseBO objDataBaseBO = (DataBaseBO)objGeneralBOMetodos.Deserializar(objServiciosExtraerDatos.Actualizar(objeto.ConvertirAXml()));
+            objeto.ActualizarObjetoBaseDesdeObjeto(objDataBaseBO, false);
+            objeto.ReiniciarObjetoViejo();
         }
 
         /// <summary>

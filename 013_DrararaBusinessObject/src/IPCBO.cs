@@ -1,8 +1,8 @@
 using Drarara.BusinessObject.IPCServices;
 using Drarara.Exceptions.Business;
-using Drarara.Utilitarios;
 using System;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
+using static Drarara.BusinessObject.GeneralBO;
 using System.ComponentModel;
 using System.Configuration;
 using System.Runtime.Remoting.Metadata;
@@ -71,7 +71,7 @@ namespace Drarara.BusinessObject
         #endregion
 
         #region Campos
-        [DatabaseColumnAttribute("Year", ColumnDomain.Integer, CRUD = CRUDType.All, IsPk = true)]
+        [DatabaseColumnAttribute("Year", ColumnDomain.Integer, CRUD = Create | Read | Update | Delete, IsPk = true)]
         [DatabaseColumnAttribute("YearOri", ColumnDomain.Integer, CRUD = 4, IsPk = true, GetObjectOld = true)]
         public int Pk_Year
         {
@@ -276,7 +276,7 @@ namespace Drarara.BusinessObject
         //la utilidad General se deserializa para devolver el objeto</summary>
         //<fecha>06-10-2005</fecha> 
         [DatabaseMethod("pSeleccionarInprco",
-             TipoOperacion = DataBaseBO.TipoTransaccionBD.Seleccion)]
+             TipoOperacion = Read)]
         protected override IPCBO ArmarObtenerObjeto(PK_IPCBO objPK_IPC)
         {
             // The proxy must be rebuilt before every service call, because it is not serialized
@@ -292,7 +292,7 @@ namespace Drarara.BusinessObject
         //<summary>Lleva a IPC al primer objeto</summary>
         //<fecha>06-10-2005</fecha> 
         [DatabaseMethod("pObtenerTablaInt",
-            TipoOperacion = DataBaseBO.TipoTransaccionBD.MentenimientoMenus)]
+            TipoOperacion = Find)]
         protected override IPCBO ArmarPrimero(ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -304,7 +304,7 @@ namespace Drarara.BusinessObject
         //<summary>Lleva a IPC al ultimo objeto</summary>
         //<fecha>06-10-2005</fecha> 
         [DatabaseMethod("pObtenerTablaInt",
-            TipoOperacion = DataBaseBO.TipoTransaccionBD.MentenimientoMenus)]
+            TipoOperacion = Find)]
         protected override IPCBO ArmarUltimo(ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -316,7 +316,7 @@ namespace Drarara.BusinessObject
         //<summary>Lleva a IPC al objeto siguiente</summary>
         //<fecha>06-10-2005</fecha> 
         [DatabaseMethod("pObtenerTablaInt",
-            TipoOperacion = DataBaseBO.TipoTransaccionBD.MentenimientoMenus)]
+            TipoOperacion = Find)]
         protected override IPCBO ArmarSiguiente(ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -334,7 +334,7 @@ namespace Drarara.BusinessObject
         //actualmente</summary>
         //<fecha>06-10-2005</fecha> 
         [DatabaseMethod("pObtenerTablaInt",
-            TipoOperacion = DataBaseBO.TipoTransaccionBD.MentenimientoMenus)]
+            TipoOperacion = Find)]
         protected override IPCBO ArmarAnterior(ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -352,11 +352,11 @@ namespace Drarara.BusinessObject
         //haran efectivas</param>
         //<fecha>06-10-2005</fecha>
         [DatabaseMethod("pActualizarInPrCo",
-          TipoOperacion = DataBaseBO.TipoTransaccionBD.Actualizacion)]
+          TipoOperacion = Update)]
         [DatabaseMethod("pInsertarInPrCo",
-           TipoOperacion = DataBaseBO.TipoTransaccionBD.Insercion)]
+           TipoOperacion = Create)]
         [DatabaseMethod("pEliminarInPrCo",
-           TipoOperacion = DataBaseBO.TipoTransaccionBD.Eliminacion)]
+           TipoOperacion = Delete)]
         protected override void ArmarActualizar(ref IPCBO objIPCBo)
         {
             this.IniServicios();

@@ -1,12 +1,10 @@
 using System;
-using Drarara.Utilities.BusinessLayer.ServiceBridge;
 using Drarara.Exceptions.Business;
 using Drarara.BusinessObject.LicenciamientoServices;
 using System.Xml.Serialization;
 using System.Data;
 using System.Xml.Schema;
 using System.Net;
-using DevExpress.XtraReports;
 using System.Security.Cryptography;
 
 

@@ -3,8 +3,7 @@ using System.ComponentModel;
 using System.Data;
 
 
-using Drarara.BusinessObject.PropertyGrid;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using System.Runtime.Serialization;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using System.Runtime.Remoting.Metadata;
@@ -376,7 +375,7 @@ namespace Drarara.BusinessObject
         #endregion //Metodos Públicos
         #region Métodos sobreescritos de la Interface DatabaseOperation
 
-        [DatabaseMethodAttribute("pSeleccionarMapeoCuentaRenglon", TipoOperacion = DatabaseMethodAttribute.TipoDatabaseOperation.Item), DatabaseMethodAttribute("pSeleccionarMapeoCuenta", TipoOperacion = DatabaseMethodAttribute.TipoDatabaseOperation.ReadRecord)]
+        [DatabaseMethodAttribute("pSeleccionarMapeoCuentaRenglon", TipoOperacion = BuscarRenglones), DatabaseMethodAttribute("pSeleccionarMapeoCuenta", TipoOperacion = Read)]
         protected override MapeoCuentaBO ArmarObtenerObjeto(PK_MapeoCuentaBO ObjPk_MapeoCuenta)
         {            
             IniServicios();
@@ -388,7 +387,7 @@ namespace Drarara.BusinessObject
             return objGenericBO;
         }
 
-        [DatabaseMethodAttribute("pObtenerTablaStrStr", TipoOperacion = DatabaseMethodAttribute.TipoDatabaseOperation.Window), DatabaseMethodAttribute("pSeleccionarMapeoCuentaRenglon", TipoOperacion = DatabaseMethodAttribute.TipoDatabaseOperation.Item)]
+        [DatabaseMethodAttribute("pObtenerTablaStrStr", TipoOperacion = Find), DatabaseMethodAttribute("pSeleccionarMapeoCuentaRenglon", TipoOperacion = BuscarRenglones)]
         protected override MapeoCuentaBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -400,7 +399,7 @@ namespace Drarara.BusinessObject
             return objGenericBO;
         }
 
-        [DatabaseMethodAttribute("pObtenerTablaStrStr", TipoOperacion = DatabaseMethodAttribute.TipoDatabaseOperation.Window), DatabaseMethodAttribute("pSeleccionarMapeoCuentaRenglon", TipoOperacion = DatabaseMethodAttribute.TipoDatabaseOperation.Item)]
+        [DatabaseMethodAttribute("pObtenerTablaStrStr", TipoOperacion = Find), DatabaseMethodAttribute("pSeleccionarMapeoCuentaRenglon", TipoOperacion = BuscarRenglones)]
         protected override MapeoCuentaBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -411,7 +410,7 @@ namespace Drarara.BusinessObject
             return objGenericBO;
         }
 
-        [DatabaseMethodAttribute("pSeleccionarMapeoCuentaRenglon", TipoOperacion = DatabaseMethodAttribute.TipoDatabaseOperation.Item), DatabaseMethodAttribute("pObtenerTablaStrStr", TipoOperacion = DatabaseMethodAttribute.TipoDatabaseOperation.Window)]
+        [DatabaseMethodAttribute("pSeleccionarMapeoCuentaRenglon", TipoOperacion = BuscarRenglones), DatabaseMethodAttribute("pObtenerTablaStrStr", TipoOperacion = Find)]
         protected override MapeoCuentaBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -425,7 +424,7 @@ namespace Drarara.BusinessObject
             return objGenericoBO;
         }
 
-        [DatabaseMethodAttribute("pObtenerTablaStrStr", TipoOperacion = DatabaseMethodAttribute.TipoDatabaseOperation.Window), DatabaseMethodAttribute("pSeleccionarMapeoCuentaRenglon", TipoOperacion = DatabaseMethodAttribute.TipoDatabaseOperation.Item)]
+        [DatabaseMethodAttribute("pObtenerTablaStrStr", TipoOperacion = Find), DatabaseMethodAttribute("pSeleccionarMapeoCuentaRenglon", TipoOperacion = BuscarRenglones)]
         protected override MapeoCuentaBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -437,7 +436,7 @@ namespace Drarara.BusinessObject
             return objGenericoBO;
         }
 
-        [DatabaseMethodAttribute("pActualizarMapeoCuenta", TipoOperacion = DatabaseMethodAttribute.TipoDatabaseOperation.Update), DatabaseMethodAttribute("pEliminarMapeoCuenta", TipoOperacion = DatabaseMethodAttribute.TipoDatabaseOperation.Delete), DatabaseMethodAttribute("pInsertarMapeoCuenta", TipoOperacion = DatabaseMethodAttribute.TipoDatabaseOperation.Insert)]
+        [DatabaseMethodAttribute("pActualizarMapeoCuenta", TipoOperacion = Update), DatabaseMethodAttribute("pEliminarMapeoCuenta", TipoOperacion = Delete), DatabaseMethodAttribute("pInsertarMapeoCuenta", TipoOperacion = Create)]
         protected override void ArmarActualizar(ref MapeoCuentaBO objMapeoCuentaBO)
         {
             // Lines are validated before the proxy is built, so an invalid line throws before

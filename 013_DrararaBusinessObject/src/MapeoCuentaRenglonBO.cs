@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using Drarara.Exceptions.Business;
 using System.Runtime.Serialization;
 using System.Text;
@@ -85,7 +85,7 @@ namespace Drarara.BusinessObject
                 // The account description is looked up only while the line is being modified and
                 // notification is not suppressed. The serialization constructor sets the flag so
                 // restoring the account does not query.
-                if (this.Estado == Estado.Modificado && Desactivar_OnPropertyChanged == false)
+                if (this.Estado == GeneralBO.Estado.Modificado && Desactivar_OnPropertyChanged == false)
                     AsignarValoresDeCuentaARenglon();
                 
             }
@@ -268,7 +268,7 @@ namespace Drarara.BusinessObject
             throw new Exception("The method or operation is not implemented.");
         }
 
-        [DatabaseMethodAttribute("pInsertarMapeoCuentaRenglon", TipoOperacion = DatabaseMethodAttribute.TipoDatabaseOperation.Insert), DatabaseMethodAttribute("pActualizarMapeoCuentaRenglon", TipoOperacion = DatabaseMethodAttribute.TipoDatabaseOperation.Update), DatabaseMethodAttribute("pEliminarMapeoCuentaRenglon", TipoOperacion = DatabaseMethodAttribute.TipoDatabaseOperation.Delete)]
+        [DatabaseMethodAttribute("pInsertarMapeoCuentaRenglon", TipoOperacion = Create), DatabaseMethodAttribute("pActualizarMapeoCuentaRenglon", TipoOperacion = Update), DatabaseMethodAttribute("pEliminarMapeoCuentaRenglon", TipoOperacion = Delete)]
         protected override void ArmarActualizar(ref MapeoCuentaRenglonBO objeto)
         {
             throw new Exception("The method or operation is not implemented.");

@@ -14,7 +14,7 @@ namespace Drarara.BusinessObject
     /// a fixed value and only Read and Update flags.
     /// </summary>
     [DatabaseTableATR.DatabaseTable("scNotaRevelatoria")]
-    [DatabaseTableATR.DatabaseColumn("Campo", DatabaseTableATR.ColumnDomain.Char, Size = 20, CRUD = (CRUD.Read | CRUD.Update), ValorCtte = "co_notarev")]
+    [DatabaseTableATR.DatabaseColumn("Campo", DatabaseTableATR.ColumnDomain.Char, Size = 20, CRUD = DatabaseTableATR.Read | DatabaseTableATR.Update, ValorCtte = "co_notarev")]
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
     [Serializable()]
     public class NotaRevelatoriaBO : TablaBO<PK_NotaRevelatoriaBO, NotaRevelatoriaBO>, IPKNotaRevelatoriaBO
@@ -65,8 +65,8 @@ namespace Drarara.BusinessObject
         /// Create and Read. Co_NotaRev takes the current value and is flagged for Create, Delete
         /// and Update. One request can therefore carry both the earlier and the edited code.
         /// </summary>
-        [DatabaseTableATR.DatabaseColumn("Co_NotaRevOri", DatabaseTableATR.ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = (CRUD.Create | CRUD.Read))]
-        [DatabaseTableATR.DatabaseColumn("Co_NotaRev", DatabaseTableATR.ColumnDomain.Char, Size = 20, IsPk = true, CRUD = (CRUD.Create | CRUD.Delete | CRUD.Update))]
+        [DatabaseTableATR.DatabaseColumn("Co_NotaRevOri", DatabaseTableATR.ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = DatabaseTableATR.Create | DatabaseTableATR.Read)]
+        [DatabaseTableATR.DatabaseColumn("Co_NotaRev", DatabaseTableATR.ColumnDomain.Char, Size = 20, IsPk = true, CRUD = DatabaseTableATR.Create | DatabaseTableATR.Update | DatabaseTableATR.Delete)]
         public String Pk_Co_NotaRev
         {
             get { return pk_co_notarev; }
@@ -188,7 +188,7 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// The flags exclude Update and Delete, so this column takes part only in Create and Read.
         /// </summary>
-        [DatabaseTableATR.DatabaseColumn("archivo", DatabaseTableATR.ColumnDomain.ByteArray, Nullable = true, CRUD = CRUD.Create|CRUD.Read)]
+        [DatabaseTableATR.DatabaseColumn("archivo", DatabaseTableATR.ColumnDomain.ByteArray, Nullable = true, CRUD = DatabaseTableATR.Create | DatabaseTableATR.Read)]
         public Byte[] Archivo
         {
             get { return archivo; }
@@ -242,7 +242,7 @@ namespace Drarara.BusinessObject
 
         #region Metodos de obtencion de datos
 
-        [DatabaseTableATR.DatabaseMethod("pSeleccionarNotaRevelatoria", TipoOperacion = (Int32)DataBaseBO.TiposOperacion.OBTENER_OBJETO)]
+        [DatabaseTableATR.DatabaseMethod("pSeleccionarNotaRevelatoria", TipoOperacion = DatabaseTableATR.Read)]
         protected override NotaRevelatoriaBO ArmarObtenerObjeto(PK_NotaRevelatoriaBO objPK_NotaRevelatoria)
         {
             this.IniServicios();
@@ -256,7 +256,7 @@ namespace Drarara.BusinessObject
 
         /// <param name="iContextoMenu">Toma el objeto de la fila del grid y los parametros completos de los controles de la cabecera.</param>
         /// <returns>Devuelve el objeto BO del primer registro de la tabla Master</returns>
-        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = (Int32)DataBaseBO.TiposOperacion.EJECUTAR)]
+        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Find)]
         protected override NotaRevelatoriaBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -270,7 +270,7 @@ namespace Drarara.BusinessObject
 
         /// <param name="iContextoMenu">Toma el objeto de la fila del grid y los parametros completos de los controles de la cabecera.</param>
         /// <returns>Devuelve el objeto BO del último registro de la tabla Master</returns>
-        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = (Int32)DataBaseBO.TiposOperacion.EJECUTAR)]
+        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Find)]
         protected override NotaRevelatoriaBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -282,7 +282,7 @@ namespace Drarara.BusinessObject
 
         /// <param name="iContextoMenu">Toma el objeto de la fila del grid y los parametros completos de los controles de la cabecera.</param>
         /// <returns>Devuelve el objeto BO del registro siguiente al seleccionado en la tabla Master</returns>
-        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = (Int32)DataBaseBO.TiposOperacion.EJECUTAR)]
+        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Find)]
         protected override NotaRevelatoriaBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -298,7 +298,7 @@ namespace Drarara.BusinessObject
 
         /// <param name="iContextoMenu">Toma el objeto de la fila del grid y los parametros completos de los controles de la cabecera.</param>
         /// <returns>Devuelve el objeto BO del registro anterior al seleccionado en la tabla Master</returns>
-        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = (Int32)DataBaseBO.TiposOperacion.EJECUTAR)]
+        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Find)]
         protected override NotaRevelatoriaBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -312,9 +312,9 @@ namespace Drarara.BusinessObject
 
         #region Metodos modificacion de Datos
         /// <param name="objNotaRevelatoriaBO">Objeto de Nota Revelatoria cargado con los datos de la nota actual.</param>
-        [DatabaseTableATR.DatabaseMethod("pInsertarNotaRevelatoria", TipoOperacion = (Int32)DataBaseBO.TiposOperacion.INSERTAR)]
-        [DatabaseTableATR.DatabaseMethod("pEliminarNotaRevelatoria", TipoOperacion = (Int32)DataBaseBO.TiposOperacion.ELIMINAR)]
-        [DatabaseTableATR.DatabaseMethod("pActualizarNotaRevelatoria", TipoOperacion = (Int32)DataBaseBO.TiposOperacion.ACTUALIZAR)]
+        [DatabaseTableATR.DatabaseMethod("pInsertarNotaRevelatoria", TipoOperacion = DatabaseTableATR.Create)]
+        [DatabaseTableATR.DatabaseMethod("pEliminarNotaRevelatoria", TipoOperacion = DatabaseTableATR.Delete)]
+        [DatabaseTableATR.DatabaseMethod("pActualizarNotaRevelatoria", TipoOperacion = DatabaseTableATR.Update)]
         protected override void ArmarActualizar(ref NotaRevelatoriaBO objNotaRevelatoriaBO)
         {
             //Se configura el Servicio Web
@@ -355,7 +355,7 @@ namespace Drarara.BusinessObject
         #region Metodos Autogenerados
         /// <param name="sPrefijo">Prefijo del criterio de Secuencia.</param>
         /// <returns>Devuelve string con el próximo número de combinación</returns>
-        [DatabaseTableATR.DatabaseMethod("pObtenerProximoNumero", TipoOperacion = (Int32)DataBaseBO.TiposOperacion.OBTENER_COMBINACION)]
+        [DatabaseTableATR.DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             this.IniServicios();

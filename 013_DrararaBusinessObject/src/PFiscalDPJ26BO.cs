@@ -5,7 +5,7 @@ using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using System.Runtime.Remoting.Metadata;
 using Drarara.BusinessObject.PFiscalDPJ26Services;
 
@@ -3118,7 +3118,7 @@ namespace Drarara.BusinessObject
         /// </summary>
         ///<remarks>Responsable: 'Cualquier desarrollador modificando la operación' </remarks>
         /// <returns>es un string que contendra un codigo</returns>  
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = TipoOperacion.ObtenerSQLmax)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override String  ArmarProximoCodigo(String sPrefijo)
         {
             // The proxy is rebuilt before the call, because the field can be null after
@@ -3131,7 +3131,7 @@ namespace Drarara.BusinessObject
 
         /// <remarks>Responsable: 'Cualquier desarrollador modificando la operación' </remarks>
         /// <returns>Retornar una funcion de tipo PFiscalDPJ26</returns>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperacion.ObtenerConsultaMinMax)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override PFiscalDPJ26BO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -3146,7 +3146,7 @@ namespace Drarara.BusinessObject
 
         /// <remarks>Responsable: 'Cualquier desarrollador modificando la operación' </remarks>
         /// <returns>Retornar una funcion de tipo PFiscalDPJ26</returns>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperacion.ObtenerConsultaMinMax)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override PFiscalDPJ26BO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -3164,7 +3164,7 @@ namespace Drarara.BusinessObject
         /// </summary>
         /// <remarks>Responsable: 'Cualquier desarrollador modificando la operación' </remarks>
         /// <returns>Retornar una funcion de tipo PFiscalDPJ26</returns>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperacion.ObtenerConsultaMinMax)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override PFiscalDPJ26BO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             // The proxy is rebuilt first. The key of this object is what positions the search.
@@ -3185,7 +3185,7 @@ namespace Drarara.BusinessObject
 
         /// <remarks>Responsable: 'Cualquier desarrollador modificando la operación' </remarks>
         /// <returns>Retornar una funcion de tipo PFiscalDPJ26</returns>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperacion.ObtenerConsultaMinMax)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override PFiscalDPJ26BO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -3208,7 +3208,7 @@ namespace Drarara.BusinessObject
         /// <param name = "objPk_PFiscalDPJ26BO">Obtjeto que contiene la pk de la tabla</param>
         /// <remarks>Responsable: 'Cualquier desarrollador modificando la operación' </remarks>
         /// <returns>Retornar una funcion de tipo PFiscalDPJ26</returns>
-        [DatabaseMethod("pSeleccionarPFiscalDPJ26", TipoOperacion = TipoOperacion.Seleccionar)]
+        [DatabaseMethod("pSeleccionarPFiscalDPJ26", TipoOperacion = Read)]
         protected override PFiscalDPJ26BO ArmarObtenerObjeto(PK_PFiscalDPJ26BO objPk_PFiscalDPJ26BO)
         {
             IniServicios();
@@ -3228,9 +3228,9 @@ namespace Drarara.BusinessObject
         /// <param name = "objPFiscalDPJ26">Objeto que contiene todos los campos de la tabla</param>
         /// <remarks>Responsable: 'Cualquier desarrollador modificando la operación' </remarks>
         /// <returns>No retorna nada</returns>
-        [DatabaseMethod("pActualizarPFiscalDPJ26", TipoOperacion = TipoOperacion.Actualizar)]
-        [DatabaseMethod("pEliminarPFiscalDPJ26", TipoOperacion = TipoOperacion.Eliminar)]
-        [DatabaseMethod("pInsertarPFiscalDPJ26", TipoOperacion = TipoOperacion.Insertar)]
+        [DatabaseMethod("pActualizarPFiscalDPJ26", TipoOperacion = Update)]
+        [DatabaseMethod("pEliminarPFiscalDPJ26", TipoOperacion = Delete)]
+        [DatabaseMethod("pInsertarPFiscalDPJ26", TipoOperacion = Create)]
         protected override void ArmarActualizar(ref PFiscalDPJ26BO objPFiscalDPJ26)
         {
             // The proxy is rebuilt before use. The object that gets serialized and saved is the

@@ -4,7 +4,7 @@ using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using System.ComponentModel;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using Drarara.BusinessObject.PFiscalEPJ28Services;
 
 namespace Drarara.BusinessObject

@@ -2499,7 +2499,7 @@ namespace Drarara.BusinessObject
         /// Arma el próximo código
         /// </summary>
         /// 
-        [DatabaseTableATR.DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.TiposOperaciones.ObtenerPrimero)]
+        [DatabaseTableATR.DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.Find)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             this.IniServicios();
@@ -2511,7 +2511,7 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Arma al primero de la lista
         /// </summary>
-        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.TiposOperaciones.ObtenerUltimo)]
+        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Find)]
         protected override PFiscalRAR23BO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -2526,7 +2526,7 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Arma al último de la lista
         /// </summary>
-        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.TiposOperaciones.ObtenerUltimo)]
+        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Find)]
         protected override PFiscalRAR23BO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -2539,7 +2539,7 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Arma al siguiente de la lista
         /// </summary>
-        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.TiposOperaciones.ObtenerUltimo)]
+        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Find)]
         protected override PFiscalRAR23BO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -2559,7 +2559,7 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Arma al anterior de la lista
         /// </summary>
-        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.TiposOperaciones.ObtenerUltimo)]
+        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Find)]
         protected override PFiscalRAR23BO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -2580,7 +2580,7 @@ namespace Drarara.BusinessObject
         /// The attribute names the stored procedure used for selection. The work itself goes
         /// through the service call below.
         /// </summary>
-        [DatabaseTableATR.DatabaseMethod("pSeleccionarPFiscalRAR23", TipoOperacion = DatabaseTableATR.TiposOperaciones.SELECCIONAR)]
+        [DatabaseTableATR.DatabaseMethod("pSeleccionarPFiscalRAR23", TipoOperacion = DatabaseTableATR.Read)]
         protected override PFiscalRAR23BO ArmarObtenerObjeto(PK_PFiscalRAR23BO objPk_PFiscalRAR23BO)
         {
             this.IniServicios();
@@ -2591,9 +2591,9 @@ namespace Drarara.BusinessObject
             return objPFiscalRAR23BO;
         }
 
-        [DatabaseTableATR.DatabaseMethod("pActualizarPFiscalRAR23", TipoOperacion = DatabaseTableATR.TiposOperaciones.ACTUALIZAR)]
-        [DatabaseTableATR.DatabaseMethod("pEliminarPFiscalRAR23", TipoOperacion = DatabaseTableATR.TiposOperaciones.ELIMINAR)]
-        [DatabaseTableATR.DatabaseMethod("pInsertarPFiscalRAR23", TipoOperacion = DatabaseTableATR.TiposOperaciones.INSERTAR)]
+        [DatabaseTableATR.DatabaseMethod("pActualizarPFiscalRAR23", TipoOperacion = DatabaseTableATR.Update)]
+        [DatabaseTableATR.DatabaseMethod("pEliminarPFiscalRAR23", TipoOperacion = DatabaseTableATR.Delete)]
+        [DatabaseTableATR.DatabaseMethod("pInsertarPFiscalRAR23", TipoOperacion = DatabaseTableATR.Create)]
         protected override void ArmarActualizar(ref PFiscalRAR23BO objPFiscalEPj28)
         {
             this.IniServicios();

@@ -1,24 +1,22 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 
 using Drarara.Exceptions.UI;
 using Drarara.Exceptions.Business;
-using Drarara.Exceptions.DB;
 using Drarara.Exceptions;
 
 namespace Drarara.BusinessObject
 {
     using DatabaseTableAttribute = DatabaseTableATR.DatabaseTableAttribute;
     using DatabaseColumnAttribute = DatabaseTableATR.DatabaseColumnAttribute;
-    using CrudType = DatabaseTableATR.CrudType;
 
     /// <summary>
     /// Clase que contiene los campos de llave primaria del objeto AsociarNotaRevCuentaBO
     /// </summary>
     [Serializable]
     [DatabaseTable("scAsociarNotaCuenta")]
-    [DatabaseColumn("Columna1", ColumnDomain.VarChar, Size = 20,CRUD = (byte)(CrudType.View | CrudType.Update),ValorCtte = "co_notarev")]
-    [DatabaseColumn("Columna2", ColumnDomain.VarChar, Size = 20, CRUD = (byte)(CrudType.Save | CrudType.Delete), ValorCtte = "co_cue")]
+    [DatabaseColumn("Columna1", ColumnDomain.VarChar, Size = 20,CRUD = Read | Update,ValorCtte = "co_notarev")]
+    [DatabaseColumn("Columna2", ColumnDomain.VarChar, Size = 20, CRUD = Create | Update | Delete, ValorCtte = "co_cue")]
     public class PK_AsociarNotaRevCuentaBO : ProfitPlusPkBO<PK_AsociarNotaRevCuentaBO>, IPKAsociarNotaRevCuentaBO
     {
        
@@ -38,7 +36,7 @@ namespace Drarara.BusinessObject
 
         public PK_AsociarNotaRevCuentaBO() { }
 
-        public PK_AsociarNotaRevCuentaBO(AsociarNotaRevCuentaBO objAsociarNotaRevCuentaBO) : base(objAsociarNotaRevCuentaBO) { }
+        public PK_AsociarNotaRevCuentaBO(object objAsociarNotaRevCuentaBO) : base(objAsociarNotaRevCuentaBO) { }
 
         public override void ValoresPorDefectoPk()
         {
@@ -54,9 +52,9 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Obtiene o fija el código de la nota de revelación
         /// </summary>
-        [DatabaseColumn("CO_NOTAREVOri", ColumnDomain.Char, Size=20,IsPk = true, CRUD = (byte)CrudType.Parameter)]
-        [DatabaseColumn("CO_NOTAREV", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = (byte)CrudType.Insert | (byte)CrudType.Select)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = (byte)(CrudType.View | CrudType.Delete))]
+        [DatabaseColumn("CO_NOTAREVOri", ColumnDomain.Char, Size=20,IsPk = true, CRUD = Update | Delete)]
+        [DatabaseColumn("CO_NOTAREV", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Create | Read)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Read | Delete)]
         public string Pk_Co_NotaRev
         {
             get { return this.pk_co_notarev; }
@@ -66,9 +64,9 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Obtiene o fija el código de la cuenta asociada
         /// </summary>
-        [DatabaseColumn("CO_CUE", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = (byte)CrudType.Insert | (byte)CrudType.Select)]
-        [DatabaseColumn("CO_CUEOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = (byte)CrudType.Parameter)]
-        [DatabaseColumn("CampoClave2", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = (byte)(CrudType.View | CrudType.Delete))]
+        [DatabaseColumn("CO_CUE", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Create | Read)]
+        [DatabaseColumn("CO_CUEOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Update | Delete)]
+        [DatabaseColumn("CampoClave2", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Read | Delete)]
         public string Pk_Co_Cue
         {
             get { return this.pk_co_cue; }

@@ -1,5 +1,5 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using Drarara.BusinessObject;
 
 namespace Drarara.BusinessObject
@@ -31,7 +31,7 @@ namespace Drarara.BusinessObject
 			Marca_Tiempo = new byte[8];
 		}
 		
-		public PK_AuxiliarBO(AuxiliarBO objAuxiliarBO) : base(objAuxiliarBO)
+		public PK_AuxiliarBO(object objAuxiliarBO) : base(objAuxiliarBO)
 		{
 		}
 		

@@ -1,8 +1,5 @@
 using System;
-using Drarara.Utilities.BusinessLayer.ServiceBridge;
 using System.Xml.Schema;
-using Drarara.Utilities;
-using DevExpress.XtraReports;
 
 namespace Drarara.BusinessObject
 {
@@ -32,7 +29,7 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Builds the key from an existing record through the base class.
         /// </summary>
-        public PK_CampoAdicionalBO(CampoAdicionalBO objCampoAdicionalBO)
+        public PK_CampoAdicionalBO(object objCampoAdicionalBO)
             : base(objCampoAdicionalBO)
         {
         }

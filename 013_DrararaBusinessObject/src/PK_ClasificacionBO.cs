@@ -1,6 +1,6 @@
 using System;
 using Drarara.BusinessObject;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 
 //CUSTOM_USING_STATEMENTS - BEGIN - SE7187LABDISCOFTE99
 
@@ -11,7 +11,7 @@ namespace Drarara.BusinessObject
     /// Classification key for SCCLASIF.
     /// </summary>
     [Serializable]
-    [DatabaseColumnAttribute("Columna1", ColumnDomain.VarChar, Size = 20, CRUD = CRUDOperations.Insert, ValorCtte = "co_clasif"),
+    [DatabaseColumnAttribute("Columna1", ColumnDomain.VarChar, Size = 20, CRUD = Create, ValorCtte = "co_clasif"),
     DatabaseTableAttribute("SCCLASIF")]
     public class PK_ClasificacionBO : ProfitPlusPkBO<PK_ClasificacionBO>, IPKClasificacionBO
     {
@@ -39,9 +39,9 @@ namespace Drarara.BusinessObject
         /// update, and CampoClave1 for listing. Unlike the document-type key, it is stored without
         /// trimming.
         /// </summary>
-        [DatabaseColumnAttribute("CO_CLASIF", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUDOperations.Retrieve),
-        DatabaseColumnAttribute("CO_CLASIFOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUDOperations.Delete | CRUDOperations.Update),
-        DatabaseColumnAttribute("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = CRUDOperations.Listado)]
+        [DatabaseColumnAttribute("CO_CLASIF", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Read),
+        DatabaseColumnAttribute("CO_CLASIFOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Update | Delete),
+        DatabaseColumnAttribute("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Find)]
         public string Pk_Co_Clasif
         {
             get { return pk_co_clasif; }

@@ -1,8 +1,5 @@
 using Drarara.BusinessObject;
-using Drarara.DataAccess.SQLServer;
-using ValidationHelper;
-using DatabaseTableATR;
-using Drarara.DataAccess.Generic;
+using static Drarara.BusinessObject.DatabaseTableATR;
 
 namespace Drarara.BusinessObject
 {

@@ -2,7 +2,7 @@ using System;
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Windows.Forms;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using Drarara.Exceptions.Business;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 
@@ -46,7 +46,7 @@ namespace Drarara.BusinessObject
     }
 
     [DatabaseColumnAttribute("CampoClave3", ColumnDomain.Integer, CRUD = 16, IsPk = true)]
-    [DatabaseColumnAttribute("COMP_NUM", ColumnDomain.Integer, CRUD = CRUDType.Selection, IsPk = true)]
+    [DatabaseColumnAttribute("COMP_NUM", ColumnDomain.Integer, CRUD = Read, IsPk = true)]
     [DatabaseColumnAttribute("COMP_NUMOri", ColumnDomain.Integer, CRUD = 8,
       IsPk = true)]
     public int Pk_Comp_Num
@@ -87,7 +87,7 @@ namespace Drarara.BusinessObject
     }
 
     [DatabaseColumnAttribute("CampoClave2", ColumnDomain.Integer, CRUD = 16, IsPk = true)]
-    [DatabaseColumnAttribute("MES", ColumnDomain.Integer, CRUD = CRUDType.Selection, IsPk = true)]
+    [DatabaseColumnAttribute("MES", ColumnDomain.Integer, CRUD = Read, IsPk = true)]
     [DatabaseColumnAttribute("MESOri", ColumnDomain.Integer, CRUD = 8,
         IsPk = true)]
     public int Pk_Mes
@@ -105,7 +105,7 @@ namespace Drarara.BusinessObject
     }
 
     [DatabaseColumnAttribute("CampoClave1", ColumnDomain.Integer, CRUD = 16, IsPk = true)]
-    [DatabaseColumnAttribute("ANHO", ColumnDomain.Integer, CRUD = CRUDType.Selection, IsPk = true)]
+    [DatabaseColumnAttribute("ANHO", ColumnDomain.Integer, CRUD = Read, IsPk = true)]
     [DatabaseColumnAttribute("ANHOOri", ColumnDomain.Integer, CRUD = 8,
         IsPk = true)]
     public int Pk_Anho

@@ -1,6 +1,6 @@
 using System;
 using Drarara.BusinessObject;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using System.Security;
 
 
@@ -14,7 +14,7 @@ namespace Drarara.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTableAttribute("SCMODELO")]
-    [DatabaseColumnAttribute("Columna1", ColumnDomain.VarChar, Size = 20, CRUD = CRUDOperations.Insert, ValorCtte = "comp_num")]
+    [DatabaseColumnAttribute("Columna1", ColumnDomain.VarChar, Size = 20, CRUD = Create, ValorCtte = "comp_num")]
     public class PK_ComprobanteModeloBO : ProfitPlusPkBO<PK_ComprobanteModeloBO>, IPKComprobanteModeloBO
     {
         public PK_ComprobanteModeloBO()
@@ -49,9 +49,9 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Numero del Comprobante
         /// </summary>
-        [DatabaseColumnAttribute("COMP_NUMOri", ColumnDomain.Integer, IsPk = true, CRUD = CRUDOperations.Delete | CRUDOperations.Update),
-        DatabaseColumnAttribute("COMP_NUM", ColumnDomain.Integer, IsPk = true, CRUD = CRUDOperations.Retrieve),
-        DatabaseColumnAttribute("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = CRUDOperations.Listado)]
+        [DatabaseColumnAttribute("COMP_NUMOri", ColumnDomain.Integer, IsPk = true, CRUD = Update | Delete),
+        DatabaseColumnAttribute("COMP_NUM", ColumnDomain.Integer, IsPk = true, CRUD = Read),
+        DatabaseColumnAttribute("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = Find)]
         public int Pk_Comp_Num
         {
             get { return pk_comp_num; }

@@ -1,5 +1,5 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 
 //CUSTOM_USING_STATEMENTS - BEGIN - SE29INISCLABDISCOFTE295
 
@@ -39,7 +39,7 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Numero del Renglon
         /// </summary>
-        [DatabaseColumnAttribute("RENG_NUMOri", ColumnDomain.Integer, IsPk = true, CRUD = CRUDOperations.Retrieve | CRUDOperations.Update | CRUDOperations.Delete)]
+        [DatabaseColumnAttribute("RENG_NUMOri", ColumnDomain.Integer, IsPk = true, CRUD = Read | Update | Delete)]
         public int Pk_Reng_Num
         {
             get { return pk_reng_num; }
@@ -48,7 +48,7 @@ namespace Drarara.BusinessObject
 
         protected int pk_comp_num;
 
-        [DatabaseColumnAttribute("COMP_NUMOri", ColumnDomain.Integer, IsPk = true, CRUD = CRUDOperations.Retrieve | CRUDOperations.Update | CRUDOperations.Delete)]
+        [DatabaseColumnAttribute("COMP_NUMOri", ColumnDomain.Integer, IsPk = true, CRUD = Read | Update | Delete)]
         public int Pk_Comp_Num
         {
             get { return pk_comp_num; }

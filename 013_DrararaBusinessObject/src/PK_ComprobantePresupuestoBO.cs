@@ -1,19 +1,12 @@
 using System;
 using System.Windows.Forms;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Preview;
-using DevExpress.XtraPrintingLinks;
-using DevExpress.XtraPrinting.Export.XLS;
 using System.Web.Services.Protocols;
 using System.Data.Sql;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
-using DevExpress.XtraPrinting.Export;
 using System.ComponentModel.Design;
-using DevExpress.Utils.Serializing;
 using System.Data.SqlClient;
-using Drarara.BusinessObject.Common;
-using Drarara.BusinessObject.Reportes;
 
+using static Drarara.BusinessObject.DatabaseTableATR;
 namespace Drarara.BusinessObject
 {
     /// <summary>
@@ -22,18 +15,18 @@ namespace Drarara.BusinessObject
     /// an "Ori" column used only for update and delete.
     /// </summary>
     [DatabaseTable("SCPRESU")]
-    [DatabaseColumn("Columna1", ColumnDomain.VarChar, 20, ValorCtte = "anho", CRUD = CommandOptions.Read | CommandOptions.ReadXml | CommandOptions.ReadSearch | CommandOptions.ReadCampoValor)]
-    [DatabaseColumn("Columna2", ColumnDomain.VarChar, 20, ValorCtte = "mes", CRUD = CommandOptions.Read | CommandOptions.ReadXml | CommandOptions.ReadSearch | CommandOptions.ReadCampoValor)]
-    [DatabaseColumn("Columna3", ColumnDomain.VarChar, 20, ValorCtte = "comp_num", CRUD = CommandOptions.Read | CommandOptions.ReadXml | CommandOptions.ReadSearch | CommandOptions.ReadCampoValor)]
+    [DatabaseColumn("Columna1", ColumnDomain.VarChar, 20, ValorCtte = "anho", CRUD = Read | Find)]
+    [DatabaseColumn("Columna2", ColumnDomain.VarChar, 20, ValorCtte = "mes", CRUD = Read | Find)]
+    [DatabaseColumn("Columna3", ColumnDomain.VarChar, 20, ValorCtte = "comp_num", CRUD = Read | Find)]
 
     [Serializable]
     public class PK_ComprobantePresupuestoBO : ProfitPlusPkBO<PK_ComprobantePresupuestoBO>, IPKComprobantePresupuestoBO
     {
         #region Propiedades
         protected int pk_comp_num;
-        [DatabaseColumn("CampoClave3", ColumnDomain.Integer, IsPk = true, CRUD = CommandOptions.Read | CommandOptions.ReadXml | CommandOptions.ReadSearch | CommandOptions.ReadCampoValor)]
-        [DatabaseColumn("COMP_NUM", ColumnDomain.Integer, IsPk = true, CRUD = CommandOptions.Insert | CommandOptions.Read | CommandOptions.ReadXml | CommandOptions.ReadSearch)]
-        [DatabaseColumn("COMP_NUMOri", ColumnDomain.Integer, IsPk = true, CRUD = CommandOptions.Update | CommandOptions.Delete)]
+        [DatabaseColumn("CampoClave3", ColumnDomain.Integer, IsPk = true, CRUD = Read | Find)]
+        [DatabaseColumn("COMP_NUM", ColumnDomain.Integer, IsPk = true, CRUD = Create | Read | Find)]
+        [DatabaseColumn("COMP_NUMOri", ColumnDomain.Integer, IsPk = true, CRUD = Update | Delete)]
         public Int32 Pk_Comp_Num
         {
             get { return this.pk_comp_num; }
@@ -61,9 +54,9 @@ namespace Drarara.BusinessObject
             set { Pk_Fecha_Emision = new DateTime(Pk_Anho, Pk_Mes, value); }
         }
 
-        [DatabaseColumn("CampoClave2", ColumnDomain.Integer, IsPk = true, CRUD = CommandOptions.Read | CommandOptions.ReadXml | CommandOptions.ReadSearch | CommandOptions.ReadCampoValor)]
-        [DatabaseColumn("MES", ColumnDomain.Integer, IsPk = true, CRUD = CommandOptions.Insert | CommandOptions.Read | CommandOptions.ReadXml | CommandOptions.ReadSearch)]
-        [DatabaseColumn("MESOri", ColumnDomain.Integer, IsPk = true, CRUD = CommandOptions.Update | CommandOptions.Delete)]
+        [DatabaseColumn("CampoClave2", ColumnDomain.Integer, IsPk = true, CRUD = Read | Find)]
+        [DatabaseColumn("MES", ColumnDomain.Integer, IsPk = true, CRUD = Create | Read | Find)]
+        [DatabaseColumn("MESOri", ColumnDomain.Integer, IsPk = true, CRUD = Update | Delete)]
         public Int32 Pk_Mes
         {
             get { return Pk_Fecha_Emision.Month; }
@@ -71,9 +64,9 @@ namespace Drarara.BusinessObject
             set { Pk_Fecha_Emision = new DateTime(Pk_Anho, value , Pk_Dia); }
         }
 
-        [DatabaseColumn("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = CommandOptions.Read | CommandOptions.ReadXml | CommandOptions.ReadSearch | CommandOptions.ReadCampoValor)]
-        [DatabaseColumn("ANHO", ColumnDomain.Integer, IsPk = true, CRUD = CommandOptions.Insert | CommandOptions.Read | CommandOptions.ReadXml | CommandOptions.ReadSearch)]
-        [DatabaseColumn("ANHOOri", ColumnDomain.Integer, IsPk = true, CRUD = CommandOptions.Update | CommandOptions.Delete)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = Read | Find)]
+        [DatabaseColumn("ANHO", ColumnDomain.Integer, IsPk = true, CRUD = Create | Read | Find)]
+        [DatabaseColumn("ANHOOri", ColumnDomain.Integer, IsPk = true, CRUD = Update | Delete)]
         public Int32 Pk_Anho
         {
             get { return Pk_Fecha_Emision.Year; }

@@ -1,5 +1,5 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 
 
 //CUSTOM_USING_STATEMENTS - BEGIN - SE6801TILABDISCOFTE123
@@ -47,7 +47,7 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Voucher and line numbers map only to the *Ori columns, for retrieve, update and delete.
         /// </summary>
-        [DatabaseColumnAttribute("COMP_NUMOri", ColumnDomain.Integer, IsPk = true, CRUD = CRUDOperations.Retrieve | CRUDOperations.Update | CRUDOperations.Delete)]
+        [DatabaseColumnAttribute("COMP_NUMOri", ColumnDomain.Integer, IsPk = true, CRUD = Read | Update | Delete)]
         public int Pk_Comp_Num
         {
             get { return pk_comp_num; }
@@ -56,7 +56,7 @@ namespace Drarara.BusinessObject
 
         protected int pk_reng_num;
 
-        [DatabaseColumnAttribute("RENG_NUMOri", ColumnDomain.Integer, IsPk = true, CRUD = CRUDOperations.Retrieve | CRUDOperations.Update | CRUDOperations.Delete)]
+        [DatabaseColumnAttribute("RENG_NUMOri", ColumnDomain.Integer, IsPk = true, CRUD = Read | Update | Delete)]
         public int Pk_Reng_Num
         {
             get { return pk_reng_num; }
@@ -78,7 +78,7 @@ namespace Drarara.BusinessObject
 
         protected int mes;
 
-        [DatabaseColumnAttribute("MESOri", ColumnDomain.Integer, IsPk = true, CRUD = CRUDOperations.Retrieve | CRUDOperations.Update | CRUDOperations.Delete)]
+        [DatabaseColumnAttribute("MESOri", ColumnDomain.Integer, IsPk = true, CRUD = Read | Update | Delete)]
         public int Pk_Mes
         {
             get { return mes; }
@@ -88,7 +88,7 @@ namespace Drarara.BusinessObject
 
         protected int anho;
 
-        [DatabaseColumnAttribute("ANHOOri", ColumnDomain.Integer, IsPk = true, CRUD = CRUDOperations.Retrieve | CRUDOperations.Update | CRUDOperations.Delete)]
+        [DatabaseColumnAttribute("ANHOOri", ColumnDomain.Integer, IsPk = true, CRUD = Read | Update | Delete)]
         public int Pk_Anho
         {
             get { return anho; }

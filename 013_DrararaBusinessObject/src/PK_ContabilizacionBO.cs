@@ -1,5 +1,5 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using Drarara.BusinessObject;
 
 namespace Drarara.BusinessObject

@@ -1,7 +1,7 @@
 #region
 
 using System;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 
 #endregion
 

@@ -1,13 +1,13 @@
 namespace Drarara.BusinessObject
 {
     using System;
-    using DatabaseTableATR;
+    using static Drarara.BusinessObject.DatabaseTableATR;
     using Drarara.BusinessObject;
 
     [
     Serializable,
     DatabaseTableAttribute("MPEXTDAT"),
-    DatabaseColumnAttribute("Columna1", ColumnDomain.Char, Size = 12, ValorCtte = "co_extdat", CRUD = (int) (COLUMN_CRUD.CREATE))
+    DatabaseColumnAttribute("Columna1", ColumnDomain.Char, Size = 12, ValorCtte = "co_extdat", CRUD = Create)
     ]
     public partial class PK_ExtraerDatosBO : ProfitPlusPkBaseBO<PK_ExtraerDatosBO> , IPKExtraerDatosBO
     {
@@ -35,10 +35,10 @@ namespace Drarara.BusinessObject
         /// on update, Co_ExtDatOri on delete. Each column holds at most 6 characters.
         /// </summary>
         [
-        DatabaseColumnAttribute("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = (int)(COLUMN_CRUD.CREATE)),
+        DatabaseColumnAttribute("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Create),
         DatabaseColumnAttribute("Co_ExtDat", ColumnDomain.Char, Size = 6, IsPk = true,
-                                CRUD = (int)(COLUMN_CRUD.UPDATE)),
-        DatabaseColumnAttribute("Co_ExtDatOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = (int)(COLUMN_CRUD.DELETE))
+                                CRUD = Update),
+        DatabaseColumnAttribute("Co_ExtDatOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Delete)
         ]
         public string Co_ExtDat
         {

@@ -1,5 +1,5 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using System.Runtime.Remoting.Metadata;
 

@@ -1,9 +1,7 @@
 using System;
-using ADOManager;
 using System.Data.Common;
 using System.Data.SqlTypes;
-using Drarara.Exceptions.ExcepcionesCapaNegocios;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 
 namespace Drarara.BusinessObject
 {	
@@ -11,7 +9,7 @@ namespace Drarara.BusinessObject
 	/// Representa la tabla PFiscalDPJ26
 	/// </summary>
 	[DatabaseTableAttribute("SCPFISDPJ26")]
-	[DatabaseColumnAttribute("Columna1", ColumnDomain.VarChar, Size = 20, CRUD = (int)DatabaseTableATR.DataOperationColumn.Read, ValorCtte="co_plan")]
+	[DatabaseColumnAttribute("Columna1", ColumnDomain.VarChar, Size = 20, CRUD = Read, ValorCtte="co_plan")]
 	[Serializable()]
 	public class PK_PFiscalDPJ26BO : ProfitPlusPkBO<PK_PFiscalDPJ26BO>, IPKPFiscalDPJ26BO
 	{
@@ -48,9 +46,9 @@ namespace Drarara.BusinessObject
 		/// One value feeds three columns: CO_PLAN for updates, CO_PLANOri as the original value
 		/// kept for updates, and CampoClave1 for reads.
 		/// </summary>
-		[DatabaseColumnAttribute("CO_PLAN", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = (int)DatabaseTableATR.DataOperationColumn.Update)]
-		[DatabaseColumnAttribute("CO_PLANOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = (int)DatabaseTableATR.DataOperationColumn.OldValue)]
-		[DatabaseColumnAttribute("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = (int)DatabaseTableATR.DataOperationColumn.Read)]
+		[DatabaseColumnAttribute("CO_PLAN", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Update)]
+		[DatabaseColumnAttribute("CO_PLANOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Update | Delete)]
+		[DatabaseColumnAttribute("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Read)]
 		public string Pk_Co_Plan
 		{
 			get { return pk_co_plan; }

@@ -1,5 +1,5 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 
 namespace Drarara.BusinessObject
 {
@@ -8,7 +8,7 @@ namespace Drarara.BusinessObject
   /// <summary>
   /// The class-level column with ValorCtte pairs Columna1 with a constant in lookups.
   /// </summary>
-  [Serializable, DatabaseTable("SCTASA"), DatabaseColumn("Columna1", ColumnDomain.VarChar, Size = 20, CRUD = CRUD.Consulta, ValorCtte = "co_mone")]
+  [Serializable, DatabaseTable("SCTASA"), DatabaseColumn("Columna1", ColumnDomain.VarChar, Size = 20, CRUD = Read, ValorCtte = "co_mone")]
   public class PK_TasaBO : ProfitPlusPkBO<PK_TasaBO>, IPKTasaBO
   {
     #region Campos
@@ -43,10 +43,10 @@ namespace Drarara.BusinessObject
     /// The same value maps to three key columns, each tied to one operation: CampoClave1 for
     /// lookups, CO_MONEOri for inserts and CO_MONE for logical updates.
     /// </summary>
-    [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = CRUD.Consulta)]
+    [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Read)]
     
-    [DatabaseColumn("CO_MONEOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUD.Insercion)]
-    [DatabaseColumn("CO_MONE", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUD.ActualizacionLogica)]
+    [DatabaseColumn("CO_MONEOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Create)]
+    [DatabaseColumn("CO_MONE", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Update)]
     public string Pk_Co_Mone
     {
       get

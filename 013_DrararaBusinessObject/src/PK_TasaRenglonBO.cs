@@ -41,8 +41,8 @@ namespace Drarara.BusinessObject
         /// <summary>
         ///  Pk_Co_Mone proporciona acceso al valor actual de pk_co_mone y permite asignarle un nuevo valor
         /// </summary>        
-        [DatabaseTableATR.DatabaseColumnAttribute("Co_MoneOri", DatabaseTableATR.ColumnDomain.VarChar, Size=6 , IsPk = true ,CRUD = DatabaseTableATR.CRUD_Type.Delete)]
-        [DatabaseTableATR.DatabaseColumnAttribute("VALIDADOROri", DatabaseTableATR.ColumnDomain.TimeStamp, Nullable=false , GetObjectOld = false, CRUD = DatabaseTableATR.CRUD_Type.Update)]
+        [DatabaseTableATR.DatabaseColumnAttribute("Co_MoneOri", DatabaseTableATR.ColumnDomain.VarChar, Size=6 , IsPk = true ,CRUD = DatabaseTableATR.Delete)]
+        [DatabaseTableATR.DatabaseColumnAttribute("VALIDADOROri", DatabaseTableATR.ColumnDomain.TimeStamp, Nullable=false , GetObjectOld = false, CRUD = DatabaseTableATR.Update)]
         public string Pk_Co_Mone
         {
             set
@@ -61,7 +61,7 @@ namespace Drarara.BusinessObject
         /// <summary>
         ///  Pk_Reng_Num proporciona acceso al valor actual de pk_reng_num y permite asignarle un nuevo valor
         /// </summary>        
-        [DatabaseTableATR.DatabaseColumnAttribute("Reng_numOri", DatabaseTableATR.ColumnDomain.Integer , IsPk = true, CRUD = DatabaseTableATR.CRUD_Type.Delete)]
+        [DatabaseTableATR.DatabaseColumnAttribute("Reng_numOri", DatabaseTableATR.ColumnDomain.Integer , IsPk = true, CRUD = DatabaseTableATR.Delete)]
         public int Pk_Reng_Num
         {
             set
@@ -77,7 +77,7 @@ namespace Drarara.BusinessObject
         /// <summary>
         ///  Pk_Fecha proporciona acceso al valor actual de pk_fecha y permite asignarle un nuevo valor
         /// </summary>        
-        [DatabaseTableATR.DatabaseColumnAttribute("FechaOri", DatabaseTableATR.ColumnDomain.DateTime, IsPk = true, CRUD = DatabaseTableATR.CRUD_Type.Delete)]
+        [DatabaseTableATR.DatabaseColumnAttribute("FechaOri", DatabaseTableATR.ColumnDomain.DateTime, IsPk = true, CRUD = DatabaseTableATR.Delete)]
         public DateTime Pk_Fecha
         {
             set
@@ -97,7 +97,7 @@ namespace Drarara.BusinessObject
         /// <summary>
         ///  Marca_Tiempo proporciona acceso al valor actual de marca_tiempo y permite asignarle un nuevo valor
         /// </summary>        
-        [DatabaseTableATR.DatabaseColumnAttribute("VALIDADOROri", DatabaseTableATR.ColumnDomain.TimeStamp, Nullable = false , GetObjectOld = false, CRUD = DatabaseTableATR.CRUD_Type.Update | DatabaseTableATR.CRUD_Type.Delete)]
+        [DatabaseTableATR.DatabaseColumnAttribute("VALIDADOROri", DatabaseTableATR.ColumnDomain.TimeStamp, Nullable = false , GetObjectOld = false, CRUD = DatabaseTableATR.Update | DatabaseTableATR.Delete)]
         public byte[] Marca_Tiempo
         {
             set

@@ -4,7 +4,7 @@ using Drarara.BusinessObject;
 namespace Drarara.BusinessObject
 {
     [DatabaseTableATR.DatabaseTableAttribute("SCUBICA")]
-    [DatabaseTableATR.DatabaseColumnAttribute("Columna1", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, CRUD = DatabaseTableATR.ColumnCrudAction.CreateOnly, ValorCtte = "co_ubic")]
+    [DatabaseTableATR.DatabaseColumnAttribute("Columna1", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, CRUD = DatabaseTableATR.Create, ValorCtte = "co_ubic")]
     [Serializable()]
     public partial class PK_UbicacionActivoFijoBO : ProfitPlusPkBO<PK_UbicacionActivoFijoBO>, IPKUbicacionActivoFijoBO
     {
@@ -28,7 +28,7 @@ namespace Drarara.BusinessObject
         /// Constructor que asigna los valores de la propiedad del objecto principal
         /// Aqui deben pasar solo los campos pk.
         /// </summary>
-        public PK_UbicacionActivoFijoBO(UbicacionActivoFijoBO objUbicacionActivoFijoBO): base(objUbicacionActivoFijoBO)
+        public PK_UbicacionActivoFijoBO(object objUbicacionActivoFijoBO): base(objUbicacionActivoFijoBO)
         {
         }
         /// <summary>
@@ -45,9 +45,9 @@ namespace Drarara.BusinessObject
         /// CO_UBICOri, the original key, when updating. CO_UBIC and CO_UBICOri allow 6 characters,
         /// while CampoClave1 allows 20.
         /// </summary>
-        [DatabaseTableATR.DatabaseColumnAttribute("CO_UBIC", DatabaseTableATR.ColumnDomain.Char, Size = 6, IsPk = true, CRUD = DatabaseTableATR.ColumnCrudAction.ReadOnly)]
-        [DatabaseTableATR.DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = DatabaseTableATR.ColumnCrudAction.CreateOnly)]
-        [DatabaseTableATR.DatabaseColumnAttribute("CO_UBICOri", DatabaseTableATR.ColumnDomain.Char, Size = 6, IsPk = true, CRUD = DatabaseTableATR.ColumnCrudAction.UpdateOnly)]	
+        [DatabaseTableATR.DatabaseColumnAttribute("CO_UBIC", DatabaseTableATR.ColumnDomain.Char, Size = 6, IsPk = true, CRUD = DatabaseTableATR.Read)]
+        [DatabaseTableATR.DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = DatabaseTableATR.Create)]
+        [DatabaseTableATR.DatabaseColumnAttribute("CO_UBICOri", DatabaseTableATR.ColumnDomain.Char, Size = 6, IsPk = true, CRUD = DatabaseTableATR.Update)]	
         public string Pk_Co_Ubic
         {
             get

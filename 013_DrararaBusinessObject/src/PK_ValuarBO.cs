@@ -1,5 +1,5 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 
 namespace Drarara.BusinessObject
 {
@@ -13,7 +13,7 @@ namespace Drarara.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTable(@"SCDEPREC")]
-    [DatabaseColumn("Columna1", ColumnDomain.Integer, CRUD = (byte)(CrudType.View | CrudType.Update), ValorCtte = "depr_num")]
+    [DatabaseColumn("Columna1", ColumnDomain.Integer, CRUD = Read | Update, ValorCtte = "depr_num")]
     public class PK_ValuarBO : ProfitPlusPkBO<PK_ValuarBO>, IPKValuarBO
     {
         #region VARIABLES PRIVATE
@@ -35,7 +35,7 @@ namespace Drarara.BusinessObject
         }
 
 
-        public PK_ValuarBO(ValuarBO objValuarBO)
+        public PK_ValuarBO(object objValuarBO)
             : base(objValuarBO)
         {
 
@@ -48,9 +48,9 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Obtiene o fija el número de la depreciación.
         /// </summary>
-        [DatabaseColumn("DEPR_NUMOri", ColumnDomain.Integer, IsPk = true, CRUD = (byte)CrudType.Parameter)]
-        [DatabaseColumn("DEPR_NUM", ColumnDomain.Integer, IsPk = true, CRUD = (byte)CrudType.Insert | (byte)CrudType.Select | (byte)CrudType.ParameterOut)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = (byte)(CrudType.View | CrudType.Delete))]
+        [DatabaseColumn("DEPR_NUMOri", ColumnDomain.Integer, IsPk = true, CRUD = Update | Delete)]
+        [DatabaseColumn("DEPR_NUM", ColumnDomain.Integer, IsPk = true, CRUD = Create | Read)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = Read | Delete)]
         public int Pk_Depr_Num
         {
             get { return this.pk_depr_num; }

@@ -1,6 +1,6 @@
 namespace Drarara.BusinessObject
 {
-    using DatabaseTableATR;
+    using static Drarara.BusinessObject.DatabaseTableATR;
     using Drarara.BusinessObject.ParametrosEmpresaServices;
     using Drarara.Exceptions.Business;
     using System;
@@ -121,7 +121,7 @@ namespace Drarara.BusinessObject
         {
         }
 
-        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion=DatabaseTableATR.TipoOperacion.Otros)]
+        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion=Find)]
         public ParametrosEmpresaBO ArmarPrimero()
         {
             ParametrosEmpresaBO objResultado = null;
@@ -1249,7 +1249,7 @@ namespace Drarara.BusinessObject
             }
         }
 
-        [DatabaseTableATR.DatabaseMethod("pSeleccionarParametrosEmpresa", TipoOperacion=DatabaseTableATR.TipoOperacion.Select)]
+        [DatabaseTableATR.DatabaseMethod("pSeleccionarParametrosEmpresa", TipoOperacion=Read)]
         protected override ParametrosEmpresaBO ArmarObtenerObjeto(PK_ParametrosEmpresaBO objPK_ParametrosEmpresaBO)
         {
             // Loading by key is not available through this class; any path reaching the base
@@ -1257,7 +1257,7 @@ namespace Drarara.BusinessObject
             throw new Exception("The method or operation is not implemented.");
         }
 
-        [DatabaseTableATR.DatabaseMethod("pEliminarParametrosEmpresa", TipoOperacion=DatabaseTableATR.TipoOperacion.Delete), DatabaseTableATR.DatabaseMethod("pInsertarParametrosEmpresa", TipoOperacion=DatabaseTableATR.TipoOperacion.Insert), DatabaseTableATR.DatabaseMethod("pActualizarParametrosEmpresa", TipoOperacion=DatabaseTableATR.TipoOperacion.Update)]
+        [DatabaseTableATR.DatabaseMethod("pEliminarParametrosEmpresa", TipoOperacion=Delete), DatabaseTableATR.DatabaseMethod("pInsertarParametrosEmpresa", TipoOperacion=Create), DatabaseTableATR.DatabaseMethod("pActualizarParametrosEmpresa", TipoOperacion=Update)]
         protected override void ArmarActualizar(ref ParametrosEmpresaBO objParametrosEmpresaBo)
         {
             this.IniServicios();

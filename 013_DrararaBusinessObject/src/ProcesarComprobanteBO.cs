@@ -1,5 +1,5 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using Drarara.BusinessObject;
 using Drarara.Exceptions.Business;
 using System.Data;
@@ -37,7 +37,7 @@ namespace Drarara.BusinessObject
 			this.Operacion = GeneralBO.TipoOperacion.Procesar;
 			this.DtFechaDesde = dtFechaDesde;
 			this.DtFechaHasta = dtFechaHasta;
-			this.Operacion = (isProcesado ? GeneralBO.TipoOperacion.DesProcesar : GeneralBO.TipoOperacion.Procesar);
+			this.Operacion = (isProcesado ? GeneralBO.TipoOperacion.Reversar : GeneralBO.TipoOperacion.Procesar);
 			ActualizarPropFechaContabilizacion();
 			InsertarPista = pInsertarPistas;
 		}

@@ -4,7 +4,6 @@ using System.Data;
 using Drarara.BusinessObject;
 using Drarara.Exceptions;
 using Drarara.Exceptions.Business;
-using Drarara.Exceptions.DB;
 using Drarara.Exceptions.UI;
 using Drarara.BusinessObject.ProcesarEjercicioServices;
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Web.Services.Protocols;
 using Drarara.Seguridad;
 using Drarara.Exceptions.Business;
-using System.Transactions;
 
 namespace Drarara.BusinessObject
 {

@@ -4,7 +4,6 @@ using Drarara.Exceptions.Business;
 using Drarara.BusinessObject;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using Drarara.Exceptions.PresentationUI;
 namespace Drarara.BusinessObject
 {
     /// <summary>
@@ -108,6 +107,18 @@ namespace Drarara.BusinessObject
         /// follows all edits of the line. Des_Cue and Des_Cue_Padre never raise it.
         /// </summary>
         private EventHandler DRenglonCambio = null;
+
+        /// <summary>
+        /// Códigos de evento de los renglones no válidos, como los mensajes SE20RECO01 a SE20RECO06.
+        /// </summary>
+        public enum CodigoExcepcion
+        {
+            RenglonComproNoTieneMoneda = 1,
+            RenglonComproNoTieneCuenta = 2,
+            RenglonComproNoTieneCentro = 3,
+            RenglonComproExcepcionOtros = 5,
+            RenglonComproNoTieneNumero = 6
+        }
 
         /// <summary>
         /// Constructor por defecto de la clase
@@ -580,20 +591,20 @@ namespace Drarara.BusinessObject
             // currency, then line number. A line missing several values reports only the first. A
             // rate of zero or below is rejected.
             if (Tasa <= 0)
-                throw new DrararaBORenglonNoValidoException("BusinessObject", " " + GeneralBOMetodos.MensajeSistema("no tiene una tasa para la moneda asignada", "SE20RECO01"), DrararaBORenglonNoValidoException.CodigoExcepcion.RenglonComproNoTieneMoneda);
+                throw new DrararaBORenglonNoValidoException("BusinessObject", " " + GeneralBOMetodos.MensajeSistema("no tiene una tasa para la moneda asignada", "SE20RECO01"), (int)CodigoExcepcion.RenglonComproNoTieneMoneda);
 
             if (String.IsNullOrEmpty(Co_Cue))
-                throw new DrararaBORenglonNoValidoException("BusinessObject", " " + GeneralBOMetodos.MensajeSistema("no tiene una cuenta asignada", "SE20RECO02"), DrararaBORenglonNoValidoException.CodigoExcepcion.RenglonComproNoTieneCuenta);
+                throw new DrararaBORenglonNoValidoException("BusinessObject", " " + GeneralBOMetodos.MensajeSistema("no tiene una cuenta asignada", "SE20RECO02"), (int)CodigoExcepcion.RenglonComproNoTieneCuenta);
 
             if (String.IsNullOrEmpty(Co_Cen))
-                throw new DrararaBORenglonNoValidoException("BusinessObject", " " + GeneralBOMetodos.MensajeSistema("no tiene un centro de costo asignado", "SE20RECO03"), DrararaBORenglonNoValidoException.CodigoExcepcion.RenglonComproNoTieneCentro);
+                throw new DrararaBORenglonNoValidoException("BusinessObject", " " + GeneralBOMetodos.MensajeSistema("no tiene un centro de costo asignado", "SE20RECO03"), (int)CodigoExcepcion.RenglonComproNoTieneCentro);
 
             if (String.IsNullOrEmpty(Co_Mone))
-                throw new DrararaBORenglonNoValidoException("BusinessObject", " " + GeneralBOMetodos.MensajeSistema("no tiene una moneda asignada", "SE20RECO05"), DrararaBORenglonNoValidoException.CodigoExcepcion.RenglonComproExcepcionOtros);
+                throw new DrararaBORenglonNoValidoException("BusinessObject", " " + GeneralBOMetodos.MensajeSistema("no tiene una moneda asignada", "SE20RECO05"), (int)CodigoExcepcion.RenglonComproExcepcionOtros);
 
             // Only zero is rejected here; any other line number passes.
             if (Pk_Reng_Num == 0)
-                throw new DrararaBORenglonNoValidoException("BusinessObject", " " + GeneralBOMetodos.MensajeSistema("no tiene un número de renglón asignado", "SE20RECO06"), DrararaBORenglonNoValidoException.CodigoExcepcion.RenglonComproNoTieneNumero);          
+                throw new DrararaBORenglonNoValidoException("BusinessObject", " " + GeneralBOMetodos.MensajeSistema("no tiene un número de renglón asignado", "SE20RECO06"), (int)CodigoExcepcion.RenglonComproNoTieneNumero);          
 
         }
 

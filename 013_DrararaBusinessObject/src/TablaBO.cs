@@ -1,21 +1,11 @@
 using System;
-using Drarara.DataAccess.Generic;
-using Drarara.DataAccess.SQLServer;
 
 using Drarara.Exceptions.Business;
-using Drarara.Exceptions.DataAccess;
-using Drarara.DataAccess.Connections;
 
 using Drarara.BusinessObject;
-using ValidationHelper;
 
-using DatabaseTableATR;
-using Diccionario;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
-using Drarara.BusinessLogic.Generic;
-using Drarara.BusinessObject.DTO;
-using Drarara.CentralReporteador.BL;
-using Drarara.CentralReporteador.BO;
 namespace Drarara.BusinessObject
 {
   [Serializable]

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Remoting.Metadata;
 using System.ComponentModel;
 
-using Drarara.BD;
 
 using Drarara.Exceptions.Business;
 

@@ -1,6 +1,5 @@
 using System; // para Exception
 using System.Text; // Para StringBuilder System.Text.
-using Drarara.Utilitarios; // Para UtilitariosCadena
 using System.Collections.Generic; // Para Generics de .NET
 using System.Data;
 using System.ComponentModel;
@@ -10,9 +9,9 @@ using System.Configuration;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Drarara.BusinessObject; // Para que Generics reconozca que GeneralBO es BO
 using System.Xml.Serialization;
-using Drarara.Seguridad.BO;
 using System.Runtime.Remoting.Metadata;
 
+using static Drarara.BusinessObject.DatabaseTableATR;
 namespace Drarara.BusinessObject
 { /// <summary>
  /// Tarifas ISLR
@@ -154,7 +153,7 @@ namespace Drarara.BusinessObject
             // A new proxy and token are built on every call, so each request carries the token of
             // the current DrararaBO.Instancia.
             this.objServiciosTarifaIslr = new Drarara.BusinessObject.TarifaIslrServices.TarifaISLR();
-            this.objDrararaTokenBOXml = new DrararaTokenBOXml(new DrararaTokenBO(Drarara.Seguridad.BO.DrararaBO.Instancia));
+            this.objDrararaTokenBOXml = new DrararaTokenBOXml(new DrararaTokenBO(DrararaBO.Instancia));
             this.objServiciosTarifaIslr.DrararaTokenBOXmlValue = objDrararaTokenBOXml;
             // A missing TiempoEsperaProcesos key gives 0, since Convert.ToInt32 of a null string
             // returns 0. A non-numeric value throws FormatException.
@@ -172,8 +171,8 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Obtiene de la DB el primer objeto en la tabla
         /// </summary>
-        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)DatabaseTableATR.TypeOperation.MASSIVE),
-        DatabaseTableATR.DatabaseMethodAttribute("pSeleccionarTarifaISLRRenglon", TipoOperacion = (int)DatabaseTableATR.TypeOperation.MASSIVERENGLON)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Find),
+        DatabaseTableATR.DatabaseMethodAttribute("pSeleccionarTarifaISLRRenglon", TipoOperacion = BuscarRenglones)]
         protected override TarifaIslrBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -185,8 +184,8 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Obtiene de la DB el último objeto en la tabla
         /// </summary>
-        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)DatabaseTableATR.TypeOperation.MASSIVE),
-        DatabaseTableATR.DatabaseMethodAttribute("pSeleccionarTarifaISLRRenglon", TipoOperacion = (int)DatabaseTableATR.TypeOperation.MASSIVERENGLON)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Find),
+        DatabaseTableATR.DatabaseMethodAttribute("pSeleccionarTarifaISLRRenglon", TipoOperacion = BuscarRenglones)]
         protected override TarifaIslrBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -198,8 +197,8 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Obtiene el objeto existente siguiente al que esta en el objeto.
         /// </summary>
-        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)DatabaseTableATR.TypeOperation.MASSIVE),
-        DatabaseTableATR.DatabaseMethodAttribute("pSeleccionarTarifaISLRRenglon", TipoOperacion = (int)DatabaseTableATR.TypeOperation.MASSIVERENGLON)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Find),
+        DatabaseTableATR.DatabaseMethodAttribute("pSeleccionarTarifaISLRRenglon", TipoOperacion = BuscarRenglones)]
         protected override TarifaIslrBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -215,8 +214,8 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Obtiene el objeto existente anterior al que esta en el objeto.
         /// </summary>
-        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)DatabaseTableATR.TypeOperation.MASSIVE),
-        DatabaseTableATR.DatabaseMethodAttribute("pSeleccionarTarifaISLRRenglon", TipoOperacion = (int)DatabaseTableATR.TypeOperation.MASSIVERENGLON)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Find),
+        DatabaseTableATR.DatabaseMethodAttribute("pSeleccionarTarifaISLRRenglon", TipoOperacion = BuscarRenglones)]
         protected override TarifaIslrBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -231,8 +230,8 @@ namespace Drarara.BusinessObject
         /// Selecciona un objeto de la DB.
         /// Se trae los valores que sean Pk y los pasa para traerse a todo el objeto.
         /// </summary>
-        [DatabaseTableATR.DatabaseMethodAttribute("pSeleccionarTarifaISLRRenglon", TipoOperacion = (int)DatabaseTableATR.TypeOperation.MASSIVERENGLON),
-        DatabaseTableATR.DatabaseMethodAttribute("pSeleccionarTarifaISLR", TipoOperacion = (int)DatabaseTableATR.TypeOperation.GET)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pSeleccionarTarifaISLRRenglon", TipoOperacion = BuscarRenglones),
+        DatabaseTableATR.DatabaseMethodAttribute("pSeleccionarTarifaISLR", TipoOperacion = Read)]
         protected override TarifaIslrBO ArmarObtenerObjeto(PK_TarifaIslrBO objPk_TarifaIslr)
         {
             IniServicios();
@@ -243,9 +242,9 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Hace el update en la DB.
         /// </summary>
-        [DatabaseTableATR.DatabaseMethodAttribute("pEliminarTarifaISLR", TipoOperacion = (int)DatabaseTableATR.TypeOperation.DELETE),
-        DatabaseTableATR.DatabaseMethodAttribute("pInsertarTarifaISLR", TipoOperacion = (int)DatabaseTableATR.TypeOperation.INSERT),
-        DatabaseTableATR.DatabaseMethodAttribute("pActualizarTarifaISLR", TipoOperacion = (int)DatabaseTableATR.TypeOperation.UPDATE)]
+        [DatabaseTableATR.DatabaseMethodAttribute("pEliminarTarifaISLR", TipoOperacion = Delete),
+        DatabaseTableATR.DatabaseMethodAttribute("pInsertarTarifaISLR", TipoOperacion = Create),
+        DatabaseTableATR.DatabaseMethodAttribute("pActualizarTarifaISLR", TipoOperacion = Update)]
         protected override void ArmarActualizar(ref TarifaIslrBO objTarifaIslrBO)
         {
             // Lines are validated before any service call is made.

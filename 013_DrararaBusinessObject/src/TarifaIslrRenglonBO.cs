@@ -1,6 +1,6 @@
 using System;
 using System.Reflection;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using System.ComponentModel;
 using Drarara.Exceptions;
 using Drarara.Exceptions.Business;
@@ -96,8 +96,8 @@ namespace Drarara.BusinessObject
         }
 
         #region Pk
-        [DatabaseColumnAttribute("Co_TarOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CRUDOperations.GetObjectOld),
-        DatabaseColumnAttribute("Co_Tar", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUDOperations.Retrieve | CRUDOperations.Insert | CRUDOperations.Update)]
+        [DatabaseColumnAttribute("Co_TarOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Update | Delete),
+        DatabaseColumnAttribute("Co_Tar", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Create | Read | Update)]
         public string Pk_Co_Tar
         {
             get
@@ -197,9 +197,9 @@ namespace Drarara.BusinessObject
             throw new Exception("The method or operation is not implemented.");
         }
 
-        [DatabaseMethodAttribute("pInsertarTarifaISLRRenglon", TipoOperacion = OperationTypes.Insertar),
-        DatabaseMethodAttribute("pActualizarTarifaISLRRenglon", TipoOperacion = OperationTypes.Actualizar),
-        DatabaseMethodAttribute("pEliminarTarifaISLRRenglon", TipoOperacion = OperationTypes.Eliminar)]
+        [DatabaseMethodAttribute("pInsertarTarifaISLRRenglon", TipoOperacion = Create),
+        DatabaseMethodAttribute("pActualizarTarifaISLRRenglon", TipoOperacion = Update),
+        DatabaseMethodAttribute("pEliminarTarifaISLRRenglon", TipoOperacion = Delete)]
         protected override void ArmarActualizar(ref TarifaIslrRenglonBO objeto)
         {
             throw new Exception("The method or operation is not implemented.");

@@ -1,23 +1,16 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Preview;
-using DevExpress.XtraPrintingLinks;
-using DevExpress.XtraPrinting.Export.XLS;
 using System.Web.Services.Protocols;
 using System.Data.Sql;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
-using DevExpress.XtraPrinting.Export;
 using System.Reflection;
 using System.Data;
 using System.ComponentModel.Design;
-using DevExpress.Utils.Serializing;
 using System.Data.SqlClient;
-using Drarara.BusinessObject.Common;
 using System.Runtime.Serialization;
-using Drarara.BusinessObject.Reportes;
 
+using static Drarara.BusinessObject.DatabaseTableATR;
 namespace Drarara.BusinessObject
 {
     /// <summary>
@@ -25,7 +18,7 @@ namespace Drarara.BusinessObject
     /// property is written and read back by name, along with the active and deleted line lists.
     /// </summary>
     [DatabaseTable("SCTASA")]
-    [DatabaseColumn("Campo1", ColumnDomain.Char, 6, ValorCtte = "co_mone", CRUD = CommandOptions.Read | CommandOptions.ReadXml | CommandOptions.ReadSearch | CommandOptions.ReadCampoValor)]
+    [DatabaseColumn("Campo1", ColumnDomain.Char, 6, ValorCtte = "co_mone", CRUD = Read | Find)]
 
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
     [Serializable]
@@ -45,9 +38,9 @@ namespace Drarara.BusinessObject
         /// old object's code even after this one is edited. VALIDADOROri sends the timestamp on
         /// update only.
         /// </summary>
-        [DatabaseColumn("Co_Mone", ColumnDomain.Char, 6, IsPk = true, CRUD = CommandOptions.ReadXml | CommandOptions.ReadCampoValor | CommandOptions.ReadSearch | CommandOptions.Insert | CommandOptions.Update | CommandOptions.Delete)]
-        [DatabaseColumn("Co_MoneOri", ColumnDomain.Char, 6, IsPk = true, GetObjectOld = true, CRUD = CommandOptions.Update | CommandOptions.Delete)]
-        [DatabaseColumn("VALIDADOROri", ColumnDomain.TimeStamp, Nullable=false, GetObjectOld = false, CRUD = CommandOptions.Update)]
+        [DatabaseColumn("Co_Mone", ColumnDomain.Char, 6, IsPk = true, CRUD = Create | Read | Update | Delete | Find)]
+        [DatabaseColumn("Co_MoneOri", ColumnDomain.Char, 6, IsPk = true, GetObjectOld = true, CRUD = Update | Delete)]
+        [DatabaseColumn("VALIDADOROri", ColumnDomain.TimeStamp, Nullable=false, GetObjectOld = false, CRUD = Update)]
         public string Pk_Co_Mone
         {
             set
@@ -173,8 +166,8 @@ namespace Drarara.BusinessObject
         {
             return new PK_TasaBO(this);
         }
-        [DatabaseMethod("pSeleccionarTasa", TipoOperacion = CommandOptions.ReadPrimero)]
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = CommandOptions.ReadPrimero)]
+        [DatabaseMethod("pSeleccionarTasa", TipoOperacion = Find)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override TasaBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -186,8 +179,8 @@ namespace Drarara.BusinessObject
 
         }
 
-        [DatabaseMethod("pSeleccionarTasa", TipoOperacion = CommandOptions.ReadUltimo)]
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = CommandOptions.ReadUltimo)]
+        [DatabaseMethod("pSeleccionarTasa", TipoOperacion = Find)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override TasaBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -196,8 +189,8 @@ namespace Drarara.BusinessObject
             return objTasaBO_Aux;
         }
 
-        [DatabaseMethod("pSeleccionarTasa", TipoOperacion = CommandOptions.ReadSiguiente)]
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = CommandOptions.ReadSiguiente)]
+        [DatabaseMethod("pSeleccionarTasa", TipoOperacion = Find)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override TasaBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -209,8 +202,8 @@ namespace Drarara.BusinessObject
             objTasaBO_Aux.ReiniciarObjetoViejoLista();
             return objTasaBO_Aux;
         }
-        [DatabaseMethod("pSeleccionarTasa", TipoOperacion = CommandOptions.ReadAnterior)]
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = CommandOptions.ReadAnterior)]
+        [DatabaseMethod("pSeleccionarTasa", TipoOperacion = Find)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Find)]
         protected override TasaBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -221,8 +214,8 @@ namespace Drarara.BusinessObject
             return objTasaBO_Aux;
         }
 
-        [DatabaseMethod("pSeleccionarTasa", TipoOperacion = CommandOptions.ReadGetObjeto)]
-        [DatabaseMethod("pSeleccionarTasa", TipoOperacion = CommandOptions.ReadXml)] //al usar el ObtenerObjetoXml
+        [DatabaseMethod("pSeleccionarTasa", TipoOperacion = Read)]
+        [DatabaseMethod("pSeleccionarTasa", TipoOperacion = Read)] //al usar el ObtenerObjetoXml
         protected override TasaBO ArmarObtenerObjeto(PK_TasaBO objPk_Tasa)
         {
             IniServicios();
@@ -231,9 +224,9 @@ namespace Drarara.BusinessObject
             return objTasaBO_Aux;
         }
 
-        [DatabaseMethod("pInsertarTasa", TipoOperacion = CommandOptions.Insert)]
-        [DatabaseMethod("pActualizarTasa", TipoOperacion = CommandOptions.Update)]
-        [DatabaseMethod("pEliminarTasa", TipoOperacion = CommandOptions.Delete)]
+        [DatabaseMethod("pInsertarTasa", TipoOperacion = Create)]
+        [DatabaseMethod("pActualizarTasa", TipoOperacion = Update)]
+        [DatabaseMethod("pEliminarTasa", TipoOperacion = Delete)]
         protected override void ArmarActualizar(ref TasaBO objTasaBO)
         {
             // Lines are validated first, before any remote call is made.

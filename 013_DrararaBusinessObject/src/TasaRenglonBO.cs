@@ -94,8 +94,8 @@ namespace Drarara.BusinessObject
         }
 
 
-        [DatabaseTableATR.DatabaseColumnAttribute("FechaOri", DatabaseTableATR.ColumnDomain.SmallDateTime , IsPk = true, GetObjectOld = true, CRUD = DatabaseTableATR.CRUD_Type.Update)]
-        [DatabaseTableATR.DatabaseColumnAttribute("Fecha", DatabaseTableATR.ColumnDomain.SmallDateTime , IsPk = true, CRUD = DatabaseTableATR.CRUD_Type.Create | DatabaseTableATR.CRUD_Type.Retrieve | DatabaseTableATR.CRUD_Type.Update)]
+        [DatabaseTableATR.DatabaseColumnAttribute("FechaOri", DatabaseTableATR.ColumnDomain.SmallDateTime , IsPk = true, GetObjectOld = true, CRUD = DatabaseTableATR.Update)]
+        [DatabaseTableATR.DatabaseColumnAttribute("Fecha", DatabaseTableATR.ColumnDomain.SmallDateTime , IsPk = true, CRUD = DatabaseTableATR.Create | DatabaseTableATR.Read | DatabaseTableATR.Update)]
         public DateTime Pk_Fecha
         {
             set
@@ -113,8 +113,8 @@ namespace Drarara.BusinessObject
         /// <summary>
         ///  Pk_Co_Mone proporciona acceso al valor actual de pk_co_mone y permite asignarle un nuevo valor
         /// </summary>        
-        [DatabaseTableATR.DatabaseColumnAttribute("Co_Mone", DatabaseTableATR.ColumnDomain.Char, Size=6 , IsPk = true , CRUD = DatabaseTableATR.CRUD_Type.Create | DatabaseTableATR.CRUD_Type.Retrieve | DatabaseTableATR.CRUD_Type.Update)]
-        [DatabaseTableATR.DatabaseColumnAttribute("Co_MoneOri", DatabaseTableATR.ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = DatabaseTableATR.CRUD_Type.Update)]
+        [DatabaseTableATR.DatabaseColumnAttribute("Co_Mone", DatabaseTableATR.ColumnDomain.Char, Size=6 , IsPk = true , CRUD = DatabaseTableATR.Create | DatabaseTableATR.Read | DatabaseTableATR.Update)]
+        [DatabaseTableATR.DatabaseColumnAttribute("Co_MoneOri", DatabaseTableATR.ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = DatabaseTableATR.Update)]
         public string Pk_Co_Mone
         {
             set
@@ -135,8 +135,8 @@ namespace Drarara.BusinessObject
         /// <summary>
         ///  Marca_Tiempo proporciona acceso al valor actual de marca_tiempo y permite asignarle un nuevo valor
         /// </summary>        
-        [DatabaseTableATR.DatabaseColumnAttribute("VALIDADOR", DatabaseTableATR.ColumnDomain.TimeStamp, Nullable = false, CRUD = DatabaseTableATR.CRUD_Type.Retrieve)]
-        [DatabaseTableATR.DatabaseColumnAttribute("VALIDADOROri", DatabaseTableATR.ColumnDomain.TimeStamp, Nullable = false, GetObjectOld = false, CRUD = DatabaseTableATR.CRUD_Type.Update | DatabaseTableATR.CRUD_Type.Delete)]
+        [DatabaseTableATR.DatabaseColumnAttribute("VALIDADOR", DatabaseTableATR.ColumnDomain.TimeStamp, Nullable = false, CRUD = DatabaseTableATR.Read)]
+        [DatabaseTableATR.DatabaseColumnAttribute("VALIDADOROri", DatabaseTableATR.ColumnDomain.TimeStamp, Nullable = false, GetObjectOld = false, CRUD = DatabaseTableATR.Update | DatabaseTableATR.Delete)]
         public byte[] Marca_Tiempo
         {
             set
@@ -204,9 +204,9 @@ namespace Drarara.BusinessObject
         /// consultas a la Base de Datos.
         /// </summary>
         /// <param name="objeto"></param>
-        [DatabaseTableATR.DatabaseMethod("pEliminarTasa", TipoOperacion = DatabaseTableATR.CRUD_Type.Delete)]
-        [DatabaseTableATR.DatabaseMethod("pInsertarTasa", TipoOperacion = DatabaseTableATR.CRUD_Type.Create)]
-        [DatabaseTableATR.DatabaseMethod("pActualizarTasa", TipoOperacion = DatabaseTableATR.CRUD_Type.Update)]
+        [DatabaseTableATR.DatabaseMethod("pEliminarTasa", TipoOperacion = DatabaseTableATR.Delete)]
+        [DatabaseTableATR.DatabaseMethod("pInsertarTasa", TipoOperacion = DatabaseTableATR.Create)]
+        [DatabaseTableATR.DatabaseMethod("pActualizarTasa", TipoOperacion = DatabaseTableATR.Update)]
         protected override void ArmarActualizar(ref TasaRenglonBO objeto)
         { throw new Exception("The method or operation is not implemented."); }
 

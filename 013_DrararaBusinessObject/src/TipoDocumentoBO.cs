@@ -1,7 +1,7 @@
 using System;
 
 using Drarara.BusinessObject;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 using Drarara.BusinessObject.TipoDocumentoServices;
 using System.ComponentModel;
 
@@ -23,7 +23,7 @@ namespace Drarara.BusinessObject
     /// </summary>
     [Serializable,/*Conjunto tomado de l table de la base de datos*/
     DatabaseTableAttribute("SCTIPDOC"),
-    DatabaseColumnAttribute("Campo", ColumnDomain.VarChar, Size = 50, CRUD = CRUDOperations.Insert, ValorCtte = "co_tipdo"),
+    DatabaseColumnAttribute("Campo", ColumnDomain.VarChar, Size = 50, CRUD = Create, ValorCtte = "co_tipdo"),
     SoapTypeAttribute(XmlNamespace = "http://ProfitPlus/")] //DatosWebService
     public class TipoDocumentoBO : TablaBO<PK_TipoDocumentoBO, TipoDocumentoBO>, IPKTipoDocumentoBO
     {
@@ -42,8 +42,8 @@ namespace Drarara.BusinessObject
         /// Co_TipDo is used for retrieve, insert and update.
         /// </summary>
         [StringLengthValidator(1, 6, Ruleset = "RuleSet", MessageTemplate = "El código para TipoDocumento debe estar entre 1 y 6 caracteres")]
-        [DatabaseColumnAttribute("Co_TipDoOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CRUDOperations.GetObjectOld),
-        DatabaseColumnAttribute("Co_TipDo", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUDOperations.Retrieve | CRUDOperations.Insert | CRUDOperations.Update)]
+        [DatabaseColumnAttribute("Co_TipDoOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Update | Delete),
+        DatabaseColumnAttribute("Co_TipDo", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Create | Read | Update)]
         public string Pk_Co_TipDo
         {
             get
@@ -110,7 +110,7 @@ namespace Drarara.BusinessObject
         /// Buscar
         /// </summary>
         /// <returns></returns>
-        [DatabaseMethodAttribute("pSeleccionarTipDoc", TipoOperacion = OperationTypes.ObtenerObjeto)]
+        [DatabaseMethodAttribute("pSeleccionarTipDoc", TipoOperacion = Read)]
         protected override TipoDocumentoBO ArmarObtenerObjeto(PK_TipoDocumentoBO ObjPk_TipoDocumento)
         {
             IniServicios();
@@ -121,7 +121,7 @@ namespace Drarara.BusinessObject
         /// Mover al Primer Registro
         /// </summary>
         /// <returns></returns>
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = OperationTypes.Listado)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Find)]
         protected override TipoDocumentoBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -133,7 +133,7 @@ namespace Drarara.BusinessObject
         /// Mover al Ultimo Registro
         /// </summary>
         /// <returns></returns>
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = OperationTypes.Listado)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Find)]
         protected override TipoDocumentoBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -145,7 +145,7 @@ namespace Drarara.BusinessObject
         /// Mover al Siguiente Registro
         /// </summary>
         /// <returns></returns>
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = OperationTypes.Listado)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Find)]
         protected override TipoDocumentoBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -161,7 +161,7 @@ namespace Drarara.BusinessObject
         /// Mover al Anterior Registro
         /// </summary>
         /// <returns></returns>
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = OperationTypes.Listado)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Find)]
         protected override TipoDocumentoBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -175,9 +175,9 @@ namespace Drarara.BusinessObject
         /// <summary>
         /// Actualizar
         /// </summary>
-        [DatabaseMethodAttribute("pActualizarTipDoc", TipoOperacion = OperationTypes.Actualizar),
-        DatabaseMethodAttribute("pEliminarTipDoc", TipoOperacion = OperationTypes.Eliminar),
-        DatabaseMethodAttribute("pInsertarTipDoc", TipoOperacion = OperationTypes.Insertar)]
+        [DatabaseMethodAttribute("pActualizarTipDoc", TipoOperacion = Update),
+        DatabaseMethodAttribute("pEliminarTipDoc", TipoOperacion = Delete),
+        DatabaseMethodAttribute("pInsertarTipDoc", TipoOperacion = Create)]
         protected override void ArmarActualizar(ref TipoDocumentoBO ObjTipoDocumentoBO)
         {
             IniServicios();
@@ -190,7 +190,7 @@ namespace Drarara.BusinessObject
             ObjTipoDocumentoBO.ReiniciarObjetoViejo();
         }
 
-        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = OperationTypes.ProximoCodigo)]
+        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             IniServicios();

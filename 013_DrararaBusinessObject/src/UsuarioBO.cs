@@ -4,7 +4,7 @@ using Drarara.Exceptions.Business;
 using Drarara.Exceptions.WebServices;
 
 using System.Configuration;
-using DatabaseTableATR;
+using static Drarara.BusinessObject.DatabaseTableATR;
 
 namespace Drarara.BusinessObject
 {
@@ -13,7 +13,7 @@ namespace Drarara.BusinessObject
     /// never a direct database connection.
     /// </summary>
     [Serializable]
-    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 50, CRUD = DatabaseColumnCrud.Insertar, ValorCtte = "cod_usuario")]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 50, CRUD = Create, ValorCtte = "cod_usuario")]
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
     [DatabaseTable("MPUSUARIO")]
     public class UsuarioBO : TablaBO<PK_UsuarioBO, UsuarioBO>, IPKUsuario
@@ -53,8 +53,8 @@ namespace Drarara.BusinessObject
         /// key as it was before editing locates the row, while Cod_Usuario carries the value being
         /// saved.
         /// </summary>
-        [DatabaseColumn("COD_USUARIOOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = DatabaseColumnCrud.Busqueda)]
-        [DatabaseColumn("Cod_Usuario", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = DatabaseColumnCrud.Grilla | DatabaseColumnCrud.Busqueda | DatabaseColumnCrud.Metodos)]
+        [DatabaseColumn("COD_USUARIOOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Find)]
+        [DatabaseColumn("Cod_Usuario", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Create | Read | Update | Delete | Find)]
         public string Pk_Cod_Usuario
         {
             get { return pk_cod_usuario; }
@@ -381,7 +381,7 @@ namespace Drarara.BusinessObject
         /// The password is included only when inserting and searching, so other operations do not
         /// send it.
         /// </summary>
-        [DatabaseColumn("PASSWORD", ColumnDomain.VarChar, Size = 15, CRUD = DatabaseColumnCrud.Insertar | DatabaseColumnCrud.Busqueda)]
+        [DatabaseColumn("PASSWORD", ColumnDomain.VarChar, Size = 15, CRUD = Create | Find)]
         public string Pk_Password
         {
             get { return pk_password; }
@@ -546,7 +546,7 @@ namespace Drarara.BusinessObject
         #region Metodos Base de TABLABO
 
         #region Métodos Obtener
-        [DatabaseMethodAttribute("pSeleccionarUsuario", TipoOperacion = DatabaseTableATR.TipoOperacionMetodos.Seleccionar)]
+        [DatabaseMethodAttribute("pSeleccionarUsuario", TipoOperacion = Read)]
         protected override UsuarioBO ArmarObtenerObjeto(PK_UsuarioBO ObjPk_Usuario)
         {
             IniServicios();
@@ -559,9 +559,9 @@ namespace Drarara.BusinessObject
 
         #region Métodos Actualizar
 
-        [DatabaseMethodAttribute("pActualizarUsuario", TipoOperacion = DatabaseTableATR.TipoOperacionMetodos.Actualizar)]
-        [DatabaseMethodAttribute("pInsertarUsuario", TipoOperacion = DatabaseTableATR.TipoOperacionMetodos.Insertar)]
-        [DatabaseMethodAttribute("pEliminarUsuario", TipoOperacion = DatabaseTableATR.TipoOperacionMetodos.Eliminar)]
+        [DatabaseMethodAttribute("pActualizarUsuario", TipoOperacion = Update)]
+        [DatabaseMethodAttribute("pInsertarUsuario", TipoOperacion = Create)]
+        [DatabaseMethodAttribute("pEliminarUsuario", TipoOperacion = Delete)]
         protected override void ArmarActualizar(ref UsuarioBO ObjUsuarioBO)
         {
             bool blnRecargarUsuario = false;
@@ -595,7 +595,7 @@ namespace Drarara.BusinessObject
         }
         #endregion
 
-        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.TipoOperacionMetodos.ObtenerProximoCodigo)]
+        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             IniServicios();
@@ -603,14 +603,14 @@ namespace Drarara.BusinessObject
         }
         #region Métodos Moverse
 
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.TipoOperacionMetodos.MoverRegistro)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Find)]
         protected override UsuarioBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
             UsuarioBO objRetorno = (UsuarioBO) this.objGeneralBOMetodos.Deserializar(objUsuarioServicios.ObtenerPrimero());
             return objRetorno;
         }
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.TipoOperacionMetodos.MoverRegistro)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Find)]
         protected override UsuarioBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -618,7 +618,7 @@ namespace Drarara.BusinessObject
             return objRetorno;
         }
 
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.TipoOperacionMetodos.MoverRegistro)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Find)]
         protected override UsuarioBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -631,7 +631,7 @@ namespace Drarara.BusinessObject
             return objRetorno;
         }
 
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.TipoOperacionMetodos.MoverRegistro)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Find)]
         protected override UsuarioBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 namespace Drarara.BusinessObject
 {

@@ -4,13 +4,4 @@ namespace Drarara.BusinessObject.ArchivarEjercicioServices {
     using System.Xml.Serialization;
     using System.ComponentModel;
     
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3031")]
-    public delegate void ActualizacionArchivosCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3031")]
-    public delegate void EliminarProcesosCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3031")]
-    public delegate void EstadoProcesosCompletedEventHandler(object sender, EstadoProcesosCompletedEventArgs e);
 }

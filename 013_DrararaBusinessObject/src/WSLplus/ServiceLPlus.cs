@@ -165,6 +165,14 @@ namespace Drarara.BusinessObject.WSLplus {
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void LPlusLicenciarCompletedEventHandler(object sender, LPlusLicenciarCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void RecordatorioEmailCompletedEventHandler(object sender, RecordatorioEmailCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class LPlusLicenciarCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {

@@ -1,0 +1,53 @@
+namespace Drarara.BusinessObject.ProcesarComprobanteServices {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3031")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="ProcesarComprobanteSoap", Namespace="http://ProfitPlus/")]
+    public partial class ProcesarComprobante : System.Web.Services.Protocols.SoapHttpClientProtocol {
+
+        private DrararaTokenBOXml drararaTokenBOXmlValueField;
+
+        /// <remarks/>
+        public ProcesarComprobante() {
+            this.Url = DrararaBO.Instancia.UrlServidorWeb + Drarara.BusinessObject.Properties.Settings.Default.BusinessObject_ProcesarComprobanteServices_ProcesarComprobante;
+        }
+
+        /// <remarks/>
+        public DrararaTokenBOXml DrararaTokenBOXmlValue {
+            get {
+                return this.drararaTokenBOXmlValueField;
+            }
+            set {
+                this.drararaTokenBOXmlValueField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapHeaderAttribute("DrararaTokenBOXmlValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://ProfitPlus/EstadoProcesos", RequestNamespace="http://ProfitPlus/", ResponseNamespace="http://ProfitPlus/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string EstadoProcesos(string prmIdentificacionProceso) {
+            object[] results = this.Invoke("EstadoProcesos", new object[] {
+                        prmIdentificacionProceso});
+            return ((string)(results[0]));
+        }
+
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapHeaderAttribute("DrararaTokenBOXmlValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://ProfitPlus/EliminarProcesos", RequestNamespace="http://ProfitPlus/", ResponseNamespace="http://ProfitPlus/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void EliminarProcesos(string prmIdentificacionProceso) {
+            this.Invoke("EliminarProcesos", new object[] {
+                        prmIdentificacionProceso});
+        }
+
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapHeaderAttribute("DrararaTokenBOXmlValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://ProfitPlus/Procesar", RequestNamespace="http://ProfitPlus/", ResponseNamespace="http://ProfitPlus/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void Procesar(string sObjetoBOXml) {
+            this.Invoke("Procesar", new object[] {
+                        sObjetoBOXml});
+        }
+    }
+}
