@@ -1,6 +1,4 @@
 using System;
-using Drarara.Seguridad.Enumerados;
-using Enumerados = Drarara.Seguridad.Enumerados;
 
 
 namespace Drarara.Nomina.Objeto.Usuario

@@ -1,5 +1,3 @@
-using Drarara.Seguridad.Enumerados;
-using Enumerados = Drarara.Seguridad.Enumerados;
 
 
 namespace Drarara.Nomina.Objeto.Usuario

@@ -4,7 +4,6 @@ using System.Text;
 using Drarara.Nomina.Exceptions;
 using System.Data;
 using System.Globalization;
-using Drarara.Nomina.Exceptions.Business;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization.Formatters.Soap;
@@ -264,7 +263,7 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones
         /// <param name="pIsServer">flag para indicar si se esta realizando la instancia desde el servidor o bien desde el cliente.
         /// si es true se crea la instancia desde el ensamblado: 'Drarara.Nomina.BusinessObjectRules' de lo contrario, se usa el ensamblado 'Drarara.Nomina.BusinessObject'</param>
         /// <returns>referencia del objeto instanciado</returns>
-        protected object CrearInstancia(string pClase, Object[] pParametros, bool pCompletar, bool pIsServer)
+        protected object CrearInstancia(string pClase, Object[] pParametros = null, bool pCompletar = true, bool pIsServer = false)
         {
             string clase;
             if (pCompletar)

@@ -141,15 +141,6 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
 		}
 
 		/// <summary>
-		/// Doubles single quotes so the value can sit inside a quoted SQL literal, e.g. O'Neil
-		/// becomes O''Neil; null passes through as null.
-		/// </summary>
-		private static string EscaparTextoSql(string valor)
-		{
-			return valor == null ? null : valor.Replace("'", "''");
-		}
-
-		/// <summary>
 		/// Brackets each dot-separated part and doubles any closing bracket, e.g. "t.a]b" becomes
 		/// "[t].[a]]b]"; a null name throws.
 		/// </summary>

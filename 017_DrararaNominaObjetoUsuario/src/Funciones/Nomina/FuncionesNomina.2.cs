@@ -11,11 +11,6 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
     /// </summary>
     public sealed partial class FuncionesNomina : FuncionesBase
     {
-        private static string EscaparSql(string valor)
-        {
-            return valor == null ? null : valor.Replace("'", "''");
-        }
-
         public string comentario_var(string pCod_Var, string pCod_Emp)
         {
             if (string.IsNullOrEmpty(pCod_Var))

@@ -10,15 +10,6 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
     {
         #region Prestamos
 
-        /// <summary>
-        /// Doubling single quotes lets values be placed inside quoted SQL string literals; null
-        /// passes through as null.
-        /// </summary>
-        private static string EscaparSql(string valor)
-        {
-            return valor == null ? null : valor.Replace("'", "''");
-        }
-
         public decimal prestamo_deduccion_total(int? pTipo)
         {
 
@@ -67,14 +58,6 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
                 return 0;
 
             return decimal.Parse(ds.Tables[0].Rows[0]["pendiente"].ToString());
-        }
-
-        private enum ActualizarPrestamo
-        {
-            P,
-            MontoAbono,
-            CuotasCanceladas,
-            CuotaEspecial
         }
 
         private decimal actualizar_prestamo(bool? pOperacion, bool? pIncrementar, ActualizarPrestamo pAccion)

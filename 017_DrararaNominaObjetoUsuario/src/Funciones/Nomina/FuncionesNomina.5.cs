@@ -538,18 +538,6 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
             return cantidadDeDiasFeriadosSemana;
         }
 
-        /// <summary>
-        /// Duplica las comillas simples de un valor de texto que se inserta en una sentencia SQL
-        /// </summary>
-        /// <param name="valor">Valor de texto</param>
-        /// <returns>Valor con las comillas escapadas</returns>
-        private static string EscaparSql(string valor)
-        {
-            // Single quotes are doubled so the employee code stays inside its SQL string literal.
-            // Null passes through unchanged.
-            return valor == null ? null : valor.Replace("'", "''");
-        }
-
         #endregion
     }
 }

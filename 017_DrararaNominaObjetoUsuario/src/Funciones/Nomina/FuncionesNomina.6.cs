@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Text;
-using Drarara.Nomina.Exceptions.ValidacionesUsuario;
 
 namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
 {

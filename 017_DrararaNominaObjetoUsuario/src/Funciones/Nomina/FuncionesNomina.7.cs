@@ -2,9 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Text;
-using Drarara.Nomina.Objeto.Usuario.Contrato;
-using Drarara.Nomina.Objeto.Usuario.Personal;
-using Drarara.Nomina.Objeto.Usuario.Funciones.Personal;
 
 namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
 {

@@ -2,9 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Text;
-using Drarara.Nomina.Exceptions.Integridad;
-using Drarara.Nomina.Objeto.Usuario.PersonaObj;
-using Drarara.Nomina.Objeto.Usuario.Tablas.Integridad;
 namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
 {
 	/// <summary>
@@ -632,13 +629,5 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
 
 		#endregion
 
-		/// <summary>
-		/// Single quotes are doubled so the employee code can sit inside a quoted SQL literal. For
-		/// example, O'B becomes O''B. A null value is returned as null.
-		/// </summary>
-		private static string EscaparSql(string valor)
-		{
-			return valor == null ? null : valor.Replace("'", "''");
-		}
 	}
 }

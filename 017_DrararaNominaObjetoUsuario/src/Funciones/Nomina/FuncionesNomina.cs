@@ -2,11 +2,7 @@ using System;
 using System.Data;
 using System.Text;
 using Drarara.Nomina.Exceptions;
-using Drarara.Nomina.Objeto.Usuario.Lista;
-using Drarara.Nomina.Objeto.Usuario.Funciones.Reporte;
 using System.Collections.Generic;
-using Drarara.Nomina.BLL;
-using Drarara.Nomina.Objeto.Usuario.Varios;
 
 namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Text;
 using Drarara.Nomina.Objeto.Usuario.Funciones;
-using Drarara.Nomina.Objeto.Externo;
 
 namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
 {

@@ -264,17 +264,6 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
 
         #region Conceptos Valor a...
 
-        /// <summary>
-        /// Duplica las comillas simples de un valor para incluirlo en una sentencia SQL.
-        /// </summary>
-        /// <param name="valor">Valor a escapar</param>
-        private static string EscaparSql(string valor)
-        {
-            // Doubles each single quote so the value stays inside its SQL string literal, for
-            // example O'Neil becomes O''Neil. A null input returns null.
-            return valor == null ? null : valor.Replace("'", "''");
-        }
-
         ///<summary>
         ///Retorna un valor determinado según la acción seleccionada de un concepto específico.
         ///</summary>
