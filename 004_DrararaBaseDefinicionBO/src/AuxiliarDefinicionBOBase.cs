@@ -29,9 +29,10 @@ public class AuxiliarDefinicionBOBase
         ObtenerUltimo,
 
         /// <summary>
-        /// Filtered variants jump to 6 and 7, leaving 4 and 5 unused, so a new member added without
-        /// an explicit value after ObtenerUltimo would take 4.
+        /// Filtered variants take 4 to 7.
         /// </summary>
+        ObtenerAnteriorFiltro = 4,
+        ObtenerSiguienteFiltro = 5,
         ObtenerPrimeroFiltro = 6,
         ObtenerUltimoFiltro = 7
     }
@@ -44,7 +45,8 @@ public class AuxiliarDefinicionBOBase
         /// Nuevo is 0, so a freshly created object whose TipoObjeto was never set reads as Nuevo.
         /// </summary>
         Nuevo,
-        Viejo
+        Viejo,
+        PadrePorCampo
     }
     /// <summary>
     /// Enumerado para controlar la Edición del Motor de Base de Datos a la que va a apuntar.

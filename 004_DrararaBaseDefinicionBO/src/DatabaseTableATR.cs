@@ -194,7 +194,7 @@ namespace Drarara.Base.DefinicionBO
             Guid,
             Xml,
             BigInteger,
-            String
+            String = VarChar
         }
 
         /// <summary>

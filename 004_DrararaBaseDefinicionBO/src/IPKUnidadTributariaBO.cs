@@ -1,10 +1,10 @@
 namespace Drarara.Base.DefinicionBO
 {
     /// <summary>
-    /// Tax unit integer key on top of the persistent record key.
+    /// Tax unit date key on top of the persistent record key.
     /// </summary>
     public interface IPKUnidadTributariaBO : IPKPersistenteBO
     {
-        int Pk_Uni_Fec { get; set; }
+        System.DateTime Pk_Co_Fec { get; set; }
     }
 }

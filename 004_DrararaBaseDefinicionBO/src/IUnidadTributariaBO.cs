@@ -11,10 +11,10 @@ namespace Drarara.Base.DefinicionBO
         #region Propiedades
 
         /// <summary>
-        /// Redeclared with new to attach combo metadata; the key stays an int.
+        /// Redeclared with new to attach combo metadata; the key stays a date.
         /// </summary>
-        [IfCombo(0, "Uni_Fec", "Código Unidad Tributaria", true)]
-        new int Pk_Uni_Fec { get; set; }
+        [IfCombo(0, "Co_Fec", "Código Unidad Tributaria", true)]
+        new DateTime Pk_Co_Fec { get; set; }
         [IfCombo(1, "Uni_Gact", true, "Descripción Unidad Tributaria")]
         string Uni_Gact { get; set; }
 
