@@ -4,7 +4,6 @@ using System.Text;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 using System.ServiceModel;
-using Drarara.Base.BusinessObject;
 using Drarara.Base.ExcepcionWCF;
 using System.Drawing.Drawing2D;
 using System.Reflection;
@@ -14,7 +13,7 @@ using System.CodeDom.Compiler;
 using System.Security.Cryptography;
 using Microsoft.Win32;
 using System.Linq;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Compresor;
 using Drarara.Seguridad;
 using Drarara.Base.DefinicionBO;
@@ -59,11 +58,11 @@ namespace Drarara.Base.BusinessObjects
                 }
                 catch (OutOfMemoryException ex)
                 {
-                    throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionBaseDatos, ex), "Excepción WCF en Serializar()");
+                    throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionSerializacion, ex), "Excepción WCF en Serializar()");
                 }
                 catch (Exception ex)
                 {
-                    throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionBaseDatos, ex), "Excepción WCF en Serializar()");
+                    throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionSerializacion, ex), "Excepción WCF en Serializar()");
                 }
             }
         }
@@ -106,18 +105,18 @@ namespace Drarara.Base.BusinessObjects
                         }
                         catch (OutOfMemoryException ex2)
                         {
-                            throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionBaseDatos, ex2), "La consulta realizada excede la capacidad del equipo. Debe aplicar filtros para minimizarla.");
+                            throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionSerializacion, ex2), "La consulta realizada excede la capacidad del equipo. Debe aplicar filtros para minimizarla.");
                         }
                         catch (Exception ex2)
                         {
-                            throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionBaseDatos, ex2), "Excepción WCF en Serializar()");
+                            throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionSerializacion, ex2), "Excepción WCF en Serializar()");
                         }
 	                }
-			        throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionBaseDatos, ex), "La consulta realizada excede la capacidad del equipo. Debe aplicar filtros para minimizarla.");
+			        throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionSerializacion, ex), "La consulta realizada excede la capacidad del equipo. Debe aplicar filtros para minimizarla.");
                 }
                 catch (Exception ex)
                 {
-                    throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionBaseDatos, ex), "Excepción WCF en Serializar()");
+                    throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionSerializacion, ex), "Excepción WCF en Serializar()");
                 }
             }
             
@@ -163,8 +162,8 @@ namespace Drarara.Base.BusinessObjects
 
                 {
                     byte[] buffer = new byte[(int)paquete[0]];
-                    byte[] bzipBytes;
-                    Drarara.Compresor.GZip.IniciarDesCompresion(Convert.FromBase64String(textoDesencriptado), out bzipBytes);
+                    byte[] bzipBytes = buffer;
+                    Drarara.Compresor.GZip.IniciarDesCompresion(Convert.FromBase64String(textoDesencriptado), ref bzipBytes);
 
                     buffer = bzipBytes;
 
@@ -184,11 +183,11 @@ namespace Drarara.Base.BusinessObjects
             }
             catch(OutOfMemoryException ex)
             {
-                throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionBaseDatos, ex), "La consulta realizada excede la capacidad del equipo. Debe aplicar filtros para minimizarla.");
+                throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionDeserializacion, ex), "La consulta realizada excede la capacidad del equipo. Debe aplicar filtros para minimizarla.");
             }
             catch (Exception ex)
             {
-                throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionBaseDatos, ex), "Excepción WCF en Deserializar()" + ex);
+                throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionDeserializacion, ex), "Excepción WCF en Deserializar()" + ex);
             }
         }
 
@@ -200,8 +199,8 @@ namespace Drarara.Base.BusinessObjects
 
                 {
                     byte[] buffer = Convert.FromBase64String(paquete);
-                    byte[] bzipBytes = new byte[buffer.Length];
-                    Drarara.Compresor.GZip.IniciarDesCompresion(Convert.FromBase64String(paquete), out bzipBytes);
+                    byte[] bzipBytes = new byte[BitConverter.ToInt32(buffer, buffer.Length - 4)];
+                    Drarara.Compresor.GZip.IniciarDesCompresion(Convert.FromBase64String(paquete), ref bzipBytes);
 
                     buffer = bzipBytes;
 
@@ -215,7 +214,7 @@ namespace Drarara.Base.BusinessObjects
             }
             catch (Exception ex)
             {
-                throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionBaseDatos, ex), "Excepción WCF en Deserializar()" + ex);
+                throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionDeserializacion, ex), "Excepción WCF en Deserializar()" + ex);
             }
         }
 
@@ -293,7 +292,7 @@ namespace Drarara.Base.BusinessObjects
                     if (atribute is DatabaseColumnAttribute)
                     {
                         DatabaseColumnAttribute atr = (DatabaseColumnAttribute)atribute;
-                        if (atr.IsPk && (atr.CRUD & CRUD.Update) == CRUD.Update)
+                        if (atr.IsPk && (atr.CRUD & Actualizar) == Actualizar)
                         {
                             sb.Append(atr.ColumnName.ToLower() + "=");
                             object obj = ObjetoBO;

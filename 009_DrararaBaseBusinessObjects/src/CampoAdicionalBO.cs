@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Xml.Serialization;
 
 namespace Drarara.Base.BusinessObjects
@@ -13,7 +13,7 @@ namespace Drarara.Base.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saAdiCampo")]
-    [DatabaseColumn("Campo", ColumnDomain.Fk, Size = 8, CRUD = Ok.None)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 8, CRUD = (int)CRUD.Nothing)]
     public sealed class CampoAdicionalBO : TablaBO, ICampoAdicionalBO
     {
         #region Variables
@@ -59,8 +59,8 @@ namespace Drarara.Base.BusinessObjects
         /// The second mapping carries the previous key (GetObjectOld), which is used only on edit
         /// and delete, so that a record can be found by its old code after the key is changed.
         /// </summary>
-        [DatabaseColumn("Co_AdiCampo", ColumnDomain.Fk, Size = 8, IsPk = true, CRUD = Ok.All)]
-        [DatabaseColumn("Co_AdiCampoOri", ColumnDomain.Fk, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (Ok.EditedBy | Ok.DeletedBy))]
+        [DatabaseColumn("Co_AdiCampo", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
+        [DatabaseColumn("Co_AdiCampoOri", ColumnDomain.VarChar, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)(CRUD.Update | CRUD.Delete))]
         public string Pk_Co_AdiCampo
         {
             get { return _pkCodAdiCampo; }
@@ -78,7 +78,7 @@ namespace Drarara.Base.BusinessObjects
 
         #region Propiedades 3
 
-        [DatabaseColumn("Co_AdiGrupo", ColumnDomain.Fk, Size = 8)]
+        [DatabaseColumn("Co_AdiGrupo", ColumnDomain.VarChar, Size = 8)]
         public string Co_AdiGrupo
         {
             get { return _CodAdiGrupo; }
@@ -116,7 +116,7 @@ namespace Drarara.Base.BusinessObjects
 
         //Propiedades del campo adicional
 
-        [DatabaseColumn("tipo", ColumnDomain.Int)]
+        [DatabaseColumn("tipo", ColumnDomain.Integer)]
         public int Tipo
         {
             get { return _tipo; }
@@ -156,7 +156,7 @@ namespace Drarara.Base.BusinessObjects
         /// Marked not nullable, unlike the other value columns, so it is always stored and defaults
         /// to 0.
         /// </summary>
-        [DatabaseColumn("val_decimal", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("val_decimal", ColumnDomain.Decimal, Nullable = false)]
         public decimal ValDecimal
         {
             get { return _valDecimal; }
@@ -168,7 +168,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("val_entero", ColumnDomain.Int, Nullable = true)]
+        [DatabaseColumn("val_entero", ColumnDomain.Integer, Nullable = true)]
         public int ValEntero
         {
             get { return _valEntero; }
@@ -180,7 +180,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("fijo", ColumnDomain.Bit)]
+        [DatabaseColumn("fijo", ColumnDomain.Boolean)]
         public bool Fijo
         {
             get { return _fijo; }

@@ -46,7 +46,7 @@ namespace Drarara.Base.BusinessObjects
       /// Concurrency column; the value read back is sent with an update so changes made by others
       /// can be detected.
       /// </summary>
-      [DatabaseTableATR.DatabaseColumnAttribute("validador", DatabaseTableATR.ColumnDomain.DtTimestamp, Nullable = false, CRUD = (int)DatabaseTableATR.ColumnCRUD.UPDATE)]
+      [DatabaseTableATR.DatabaseColumnAttribute("validador", DatabaseTableATR.ColumnDomain.TimeStamp, Nullable = false, CRUD = (int)(DatabaseTableATR.CRUD.Select | DatabaseTableATR.CRUD.Update))]
       public byte[] MarcaTiempo
       {
          get
@@ -65,7 +65,7 @@ namespace Drarara.Base.BusinessObjects
          }
       }
 
-      [DatabaseTableATR.DatabaseColumnAttribute("fe_Us_In", DatabaseTableATR.ColumnDomain.DtDateTime, CRUD = (int)DatabaseTableATR.ColumnCRUD.UPDATE)]
+      [DatabaseTableATR.DatabaseColumnAttribute("fe_Us_In", DatabaseTableATR.ColumnDomain.DateTime, CRUD = (int)(DatabaseTableATR.CRUD.Select | DatabaseTableATR.CRUD.Update))]
       public DateTime Fe_Us_In
       {
          get
@@ -82,7 +82,7 @@ namespace Drarara.Base.BusinessObjects
          }
       }
 
-      [DatabaseTableATR.DatabaseColumnAttribute("fe_Us_Mo", DatabaseTableATR.ColumnDomain.DtDateTime, CRUD = (int)DatabaseTableATR.ColumnCRUD.UPDATE)]
+      [DatabaseTableATR.DatabaseColumnAttribute("fe_Us_Mo", DatabaseTableATR.ColumnDomain.DateTime, CRUD = (int)(DatabaseTableATR.CRUD.Select | DatabaseTableATR.CRUD.Update))]
       public DateTime Fe_Us_Mo
       {
          get
@@ -103,7 +103,7 @@ namespace Drarara.Base.BusinessObjects
       /// CRUD 0 on the audit user and branch columns sets them apart from the fields mapped for
       /// updates.
       /// </summary>
-      [DatabaseTableATR.DatabaseColumnAttribute("co_Us_In", DatabaseTableATR.ColumnDomain.DtString, CRUD = 0)]
+      [DatabaseTableATR.DatabaseColumnAttribute("co_Us_In", DatabaseTableATR.ColumnDomain.VarChar, CRUD = 0)]
       public string Co_Us_In
       {
          get
@@ -120,7 +120,7 @@ namespace Drarara.Base.BusinessObjects
          }
       }
 
-      [DatabaseTableATR.DatabaseColumnAttribute("co_Us_Mo", DatabaseTableATR.ColumnDomain.DtString, CRUD = 0)]
+      [DatabaseTableATR.DatabaseColumnAttribute("co_Us_Mo", DatabaseTableATR.ColumnDomain.VarChar, CRUD = 0)]
       public string Co_Us_Mo
       {
          get
@@ -137,7 +137,7 @@ namespace Drarara.Base.BusinessObjects
          }
       }
 
-      [DatabaseTableATR.DatabaseColumnAttribute("co_sucu_In", DatabaseTableATR.ColumnDomain.DtString, CRUD = 0)]
+      [DatabaseTableATR.DatabaseColumnAttribute("co_sucu_In", DatabaseTableATR.ColumnDomain.VarChar, CRUD = 0)]
       public string Co_Sucu_In
       {
          get
@@ -154,7 +154,7 @@ namespace Drarara.Base.BusinessObjects
          }
       }
 
-      [DatabaseTableATR.DatabaseColumnAttribute("co_sucu_Mo", DatabaseTableATR.ColumnDomain.DtString, CRUD = 0)]
+      [DatabaseTableATR.DatabaseColumnAttribute("co_sucu_Mo", DatabaseTableATR.ColumnDomain.VarChar, CRUD = 0)]
       public string Co_Sucu_Mo
       {
          get
@@ -171,7 +171,7 @@ namespace Drarara.Base.BusinessObjects
          }
       }
 
-      [DatabaseTableATR.DatabaseColumnAttribute("rowguid", DatabaseTableATR.ColumnDomain.DtGuid, CRUD = (int)DatabaseTableATR.ColumnCRUD.UPDATE)]
+      [DatabaseTableATR.DatabaseColumnAttribute("rowguid", DatabaseTableATR.ColumnDomain.Guid, CRUD = (int)(DatabaseTableATR.CRUD.Select | DatabaseTableATR.CRUD.Update))]
       public Guid RowGuId
       {
          get

@@ -23,10 +23,10 @@ namespace Drarara.Base.BusinessObjects
         private bool _ExisteListaNegra;
         private bool _existeLicencia;
         /// <summary>
-        /// Defaults kept until assigned: edition BD_BD3, MaximoEmpresas BD_M1, UsuariosPermitidos
-        /// BD_NU1 and NumeroEmpresas 1.
+        /// Defaults kept until assigned: edition EnterpriseDeveloper, MaximoEmpresas Uno, UsuariosPermitidos
+        /// Uno and NumeroEmpresas 1.
         /// </summary>
-        private AuxiliarDefinicionBOBase.EdicionBD _edicionBD = AuxiliarDefinicionBOBase.EdicionBD.BD_BD3;
+        private AuxiliarDefinicionBOBase.EdicionBD _edicionBD = AuxiliarDefinicionBOBase.EdicionBD.EnterpriseDeveloper;
         private bool _expiracionLicenT;
         private bool _ManejaNCF;
         private bool _manejaSeriales;
@@ -42,7 +42,7 @@ namespace Drarara.Base.BusinessObjects
         private int _dec_cost;
         private int _dec_Prec;
         private int _dec_Stock;
-        private Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase.MaximoEmpresas _maximoempresas = Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase.MaximoEmpresas.BD_M1;
+        private Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase.MaximoEmpresas _maximoempresas = Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase.MaximoEmpresas.Uno;
         private System.DateTime _fechaLogin;
         private System.DateTime _fechaStartUp;
         private System.DateTime _fechaUltimaIntegracion;
@@ -50,7 +50,7 @@ namespace Drarara.Base.BusinessObjects
         private string _tipoLicen = string.Empty;
         private long _ticks;
         private Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase.TipoLicencia _tipolicencia;
-        private Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase.NroUsuariosPermitidos _nroUsuariosPermitidos = Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase.NroUsuariosPermitidos.BD_NU1;
+        private Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase.NroUsuariosPermitidos _nroUsuariosPermitidos = Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase.NroUsuariosPermitidos.Uno;
         private CultureInfo cultureUIInfo;
         private bool isLicenciaDeprecated;
         private string _cod_moneda;

@@ -207,7 +207,7 @@ namespace Drarara.Base.BusinessObjects
             catch (InvalidOperationException ex)
             {
                 throw new FaultException<DrararaBusinessExcepcion>(
-                    new DrararaBusinessExcepcion(BusinessExcepcion.CrearTokenErrorCopiarTokenEnContexto, ex), "Excepción WCF en ArmardesdeDrararaBO()");
+                    new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionBO, ex), "Excepción WCF en ArmardesdeDrararaBO()");
             }
         }
 
@@ -237,7 +237,7 @@ namespace Drarara.Base.BusinessObjects
                         {
                             throw new FaultException<DrararaBusinessExcepcion>(
                             new DrararaBusinessExcepcion(
-                            BusinessExcepcion.CrearTokenErrorCopiarTokenEnContexto,
+                            BusinessExcepcion.ExcepcionBO,
                             ex), "Excepción WCF en ActualizarObjetoActual()");
                         }
                         // Stops at the first match; the remaining source properties are not
@@ -298,10 +298,10 @@ namespace Drarara.Base.BusinessObjects
             resultado.VersionAplicacion = (String)this.VersionAplicacion.Clone();
             resultado.BDValida = this.BDValida;
             resultado.NombreMaquina = (String)this.NombreMaquina.Clone();
-            resultado.UsuariosPermitidos = this.UsuariosPermitidos;
-            // Always set to ENT_TINTAS. The cast converts between the two enum types by numeric
+            resultado.UsuariosPermitidos = (Drarara.BusinessObject.GeneralBO.NroUsuariosPermitidos)this.UsuariosPermitidos;
+            // Always set to NoLicenciado. The cast converts between the two enum types by numeric
             // value, so both types must give that member the same number.
-            resultado.TipoLicencia = (Drarara.BusinessObject.GeneralBO.TipoLicencia)(AuxiliarDefinicionBOBase.TipoLicencia.ENT_TINTAS);
+            resultado.TipoLicencia = (Drarara.BusinessObject.GeneralBO.TipoLicencia)(AuxiliarDefinicionBOBase.TipoLicencia.NoLicenciado);
             resultado.Ticks = this.Ticks;
             return resultado;
         }

@@ -9,7 +9,7 @@ namespace Drarara.Base.BusinessObjects
    /// </summary>
    [Serializable]
    [DatabaseTableATR.DatabaseTable("MPEMPRESA", IsMasterProfit = true)]
-   public sealed class EmpresaBO : BaseBO, IEmpresaBO
+   public sealed class EmpresaBO : TablaBO, IEmpresaBO
    {
       #region Declaracion de variables
 
@@ -43,7 +43,7 @@ namespace Drarara.Base.BusinessObjects
 
       #region Propiedades
 
-      [DatabaseTableATR.DatabaseColumn("Cod_Empresa", DatabaseTableATR.ColumnDomain.DtChar, Size = 20, IsPk = true, CRUD = (int)DatabaseTableATR.ColumnCRUD.UPDATE)]
+      [DatabaseTableATR.DatabaseColumn("Cod_Empresa", DatabaseTableATR.ColumnDomain.Char, Size = 20, IsPk = true, CRUD = (int)DatabaseTableATR.CRUD.Update)]
       public string Pk_Cod_Empresa
       {
          get
@@ -78,7 +78,7 @@ namespace Drarara.Base.BusinessObjects
          }
       }
 
-      [DatabaseTableATR.DatabaseColumn("DESC_EMPRESA", DatabaseTableATR.ColumnDomain.DtString, Size = 128, Nullable = true, IsDescripcion = true)]
+      [DatabaseTableATR.DatabaseColumn("DESC_EMPRESA", DatabaseTableATR.ColumnDomain.VarChar, Size = 128, Nullable = true, IsDescripcion = true)]
       public string Empdes
       {
          get
@@ -95,7 +95,7 @@ namespace Drarara.Base.BusinessObjects
          }
       }
 
-      [DatabaseTableATR.DatabaseColumn("Prioridad", DatabaseTableATR.ColumnDomain.DtInteger, Nullable = true)]
+      [DatabaseTableATR.DatabaseColumn("Prioridad", DatabaseTableATR.ColumnDomain.Integer, Nullable = true)]
       public int Prioridad
       {
          get
@@ -112,7 +112,7 @@ namespace Drarara.Base.BusinessObjects
          }
       }
 
-      [DatabaseTableATR.DatabaseColumn("BACKUP_DIR", DatabaseTableATR.ColumnDomain.DtString, Size = 128, Nullable = true)]
+      [DatabaseTableATR.DatabaseColumn("BACKUP_DIR", DatabaseTableATR.ColumnDomain.VarChar, Size = 128, Nullable = true)]
       public string Backupdir
       {
          get
@@ -129,7 +129,7 @@ namespace Drarara.Base.BusinessObjects
          }
       }
 
-      [DatabaseTableATR.DatabaseColumn("OCUL_EMP", DatabaseTableATR.ColumnDomain.DtBoolean, Nullable = true)]
+      [DatabaseTableATR.DatabaseColumn("OCUL_EMP", DatabaseTableATR.ColumnDomain.Boolean, Nullable = true)]
       public bool OculEmp
       {
          get
@@ -146,7 +146,7 @@ namespace Drarara.Base.BusinessObjects
          }
       }
 
-      [DatabaseTableATR.DatabaseColumn("RIF", DatabaseTableATR.ColumnDomain.DtString, Size = 16, Nullable = true)]
+      [DatabaseTableATR.DatabaseColumn("RIF", DatabaseTableATR.ColumnDomain.VarChar, Size = 16, Nullable = true)]
       public string Rif
       {
          get
@@ -163,7 +163,7 @@ namespace Drarara.Base.BusinessObjects
          }
       }
 
-      [DatabaseTableATR.DatabaseColumn("NIT", DatabaseTableATR.ColumnDomain.DtString, Size = 16, Nullable = true)]
+      [DatabaseTableATR.DatabaseColumn("NIT", DatabaseTableATR.ColumnDomain.VarChar, Size = 16, Nullable = true)]
       public string Nit
       {
          get
@@ -200,7 +200,7 @@ namespace Drarara.Base.BusinessObjects
          }
       }
 
-      [DatabaseTableATR.DatabaseColumn("Producto", DatabaseTableATR.ColumnDomain.DtChar, Size = 6)]
+      [DatabaseTableATR.DatabaseColumn("Producto", DatabaseTableATR.ColumnDomain.Char, Size = 6)]
       public string Producto
       {
          get
@@ -219,6 +219,14 @@ namespace Drarara.Base.BusinessObjects
             }
          }
       }
+
+      public string Descrip { get; set; }
+
+      public bool Inactiva { get; set; }
+
+      public string Co_Proveedor { get; set; }
+
+      public string Co_Sucu { get; set; }
       #endregion
    }
 }

@@ -1,6 +1,6 @@
 using Drarara.Base.ExcepcionWCF;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System;
 using System.ServiceModel;
 
@@ -24,11 +24,11 @@ namespace Drarara.Base.BusinessObjects
         private int _maxlength;
 
         /// <summary>
-        /// Declared as NVarChar of up to 60 characters and nullable. Marked as the descriptive
+        /// Declared as VarChar of up to 60 characters and nullable. Marked as the descriptive
         /// column of the row.
         /// </summary>
         [DatabaseColumnAttribute("valor",
-            AuxiliarDefinicionBOBase.ColumnDomain.NVarChar,
+            ColumnDomain.VarChar,
             Size = 60,
             Nullable = true,
             IsDescripcion = true)]
@@ -53,8 +53,8 @@ namespace Drarara.Base.BusinessObjects
         /// which is not given here, declares a column length and is a different thing.
         /// </summary>
         [DatabaseColumnAttribute("size",
-            AuxiliarDefinicionBOBase.ColumnDomain.Int,
-            CRUD = (AuxiliarDefinicionBOBase.DetailCRUD.READ))]
+            ColumnDomain.Integer,
+            CRUD = ((int)CRUD.Select))]
         public int Size
         {
             get
@@ -72,8 +72,8 @@ namespace Drarara.Base.BusinessObjects
         }
 
         [DatabaseColumnAttribute("italic",
-            AuxiliarDefinicionBOBase.ColumnDomain.Bit,
-            CRUD = (AuxiliarDefinicionBOBase.DetailCRUD.READ))]
+            ColumnDomain.Boolean,
+            CRUD = ((int)CRUD.Select))]
         public bool Italic
         {
             get
@@ -91,8 +91,8 @@ namespace Drarara.Base.BusinessObjects
         }
 
         [DatabaseColumnAttribute("bold",
-            AuxiliarDefinicionBOBase.ColumnDomain.Bit,
-            CRUD = (AuxiliarDefinicionBOBase.DetailCRUD.READ))]
+            ColumnDomain.Boolean,
+            CRUD = ((int)CRUD.Select))]
         public bool Bold
         {
             get
@@ -113,8 +113,8 @@ namespace Drarara.Base.BusinessObjects
         /// Read-only column. Nothing in this class limits the length of Valor to this value.
         /// </summary>
         [DatabaseColumnAttribute("maxlength",
-            AuxiliarDefinicionBOBase.ColumnDomain.Int,
-            CRUD = (AuxiliarDefinicionBOBase.DetailCRUD.READ))]
+            ColumnDomain.Integer,
+            CRUD = ((int)CRUD.Select))]
         public int Maxlength
         {
             get
@@ -141,10 +141,10 @@ namespace Drarara.Base.BusinessObjects
         /// Atributos: PK 
         /// </summary>
         [DatabaseColumnAttribute("Producto",
-            AuxiliarDefinicionBOBase.ColumnDomain.VarChar,
+            ColumnDomain.VarChar,
             Size = 6,
-            IsPk = AuxiliarDefinicionBOBase.IsPk,
-            CRUD = (AuxiliarDefinicionBOBase.DetailCRUD.READ))]
+            IsPk = true,
+            CRUD = ((int)CRUD.Select))]
         public string Pk_Producto
         {
             get
@@ -168,10 +168,10 @@ namespace Drarara.Base.BusinessObjects
         /// Atributos: PK 
         /// </summary>
         [DatabaseColumnAttribute("Co_Etiqueta",
-            AuxiliarDefinicionBOBase.ColumnDomain.VarChar,
+            ColumnDomain.VarChar,
             Size = 12,
-            IsPk = AuxiliarDefinicionBOBase.IsPk,
-            CRUD = (AuxiliarDefinicionBOBase.DetailCRUD.READ))]
+            IsPk = true,
+            CRUD = ((int)CRUD.Select))]
         public string Pk_Co_Etiqueta
         {
             get
@@ -195,14 +195,12 @@ namespace Drarara.Base.BusinessObjects
         /// Atributos: PK 
         /// </summary>
         [DatabaseColumnAttribute("Co_Idioma",
-            AuxiliarDefinicionBOBase.ColumnDomain.VarChar,
+            ColumnDomain.VarChar,
             Size = 6,
-            IsPk = AuxiliarDefinicionBOBase.IsPk,
-            CRUD = (AuxiliarDefinicionBOBase.DetailCRUD.EXECUTE))]
+            IsPk = true,
+            CRUD = ((int)CRUD.Select))]
         public string Pk_Co_Idioma
         {
-            // The language key is marked EXECUTE only, while Producto and Co_Etiqueta are marked
-            // READ.
             get
             {
                 return this._pkCoIdioma;

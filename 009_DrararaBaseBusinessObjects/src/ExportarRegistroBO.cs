@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 
 namespace Drarara.Base.BusinessObjects

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Reflection;
 
-using Drarara.Base.Extecciones;
-using Drarara.Base.Extensiones;
 using Drarara.Base.DefinicionBO;
 using System.Linq.Expressions;
 
@@ -50,25 +48,25 @@ namespace Drarara.Base.BusinessObjects
                 case Condiciones.DosCondiciones:
                     Condicion1 = OperadorIgualdad.Igual;
                     Condicion2 = OperadorIgualdad.Igual;
-                    // OperadorLogico.Igual acts as AND in the built predicate; any other value
+                    // OperadorLogico.Y acts as AND in the built predicate; any other value
                     // acts as OR.
-                    EntreCond1YCond2 = OperadorLogico.Igual;
+                    EntreCond1YCond2 = OperadorLogico.Y;
                     break;
                 case Condiciones.TresCondiciones:
                     Condicion1 = OperadorIgualdad.Igual;
                     Condicion2 = OperadorIgualdad.Igual;
                     Condicion3 = OperadorIgualdad.Igual;
-                    EntreCond1YCond2 = OperadorLogico.Igual;
-                    EntreCond2YCond3 = OperadorLogico.Igual;
+                    EntreCond1YCond2 = OperadorLogico.Y;
+                    EntreCond2YCond3 = OperadorLogico.Y;
                     break;
                 case Condiciones.CuatroCondiciones:
                     Condicion1 = OperadorIgualdad.Igual;
                     Condicion2 = OperadorIgualdad.Igual;
                     Condicion3 = OperadorIgualdad.Igual;
                     Condicion4 = OperadorIgualdad.Igual;
-                    EntreCond1YCond2 = OperadorLogico.Igual;
-                    EntreCond2YCond3 = OperadorLogico.Igual;
-                    EntreCond3YCond4 = OperadorLogico.Igual;
+                    EntreCond1YCond2 = OperadorLogico.Y;
+                    EntreCond2YCond3 = OperadorLogico.Y;
+                    EntreCond3YCond4 = OperadorLogico.Y;
                     break;
                 default:
                     break;
@@ -91,7 +89,7 @@ namespace Drarara.Base.BusinessObjects
             Valor2 = valor2;
             NumeroCondiciones = Condiciones.DosCondiciones;
             Condicion2 = OperadorIgualdad.Igual;
-            EntreCond1YCond2 = OperadorLogico.Igual;
+            EntreCond1YCond2 = OperadorLogico.Y;
         }
 
         public FiltroBO(object valor1, object valor2, object valor3)
@@ -100,7 +98,7 @@ namespace Drarara.Base.BusinessObjects
             Valor3 = valor3;
             NumeroCondiciones = Condiciones.TresCondiciones;
             Condicion3 = OperadorIgualdad.Igual;
-            EntreCond2YCond3 = OperadorLogico.Igual;
+            EntreCond2YCond3 = OperadorLogico.Y;
         }
 
         public FiltroBO(object valor1, object valor2, object valor3, object valor4)
@@ -109,7 +107,7 @@ namespace Drarara.Base.BusinessObjects
             Valor4 = valor4;
             NumeroCondiciones = Condiciones.CuatroCondiciones;
             Condicion4 = OperadorIgualdad.Igual;
-            EntreCond3YCond4 = OperadorLogico.Igual;
+            EntreCond3YCond4 = OperadorLogico.Y;
         }
         #endregion
 
@@ -305,7 +303,7 @@ namespace Drarara.Base.BusinessObjects
             Func<OBJ, bool> condFunc1 = Condicion1FuncOperadorIgualdad<OBJ>();
             Func<OBJ, bool> condFunc2 = Condicion2FuncOperadorIgualdad<OBJ>();
 
-            if (EntreCond1YCond2 == OperadorLogico.Igual)
+            if (EntreCond1YCond2 == OperadorLogico.Y)
             {
                 return e => condFunc1(e) && condFunc2(e);
             }
@@ -317,7 +315,7 @@ namespace Drarara.Base.BusinessObjects
             Func<OBJ, bool> entrecond1Ycond2Func = EntreCond1YCond2FuncOperadorLogico<OBJ>();
             Func<OBJ, bool> condFunc3 = Condicion3FuncOperadorIgualdad<OBJ>();
             
-            if (EntreCond2YCond3 == OperadorLogico.Igual)
+            if (EntreCond2YCond3 == OperadorLogico.Y)
             {
                 return e => entrecond1Ycond2Func(e) && condFunc3(e);
             }
@@ -329,7 +327,7 @@ namespace Drarara.Base.BusinessObjects
             Func<OBJ, bool> entrecond2Ycond3Func = EntreCond2YCond3FuncOperadorLogico<OBJ>();
             Func<OBJ, bool> condFunc4 = Condicion4FuncOperadorIgualdad<OBJ>();
             
-            if (EntreCond3YCond4 == OperadorLogico.Igual)
+            if (EntreCond3YCond4 == OperadorLogico.Y)
             {
                 return e => entrecond2Ycond3Func(e) && condFunc4(e);
             }

@@ -2,8 +2,7 @@ using System;
 using System.ComponentModel;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Base.DefinicionBO.Campo;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Base.BusinessObjects
 {
@@ -12,7 +11,7 @@ namespace Drarara.Base.BusinessObjects
     /// and DELETE.
     /// </summary>
     [DatabaseTableAttribute("saAdiGrupo")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.AlphaNumeric, Size = 8, CRUD = (Crup.CrupSeleccion))]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.VarChar, Size = 8, CRUD = (int)CRUD.Select)]
     [Serializable()]
     public class GrupoCampoBO : TablaBO, IGrupoCampoBO
     {
@@ -37,8 +36,8 @@ namespace Drarara.Base.BusinessObjects
         }
         //Miembros de IGrupoCampoBO
 
-        [DatabaseColumnAttribute("Co_AdiGrupo", ColumnDomain.AlphaNumeric, Size = 8, IsPk = true, CRUD = (Crup.CrupSeleccionWhere | Crup.CrupInsert  | Crup.CrupUpdateWhere))]
-        [DatabaseColumnAttribute("Co_AdiGrupoOri", ColumnDomain.AlphaNumeric, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (Crup.CrupUpdateWhere | Crup.CrupDeleteWhere))]
+        [DatabaseColumnAttribute("Co_AdiGrupo", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = (int)(CRUD.Select | CRUD.Insert | CRUD.Update))]
+        [DatabaseColumnAttribute("Co_AdiGrupoOri", ColumnDomain.VarChar, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)(CRUD.Update | CRUD.Delete))]
         public string Pk_Co_AdiGrupo
         {
             get

@@ -1,6 +1,6 @@
 using System;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Base.BusinessObjects
 {
@@ -28,7 +28,7 @@ namespace Drarara.Base.BusinessObjects
         /// Key column, six characters; it is written only on create, so changing it later does not
         /// move an existing row.
         /// </summary>
-        [DatabaseColumn("Co_Grupo", ColumnDomain.DString, Size = 6, IsPk = true, CRUD = CRUDAction.CREATE)]
+        [DatabaseColumn("Co_Grupo", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = (int)CRUD.Insert)]
         public String Pk_Co_Grupo
         {
             get { return _pkcogrupo; }
@@ -42,7 +42,7 @@ namespace Drarara.Base.BusinessObjects
 
         }
 
-        [DatabaseColumn("Descripcion", ColumnDomain.DString, Size = 60, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("Descripcion", ColumnDomain.VarChar, Size = 60, Nullable = true, IsDescripcion = true)]
         public String Descripcion
         {
             get { return _descripcion; }
@@ -56,7 +56,7 @@ namespace Drarara.Base.BusinessObjects
         /// <summary>
         /// Ten-character column that may be null in the table, while the property starts empty.
         /// </summary>
-        [DatabaseColumn("Tipo_reporte", ColumnDomain.DString, Size = 10, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("Tipo_reporte", ColumnDomain.VarChar, Size = 10, Nullable = true, IsDescripcion = true)]
         public string Tipo_Reporte
         {
             get { return _tiporeporte; }
@@ -70,7 +70,7 @@ namespace Drarara.Base.BusinessObjects
         /// <summary>
         /// Second half of the composite key, six characters, written only on create.
         /// </summary>
-        [DatabaseColumn("Producto", ColumnDomain.DString, Size = 6, IsPk = true, CRUD = CRUDAction.CREATE)]
+        [DatabaseColumn("Producto", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = (int)CRUD.Insert)]
         public string Pk_Producto
         {
             get { return _pkproducto; }

@@ -1,7 +1,7 @@
 namespace Drarara.Base.BusinessObjects
 {
     using System;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
     /// <summary>
     /// Clase encargada de asignar a data los valores de codigo y descripcion del IFCOMBO.

@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 
-using Drarara.Base.Extecciones;
-using Drarara.Base.Extensiones;
 using Drarara.Base.DefinicionBO;
 
 namespace Drarara.Base.BusinessObjects
@@ -37,7 +35,7 @@ namespace Drarara.Base.BusinessObjects
         /// This property is the primary key. The CRUD value and Size=6 are read by the persistence
         /// layer through this attribute.
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Idioma",Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Code,Size=6,IsPk = true, CRUD = 2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Idioma",Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char,Size=6,IsPk = true, CRUD = 2)]
         public string Pk_Co_Idioma
         { 
 			get{
@@ -70,7 +68,7 @@ namespace Drarara.Base.BusinessObjects
         /// This column is marked as the descriptive field and may be null in the table, with at
         /// most 60 characters.
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("des_idioma", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Description, Size = 60, Nullable = true, IsDescripcion = true)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("des_idioma", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 60, Nullable = true, IsDescripcion = true)]
         public string Des_Idioma
         {
 			get{

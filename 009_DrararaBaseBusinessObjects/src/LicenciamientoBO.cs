@@ -54,11 +54,11 @@ namespace Drarara.Base.BusinessObjects
          Num_Aut4 = string.Empty;
          Seguridad = string.Empty;
          TipoProducto = string.Empty;
-         EdicionBD = AuxiliarDefinicionBOBase.EdicionBD.Multiple;
-         Tipo_Licencia = AuxiliarDefinicionBOBase.TipoLicencia.LocalLicencia;
+         EdicionBD = AuxiliarDefinicionBOBase.EdicionBD.Express;
+         Tipo_Licencia = AuxiliarDefinicionBOBase.TipoLicencia.NoLicenciado;
          EdicionBDValida = true;
-         UsuariosPermitidos = AuxiliarDefinicionBOBase.NroUsuariosPermitidos.Usuario1;
-         MaximoEmpresas = AuxiliarDefinicionBOBase.MaximoEmpresas.Empresa1;
+         UsuariosPermitidos = AuxiliarDefinicionBOBase.NroUsuariosPermitidos.Uno;
+         MaximoEmpresas = AuxiliarDefinicionBOBase.MaximoEmpresas.Uno;
          TipoLicenLplus = string.Empty;
          ExpiracionLicenT = false;
          ExisteListaNegra = false;
@@ -68,7 +68,7 @@ namespace Drarara.Base.BusinessObjects
 
       #region Propiedades
 
-      [DatabaseTableATR.DatabaseColumn("Producto", DatabaseTableATR.ColumnDomain.DtChar, Size = 6, IsPk = true, CRUD = 7)]
+      [DatabaseTableATR.DatabaseColumn("Producto", DatabaseTableATR.ColumnDomain.Char, Size = 6, IsPk = true, CRUD = 7)]
       public string Pk_Producto
       {
          get
@@ -87,7 +87,7 @@ namespace Drarara.Base.BusinessObjects
          }
       }
 
-      [DatabaseTableATR.DatabaseColumn("SERIAL", DatabaseTableATR.ColumnDomain.DtChar, Size = 50, Nullable = true)]
+      [DatabaseTableATR.DatabaseColumn("SERIAL", DatabaseTableATR.ColumnDomain.Char, Size = 50, Nullable = true)]
       public string Serial
       {
          get
@@ -111,7 +111,7 @@ namespace Drarara.Base.BusinessObjects
          }
       }
 
-      [DatabaseTableATR.DatabaseColumn("EMPRESA", DatabaseTableATR.ColumnDomain.DtChar, Size = 128, Nullable = true)]
+      [DatabaseTableATR.DatabaseColumn("EMPRESA", DatabaseTableATR.ColumnDomain.Char, Size = 128, Nullable = true)]
       public string Empresa
       {
          get
@@ -148,7 +148,7 @@ namespace Drarara.Base.BusinessObjects
       /// Read-only mapping of the SEGURIDAD column, built by joining the four trimmed parts;
       /// Seguridad maps the same column for updates.
       /// </summary>
-      [DatabaseTableATR.DatabaseColumn("SEGURIDAD", DatabaseTableATR.ColumnDomain.DtString, Size = 36, Nullable = true, CRUD = (int)DatabaseTableATR.ColumnCRUD.READ)]
+      [DatabaseTableATR.DatabaseColumn("SEGURIDAD", DatabaseTableATR.ColumnDomain.VarChar, Size = 36, Nullable = true, CRUD = (int)DatabaseTableATR.CRUD.Select)]
       public string Autorizacion
       {
          get
@@ -162,7 +162,7 @@ namespace Drarara.Base.BusinessObjects
       /// <summary>
       /// Update-side mapping of SEGURIDAD; reads come through Autorizacion.
       /// </summary>
-      [DatabaseTableATR.DatabaseColumn("SEGURIDAD", DatabaseTableATR.ColumnDomain.DtString, Size = 36, Nullable = true, CRUD = (int)DatabaseTableATR.ColumnCRUD.UPDATE)]
+      [DatabaseTableATR.DatabaseColumn("SEGURIDAD", DatabaseTableATR.ColumnDomain.VarChar, Size = 36, Nullable = true, CRUD = (int)DatabaseTableATR.CRUD.Update)]
       public string Seguridad
       {
          get
@@ -327,7 +327,7 @@ namespace Drarara.Base.BusinessObjects
          }
       }
 
-      [DatabaseTableATR.DatabaseColumnAttribute("URLSERVIDORWEB", DatabaseTableATR.ColumnDomain.DtString, Size = 100, CRUD = (int)DatabaseTableATR.ColumnCRUD.UPDATE)]
+      [DatabaseTableATR.DatabaseColumnAttribute("URLSERVIDORWEB", DatabaseTableATR.ColumnDomain.VarChar, Size = 100, CRUD = (int)DatabaseTableATR.CRUD.Update)]
       public string UrlServidorWeb
       {
          get
@@ -482,11 +482,11 @@ namespace Drarara.Base.BusinessObjects
       #region Metodos
 
       /// <summary>
-      /// Always returns sinMensaje; no check is made here.
+      /// Always returns Ninguno; no check is made here.
       /// </summary>
       public AuxiliarDefinicionBOBase.TipoMensaje ValidarNumTrabajadores()
       {
-         return AuxiliarDefinicionBOBase.TipoMensaje.sinMensaje;
+         return AuxiliarDefinicionBOBase.TipoMensaje.Ninguno;
       }
 
       #endregion

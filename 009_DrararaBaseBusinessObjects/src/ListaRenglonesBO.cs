@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.ExcepcionWCF;
 
 namespace Drarara.Base.BusinessObjects
@@ -45,7 +45,7 @@ namespace Drarara.Base.BusinessObjects
             {   
                 this._lista = new List<OBJRGL>();
             }
-            this.Estado = AuxiliarDefinicionBOBase.Estado.Ninguno;
+            this.Estado = AuxiliarDefinicionBOBase.Estado.Inicial;
             this.ReiniciarListaAtributos();
         }
 
@@ -101,7 +101,7 @@ namespace Drarara.Base.BusinessObjects
             }
             catch (Exception ex)
             {
-                throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.Deserializacion, ex), "Excepción WCF en GetObjectData()");
+                throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionDeserializacion, ex), "Excepción WCF en GetObjectData()");
             }
         }
         /// <summary>
@@ -116,7 +116,7 @@ namespace Drarara.Base.BusinessObjects
             }
             catch (Exception ex)
             {
-                throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.Deserializacion, ex), "Excepción WCF ListaRenglonesBO()");
+                throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionDeserializacion, ex), "Excepción WCF ListaRenglonesBO()");
             }
         }
     }

@@ -1,10 +1,7 @@
 using System;
 using System.ComponentModel;
 
-using CO = Drarara.Base.Constantes;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.Extecciones;
-using Drarara.Base.Extensiones;
 using Drarara.BusinessObject;
 using System.Data;
 
@@ -52,8 +49,8 @@ namespace Drarara.Base.BusinessObjects
         /// ProductoOri holds the key value read from the stored object (GetObjectOld), while
         /// Producto is the current key value.
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("ProductoOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Code, Size=6, IsPk = true, GetObjectOld = true, CRUD=4)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Producto", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Code, Size=6, IsPk = true, CRUD=7)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("ProductoOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size=6, IsPk = true, GetObjectOld = true, CRUD=4)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Producto", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size=6, IsPk = true, CRUD=7)]
         public string Pk_Producto
         {
             get

@@ -1,7 +1,7 @@
 using System;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Base.BusinessObjects
 {
@@ -10,7 +10,7 @@ namespace Drarara.Base.BusinessObjects
     /// modules, and is keyed by map code plus product.
     /// </summary>
     [DatabaseTableAttribute("mpMapa", IsMasterProfit = true)]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.AlphaNumeric, Size = 6, CRUD = (Crup.CrupSeleccion))]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.VarChar, Size = 6, CRUD = (int)CRUD.Select)]
     [Serializable()]
     public class MapaBO : TablaBO, IMapaBO
     {        
@@ -69,7 +69,7 @@ namespace Drarara.Base.BusinessObjects
         }
 
         // NEW PANTALLAS
-        [DatabaseColumnAttribute("pantallas", ColumnDomain.Opaque, Size = 2048, Nullable = true)]
+        [DatabaseColumnAttribute("pantallas", ColumnDomain.ByteArray, Size = 2048, Nullable = true)]
         public byte[] Pantallas
         {
             // Getter and setter hand out the array itself, so callers that change it in place
@@ -87,7 +87,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("REPORTES", ColumnDomain.Opaque, Size = 1024, Nullable = true)]
+        [DatabaseColumnAttribute("REPORTES", ColumnDomain.ByteArray, Size = 1024, Nullable = true)]
         public byte[] Mapa_Reportes
         {
             get
@@ -103,7 +103,7 @@ namespace Drarara.Base.BusinessObjects
             }            
         }
 
-        [DatabaseColumnAttribute("MODULOS", ColumnDomain.Opaque, Size = 32, Nullable = true)]
+        [DatabaseColumnAttribute("MODULOS", ColumnDomain.ByteArray, Size = 32, Nullable = true)]
         public byte[] Mapa_Modulos
         {
             get
@@ -120,7 +120,7 @@ namespace Drarara.Base.BusinessObjects
         }
         // END PANTALLAS
 
-        [DatabaseColumnAttribute("CO_IDIOMA", ColumnDomain.AlphaNumeric, Size = 6, Nullable = true)]
+        [DatabaseColumnAttribute("CO_IDIOMA", ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public string Co_Idioma
         {
             get
@@ -154,8 +154,8 @@ namespace Drarara.Base.BusinessObjects
         /// Two mappings share one key. Co_MapaOri is filled from the old object and locates the row
         /// in UPDATE and DELETE, so the key code itself can be changed by an update.
         /// </summary>
-        [DatabaseColumnAttribute("Co_MapaOri", ColumnDomain.AlphaNumeric, Size = 6, IsPk = true, GetObjectOld = true, CRUD = (Crup.CrupUpdateWhere | Crup.CrupDeleteWhere))]
-        [DatabaseColumnAttribute("Co_Mapa", ColumnDomain.AlphaNumeric, Size = 6, IsPk = true, CRUD = (Crup.CrupSeleccionWhere | Crup.CrupInsert | Crup.CrupUpdateWhere))]
+        [DatabaseColumnAttribute("Co_MapaOri", ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = (int)(CRUD.Update | CRUD.Delete))]
+        [DatabaseColumnAttribute("Co_Mapa", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = (int)(CRUD.Select | CRUD.Insert | CRUD.Update))]
         public string Pk_Co_Mapa
         {
             get
@@ -174,8 +174,8 @@ namespace Drarara.Base.BusinessObjects
         /// Same original/current key pairing as Pk_Co_Mapa. Changing the product raises no
         /// PropertyChanged.
         /// </summary>
-        [DatabaseColumnAttribute("ProductoOri", ColumnDomain.AlphaNumeric, Size = 6, IsPk = true, GetObjectOld = true, CRUD = (Crup.CrupUpdateWhere | Crup.CrupDeleteWhere))]
-        [DatabaseColumnAttribute("Producto", ColumnDomain.AlphaNumeric, Size = 6, IsPk = true, CRUD = (Crup.CrupSeleccionWhere | Crup.CrupInsert | Crup.CrupUpdateWhere))]
+        [DatabaseColumnAttribute("ProductoOri", ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = (int)(CRUD.Update | CRUD.Delete))]
+        [DatabaseColumnAttribute("Producto", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = (int)(CRUD.Select | CRUD.Insert | CRUD.Update))]
         public string Pk_Producto
         {
             get
@@ -189,7 +189,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("LIQUIDAR", ColumnDomain.Bool, Nullable = false)]
+        [DatabaseColumnAttribute("LIQUIDAR", ColumnDomain.Boolean, Nullable = false)]
         public bool Liquidar_Manualmente
         {
             get

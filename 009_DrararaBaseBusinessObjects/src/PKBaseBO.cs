@@ -62,7 +62,7 @@ namespace Drarara.Base.BusinessObjects
                 {
                     throw new FaultException<DrararaBusinessExcepcion>(
                     new DrararaBusinessExcepcion(
-                    BusinessExcepcion.GeneralError,
+                    BusinessExcepcion.ExcepcionBO,
                     ex), "Excepción WCF en ActualizarObjetoPkDesdeObjetoBase()");
                 }
             }

@@ -1,6 +1,6 @@
 using System;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Base.BusinessObjects
 {
@@ -16,7 +16,7 @@ namespace Drarara.Base.BusinessObjects
         /// <summary>
         /// At most 6 characters; the key column is included only for update operations.
         /// </summary>
-        [DatabaseColumnAttribute("COD_EMPRESA", ColumnDomain.General, Size = 6, IsPk = true, CRUD = CRUD.Update)]
+        [DatabaseColumnAttribute("COD_EMPRESA", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = (int)CRUD.Update)]
         
         public string Pk_Cod_Empresa
         {

@@ -1,7 +1,7 @@
 using System;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 
 namespace Drarara.Base.BusinessObjects
@@ -21,8 +21,8 @@ namespace Drarara.Base.BusinessObjects
         /// The Ori column is used only in the UPDATE WHERE clause. The plain column is written on
         /// INSERT, which allows the key to be renamed.
         /// </summary>
-        [DatabaseColumnAttribute("Co_EtiquetaOri", ColumnDomain.AlphaNumeric, Size = 12, IsPk = true, CRUD = Crup.CrupUpdateWhere)]
-        [DatabaseColumnAttribute("Co_Etiqueta", ColumnDomain.AlphaNumeric, Size = 12, IsPk = true, CRUD = Crup.CrupInsert)]
+        [DatabaseColumnAttribute("Co_EtiquetaOri", ColumnDomain.VarChar, Size = 12, IsPk = true, CRUD = (int)CRUD.Update)]
+        [DatabaseColumnAttribute("Co_Etiqueta", ColumnDomain.VarChar, Size = 12, IsPk = true, CRUD = (int)CRUD.Insert)]
         public string Pk_Co_Etiqueta
         {
             get
@@ -39,8 +39,8 @@ namespace Drarara.Base.BusinessObjects
         }
        
 
-        [DatabaseColumnAttribute("Co_IdiomaOri", ColumnDomain.AlphaNumeric, Size = 6, IsPk = true, CRUD = Crup.CrupUpdateWhere)]
-        [DatabaseColumnAttribute("Co_Idioma", ColumnDomain.AlphaNumeric, Size = 6, IsPk = true, CRUD = Crup.CrupInsert)]
+        [DatabaseColumnAttribute("Co_IdiomaOri", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = (int)CRUD.Update)]
+        [DatabaseColumnAttribute("Co_Idioma", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = (int)CRUD.Insert)]
         public string Pk_Co_Idioma
         {
             get
@@ -59,8 +59,8 @@ namespace Drarara.Base.BusinessObjects
         /// <summary>
         /// Unlike the other key properties, this one is an auto-property with no change check.
         /// </summary>
-        [DatabaseColumnAttribute("productoOri", ColumnDomain.AlphaNumeric, Size = 6, IsPk = true, CRUD = Crup.CrupUpdateWhere)]
-        [DatabaseColumnAttribute("producto", ColumnDomain.AlphaNumeric, Size = 6, IsPk = true, CRUD = Crup.CrupInsert)]
+        [DatabaseColumnAttribute("productoOri", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = (int)CRUD.Update)]
+        [DatabaseColumnAttribute("producto", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = (int)CRUD.Insert)]
         public string Pk_Producto { get; set; }
         
     }  

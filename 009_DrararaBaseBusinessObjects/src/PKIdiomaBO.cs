@@ -22,7 +22,7 @@ namespace Drarara.Base.BusinessObjects
       /// Language code column, six characters and part of the primary key; the value is stored as
       /// given, without trimming.
       /// </summary>
-      [DatabaseTableATR.DatabaseColumnAttribute("co_idioma", DatabaseTableATR.ColumnDomain.DtChar, Size = 6, IsPk = true, CRUD = (int)DatabaseTableATR.ColumnCRUD.UPDATE)]
+      [DatabaseTableATR.DatabaseColumnAttribute("co_idioma", DatabaseTableATR.ColumnDomain.Char, Size = 6, IsPk = true, CRUD = (int)DatabaseTableATR.CRUD.Update)]
       public string Pk_Co_Idioma
       {
          get

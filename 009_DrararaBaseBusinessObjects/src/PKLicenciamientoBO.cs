@@ -1,5 +1,5 @@
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Base.BusinessObjects
 {
@@ -14,18 +14,18 @@ namespace Drarara.Base.BusinessObjects
 
         /// <summary>
         /// One property maps to two column names: PK_PRODUCTOOri for create and update, and
-        /// PK_PRODUCTO for execute. Both are VarChar of 6 characters.
+        /// PK_PRODUCTO for search. Both are VarChar of 6 characters.
         /// </summary>
         [DatabaseColumnAttribute("PK_PRODUCTOOri",
-                AuxiliarDefinicionBOBase.ColumnDomain.VarChar,
+                ColumnDomain.VarChar,
                 Size = 6,
-                IsPk = AuxiliarDefinicionBOBase.IsPk,
-                CRUD = (AuxiliarDefinicionBOBase.DetailCRUD.CREATE | AuxiliarDefinicionBOBase.DetailCRUD.UPDATE))]
+                IsPk = true,
+                CRUD = (int)(CRUD.Insert | CRUD.Update))]
         [DatabaseColumnAttribute("PK_PRODUCTO",
-                AuxiliarDefinicionBOBase.ColumnDomain.VarChar,
+                ColumnDomain.VarChar,
                 Size = 6,
-                IsPk = AuxiliarDefinicionBOBase.IsPk,
-                CRUD = (AuxiliarDefinicionBOBase.DetailCRUD.EXECUTE))]
+                IsPk = true,
+                CRUD = ((int)CRUD.Select))]
         public string Pk_Producto
         {
             get

@@ -46,9 +46,9 @@ namespace  Drarara.Base.BusinessObjects
         /// matches the column named in the class-level Navegacion attribute, and the ...Ori name
         /// carries the key as it was before.
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("CampoClave1", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Code, Size=6, IsPk = true, CRUD=32)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("CO_MAPA", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Code, Size=6, IsPk = true, CRUD=2)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("CO_MAPAOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Code, Size=6, IsPk = true, CRUD=4)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("CampoClave1", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size=6, IsPk = true, CRUD=32)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("CO_MAPA", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size=6, IsPk = true, CRUD=2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("CO_MAPAOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size=6, IsPk = true, CRUD=4)]
         public string Pk_Co_Mapa
         {
             get
@@ -70,9 +70,9 @@ namespace  Drarara.Base.BusinessObjects
         /// The attributes list the same column names for different CRUD values. Their order differs
         /// from Pk_Co_Mapa, so code that reads them should pick by CRUD, not by position.
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("PRODUCTOOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Code, Size=6, IsPk = true, CRUD=4)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("PRODUCTO", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Code, Size=6, IsPk = true, CRUD=32)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("PRODUCTO", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Code, Size=6, IsPk = true, CRUD=2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("PRODUCTOOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size=6, IsPk = true, CRUD=4)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("PRODUCTO", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size=6, IsPk = true, CRUD=32)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("PRODUCTO", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size=6, IsPk = true, CRUD=2)]
         public string Pk_Producto
         {
             get

@@ -1,7 +1,7 @@
 using System;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Base.BusinessObjects
 {
@@ -42,9 +42,9 @@ namespace Drarara.Base.BusinessObjects
         /// <summary>
         /// Fecha de la Unidad Tributaria
         /// </summary>
-        [DatabaseColumnAttribute("Co_Fec", ColumnDomain.Datetime, IsPk = true, CRUD = Crup.CrupInsert)]
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.Datetime, IsPk = true, CRUD = Crup.CrupDelete)]
-        [DatabaseColumnAttribute("Co_FecOri", ColumnDomain.Datetime, IsPk = true, CRUD = Crup.CrupUpdateWhere)]
+        [DatabaseColumnAttribute("Co_Fec", ColumnDomain.DateTime, IsPk = true, CRUD = (int)CRUD.Insert)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.DateTime, IsPk = true, CRUD = (int)CRUD.Delete)]
+        [DatabaseColumnAttribute("Co_FecOri", ColumnDomain.DateTime, IsPk = true, CRUD = (int)CRUD.Update)]
         public DateTime Pk_Co_Fec
         {
             get

@@ -1,6 +1,6 @@
 using System;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Data;
 
 namespace Drarara.Base.BusinessObjects
@@ -43,11 +43,11 @@ namespace Drarara.Base.BusinessObjects
        
         /// <summary>
         /// The same value goes to COD_USUARIO on insert, COD_USUARIOOri on edit and CampoClave1 for
-        /// OpcionSpecial2, each six characters.
+        /// next-code operations, each six characters.
         /// </summary>
-        [DatabaseColumnAttribute("COD_USUARIO", ColumnDomain.Char, Size = 6, IsPk=true, CRUD= CRUD.Insert)]
-        [DatabaseColumnAttribute("COD_USUARIOOri", ColumnDomain.Char, Size = 6, IsPk=true, CRUD = CRUD.Edit)]
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.Char, Size = 6, IsPk=true, CRUD = CRUD.OpcionSpecial2)]
+        [DatabaseColumnAttribute("COD_USUARIO", ColumnDomain.Char, Size = 6, IsPk=true, CRUD= (int)CRUD.Insert)]
+        [DatabaseColumnAttribute("COD_USUARIOOri", ColumnDomain.Char, Size = 6, IsPk=true, CRUD = (int)CRUD.Update)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.Char, Size = 6, IsPk=true, CRUD = ProximoCodigo)]
         public String Pk_Cod_Usuario
         {
             get { return _pkCodUsuario; }
@@ -63,7 +63,7 @@ namespace Drarara.Base.BusinessObjects
         /// <summary>
         /// Mapped as a non-key column with the default CRUD value and a size of six.
         /// </summary>
-        [DatabaseColumnAttribute("PASSWORD", ColumnDomain.Char, Size = 6, IsPk = false, CRUD = default(CRUD))]
+        [DatabaseColumnAttribute("PASSWORD", ColumnDomain.Char, Size = 6, IsPk = false, CRUD = (int)default(CRUD))]
         public String Pk_Password
         {
             get { return _pkPassword; }

@@ -25,8 +25,8 @@ namespace Drarara.Base.BusinessObjects
       /// holding the value read from the database, so the stored row can still be found after the
       /// number changes.
       /// </summary>
-      [DatabaseTableATR.DatabaseColumnAttribute("RENG_NUM", DatabaseTableATR.ColumnDomain.DtInteger, IsPk = true, CRUD = 7)]
-      [DatabaseTableATR.DatabaseColumnAttribute("RENG_NUMOri", DatabaseTableATR.ColumnDomain.DtInteger, IsPk = true, GetObjectOld = true, CRUD = 12)]
+      [DatabaseTableATR.DatabaseColumnAttribute("RENG_NUM", DatabaseTableATR.ColumnDomain.Integer, IsPk = true, CRUD = 7)]
+      [DatabaseTableATR.DatabaseColumnAttribute("RENG_NUMOri", DatabaseTableATR.ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = 12)]
       public int Pk_Reng_Num
       {
          get
@@ -52,7 +52,7 @@ namespace Drarara.Base.BusinessObjects
          set;
       }
 
-      [DatabaseTableATR.DatabaseColumnAttribute("REVISADO", DatabaseTableATR.ColumnDomain.DtChar, Size = 1, Nullable = true)]
+      [DatabaseTableATR.DatabaseColumnAttribute("REVISADO", DatabaseTableATR.ColumnDomain.Char, Size = 1, Nullable = true)]
       public char Revisado
       {
          get
@@ -70,7 +70,7 @@ namespace Drarara.Base.BusinessObjects
          }
       }
 
-      [DatabaseTableATR.DatabaseColumnAttribute("TRASNFE", DatabaseTableATR.ColumnDomain.DtChar, Size = 1, Nullable = true)]
+      [DatabaseTableATR.DatabaseColumnAttribute("TRASNFE", DatabaseTableATR.ColumnDomain.Char, Size = 1, Nullable = true)]
       public char Trasnfe
       {
          get

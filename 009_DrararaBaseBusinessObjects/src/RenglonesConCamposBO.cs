@@ -1,5 +1,5 @@
 using System;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.DefinicionBO;
 using System.ComponentModel;
 
@@ -43,7 +43,7 @@ namespace Drarara.Base.BusinessObjects
         /// Tamaño: 60
         /// Acepta Nulos: Si
         /// </summary>	
-        [DatabaseColumn("Campo1", ColumnDomain.Varchar, Nullable=true , Size=60)]
+        [DatabaseColumn("Campo1", ColumnDomain.VarChar, Nullable=true , Size=60)]
         public string Campo1
         {   
             // The eight CampoN properties follow the same pattern. Keep them in step when one is
@@ -82,7 +82,7 @@ namespace Drarara.Base.BusinessObjects
         /// Tamaño: 60
         /// Acepta Nulos: Si
         /// </summary>	
-        [DatabaseColumn("Campo2", ColumnDomain.Varchar, Nullable=true , Size=60)]
+        [DatabaseColumn("Campo2", ColumnDomain.VarChar, Nullable=true , Size=60)]
         public string Campo2
         {   
             get
@@ -113,7 +113,7 @@ namespace Drarara.Base.BusinessObjects
         /// Tamaño: 60
         /// Acepta Nulos: Si
         /// </summary>	
-        [DatabaseColumn("Campo3", ColumnDomain.Varchar, Nullable=true , Size=60)]
+        [DatabaseColumn("Campo3", ColumnDomain.VarChar, Nullable=true , Size=60)]
         public string Campo3
         {   
             get
@@ -143,7 +143,7 @@ namespace Drarara.Base.BusinessObjects
         /// Tamaño: 60
         /// Acepta Nulos: Si
         /// </summary>	
-        [DatabaseColumn("Campo4", ColumnDomain.Varchar, Nullable=true , Size=60)]
+        [DatabaseColumn("Campo4", ColumnDomain.VarChar, Nullable=true , Size=60)]
         public string Campo4
         {   
             get
@@ -173,7 +173,7 @@ namespace Drarara.Base.BusinessObjects
         /// Tamaño: 60
         /// Acepta Nulos: Si
         /// </summary>	
-        [DatabaseColumn("Campo5", ColumnDomain.Varchar, Nullable=true , Size=60)]
+        [DatabaseColumn("Campo5", ColumnDomain.VarChar, Nullable=true , Size=60)]
         public string Campo5
         {   
             get
@@ -203,7 +203,7 @@ namespace Drarara.Base.BusinessObjects
         /// Tamaño: 60
         /// Acepta Nulos: Si
         /// </summary>	
-        [DatabaseColumn("Campo6", ColumnDomain.Varchar, Nullable=true , Size=60)]
+        [DatabaseColumn("Campo6", ColumnDomain.VarChar, Nullable=true , Size=60)]
         public string Campo6
         {   
             get
@@ -233,7 +233,7 @@ namespace Drarara.Base.BusinessObjects
         /// Tamaño: 60
         /// Acepta Nulos: Si
         /// </summary>	
-        [DatabaseColumn("Campo7", ColumnDomain.Varchar, Nullable=true , Size=60)]
+        [DatabaseColumn("Campo7", ColumnDomain.VarChar, Nullable=true , Size=60)]
         public string Campo7
         {   
             get
@@ -263,7 +263,7 @@ namespace Drarara.Base.BusinessObjects
         /// Tamaño: 60
         /// Acepta Nulos: Si
         /// </summary>	
-        [DatabaseColumn("Campo8", ColumnDomain.Varchar, Nullable=true , Size=60)]
+        [DatabaseColumn("Campo8", ColumnDomain.VarChar, Nullable=true , Size=60)]
         public string Campo8
         {   
             get

@@ -4,7 +4,7 @@ using System.Linq;
 using System.ServiceModel;
 using Drarara.Base.ExcepcionWCF;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Base.BusinessObjects
 {
@@ -245,7 +245,7 @@ namespace Drarara.Base.BusinessObjects
             // none remains throws a business fault to the WCF client.
             if (this._renglones1.Lista.Count <= 1)
             {
-                throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ElimUltimoRenglon)
+                throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionUltimoRenglon)
                         , "Excepción WCF en EliminarListaRenglones()");
             }
 
@@ -260,7 +260,7 @@ namespace Drarara.Base.BusinessObjects
         {
             if (this._renglones2.Lista.Count <= 1)
             {
-                throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ElimUltimoRenglon)
+                throw new FaultException<DrararaBusinessExcepcion>(new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionUltimoRenglon)
                         , "Excepción WCF en EliminarListaRenglones()");
             }
 

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Xml.Linq;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Base.BusinessObjects
 {
@@ -53,7 +53,7 @@ namespace Drarara.Base.BusinessObjects
 
     #region Propiedades
 
-    [DatabaseColumn("Campo1", ColumnDomain.Relational_AlfaNumerico, Size = 60, Nullable = true)]
+    [DatabaseColumn("Campo1", ColumnDomain.VarChar, Size = 60, Nullable = true)]
     public string Campo1
     {
       get { return _campo1; }
@@ -69,7 +69,7 @@ namespace Drarara.Base.BusinessObjects
         OnPropertyChanged(new PropertyChangedEventArgs("Campo1"));
       }
     }
-    [DatabaseColumn("Campo2", ColumnDomain.Relational_AlfaNumerico, Size = 60, Nullable = true)]
+    [DatabaseColumn("Campo2", ColumnDomain.VarChar, Size = 60, Nullable = true)]
     public string Campo2
     {
       get { return _campo2; }
@@ -83,7 +83,7 @@ namespace Drarara.Base.BusinessObjects
         OnPropertyChanged(new PropertyChangedEventArgs("Campo2"));
       }
     }
-    [DatabaseColumn("Campo3", ColumnDomain.Relational_AlfaNumerico, Size = 60, Nullable = true)]
+    [DatabaseColumn("Campo3", ColumnDomain.VarChar, Size = 60, Nullable = true)]
     public string Campo3
     {
       get { return _campo3; }
@@ -97,7 +97,7 @@ namespace Drarara.Base.BusinessObjects
         OnPropertyChanged(new PropertyChangedEventArgs("Campo3"));
       }
     }
-    [DatabaseColumn("Campo4", ColumnDomain.Relational_AlfaNumerico, Size = 60, Nullable = true)]
+    [DatabaseColumn("Campo4", ColumnDomain.VarChar, Size = 60, Nullable = true)]
     public string Campo4
     {
       get { return _campo4; }
@@ -111,7 +111,7 @@ namespace Drarara.Base.BusinessObjects
         OnPropertyChanged(new PropertyChangedEventArgs("Campo4"));
       }
     }
-    [DatabaseColumn("Campo5", ColumnDomain.Relational_AlfaNumerico, Size = 60, Nullable = true)]
+    [DatabaseColumn("Campo5", ColumnDomain.VarChar, Size = 60, Nullable = true)]
     public string Campo5
     {
       get { return _campo5; }
@@ -125,7 +125,7 @@ namespace Drarara.Base.BusinessObjects
         OnPropertyChanged(new PropertyChangedEventArgs("Campo5"));
       }
     }
-    [DatabaseColumn("Campo6", ColumnDomain.Relational_AlfaNumerico, Size = 60, Nullable = true)]
+    [DatabaseColumn("Campo6", ColumnDomain.VarChar, Size = 60, Nullable = true)]
     public string Campo6
     {
       get { return _campo6; }
@@ -139,7 +139,7 @@ namespace Drarara.Base.BusinessObjects
         OnPropertyChanged(new PropertyChangedEventArgs("Campo6"));
       }
     }
-    [DatabaseColumn("Campo7", ColumnDomain.Relational_AlfaNumerico, Size = 60, Nullable = true)]
+    [DatabaseColumn("Campo7", ColumnDomain.VarChar, Size = 60, Nullable = true)]
     public string Campo7
     {
       get { return _campo7; }
@@ -153,7 +153,7 @@ namespace Drarara.Base.BusinessObjects
         OnPropertyChanged(new PropertyChangedEventArgs("Campo7"));
       }
     }
-    [DatabaseColumn("Campo8", ColumnDomain.Relational_AlfaNumerico, Size = 60, Nullable = true)]
+    [DatabaseColumn("Campo8", ColumnDomain.VarChar, Size = 60, Nullable = true)]
     public string Campo8
     {
       get { return _campo8; }
@@ -167,7 +167,7 @@ namespace Drarara.Base.BusinessObjects
         OnPropertyChanged(new PropertyChangedEventArgs("Campo8"));
       }
     }
-    [DatabaseColumn("Revisado", ColumnDomain.Relational_Caracter, Size = 1, Nullable = true)]
+    [DatabaseColumn("Revisado", ColumnDomain.Char, Size = 1, Nullable = true)]
     public char Revisado
     {
       get { return _revisado; }
@@ -182,7 +182,7 @@ namespace Drarara.Base.BusinessObjects
         OnPropertyChanged(new PropertyChangedEventArgs("Revisado"));
       }
     }
-    [DatabaseColumn("Trasnfe", ColumnDomain.Relational_Caracter, Size = 1, Nullable = true)]
+    [DatabaseColumn("Trasnfe", ColumnDomain.Char, Size = 1, Nullable = true)]
     public char Trasnfe
     {
       get { return _trasnfe; }
@@ -343,8 +343,8 @@ namespace Drarara.Base.BusinessObjects
             configuracionxml.Add(descripcionxml);
             var permitirxml = new XAttribute("Permitir", configuracion.Permitir);
             configuracionxml.Add(permitirxml);
-            var nombreGridxml = new XAttribute("NombreGrid", configuracion.NombreGrid);
-            configuracionxml.Add(nombreGridxml);
+            var nombreGridConfxml = new XAttribute("NombreGrid", configuracion.NombreGrid);
+            configuracionxml.Add(nombreGridConfxml);
             control.Add(configuracionxml);
           }
 

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.ExcepcionWCF;
 
 namespace Drarara.Base.BusinessObjects
@@ -182,7 +182,7 @@ namespace Drarara.Base.BusinessObjects
             if (_renglones.Lista.Count <= cantMinRenglon)
             {
                 throw new FaultException<DrararaBusinessExcepcion>
-                    (new DrararaBusinessExcepcion(BusinessExcepcion.ListaVacia_en_la_BD),
+                    (new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionUltimoRenglon),
                      "Excepción WCF en EliminarListaRenglones()");
             }
 
@@ -203,9 +203,9 @@ namespace Drarara.Base.BusinessObjects
 
             //Agregar el Renglon a Lista Renglones Eliminados.
             int pos = RenglonesEliminados.Lista.Count;
-            // Only lines of the Dinamico object type are kept for deletion. Other lines are simply
+            // Only lines of the Viejo object type are kept for deletion. Other lines are simply
             // dropped from the active list.
-            if (renglon.TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.Dinamico)
+            if (renglon.TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.Viejo)
                 RenglonesEliminados.AgregarRenglon(pos, renglon);
 
             Renglones.EliminarRenglon(renglon); 

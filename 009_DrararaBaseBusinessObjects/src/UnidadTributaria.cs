@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.DefinicionBO;
 
 namespace Drarara.Base.BusinessObjects
@@ -15,8 +15,8 @@ namespace Drarara.Base.BusinessObjects
 		/// The key maps to two columns: Co_Fec carries the new date on insert and update, Co_FecOri
 		/// carries the old date for select and delete, so the key date itself can be changed.
 		/// </summary>
-		[DatabaseColumnAttribute("Co_Fec", ColumnDomain.DateTime, IsPk = true, CRUD = CRUD.Insert | CRUD.Update | CRUD.Select)]
-		[DatabaseColumnAttribute("Co_FecOri", ColumnDomain.DateTime, IsPk = true, GetObjectOld = true, CRUD = CRUD.Select | CRUD.Delete)]
+		[DatabaseColumnAttribute("Co_Fec", ColumnDomain.DateTime, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Update | CRUD.Select))]
+		[DatabaseColumnAttribute("Co_FecOri", ColumnDomain.DateTime, IsPk = true, GetObjectOld = true, CRUD = (int)(CRUD.Select | CRUD.Delete))]
 		public DateTime Pk_Co_Fec
 		{
 			get { return pk_co_fec; }
@@ -28,7 +28,7 @@ namespace Drarara.Base.BusinessObjects
 			}
 		}
 
-		[DatabaseColumnAttribute("Uni_Gact", ColumnDomain.General, Size = 20, IsDescripcion = true, Nullable = true)]
+		[DatabaseColumnAttribute("Uni_Gact", ColumnDomain.VarChar, Size = 20, IsDescripcion = true, Nullable = true)]
 		public string Uni_Gact
 		{
 			get { return uni_gact; }
@@ -43,7 +43,7 @@ namespace Drarara.Base.BusinessObjects
 			}
 		}
 
-        [DatabaseColumnAttribute("UNI_FECP", ColumnDomain.Date, Nullable = false)]
+        [DatabaseColumnAttribute("UNI_FECP", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Uni_Fecp
 		{
 			get { return uni_fecp; }

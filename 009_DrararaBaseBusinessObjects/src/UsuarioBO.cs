@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Base.BusinessObjects
 {
@@ -11,9 +11,9 @@ namespace Drarara.Base.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("MPUSUARIO", IsMasterProfit = true)]
-    [DatabaseColumn("Campo", ColumnDomain.AlfaNumerico,
+    [DatabaseColumn("Campo", ColumnDomain.VarChar,
         Size = 6,
-        CRUD = EnumCRUD.PermitirGuardarNuevaInstancia)]
+        CRUD = (int)CRUD.Insert)]
     public class UsuarioBO : TablaBO, IUsuarioBO
     {
         private string _codEmpresaAdmi;
@@ -108,13 +108,13 @@ namespace Drarara.Base.BusinessObjects
         /// <summary>
         /// Filtro de busqueda que permite obtener sólo los registros que corresponden al Usuario
         /// </summary>
-        [DatabaseColumn("Cod_UsuarioOri", ColumnDomain.AlfaNumerico,
+        [DatabaseColumn("Cod_UsuarioOri", ColumnDomain.VarChar,
             Size = 6, IsPk = true,
             GetObjectOld = true,
-            CRUD = (EnumCRUD)12)]
-        [DatabaseColumn("Cod_Usuario", ColumnDomain.AlfaNumerico,
+            CRUD = 12)]
+        [DatabaseColumn("Cod_Usuario", ColumnDomain.VarChar,
             Size = 6, IsPk = true,
-            CRUD = EnumCRUD.PermitirActualizarNuevaInstancia)]
+            CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public string Pk_Cod_Usuario
         {
             // The same value is mapped to two key columns. Cod_UsuarioOri keeps the value from
@@ -136,7 +136,7 @@ namespace Drarara.Base.BusinessObjects
 
 
 
-        [DatabaseColumn("Desc_Usuario", ColumnDomain.Texto, Size = 60, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("Desc_Usuario", ColumnDomain.VarChar, Size = 60, Nullable = true, IsDescripcion = true)]
         public string DescUsuario
         {
             get { return _descUsuario; }
@@ -148,7 +148,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Prioridad", ColumnDomain.Numero, Size = 3)]
+        [DatabaseColumn("Prioridad", ColumnDomain.Integer, Size = 3)]
         public decimal Prioridad
         {
             get { return _prioridad; }
@@ -160,7 +160,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Usuario_Nodo", ColumnDomain.Texto, Size = 15)]
+        [DatabaseColumn("Usuario_Nodo", ColumnDomain.VarChar, Size = 15)]
         public string UsuarioNodo
         {
             get { return _usuarioNodo; }
@@ -172,7 +172,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Id_Grupo", ColumnDomain.Texto, Size = 6)]
+        [DatabaseColumn("Id_Grupo", ColumnDomain.VarChar, Size = 6)]
         public string IdGrupo
         {
             get { return _idGrupo; }
@@ -184,7 +184,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Camb_Sucu", ColumnDomain.Booleano)]
+        [DatabaseColumn("Camb_Sucu", ColumnDomain.Boolean)]
         public bool CambSucu
         {
             get { return _cambSucu; }
@@ -196,7 +196,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Pide_Sucu", ColumnDomain.Booleano)]
+        [DatabaseColumn("Pide_Sucu", ColumnDomain.Boolean)]
         public bool PideSucu
         {
             get { return _pideSucu; }
@@ -210,7 +210,7 @@ namespace Drarara.Base.BusinessObjects
 
 
 
-        [DatabaseColumn("Sucursal", ColumnDomain.Texto, Size = 6)]
+        [DatabaseColumn("Sucursal", ColumnDomain.VarChar, Size = 6)]
         public string Sucursal
         {
             get { return _sucursal; }
@@ -222,7 +222,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Id_Idioma", ColumnDomain.AlfaNumerico, Size = 1)]
+        [DatabaseColumn("Id_Idioma", ColumnDomain.VarChar, Size = 1)]
         public char IdIdioma
         {
             get { return _idIdioma; }
@@ -234,7 +234,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Pcontrol_1", ColumnDomain.Booleano)]
+        [DatabaseColumn("Pcontrol_1", ColumnDomain.Boolean)]
         public bool Pcontrol1
         {
             get { return _pcontrol1; }
@@ -246,7 +246,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Pcontrol_2", ColumnDomain.Booleano)]
+        [DatabaseColumn("Pcontrol_2", ColumnDomain.Boolean)]
         public bool Pcontrol2
         {
             get { return _pcontrol2; }
@@ -258,7 +258,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Serie", ColumnDomain.NumeroEntero)]
+        [DatabaseColumn("Serie", ColumnDomain.Integer)]
         public int Serie
         {
             get { return _serie; }
@@ -270,7 +270,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Fec_Ult", ColumnDomain.Fecha)]
+        [DatabaseColumn("Fec_Ult", ColumnDomain.DateTime)]
         public DateTime FecUlt
         {
             get { return _fecUlt; }
@@ -282,7 +282,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Fec_Prox", ColumnDomain.Fecha, Nullable = true)]
+        [DatabaseColumn("Fec_Prox", ColumnDomain.DateTime, Nullable = true)]
         public DateTime? FecProx
         {
             get { return _fecProx; }
@@ -294,7 +294,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Veces", ColumnDomain.NumeroEntero)]
+        [DatabaseColumn("Veces", ColumnDomain.Integer)]
         public int Veces
         {
             get { return _veces; }
@@ -306,7 +306,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Fec_Ult_Fa", ColumnDomain.Fecha, Nullable = true)]
+        [DatabaseColumn("Fec_Ult_Fa", ColumnDomain.DateTime, Nullable = true)]
         public DateTime? FecUltFa
         {
             get { return _fecUltFa; }
@@ -318,7 +318,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Estado", ColumnDomain.AlfaNumerico, Size = 1, Nullable = true)]
+        [DatabaseColumn("Estado", ColumnDomain.VarChar, Size = 1, Nullable = true)]
         public char EstadoUsuario
         {
             get { return _estado; }
@@ -330,7 +330,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Ad_Login", ColumnDomain.Texto, Size = 64)]
+        [DatabaseColumn("Ad_Login", ColumnDomain.VarChar, Size = 64)]
         public string AdLogin
         {
             get { return _adLogin; }
@@ -342,7 +342,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Acceso_Todas_Empresa", ColumnDomain.Booleano, CRUD = EnumCRUD.PermitirSoloLectura)]
+        [DatabaseColumn("Acceso_Todas_Empresa", ColumnDomain.Boolean, CRUD = (int)CRUD.Select)]
         public bool AccesoTodasEmpresa
         {
             get { return _accesoTodasEmpresa; }
@@ -354,7 +354,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Acceso_Todas_Empresa_admi", ColumnDomain.Booleano)]
+        [DatabaseColumn("Acceso_Todas_Empresa_admi", ColumnDomain.Boolean)]
         public bool AccesoTodasEmpresaAdmi
         {
             get { return _accesoTodasEmpresaAdmi; }
@@ -369,7 +369,7 @@ namespace Drarara.Base.BusinessObjects
         }
 
 
-        [DatabaseColumn("Acceso_Todas_Empresa_nomi", ColumnDomain.Booleano, CRUD = EnumCRUD.PermitirLecturaNuevaInstancia)]
+        [DatabaseColumn("Acceso_Todas_Empresa_nomi", ColumnDomain.Boolean, CRUD = (int)CRUD.Select)]
         public bool AccesoTodasEmpresaNomi
         {
             get { return _accesoTodasEmpresaNomi; }
@@ -410,7 +410,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Cod_Empresa", ColumnDomain.AlfaNumerico,
+        [DatabaseColumn("Cod_Empresa", ColumnDomain.VarChar,
             Size = 20, Nullable = true)]
         public string CodEmpresa
         {
@@ -424,7 +424,7 @@ namespace Drarara.Base.BusinessObjects
         }
 
 
-        [DatabaseColumn("Cod_Empresa_Admi", ColumnDomain.AlfaNumerico,
+        [DatabaseColumn("Cod_Empresa_Admi", ColumnDomain.VarChar,
             Size = 20)]
         public string CodEmpresa_Admi
         {
@@ -437,7 +437,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Sel_Emp", ColumnDomain.Booleano)]
+        [DatabaseColumn("Sel_Emp", ColumnDomain.Boolean)]
         public bool SelEmp
         {
             get { return _selEmp; }
@@ -449,7 +449,7 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Sel_Emp_Admi", ColumnDomain.Booleano)]
+        [DatabaseColumn("Sel_Emp_Admi", ColumnDomain.Boolean)]
         public bool SelEmp_Admi
         {
             get { return _selEmpAdmi; }
@@ -466,8 +466,8 @@ namespace Drarara.Base.BusinessObjects
         /// Read-only column. Its value is chosen from the product-specific map codes, and the
         /// setter discards whatever is assigned.
         /// </summary>
-        [DatabaseColumn("Co_Mapa", ColumnDomain.Texto,
-             Size = 6, CRUD = EnumCRUD.PermitirSoloLectura, Nullable = true)]
+        [DatabaseColumn("Co_Mapa", ColumnDomain.VarChar,
+             Size = 6, CRUD = (int)CRUD.Select, Nullable = true)]
         public string CoMapa
         {
             get
@@ -501,8 +501,8 @@ namespace Drarara.Base.BusinessObjects
         /// The contabilidad map shares the column name "Co_Mapa" with CoMapa. It is read only when
         /// a new instance is loaded.
         /// </summary>
-        [DatabaseColumn("Co_Mapa", ColumnDomain.Texto,
-            Size = 6, CRUD = EnumCRUD.PermitirLecturaNuevaInstancia)]
+        [DatabaseColumn("Co_Mapa", ColumnDomain.VarChar,
+            Size = 6, CRUD = (int)CRUD.Select)]
         public string CoMapaCont
         {
             get { return _coMapaCont; }
@@ -514,8 +514,8 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Mapa_Nomi", ColumnDomain.Texto,
-            Size = 6, CRUD = EnumCRUD.PermitirLecturaNuevaInstancia)]
+        [DatabaseColumn("Co_Mapa_Nomi", ColumnDomain.VarChar,
+            Size = 6, CRUD = (int)CRUD.Select)]
         public string CoMapaNomi
         {
             get { return _coMapaNomi; }
@@ -527,8 +527,8 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Mapa_Admi", ColumnDomain.Texto,
-            Size = 6, CRUD = EnumCRUD.PermitirLecturaNuevaInstancia)]
+        [DatabaseColumn("Co_Mapa_Admi", ColumnDomain.VarChar,
+            Size = 6, CRUD = (int)CRUD.Select)]
         public string CoMapaAdmi
         {
             get { return _coMapaAdmi; }
@@ -540,9 +540,9 @@ namespace Drarara.Base.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Producto", ColumnDomain.Texto, 
+        [DatabaseColumn("Producto", ColumnDomain.VarChar, 
             Size = 10,
-            CRUD = EnumCRUD.PermitirSoloLectura)]
+            CRUD = (int)CRUD.Select)]
         public string Producto
         {
             get { return _producto; }
@@ -592,8 +592,8 @@ namespace Drarara.Base.BusinessObjects
         /// The numeric CRUD flag value 13 sets how the password column takes part in reads and
         /// writes.
         /// </summary>
-        [DatabaseColumn("Password", ColumnDomain.AlfaNumerico, Size = 15,
-            CRUD = (EnumCRUD)13)]
+        [DatabaseColumn("Password", ColumnDomain.VarChar, Size = 15,
+            CRUD = 13)]
         public string Pk_Password
         {
             get { return _pkPassword; }

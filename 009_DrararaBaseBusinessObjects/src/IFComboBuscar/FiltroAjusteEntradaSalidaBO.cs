@@ -1,7 +1,7 @@
 namespace Drarara.Base.BusinessObjects.IFComboBuscar
 {
     using System;
-    using Drarara.Base.DefinicionBO.IFComboBuscar;
+    using Drarara.Base.BusinessObjects.IFComboBuscar;
 
     /// <summary>
     /// Search criteria for stock entry and exit adjustments. Flags start false, strings start null

@@ -1,7 +1,7 @@
 using System;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.IFComboBuscar;
+using Drarara.Base.BusinessObjects.IFComboBuscar;
 
 namespace Drarara.Base.BusinessObjects.IFComboBuscar
 {

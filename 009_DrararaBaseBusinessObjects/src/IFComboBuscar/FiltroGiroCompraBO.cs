@@ -1,5 +1,5 @@
 using System;
-using Drarara.Base.DefinicionBO.IFComboBuscar;
+using Drarara.Base.BusinessObjects.IFComboBuscar;
 
 namespace Drarara.Base.BusinessObjects.IFComboBuscar
 {

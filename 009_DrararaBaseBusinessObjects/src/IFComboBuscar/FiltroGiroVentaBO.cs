@@ -1,8 +1,8 @@
 namespace Drarara.Base.BusinessObjects.IFComboBuscar
 {
     using System;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
-    using Drarara.Base.DefinicionBO.IFComboBuscar;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using Drarara.Base.BusinessObjects.IFComboBuscar;
 
     /// <summary>
     /// Definición de Clase con Proprodad de Búsquedad

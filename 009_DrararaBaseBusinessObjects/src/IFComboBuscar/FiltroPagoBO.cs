@@ -9,7 +9,7 @@ namespace Drarara.Base.BusinessObjects.IFComboBuscar
     /// does not link them.
     /// </summary>
     [Serializable]
-    public class FiltroPagoBO : Drarara.Base.DefinicionBO.IFComboBuscar.IFiltroPagoBO
+    public class FiltroPagoBO : Drarara.Base.BusinessObjects.IFComboBuscar.IFiltroPagoBO
     {
         public bool Anulado { get; set; }
 

@@ -1,6 +1,6 @@
 using System;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.IFComboBuscar;
+using Drarara.Base.BusinessObjects.IFComboBuscar;
 
 namespace Drarara.Base.BusinessObjects.IFComboBuscar
 {

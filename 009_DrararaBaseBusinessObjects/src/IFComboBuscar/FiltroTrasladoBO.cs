@@ -1,4 +1,4 @@
-using Drarara.Base.DefinicionBO.IFComboBuscar;
+using Drarara.Base.BusinessObjects.IFComboBuscar;
 using System;
 
 namespace Drarara.Base.BusinessObjects.IFComboBuscar

@@ -1,5 +1,5 @@
 using System;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 
@@ -10,7 +10,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable()]
     [DatabaseTableAttribute("MPReporte", IsMasterProfit = true)]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.String, Size = 5, CRUD = CRUD.Move)]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.String, Size = 5, CRUD = Navegar)]
     public class ReporteBO : TablaBO, IReporteBO
     {
         #region Declaración de variables
@@ -48,8 +48,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// On edit, the old key is written to co_reporteOri with GetObjectOld set; on insert,
         /// co_reporte is used. Both hold six characters.
         /// </summary>
-        [DatabaseColumnAttribute("co_reporteOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CRUD.Edit)]
-        [DatabaseColumnAttribute("co_reporte", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUD.Insert)]
+        [DatabaseColumnAttribute("co_reporteOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Update)]
+        [DatabaseColumnAttribute("co_reporte", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = (int)CRUD.Insert)]
         public String Pk_Co_reporte
         {
             get { return _pk_co_Reporte; }
@@ -112,11 +112,11 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// The product is also part of the key: producto on insert, productoOri for OpcionSpecial1,
+        /// The product is also part of the key: producto on insert, productoOri for next-code operations,
         /// with GetObjectOld off. Unlike the report code, it is not trimmed.
         /// </summary>
-        [DatabaseColumnAttribute("productoOri", ColumnDomain.String, IsPk = true, GetObjectOld = false, CRUD = CRUD.OpcionSpecial1)]
-        [DatabaseColumnAttribute("producto", ColumnDomain.String, IsPk = true, CRUD = CRUD.Insert)]
+        [DatabaseColumnAttribute("productoOri", ColumnDomain.String, IsPk = true, GetObjectOld = false, CRUD = ProximoCodigo)]
+        [DatabaseColumnAttribute("producto", ColumnDomain.String, IsPk = true, CRUD = (int)CRUD.Insert)]
         public String Pk_Co_producto
         {
             get { return _pk_producto; }
@@ -133,7 +133,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Stored as a bit column.
         /// </summary>
-        [DatabaseColumnAttribute("inactivo", ColumnDomain.Bit)]
+        [DatabaseColumnAttribute("inactivo", ColumnDomain.Boolean)]
         public Boolean Inactivo
         {
             get { return _inactivo; }
