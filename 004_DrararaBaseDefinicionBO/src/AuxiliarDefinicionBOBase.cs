@@ -46,7 +46,9 @@ public class AuxiliarDefinicionBOBase
         /// </summary>
         Nuevo,
         Viejo,
-        PadrePorCampo
+        PadrePorCampo,
+        Informante,
+        Transaccional
     }
     /// <summary>
     /// Enumerado para controlar la Edición del Motor de Base de Datos a la que va a apuntar.
@@ -429,7 +431,15 @@ public class AuxiliarDefinicionBOBase
         /// <summary>
         /// Aqui van las variables contables que se van poner en plegable.
         /// </summary>
-        InformacionContableRenglon=10
+        InformacionContableRenglon=10,
+        /// <summary>
+        /// Permisos que piden los servicios: consultar, leer o modificar un registro; Visualizar no
+        /// se revisa contra el mapa de la pantalla.
+        /// </summary>
+        BaseConsulta = Navegacion,
+        Lectura = Buscar,
+        BaseModificacion = Actualizar,
+        Visualizar = 12
     }
     /// <summary>
     /// Enumerador para el estaus de los objetos de base y demas.

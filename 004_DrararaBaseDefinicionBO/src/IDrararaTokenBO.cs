@@ -45,6 +45,11 @@ namespace Drarara.Base.DefinicionBO
         Int64 Ticks { get; set; }
 
         /// <summary>
+        /// Si se revisa la autorización del usuario sobre la pantalla.
+        /// </summary>
+        bool ValidarAutorizacion { get; set; }
+
+        /// <summary>
         /// Retorna un token de masterprofit con login y pass del servidor Master
         /// </summary>
         /// <returns>Token de masterProfit con login y pass de servidor Master</returns>
