@@ -4,7 +4,7 @@ using System.Linq;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Reflection;
 using System.Runtime.Serialization;
 
@@ -14,7 +14,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// Clase que modela la <i>Entidad de Ajuste de Entrada/Salida</i>.
     /// </summary>
     [Serializable]
-    [DatabaseColumn("Campo", ColumnDomain.char_, CRUD = KeyTypeAndCrud.Identity | KeyTypeAndCrud.All)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, CRUD = ProximoCodigo)]
     [DatabaseTable("saAjuste")]
     public class AjusteEntradaSalidaBO: TablaConRenglonesBO<AjusteEntradaSalidaRenglonBO, IAjusteEntradaSalidaRenglonBO>, 
         IAjusteEntradaSalidaBO
@@ -86,8 +86,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Llave primaria de Ajuste de Entrada/Salida;<br/>
         /// Campo: Ajue_Num; C(20); Y.
         /// </summary>
-        [DatabaseColumn("Ajue_Num", ColumnDomain.char_, Size = 20, IsPk = true, CRUD = KeyTypeAndCrud.ExecuteUpDate | KeyTypeAndCrud.Where)]
-        [DatabaseColumn("Ajue_NumOri", ColumnDomain.char_, Size = 20, IsPk = true, GetObjectOld = true, CRUD = KeyTypeAndCrud.Where | KeyTypeAndCrud.WhereOriginal)]
+        [DatabaseColumn("Ajue_Num", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
+        [DatabaseColumn("Ajue_NumOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Ajue_Num
         {
             get { return _pk_Ajue_Num; }
@@ -105,7 +105,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Motivo del ajuste;<br/>
         /// Campo: Motivo; C(60); Y.
         /// </summary>
-        [DatabaseColumn("Motivo", ColumnDomain.string_, Size = 60, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("Motivo", ColumnDomain.String, Size = 60, Nullable = true, IsDescripcion = true)]
         public string Des_Ajue
         {
             get { return _des_Ajue; }
@@ -123,7 +123,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Código de la moneda del ajuste;<br/>
         /// Campo: Co_Mone; C(30); Y.
         /// </summary>
-        [DatabaseColumn("co_mone", ColumnDomain.char_, Size = 30, Nullable = true)]
+        [DatabaseColumn("co_mone", ColumnDomain.Char, Size = 30, Nullable = true)]
         public string Co_Moneda
         {
             get { return _co_Moneda; }
@@ -141,7 +141,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Fecha del ajuste;<br/>
         /// Campo: Fecha; DateTime; N.
         /// </summary>
-        [DatabaseColumn("fecha", ColumnDomain.dateTime, Nullable = false)]
+        [DatabaseColumn("fecha", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fecha
         {
             get { return _fec_Reg; }
@@ -159,7 +159,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Valor de la tasa de cambioen la fecha del ajuste;<br/>
         /// Campo: Tasa; Decimal; N.
         /// </summary>
-        [DatabaseColumn("tasa", ColumnDomain.decimal_, Nullable = false)]
+        [DatabaseColumn("tasa", ColumnDomain.Decimal, Nullable = false)]
         public decimal Tasa
         {
             get { return _tasa; }
@@ -184,7 +184,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Bandera que indica si el ajuste de inventario ha sido anulado;<br/>
         /// Campo: Anulado; Boolean; N.
         /// </summary>
-        [DatabaseColumn("anulado", ColumnDomain.boolean, Nullable = false)]
+        [DatabaseColumn("anulado", ColumnDomain.Boolean, Nullable = false)]
         public bool Anulada
         {
             get { return _anulada; }
@@ -199,11 +199,10 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// Marked ExecuteTime, so the persistence layer treats this column differently from the
-        /// plain read/write columns. It is nullable in the table even though the property is a
+        /// Marked Buscar, so it is only read, unlike the plain read/write columns. It is nullable in the table even though the property is a
         /// non-nullable DateTime.
         /// </summary>
-        [DatabaseColumn("FecCom", ColumnDomain.dateTime, Nullable = true, CRUD = KeyTypeAndCrud.ExecuteTime)]
+        [DatabaseColumn("FecCom", ColumnDomain.DateTime, Nullable = true, CRUD = Buscar)]
         public DateTime FecCom
         {
             get { return _fecCom; }
@@ -215,7 +214,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("NumCom", ColumnDomain.int32, Nullable = true, CRUD = KeyTypeAndCrud.ExecuteTime)]
+        [DatabaseColumn("NumCom", ColumnDomain.Integer, Nullable = true, CRUD = Buscar)]
         public int NumCom
         {
             get { return _numCom; }
@@ -227,7 +226,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("dis_cen", ColumnDomain.string_, Nullable = true)]
+        [DatabaseColumn("dis_cen", ColumnDomain.String, Nullable = true)]
         public string Dis_Cen
         {
             get { return _dis_Cen; }
@@ -241,7 +240,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("aux01", ColumnDomain.decimal_, Nullable = true)]
+        [DatabaseColumn("aux01", ColumnDomain.Decimal, Nullable = true)]
         public decimal Aux01
         {
             get { return _aux01; }
@@ -255,7 +254,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("aux02", ColumnDomain.string_, Nullable=true)]
+        [DatabaseColumn("aux02", ColumnDomain.String, Nullable=true)]
         public string Aux02
         {
             get { return _aux02; }
@@ -350,7 +349,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Mapped to a column but raises no change notice, unlike the other mapped properties.
         /// </summary>
-        [DatabaseColumn("Co_InvFisico", ColumnDomain.char_, Size = 20, Nullable = true)]
+        [DatabaseColumn("Co_InvFisico", ColumnDomain.Char, Size = 20, Nullable = true)]
         public string Co_InvFisico
         {
             get { return _coInvFisico; }
@@ -419,7 +418,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
                 // The Original snapshot gets the same total, so comparing the line to its original
                 // does not report Costo_Total as changed.
-                if (renglon.TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.Original)
+                if (renglon.TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.Viejo)
                     ((IAjusteEntradaSalidaRenglonBO)renglon.Original).Costo_Total = renglon.Costo_Total;
 
 

@@ -8,7 +8,7 @@ using System.Runtime.Serialization;
 using System.Reflection;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 #endregion
 
@@ -133,8 +133,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de acceso y modificacion del codigo del ajuste.
         /// </summary>
-        [DatabaseColumn("Ajue_num", ColumnDomain.Varchar, Size = 20, CRUD = CrudAction.INSERT, IsPk = true)]
-        [DatabaseColumn("Ajue_numOri", ColumnDomain.Varchar, Size = 20, GetObjectOld = true, CRUD = CrudAction.UPDATE | CrudAction.DELETE, IsPk = true)]
+        [DatabaseColumn("Ajue_num", ColumnDomain.VarChar, Size = 20, CRUD = Crear | Buscar | Actualizar, IsPk = true)]
+        [DatabaseColumn("Ajue_numOri", ColumnDomain.VarChar, Size = 20, GetObjectOld = true, CRUD = Actualizar | Eliminar, IsPk = true)]
         public string Pk_Ajue_Num
         {
             get { return _pk_ajue_num; }
@@ -150,7 +150,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Porpiedad de acceso y modificacion del codigo del tipo
         /// </summary>
-        [DatabaseColumn("Co_Tipo", ColumnDomain.Varchar, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Tipo", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Co_Tipo
         {
             get { return _co_tipo; }
@@ -166,7 +166,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de acceso y modificacion de la tasa.
         /// </summary>
-        [DatabaseColumn("Tasa", ColumnDomain.Money, Nullable = false, CRUD = CrudAction.Insert)]
+        [DatabaseColumn("Tasa", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Tasa
         {
             get { return _tasa; }
@@ -176,7 +176,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Porpiedad de acceso y modificacion del campo que determina el tipo de transaccion, puede ser 0->RESTAR o 1->SUMAR.
         /// </summary>
-        [DatabaseColumn("tipo_trans", ColumnDomain.Varchar, Size = 1, Nullable = false, CRUD = CrudAction.Create | CrudAction.Update)]
+        [DatabaseColumn("tipo_trans", ColumnDomain.Char, Size = 1, Nullable = false, CRUD = Buscar)]
         public char Tipo_Trans
         {
             get { return _tipo_trans; }
@@ -195,7 +195,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Porpiedad de acceso y modificacion del codigo del articulo
         /// </summary>
-        [DatabaseColumn("Co_Art", ColumnDomain.Varchar, Size = 30, Nullable = false, ObjetoForeign = typeof(ArticuloBO))]
+        [DatabaseColumn("Co_Art", ColumnDomain.VarChar, Size = 30, Nullable = false, ObjetoForeign = typeof(ArticuloBO))]
         public string Co_Art
         {
             get { return _co_art; }
@@ -218,7 +218,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Porpiedad de acceso y modificacion de la descripcion del articulo.
         /// </summary>
-        [DatabaseColumn("Art_Des", ColumnDomain.Varchar, Size = 120, Nullable = false, CRUD = CrudAction.Update | CrudAction.Create)]
+        [DatabaseColumn("Art_Des", ColumnDomain.VarChar, Size = 120, Nullable = false, CRUD = Buscar)]
         public string Art_Des
         {
             get { return _art_des; }
@@ -234,7 +234,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Porpiedad de acceso y modificacion del campo que determina si el articulo maneja lote.
         /// </summary>
-        [DatabaseColumn("Maneja_Lote", ColumnDomain.Booleano, Nullable = false, CRUD = CrudAction.Update | CrudAction.Create)]
+        [DatabaseColumn("Maneja_Lote", ColumnDomain.Boolean, Nullable = false, CRUD = Buscar)]
         public bool Maneja_Lote
         {
             get { return _maneja_lote; }
@@ -250,7 +250,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Porpiedad de acceso y modificacion del campo que determina si el articulo maneja lote de venc.
         /// </summary>
-        [DatabaseColumn("Maneja_Lote_Venc", ColumnDomain.Booleano, Nullable = false, CRUD = CrudAction.Update | CrudAction.Create)]
+        [DatabaseColumn("Maneja_Lote_Venc", ColumnDomain.Boolean, Nullable = false, CRUD = Buscar)]
         public bool Maneja_Lote_Venc
         {
             get { return _maneja_lote_venc; }
@@ -266,7 +266,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Porpiedad de acceso y modificacion del campo que determina si el articulo maneja seriales.
         /// </summary>
-        [DatabaseColumn("Maneja_Serial", ColumnDomain.Booleano, Nullable = false, CRUD = CrudAction.Update | CrudAction.Create)]
+        [DatabaseColumn("Maneja_Serial", ColumnDomain.Boolean, Nullable = false, CRUD = Buscar)]
         public bool Maneja_Serial
         {
             get { return _maneja_serial; }
@@ -282,7 +282,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de acceso y modificacion de lal relacion de unidad de medida.
         /// </summary>
-        [DatabaseColumn("Relac_Unidad", ColumnDomain.Numerico, Nullable = false, CRUD = CrudAction.Update | CrudAction.Create)]
+        [DatabaseColumn("Relac_Unidad", ColumnDomain.Integer, Nullable = false, CRUD = Buscar)]
         public int Relac_Unidad
         {
             get { return _relac_unidad; }
@@ -307,7 +307,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de acceso y modificacion del modelo.
         /// </summary>
-        [DatabaseColumn("Modelo", ColumnDomain.Varchar, Size = 20, Nullable = false, CRUD = CrudAction.Update | CrudAction.Create)]
+        [DatabaseColumn("Modelo", ColumnDomain.VarChar, Size = 20, Nullable = false, CRUD = Buscar)]
         public string Modelo
         {
             get { return _modelo; }
@@ -323,7 +323,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de acceso y modificacion del alamacen.
         /// </summary>
-        [DatabaseColumn("Co_Alma", ColumnDomain.Varchar, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Alma", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Co_Alma
         {
             get { return _co_alma; }
@@ -339,7 +339,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de acceso y modificacion del disco o procentaje qque viene en el renglon del ajuste.
         /// </summary>
-        [DatabaseColumn("dis_cen", ColumnDomain.Text, Nullable = true)]
+        [DatabaseColumn("dis_cen", ColumnDomain.VarChar, Nullable = true)]
         public string Dis_Cen
         {
             get { return _dis_cen; }
@@ -355,7 +355,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Si se selecciono una Compra [FecCom]
         /// </summary>
-        [DatabaseColumn("FecCom", ColumnDomain.Datetime, Nullable = true, CRUD = CrudAction.Update | CrudAction.Create)]
+        [DatabaseColumn("FecCom", ColumnDomain.DateTime, Nullable = true, CRUD = Buscar)]
         public DateTime FecCom
         {
             get { return _fecCom; }
@@ -370,7 +370,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Numero de la Compra asociada a este Ajuste [NumCom]
         /// </summary>
-        [DatabaseColumn("NumCom", ColumnDomain.Numerico, Nullable = true, CRUD = CrudAction.Update | CrudAction.Create)]
+        [DatabaseColumn("NumCom", ColumnDomain.Integer, Nullable = true, CRUD = Buscar)]
         public int NumCom
         {
             get { return _numCom; }
@@ -385,7 +385,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de acceso y modificacion del total.
         /// </summary>
-        [DatabaseColumn("total_art", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("total_art", ColumnDomain.Decimal, Nullable = false)]
         public decimal Total_Art
         {
             get { return _total_art; }
@@ -446,7 +446,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de acceso y modificacion del subtotal.
         /// </summary>
-        [DatabaseColumn("stotal_art", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("stotal_art", ColumnDomain.Decimal, Nullable = false)]
         public decimal Stotal_Art
         {
             get { return _stotal_art; }
@@ -462,7 +462,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de acceso y modificacion del costo unitario.
         /// </summary>
-        [DatabaseColumn("Cost_Unit", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Cost_Unit", ColumnDomain.Decimal, Nullable = false)]
         public decimal Cost_Unit
         {
             get { return _costo_unit; }
@@ -501,7 +501,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de acceso y modificacion del rowguid del articulo.
         /// </summary>
-        [DatabaseColumn("RowGuid_Articulo", ColumnDomain.Guid, Nullable = false, CRUD = CrudAction.Update | CrudAction.Create)]
+        [DatabaseColumn("RowGuid_Articulo", ColumnDomain.Guid, Nullable = false, CRUD = Buscar)]
         public Guid RowGuid_Articulo
         {
             get { return _rowguidArticulo; }
@@ -690,7 +690,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de acceso y modificacion del codigo de la unidad de medida.
         /// </summary>
-        [DatabaseColumn("Co_Uni", ColumnDomain.Varchar, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Uni", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Co_Uni
         {
             get { return _co_uni; }
@@ -706,7 +706,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de acceso y modificacion del codigo de la segunda unidad de medida.
         /// </summary>
-        [DatabaseColumn("Sco_Uni", ColumnDomain.Varchar, Size = 6, Nullable = false)]
+        [DatabaseColumn("Sco_Uni", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Sco_Uni
         {
             get { return _sco_uni; }
@@ -725,7 +725,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de acceso y modificacion del costo adicional 1.
         /// </summary>
-        [DatabaseColumn("costo_adi1", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("costo_adi1", ColumnDomain.Decimal, Nullable = false)]
         public decimal Costo_Adi1
         {
             get { return _costo_adi1; }
@@ -741,7 +741,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de acceso y modificacion del costo adicional 2.
         /// </summary>
-        [DatabaseColumn("costo_adi2", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("costo_adi2", ColumnDomain.Decimal, Nullable = false)]
         public decimal Costo_Adi2
         {
             get { return _costo_adi2; }
@@ -757,7 +757,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de acceso y modificacion del costo adicional 3.
         /// </summary>
-        [DatabaseColumn("costo_adi3", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("costo_adi3", ColumnDomain.Decimal, Nullable = false)]
         public decimal Costo_Adi3
         {
             get { return _costo_adi3; }
@@ -786,7 +786,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de acceso y modificacion del campo que determina si el lote fue asignado.
         /// </summary>
-        [DatabaseColumn("lote_asignado", ColumnDomain.Booleano, Nullable = false, CRUD = CrudAction.Update | CrudAction.Create)]
+        [DatabaseColumn("lote_asignado", ColumnDomain.Boolean, Nullable = false, CRUD = Buscar)]
         public bool Lote_Asignado
         {
             get { return _lote_asignado; }

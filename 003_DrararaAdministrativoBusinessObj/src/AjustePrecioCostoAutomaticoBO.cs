@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -13,7 +13,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saAjPrecioCostoAuto")]
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 20, CRUD = Crud.Search)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 20, CRUD = ProximoCodigo)]
     public class AjustePrecioCostoAutomaticoBO : TablaBO, IAjustePrecioCostoAutomaticoBO
     {
         #region ---- Variables Miembro ----
@@ -138,12 +138,12 @@ namespace Drarara.Administrativo.BusinessObjects
 
 
         /// <summary>
-        /// The key is mapped twice. Cod_AjusteOri holds the value held before editing, for read and
-        /// update, so the code can be renamed. Cod_Ajuste is used for create, read, delete and
-        /// lookup.
+        /// The key is mapped twice. Cod_AjusteOri holds the value held before editing, for update
+        /// and delete, so the code can be renamed. Cod_Ajuste is used for create, read, update and
+        /// line search.
         /// </summary>
-        [DatabaseColumn("Cod_Ajuste", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Crud.Create | Crud.Read | Crud.Delete | Crud.Lookup)]
-        [DatabaseColumn("Cod_AjusteOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Crud.Read | Crud.Update)]
+        [DatabaseColumn("Cod_Ajuste", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
+        [DatabaseColumn("Cod_AjusteOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Cod_Ajuste
         {
             get { return _pk_Cod_Ajuste; }
@@ -193,7 +193,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Stored as Int8 in the table, so values must fit that column even though the property is
         /// an int.
         /// </summary>
-        [DatabaseColumn("Tipo_Ajuste", ColumnDomain.Int8, Nullable = false)]
+        [DatabaseColumn("Tipo_Ajuste", ColumnDomain.Integer, Nullable = false)]
         public int Tipo_Ajuste
         {
             get { return _tipo_Ajuste; }
@@ -239,7 +239,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The property is a non-nullable int while the column accepts null, so this object cannot
         /// represent a null read from the table.
         /// </summary>
-        [DatabaseColumn("Metodo", ColumnDomain.Int8, Nullable = true)]
+        [DatabaseColumn("Metodo", ColumnDomain.Integer, Nullable = true)]
         public int Metodo
         {
             get { return _metodo; }
@@ -253,7 +253,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tipo_Calculo", ColumnDomain.Int8, Nullable = true)]
+        [DatabaseColumn("Tipo_Calculo", ColumnDomain.Integer, Nullable = true)]
         public int Tipo_Calculo
         {
             get { return _tipo_Calculo; }
@@ -271,7 +271,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The column domain is Double but the property is decimal, so values pass through a
         /// conversion between the two types when read or written.
         /// </summary>
-        [DatabaseColumn("Valor", ColumnDomain.Double, Nullable = false)]
+        [DatabaseColumn("Valor", ColumnDomain.Decimal, Nullable = false)]
         public decimal Valor
         {
             get { return _valor; }
@@ -316,7 +316,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tipo_Redondeo", ColumnDomain.Int8, Nullable = true)]
+        [DatabaseColumn("Tipo_Redondeo", ColumnDomain.Integer, Nullable = true)]
         public int Tipo_Redondeo
         {
             get { return _tipo_Redondeo; }
@@ -412,7 +412,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Same Double-to-decimal mapping as Valor. The default of 0 is a real value and does not
         /// mean the condition is absent.
         /// </summary>
-        [DatabaseColumn("Valor_Condicion1", ColumnDomain.Double, Nullable = true)]
+        [DatabaseColumn("Valor_Condicion1", ColumnDomain.Decimal, Nullable = true)]
         public decimal Valor_Condicion1
         {
             get { return _valor_Condicion1; }
@@ -426,7 +426,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Valor_Condicion2", ColumnDomain.Double, Nullable = true)]
+        [DatabaseColumn("Valor_Condicion2", ColumnDomain.Decimal, Nullable = true)]
         public decimal Valor_Condicion2
         {
             get { return _valor_Condicion2; }
@@ -444,7 +444,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Starts at 1 in the parameterless constructor. It is mapped as Int8, so its values are
         /// limited to that column's range.
         /// </summary>
-        [DatabaseColumn("Operador_Logico", ColumnDomain.Int8, Nullable = true)]
+        [DatabaseColumn("Operador_Logico", ColumnDomain.Integer, Nullable = true)]
         public int Operador_Logico
         {
             get { return _operador_Logico; }

@@ -1,7 +1,5 @@
 namespace Drarara.Administrativo.BusinessObjects
 {
-    using Drarara.Administrativo.DefinicionBO.Models;
-    using Drarara.Base.DefinicionBO.Models;
     using Drarara.Administrativo.DefinicionBO;
     using System;
     using System.Collections.Generic;
@@ -10,11 +8,11 @@ namespace Drarara.Administrativo.BusinessObjects
     using Drarara.Base.BusinessObjects;
     using System.ComponentModel.DataAnnotations;
     using Drarara.Base.DefinicionBO;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
     // Generado el 05/01/2015. De la Tabla:AjustePrecioCostoManualBO
     [Serializable, DatabaseTable("saAjPrecioCostoM")]
-    [DatabaseColumn("Campo", ColumnDomain = ColumnDomain.String, Size = 20, CRUD = CRUD.B)]
+    [DatabaseColumn("Campo", ColumnDomain.String, Size = 20, CRUD = ProximoCodigo)]
     public class AjustePrecioCostoManualBO : TablaConRenglonesBO<AjustePrecioCostoManualRenglonBO, IAjustePrecioCostoManualRenglonBO>, IAjustePrecioCostoManualBO
     {
         /// <summary>
@@ -25,8 +23,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Numero de la transaccion
         /// </summary>
-        [DatabaseColumn("Cod_Ajuste", ColumnDomain = ColumnDomain.String, IsPk = true, Size = 20, CRUD = CRUD.C | CRUD.R | CRUD.D)]
-        [DatabaseColumn("Cod_AjusteOri", ColumnDomain = ColumnDomain.String, GetObjectOld = true, IsPk = true, Size = 20, CRUD = CRUD.R | CRUD.D | CRUD.B)]
+        [DatabaseColumn("Cod_Ajuste", ColumnDomain.String, IsPk = true, Size = 20, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
+        [DatabaseColumn("Cod_AjusteOri", ColumnDomain.String, GetObjectOld = true, IsPk = true, Size = 20, CRUD = Actualizar | Eliminar)]
         public string Pk_Cod_Ajuste
         {
             get { return _pk_Cod_Ajuste; }
@@ -45,7 +43,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripcion del ajuste
         /// </summary>
-        [DatabaseColumn("Des_Ajuste", ColumnDomain = ColumnDomain.Memo, Size = 60, Nullable = false)]
+        [DatabaseColumn("Des_Ajuste", ColumnDomain.VarChar, Size = 60, Nullable = false)]
         public string Des_Ajuste
         {
             get { return _des_Ajuste; }
@@ -60,7 +58,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _co_Alma;
-        [DatabaseColumn("Co_Alma", ColumnDomain = ColumnDomain.String, Size = 6)]
+        [DatabaseColumn("Co_Alma", ColumnDomain.String, Size = 6)]
         public string Co_Alma
         {
             get { return _co_Alma; }
@@ -81,7 +79,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Tipo de Ajuste Precio o Costo y Costo y precio juntos
         /// </summary>
-        [DatabaseColumn("Tipo_Ajuste", ColumnDomain = ColumnDomain.Integer, Nullable=false)]
+        [DatabaseColumn("Tipo_Ajuste", ColumnDomain.Integer, Nullable=false)]
         public int Tipo_Ajuste
         {
             get { return _tipo_Ajuste; }
@@ -99,7 +97,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Tipo de Ajuste de Precio ej:Aumento, Disminucion
         /// </summary>
-        [DatabaseColumn("Tipo_Ajuste_precio", ColumnDomain = ColumnDomain.String, Size = 6)]
+        [DatabaseColumn("Tipo_Ajuste_precio", ColumnDomain.String, Size = 6)]
         public string Tipo_Ajuste_Precio
         {
             get { return _tipo_Ajuste_Precio; }
@@ -117,7 +115,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Tipo de Ajuste de Costo  ej:Aumento, Disminucion
         /// </summary>
-        [DatabaseColumn("Tipo_Ajuste_Costo", ColumnDomain = ColumnDomain.String, Size = 6)]
+        [DatabaseColumn("Tipo_Ajuste_Costo", ColumnDomain.String, Size = 6)]
         public string Tipo_Ajuste_Costo
         {
             get { return _tipo_Ajuste_Costo; }
@@ -139,7 +137,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Margen Superior para filtros a hacer modificaciones
         /// </summary>
-        [DatabaseColumn("Margen_Superior", ColumnDomain = ColumnDomain.String, Size = 6, Nullable = true)]
+        [DatabaseColumn("Margen_Superior", ColumnDomain.String, Size = 6, Nullable = true)]
         public string Margen_Superior
         {
             get { return _margen_Superior; }
@@ -157,7 +155,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Margen Inferior para filtros a hacer modificaciones
         /// </summary>
-        [DatabaseColumn("Margen_Inferior", ColumnDomain = ColumnDomain.String, Size = 6, Nullable=true)]
+        [DatabaseColumn("Margen_Inferior", ColumnDomain.String, Size = 6, Nullable=true)]
         public string Margen_Inferior
         {
             get { return _margen_Inferior; }
@@ -175,7 +173,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Codigo del Articulo Desde para filtros a hacer modificaciones
         /// </summary>
-        [DatabaseColumn("Co_Art_Desde", ColumnDomain = ColumnDomain.String, Size = 30)]
+        [DatabaseColumn("Co_Art_Desde", ColumnDomain.String, Size = 30)]
         public string Co_Art_Desde
         {
             get { return _co_Art_Desde; }
@@ -193,7 +191,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Codigo del Articulo Hasta para filtros a hacer modificaciones
         /// </summary>
-        [DatabaseColumn("Co_Art_Hasta", ColumnDomain = ColumnDomain.String, Size = 30)]
+        [DatabaseColumn("Co_Art_Hasta", ColumnDomain.String, Size = 30)]
         public string Co_Art_Hasta
         {
             get { return _co_Art_Hasta; }
@@ -208,7 +206,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _co_Lin;
-        [DatabaseColumn("Co_Lin", ColumnDomain = ColumnDomain.String, Size = 6)]
+        [DatabaseColumn("Co_Lin", ColumnDomain.String, Size = 6)]
         public string Co_Lin
         {
             get { return _co_Lin; }
@@ -223,7 +221,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _co_SubL;
-        [DatabaseColumn("Co_SubL", ColumnDomain = ColumnDomain.String, Size = 6)]
+        [DatabaseColumn("Co_SubL", ColumnDomain.String, Size = 6)]
         public string Co_SubL
         {
             get { return _co_SubL; }
@@ -238,7 +236,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _co_Cat;
-        [DatabaseColumn("Co_Cat", ColumnDomain = ColumnDomain.String, Size = 6)]
+        [DatabaseColumn("Co_Cat", ColumnDomain.String, Size = 6)]
         public string Co_Cat
         {
             get { return _co_Cat; }
@@ -253,7 +251,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _co_Prov;
-        [DatabaseColumn("Co_Prov", ColumnDomain = ColumnDomain.String, Size = 16)]
+        [DatabaseColumn("Co_Prov", ColumnDomain.String, Size = 16)]
         public string Co_Prov
         {
             get { return _co_Prov; }
@@ -271,7 +269,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Item
         /// </summary>
-        [DatabaseColumn("Item", ColumnDomain = ColumnDomain.Memo, Size = 10)]
+        [DatabaseColumn("Item", ColumnDomain.VarChar, Size = 10)]
         public string Item
         {
             get { return _item; }
@@ -287,7 +285,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
 
         private bool _procesado;
-        [DatabaseColumn("Procesado", ColumnDomain = ColumnDomain.Boolean)]
+        [DatabaseColumn("Procesado", ColumnDomain.Boolean)]
         public bool Procesado
         {
             get { return _procesado; }
@@ -302,7 +300,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private DateTime _fechaRegistro;
-        [DatabaseColumn("Fecha", ColumnDomain = ColumnDomain.Date)]
+        [DatabaseColumn("Fecha", ColumnDomain.DateTime)]
         public DateTime FechaRegistro
         {
             get { return _fechaRegistro; }

@@ -7,7 +7,7 @@ using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -51,9 +51,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The same key is mapped twice: Cod_Ajuste for the current value and Cod_AjusteOri,
         /// flagged GetObjectOld, for the value before editing, each with its own CRUD mask.
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Cod_Ajuste", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Cadena, Size = 20, IsPk = true,
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Cod_Ajuste", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 20, IsPk = true,
             CRUD = 7)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Cod_AjusteOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Cadena, Size = 20, IsPk = true,
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Cod_AjusteOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 20, IsPk = true,
             GetObjectOld = true, CRUD = 12)]
         public string Pk_Cod_Ajuste
         {
@@ -84,7 +84,7 @@ namespace Drarara.Administrativo.BusinessObjects
         #endregion
 
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Art", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Cadena, Size = 30)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Art", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 30)]
         public string Co_Art
         {
             get { return _co_Art; }
@@ -99,7 +99,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Art_Des", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Texto)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Art_Des", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar)]
         public string Art_Des
         {
             get { return _art_Des; }
@@ -120,14 +120,14 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Plain auto-properties like this one raise no change notifications, so binding does not
         /// see their edits.
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Precio", ColumnDomain.Cadena, CRUD = 2, Size = 6)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Precio", ColumnDomain.VarChar, CRUD = 2, Size = 6)]
         public string Co_Precio
         {
             get;
             set;
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Alma", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Cadena, Size = 6)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Alma", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 6)]
         public string Co_Alma
         {
             get { return _co_Alma; }
@@ -142,7 +142,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Alma_Calculado", ColumnDomain.Cadena, CRUD = 2, Size = 6)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Alma_Calculado", ColumnDomain.VarChar, CRUD = 2, Size = 6)]
         public string Co_Alma_Calculado
         {
             get;
@@ -152,7 +152,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Typed as string although the column domain is declared Booleano.
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("co_uni", ColumnDomain.Booleano, CRUD = 2, Nullable = true)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("co_uni", ColumnDomain.VarChar, CRUD = 2, Nullable = true)]
         public string Co_Uni
         {
             get;
@@ -160,7 +160,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Monto", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Numerico)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Monto", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Monto
         {
             get { return _monto; }
@@ -175,14 +175,14 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("prec_om", ColumnDomain.Booleano, CRUD = 2, Nullable = true)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("prec_om", ColumnDomain.Boolean, CRUD = 2, Nullable = true)]
         public bool Prec_OM
         {
             get;
             set;
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Desde", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Fecha, Nullable = false)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Desde", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DateTime, Nullable = false)]
         public DateTime Desde
         {
             get { return _desde; }
@@ -197,7 +197,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Hasta", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Fecha, Nullable = true)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Hasta", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DateTime, Nullable = true)]
         public DateTime? Hasta
         {
             get { return _hasta; }
@@ -219,7 +219,7 @@ namespace Drarara.Administrativo.BusinessObjects
             set;
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Tipo_Cos", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Cadena, CRUD = 2, Nullable = false)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Tipo_Cos", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, CRUD = 2, Nullable = false)]
         public string Tipo_Cos
         {
             get;

@@ -1,6 +1,6 @@
 using System;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using System.ComponentModel;
 
@@ -10,7 +10,7 @@ namespace Drarara.Administrativo.BusinessObjects
   /// Warehouse row of saAlmacen; setters raise a change notice only when the value really changes.
   /// </summary>
   [Serializable]
-  [DatabaseColumn("Campo", ColumnDomain.String, 6, CRUD = CRUD.Nothing)]
+  [DatabaseColumn("Campo", ColumnDomain.String, 6, CRUD = ProximoCodigo)]
   [DatabaseTable("saAlmacen")]
   public class AlmacenBO : TablaBO, IAlmacenBO
   {
@@ -62,7 +62,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// Co_AlmaOri takes the previous code so an update or delete still finds the row after the code
     /// changes.
     /// </summary>
-    [DatabaseColumn("Co_Alma", ColumnDomain.String, 6, CRUD = CRUD.Insert | CRUD.Select | CRUD.Update, IsPk = true), DatabaseColumn("Co_AlmaOri", ColumnDomain.String, 6, GetObjectOld = true, CRUD = CRUD.Update | CRUD.Delete, IsPk = true)]
+    [DatabaseColumn("Co_Alma", ColumnDomain.String, 6, CRUD = Crear | Buscar | Actualizar, IsPk = true), DatabaseColumn("Co_AlmaOri", ColumnDomain.String, 6, GetObjectOld = true, CRUD = Actualizar | Eliminar, IsPk = true)]
     public string Pk_Co_Alma
     {
       get { return _pk_Co_Alma; }

@@ -7,7 +7,7 @@ using System.Data;
 using System.Data.SqlClient;
 using Drarara.Base.BusinessObjects;
 
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Reflection;
 
 using System.Runtime.Serialization;
@@ -64,8 +64,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad que guarda la clave primaria de la tabla SAARTPROV
         /// </summary>
-        [DatabaseColumn("co_art", ColumnDomain.LetraNumero, 30, IsPk = true, CRUD = 71)]
-        [DatabaseColumn("co_artOri", ColumnDomain.LetraNumero, 30, IsPk = true, CRUD = 12, GetObjectOld = true)]
+        [DatabaseColumn("co_art", ColumnDomain.Char, 30, IsPk = true, CRUD = 71)]
+        [DatabaseColumn("co_artOri", ColumnDomain.Char, 30, IsPk = true, CRUD = 12, GetObjectOld = true)]
         public string PkCoArt
         {
             get
@@ -85,8 +85,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad que guarda la clave primaria de la tabla SAARTPROV
         /// </summary>
-        [DatabaseColumn("co_prov", ColumnDomain.LetraNumero, 16, IsPk = true, CRUD = 71)]
-        [DatabaseColumn("co_provOri", ColumnDomain.LetraNumero, 16, IsPk = true, CRUD = 12, GetObjectOld = true)]
+        [DatabaseColumn("co_prov", ColumnDomain.Char, 16, IsPk = true, CRUD = 71)]
+        [DatabaseColumn("co_provOri", ColumnDomain.Char, 16, IsPk = true, CRUD = 12, GetObjectOld = true)]
         public string PkCoProv
         {
             get

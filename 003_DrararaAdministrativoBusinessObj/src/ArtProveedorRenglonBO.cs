@@ -7,7 +7,7 @@ using System.Runtime.Serialization;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 #endregion
 
@@ -61,9 +61,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// while co_art carries the current value.
         /// </summary>
         [DatabaseColumnAttribute("co_artOri", ColumnDomain.Char, Size = 30,
-                           IsPk = true, GetObjectOld = true, CRUD = CRUD.Read | CRUD.Update)]
+                           IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         [DatabaseColumnAttribute("co_art", ColumnDomain.Char, Size = 30,
-            IsPk = true, CRUD = CRUD.Create | CRUD.Read | CRUD.Delete)]
+            IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public string PkCoArt
         {
             get { return _pkCoArt; }
@@ -79,9 +79,9 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
         [DatabaseColumnAttribute("co_prov", ColumnDomain.Char, Size = 16,
-                            IsPk = true, CRUD = CRUD.Create | CRUD.Read | CRUD.Delete)]
+                            IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         [DatabaseColumnAttribute("co_provOri", ColumnDomain.Char, Size = 16,
-                            IsPk = true, GetObjectOld = true, CRUD = CRUD.Read | CRUD.Update)]
+                            IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string PkCoProv
         {
             get { return _pkCoProv; }
@@ -94,7 +94,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 OnPropertyChanged(new PropertyChangedEventArgs("PkCoProv"));
             }
         }
-        [DatabaseColumnAttribute("prov_des", ColumnDomain.Text, Size = 100)]
+        [DatabaseColumnAttribute("prov_des", ColumnDomain.VarChar, Size = 100)]
         public string Prov_Des
         {
             get { return _provDes; }
@@ -109,7 +109,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 OnPropertyChanged(new PropertyChangedEventArgs("ProvDes"));
             }
         }
-        [DatabaseColumnAttribute("observacion", ColumnDomain.Text)]
+        [DatabaseColumnAttribute("observacion", ColumnDomain.VarChar)]
         public string Observacion
         {
             get { return _observacion; }

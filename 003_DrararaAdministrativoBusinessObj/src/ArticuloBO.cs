@@ -1,5 +1,5 @@
 using System;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using System.ComponentModel;
@@ -13,7 +13,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saArticulo")]
-    [DatabaseColumn("Campo", ColumnDomain.Simbolo, Size = 30, CRUD = 16)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 30, CRUD = 16)]
     public class ArticuloBO : TablaBO, IArticuloBO
     {
         #region Campos
@@ -83,8 +83,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// locate the row by its previous code. The two CRUD values differ, so each column takes
         /// part in a different set of operations.
         /// </summary>
-        [DatabaseColumn("Co_Art", ColumnDomain.Simbolo, Size = 30, IsPk = true, CRUD = 7)]
-        [DatabaseColumn("Co_ArtOri", ColumnDomain.Simbolo, Size = 30, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumn("Co_Art", ColumnDomain.Char, Size = 30, IsPk = true, CRUD = 7)]
+        [DatabaseColumn("Co_ArtOri", ColumnDomain.Char, Size = 30, IsPk = true, GetObjectOld = true, CRUD = 12)]
         public string Pk_Co_Art
         {
             get { return _pkCoArt; }
@@ -102,7 +102,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The description is flagged IsDescripcion, the column used as the readable label of the
         /// record, and may not be null in the table.
         /// </summary>
-        [DatabaseColumn("Art_Des", ColumnDomain.Descripcion, Size = 120, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumn("Art_Des", ColumnDomain.VarChar, Size = 120, Nullable = false, IsDescripcion = true)]
         public string Art_Des
         {
             get { return _artDes; }
@@ -116,7 +116,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tipo", ColumnDomain.Simbolo, Size = 4, Nullable = false)]
+        [DatabaseColumn("Tipo", ColumnDomain.Char, Size = 4, Nullable = false)]
         public string Tipo
         {
             get { return _tipo; }
@@ -130,7 +130,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("reten_iva_tercero", ColumnDomain.Simbolo, Size = 16, Nullable = true)]
+        [DatabaseColumn("reten_iva_tercero", ColumnDomain.Char, Size = 16, Nullable = true)]
         public string Reten_Iva_Tercero
         {
             get { return _reten_Iva_Tercero; }
@@ -144,7 +144,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Maneja_Serial", ColumnDomain.Logico, Nullable = false)]
+        [DatabaseColumn("Maneja_Serial", ColumnDomain.Boolean, Nullable = false)]
         public bool Maneja_Serial
         {
             get { return _manejaSerial; }
@@ -158,7 +158,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Cod_Proc", ColumnDomain.Simbolo, Size = 6, Nullable = false)]
+        [DatabaseColumn("Cod_Proc", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Co_Proc
         {
             get { return _co_proc; }
@@ -172,7 +172,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("fecha_reg", ColumnDomain.Fecha, Nullable = false)]
+        [DatabaseColumn("fecha_reg", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fecha_Reg
         {
             get { return _fechaReg; }
@@ -186,7 +186,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Modelo", ColumnDomain.Simbolo, Size = 20)]
+        [DatabaseColumn("Modelo", ColumnDomain.Char, Size = 20)]
         public string Modelo
         {
             get { return _modelo; }
@@ -200,7 +200,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("ref", ColumnDomain.Simbolo, Size = 20)]
+        [DatabaseColumn("ref", ColumnDomain.Char, Size = 20)]
         public string Ref
         {
             get { return _ref; }
@@ -214,7 +214,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Anulado", ColumnDomain.Logico, Nullable = false)]
+        [DatabaseColumn("Anulado", ColumnDomain.Boolean, Nullable = false)]
         public bool Anulado
         {
             get { return _anulado; }
@@ -228,7 +228,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("co_cat", ColumnDomain.Simbolo, Size = 6, Nullable = false)]
+        [DatabaseColumn("co_cat", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Co_Cat
         {
             get { return _coCat; }
@@ -246,7 +246,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Changing the line also announces Co_Subl, because the sub-line is read together with its
         /// line; listeners bound to Co_Subl refresh even though _coSubl itself keeps its value.
         /// </summary>
-        [DatabaseColumn("co_lin", ColumnDomain.Simbolo, Size = 6, Nullable = false)]
+        [DatabaseColumn("co_lin", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Co_Lin
         {
             get { return _coLin; }
@@ -263,7 +263,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("co_subl", ColumnDomain.Simbolo, Size = 6, Nullable = false)]
+        [DatabaseColumn("co_subl", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Co_Subl
         {
             get { return _coSubl; }
@@ -277,7 +277,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("item", ColumnDomain.Simbolo, Size = 10, Nullable = false)]
+        [DatabaseColumn("item", ColumnDomain.Char, Size = 10, Nullable = false)]
         public string Item
         {
             get { return _item; }
@@ -291,7 +291,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("garantia", ColumnDomain.Simbolo, Size = 30, Nullable = false)]
+        [DatabaseColumn("garantia", ColumnDomain.Char, Size = 30, Nullable = false)]
         public string Garantia
         {
             get { return _garantia; }
@@ -305,7 +305,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("co_color", ColumnDomain.Simbolo, Size = 6, Nullable = false)]
+        [DatabaseColumn("co_color", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Co_Color
         {
             get { return _coColor; }
@@ -319,7 +319,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("peso", ColumnDomain.Numerico, Nullable = false)]
+        [DatabaseColumn("peso", ColumnDomain.Decimal, Nullable = false)]
         public decimal Peso
         {
             get { return _peso; }
@@ -338,7 +338,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// null, so if the column allows null for Tipo_Imp2 and Tipo_Imp3, an unset value reaches
         /// them as '\0' rather than as null.
         /// </summary>
-        [DatabaseColumn("tipo_imp", ColumnDomain.Simbolo, Size = 1)]
+        [DatabaseColumn("tipo_imp", ColumnDomain.Char, Size = 1)]
         public char Tipo_Imp
         {
             get { return _tipoImp; }
@@ -352,7 +352,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("tipo_imp2", ColumnDomain.Simbolo, Size = 1, Nullable = true)]
+        [DatabaseColumn("tipo_imp2", ColumnDomain.Char, Size = 1, Nullable = true)]
         public char Tipo_Imp2
         {
             get { return _tipoImp2; }
@@ -366,7 +366,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("tipo_imp3", ColumnDomain.Simbolo, Size = 1, Nullable = true)]
+        [DatabaseColumn("tipo_imp3", ColumnDomain.Char, Size = 1, Nullable = true)]
         public char Tipo_Imp3
         {
             get { return _tipoImp3; }
@@ -380,7 +380,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("stock_min", ColumnDomain.Numerico, Nullable = false)]
+        [DatabaseColumn("stock_min", ColumnDomain.Decimal, Nullable = false)]
         public decimal Stock_Min
         {
             get { return _stockMin; }
@@ -394,7 +394,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Stock_Max", ColumnDomain.Numerico, Nullable = false)]
+        [DatabaseColumn("Stock_Max", ColumnDomain.Decimal, Nullable = false)]
         public decimal Stock_Max
         {
             get { return _stockMax; }
@@ -408,7 +408,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("punt_cli", ColumnDomain.Numerico)]
+        [DatabaseColumn("punt_cli", ColumnDomain.Decimal)]
         public decimal Punt_Cli
         {
             get { return _puntCli; }
@@ -426,7 +426,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The column allows null while the property is a plain bool, so a missing value can only
         /// show up here as false.
         /// </summary>
-        [DatabaseColumn("Generico", ColumnDomain.Logico, Nullable = true)]
+        [DatabaseColumn("Generico", ColumnDomain.Boolean, Nullable = true)]
         public bool Generico
         {
             get { return _generico; }
@@ -444,7 +444,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Same as Generico: the nullable column is read into a bool, and the property name differs
         /// from the backing field _lote.
         /// </summary>
-        [DatabaseColumn("Maneja_Lote", ColumnDomain.Logico, Nullable = true)]
+        [DatabaseColumn("Maneja_Lote", ColumnDomain.Boolean, Nullable = true)]
         public bool Maneja_Lote
         {
             get { return _lote; }
@@ -458,7 +458,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Fecha_Inac", ColumnDomain.Fecha, Nullable = true)]
+        [DatabaseColumn("Fecha_Inac", ColumnDomain.DateTime, Nullable = true)]
         public DateTime? Fecha_Inac
         {
             get { return _fechaInac; }
@@ -472,7 +472,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Ubicacion", ColumnDomain.Simbolo, Size = 6)]
+        [DatabaseColumn("Co_Ubicacion", ColumnDomain.Char, Size = 6)]
         public string Co_Ubicacion
         {
             get { return _coUbicacion; }
@@ -486,7 +486,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Maneja_Lote_Venc", ColumnDomain.Logico)]
+        [DatabaseColumn("Maneja_Lote_Venc", ColumnDomain.Boolean)]
         public bool Maneja_Lote_Venc
         {
             get { return _manejaLoteVenc; }
@@ -500,7 +500,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Margen_Min", ColumnDomain.Numerico)]
+        [DatabaseColumn("Margen_Min", ColumnDomain.Decimal)]
         public decimal Margen_Min
         {
             get { return _margenMin; }
@@ -514,7 +514,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Margen_Max", ColumnDomain.Numerico)]
+        [DatabaseColumn("Margen_Max", ColumnDomain.Decimal)]
         public decimal Margen_Max
         {
             get { return _margenMax; }
@@ -528,7 +528,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Reten", ColumnDomain.Simbolo, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Reten", ColumnDomain.Char, Size = 6, Nullable = true)]
         public string Co_Reten
         {
             get { return _coReten; }
@@ -542,7 +542,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Volumen", ColumnDomain.Numerico)]
+        [DatabaseColumn("Volumen", ColumnDomain.Decimal)]
         public decimal Volumen
         {
             get { return _volumen; }
@@ -556,7 +556,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Stock_Pedido", ColumnDomain.Numerico)]
+        [DatabaseColumn("Stock_Pedido", ColumnDomain.Decimal)]
         public decimal Stock_Pedido
         {
             get { return _stockPedido; }
@@ -570,7 +570,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Relac_Unidad", ColumnDomain.Entero)]
+        [DatabaseColumn("Relac_Unidad", ColumnDomain.Integer)]
         public int Relac_Unidad
         {
             get { return _relacUnidad; }
@@ -584,7 +584,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Punt_Ven", ColumnDomain.Numerico)]
+        [DatabaseColumn("Punt_Ven", ColumnDomain.Decimal)]
         public decimal Punt_Ven
         {
             get { return _puntVen; }
@@ -598,7 +598,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Lic_Mon_Ilc", ColumnDomain.Numerico)]
+        [DatabaseColumn("Lic_Mon_Ilc", ColumnDomain.Decimal)]
         public decimal Lic_Mon_Ilc
         {
             get { return _licMonIlc; }
@@ -612,7 +612,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Lic_Capacidad", ColumnDomain.Numerico)]
+        [DatabaseColumn("Lic_Capacidad", ColumnDomain.Decimal)]
         public decimal Lic_Capacidad
         {
             get { return _licCapacidad; }
@@ -626,7 +626,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Lic_Grado_Al", ColumnDomain.Numerico)]
+        [DatabaseColumn("Lic_Grado_Al", ColumnDomain.Decimal)]
         public decimal Lic_Grado_Al
         {
             get { return _licGradoAl; }
@@ -641,7 +641,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
 
-        [DatabaseColumn("Lic_Tipo", ColumnDomain.Simbolo, Size = 1, Nullable = true)]
+        [DatabaseColumn("Lic_Tipo", ColumnDomain.Char, Size = 1, Nullable = true)]
         public char Lic_Tipo
         {
             get { return _licTipo; }
@@ -660,7 +660,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// real change Prec_Om_Ant always holds the value from just before it. Assigning the same
         /// value leaves Prec_Om_Ant untouched.
         /// </summary>
-        [DatabaseColumn("Prec_Om", ColumnDomain.Logico)]
+        [DatabaseColumn("Prec_Om", ColumnDomain.Boolean)]
         public bool Prec_Om
         {
             get { return _precOm; }
@@ -689,7 +689,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Comentario", ColumnDomain.Descripcion, Nullable = true)]
+        [DatabaseColumn("Comentario", ColumnDomain.VarChar, Nullable = true)]
         public string Comentario
         {
             get { return _comentario; }
@@ -703,7 +703,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tipo_Cos", ColumnDomain.Simbolo, Size = 4, Nullable = true)]
+        [DatabaseColumn("Tipo_Cos", ColumnDomain.Char, Size = 4, Nullable = true)]
         public string Tipo_Cos
         {
             get { return _tipoCos; }
@@ -717,7 +717,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Mont_Comi", ColumnDomain.Numerico, Nullable = true)]
+        [DatabaseColumn("Mont_Comi", ColumnDomain.Decimal, Nullable = true)]
         public decimal Mont_Comi
         {
             get { return _montComi; }
@@ -731,7 +731,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Porc_Margen_Minimo", ColumnDomain.Numerico, Nullable = true)]
+        [DatabaseColumn("Porc_Margen_Minimo", ColumnDomain.Decimal, Nullable = true)]
         public decimal Porc_Margen_Minimo
         {
             get { return _porcMargenMinimo; }
@@ -745,7 +745,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Porc_Arancel", ColumnDomain.Numerico, Nullable = true)]
+        [DatabaseColumn("Porc_Arancel", ColumnDomain.Decimal, Nullable = true)]
         public decimal Porc_Arancel
         {
             get { return _porcArancel; }
@@ -759,7 +759,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Dis_Cen", ColumnDomain.Descripcion, Nullable = true)]
+        [DatabaseColumn("Dis_Cen", ColumnDomain.VarChar, Nullable = true)]
         public string Dis_Cen
         {
             get { return _disCen; }

@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using System.Runtime.Serialization;
 using System.Reflection;
-using Drarara.Administrativo.Resources;
 using System.Windows.Forms;
 
 namespace Drarara.Administrativo.BusinessObjects

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using System.Data;
 
@@ -46,7 +46,7 @@ namespace Drarara.Administrativo.BusinessObjects
     #endregion
 
     #region Propiedades
-    [DatabaseColumn("co_art", ColumnDomain.String, 30, IsPk = true, CRUD = CRUD.Insert | CRUD.Select | CRUD.Update), DatabaseColumn("co_artOri", ColumnDomain.String, 30, GetObjectOld = true, IsPk = true, CRUD = CRUD.Update | CRUD.Delete)]
+    [DatabaseColumn("co_art", ColumnDomain.String, 30, IsPk = true, CRUD = Crear | Buscar | Actualizar), DatabaseColumn("co_artOri", ColumnDomain.String, 30, GetObjectOld = true, IsPk = true, CRUD = Actualizar | Eliminar)]
     public string PkCoArt
     {
       get
@@ -82,7 +82,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// <summary>
     /// Select-only: the description is read with the line and never written back.
     /// </summary>
-    [DatabaseColumn("descripcion", ColumnDomain.VarChar, 60, Nullable = false, CRUD = CRUD.Select)]
+    [DatabaseColumn("descripcion", ColumnDomain.VarChar, 60, Nullable = false, CRUD = Buscar)]
     public string Art_Des
     {
       get

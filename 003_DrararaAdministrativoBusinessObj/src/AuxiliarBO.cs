@@ -7,7 +7,6 @@ using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
 
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.Objeto.Usuario;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -1054,14 +1053,14 @@ namespace Drarara.Administrativo.BusinessObjects
             decimal res = Math.Round(Convert.ToDecimal(montoTotalAux), decimales, MidpointRounding.AwayFromZero);
             switch (tipo_redondeo)
             {
-                case (int)EnumGenerico.TipoRedondeo.MayorSiempre:
+                case 2: //Redondeo Siempre Arriba
                     // Adds one unit at the last kept place only when rounding went down. Example:
                     // 12.345 rounds to 12 and becomes 13, so 1234.5 ends at 1300 with an
                     // adjustment of 65.5. An amount already on the step is left unchanged.
                     if (Convert.ToDecimal(montoTotalAux) - res > 0)
                         asc = (decimal)Math.Pow(0.1, decimales);
                     break;
-                case (int)EnumGenerico.TipoRedondeo.MenorSiempre:
+                case 3: //Redondeo Siempre Abajo
                     // Takes one unit off only when rounding went up. Example with 2 decimals:
                     // 12.346 rounds to 12.35 and becomes 12.34.
                     if (Convert.ToDecimal(montoTotalAux) - res < 0)

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 #endregion
 
@@ -16,7 +16,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// Clase que permite guardar los datos de la tabla saBanco
     /// </summary>
     [DatabaseTable("saBanco")]
-    [DatabaseColumn("Campo", ColumnDomain.LetraNumero, 6, CRUD = 16)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, 6, CRUD = 16)]
     [Serializable]
     public class BancoBO : TablaBO, IBancoBO
     {
@@ -69,9 +69,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// a renamed bank can still be found by its previous code.
         /// </summary>
         [DatabaseColumn("Co_Ban"
-        , ColumnDomain.LetraNumero, 6, IsPk = true, CRUD = 7)]
+        , ColumnDomain.Char, 6, IsPk = true, CRUD = 7)]
         [DatabaseColumn("Co_BanOri"
-        , ColumnDomain.LetraNumero, 6, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        , ColumnDomain.Char, 6, IsPk = true, GetObjectOld = true, CRUD = 12)]
         public string Pk_Co_Ban
         {
             get
@@ -92,7 +92,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Marked as the descriptive column and not nullable, so an empty string is the default
         /// rather than null.
         /// </summary>
-        [DatabaseColumn("Des_Ban", ColumnDomain.Texto, Size = 60, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumn("Des_Ban", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true)]
         public string Des_Ban
         {
             get
@@ -109,7 +109,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Telefonos", ColumnDomain.Texto, Size = 60)]
+        [DatabaseColumn("Telefonos", ColumnDomain.VarChar, Size = 60)]
         public string Telefonos
         {
             get
@@ -126,7 +126,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Plazo1", ColumnDomain.Entero, Nullable = false)]
+        [DatabaseColumn("Plazo1", ColumnDomain.Integer, Nullable = false)]
         public Int32 Plazo1
         {
             get { return _plazo1; }
@@ -139,7 +139,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Plazo2", ColumnDomain.Entero, Nullable = false)]
+        [DatabaseColumn("Plazo2", ColumnDomain.Integer, Nullable = false)]
         public Int32 Plazo2
         {
             get { return _plazo2; }
@@ -152,7 +152,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Plazo3", ColumnDomain.Entero, Nullable = false)]
+        [DatabaseColumn("Plazo3", ColumnDomain.Integer, Nullable = false)]
         public Int32 Plazo3
         {
             get { return _plazo3; }
@@ -165,7 +165,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Plazo4", ColumnDomain.Entero, Nullable = false)]
+        [DatabaseColumn("Plazo4", ColumnDomain.Integer, Nullable = false)]
         public Int32 Plazo4
         {
             get { return _plazo4; }

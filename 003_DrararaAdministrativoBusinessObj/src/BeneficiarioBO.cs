@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -24,7 +24,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </remarks>
     [Serializable]
     [DatabaseTableAttribute("saBeneficiario")]
-    [DatabaseColumn("Campo", ColumnDomain.IsString, CRUD = CRUDConstants.CreateRead,
+    [DatabaseColumn("Campo", ColumnDomain.String, CRUD = ProximoCodigo,
         Size = 10)]
     public class BeneficiarioBO : TablaBO, IBeneficiarioBO
     {
@@ -95,10 +95,10 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Chiave primaria 
         /// </summary>
-        [DatabaseColumn("Cod_Ben", ColumnDomain.IsString, Size = 10,
-            CRUD = CRUDConstants.CreateReadDeleteUpdate, IsPk = true)]
-        [DatabaseColumn("Cod_BenOri", ColumnDomain.IsString, Size = 10,
-    CRUD = CRUDConstants.ReadDeleteUpdateNoSpace | CRUDConstants.UpdateNoSpace, 
+        [DatabaseColumn("Cod_Ben", ColumnDomain.String, Size = 10,
+            CRUD = Crear | Buscar | Actualizar, IsPk = true)]
+        [DatabaseColumn("Cod_BenOri", ColumnDomain.String, Size = 10,
+    CRUD = Actualizar | Eliminar, 
     IsPk = true, GetObjectOld = true)]
         public string Pk_Cod_Ben
         {
@@ -124,7 +124,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         /// <remarks>Il valore di questa proprietà è:
         /// <strong>Ben_Des</strong></remarks>
-        [DatabaseColumn("Ben_Des", ColumnDomain.IsString, Size = 60, 
+        [DatabaseColumn("Ben_Des", ColumnDomain.String, Size = 60, 
             Nullable = true, IsDescripcion=true)]
         public string Ben_Des
         {
@@ -150,7 +150,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         /// <remarks>Il valore di questa proprietà è:
         /// <strong>Rif</strong></remarks>
-        [DatabaseColumn("rif", ColumnDomain.IsString, Size = 18, Nullable = true)]
+        [DatabaseColumn("rif", ColumnDomain.String, Size = 18, Nullable = true)]
         public string Rif
         {
             get { return _rif; }
@@ -173,7 +173,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         /// <remarks>Il valore di questa proprietà è:
         /// <strong>Nit</strong></remarks>
-        [DatabaseColumn("nit", ColumnDomain.IsString, Size = 18, Nullable = true)]
+        [DatabaseColumn("nit", ColumnDomain.String, Size = 18, Nullable = true)]
         public string Nit
         {
             get { return _nit; }
@@ -194,7 +194,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         /// <remarks>Il valore di questa proprietà è:
         /// <strong>Telefono</strong></remarks>
-        [DatabaseColumn("Telefono", ColumnDomain.IsPhone, Size = 60, Nullable = true)]
+        [DatabaseColumn("Telefono", ColumnDomain.VarChar, Size = 60, Nullable = true)]
         public string Telefono
         {
             // The phone column is limited to 60 characters by its attribute; longer input is not
@@ -217,7 +217,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         /// <remarks>Il valore di questa proprietà è:
         /// <strong>Direc1</strong></remarks>
-        [DatabaseColumn("direc1", ColumnDomain.IsAddress, Nullable = true)]
+        [DatabaseColumn("direc1", ColumnDomain.VarChar, Nullable = true)]
         public string Direc1
         {
             // The address column declares no size, unlike the other string columns.
@@ -239,7 +239,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         /// <remarks>Il valore di questa proprietà è:
         /// <strong>Tipo_Per</strong></remarks>
-        [DatabaseColumn("tipo_per", ColumnDomain.IsString, Size = 4, Nullable = true)]
+        [DatabaseColumn("tipo_per", ColumnDomain.String, Size = 4, Nullable = true)]
         public string Tipo_Per
         {
             get { return _tipo_per; }
@@ -261,7 +261,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         /// <remarks>Il valore di questa proprietà è:
         /// <strong>Co_Tab</strong></remarks>
-        [DatabaseColumn("co_tab", ColumnDomain.IsString, Size = 20, Nullable = true)]
+        [DatabaseColumn("co_tab", ColumnDomain.String, Size = 20, Nullable = true)]
         public string Co_Tab
         {
             get { return _co_tab; }
@@ -282,7 +282,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         /// <remarks>Il valore di questa proprietà è:
         /// <strong>Dis_Cen</strong></remarks>
-        [DatabaseColumn("dis_cen", ColumnDomain.IsAddress, Nullable = true)]
+        [DatabaseColumn("dis_cen", ColumnDomain.VarChar, Nullable = true)]
         public string Dis_Cen
         {
             // Like Direc1, this column is declared with the address domain and no size.
@@ -328,7 +328,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         /// <remarks>Il valore di questa proprietà è:
         /// <strong>Inactivo</strong></remarks>
-        [DatabaseColumn("inactivo", ColumnDomain.IsBoolean, Nullable=false)]
+        [DatabaseColumn("inactivo", ColumnDomain.Boolean, Nullable=false)]
         public Boolean Inactivo
         {
             get { return _inactivo; }

@@ -11,7 +11,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [Base.DefinicionBO.DatabaseTableATR.DatabaseTable("saProveedor")]
-    [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Campo", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 16, CRUD = Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Fixed)]
+    [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Campo", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 16, CRUD = Base.DefinicionBO.DatabaseTableATR.ProximoCodigo)]
     public class ProveedorBO:Base.BusinessObjects.TablaBO,Administrativo.DefinicionBO.IProveedorBO
     {
     
@@ -125,10 +125,10 @@ namespace Drarara.Administrativo.BusinessObjects
 
 
         /// <summary>Código del Proveedor</summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_ProvOri", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 16
-            , IsPk = true, GetObjectOld = true, CRUD = Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Update | Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Delete)]
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Prov", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 16
-            , IsPk = true, CRUD = Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Create | Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Read | Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Update)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_ProvOri", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 16
+            , IsPk = true, GetObjectOld = true, CRUD = Base.DefinicionBO.DatabaseTableATR.Actualizar | Base.DefinicionBO.DatabaseTableATR.Eliminar)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Prov", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 16
+            , IsPk = true, CRUD = Base.DefinicionBO.DatabaseTableATR.Crear | Base.DefinicionBO.DatabaseTableATR.Buscar | Base.DefinicionBO.DatabaseTableATR.Actualizar)]
         public string Pk_Co_Prov { get { return _pk_co_prov; }
             // The key is bound to two columns. Co_ProvOri has GetObjectOld set and is used only
             // for Update and Delete, so those statements receive the value held before the change.
@@ -148,7 +148,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Descripción del proveedor </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Prov_Des", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VARCHAR, Size = 100, Nullable = false, IsDescripcion = true)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Prov_Des", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 100, Nullable = false, IsDescripcion = true)]
         public string Prov_Des
         {
             get { return _prov_des; }
@@ -163,8 +163,8 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary> Código de segmento </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Seg", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 6
-            ,CRUD = Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Create | Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Read | Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Update)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Seg", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 6
+            ,CRUD = Base.DefinicionBO.DatabaseTableATR.Crear | Base.DefinicionBO.DatabaseTableATR.Buscar | Base.DefinicionBO.DatabaseTableATR.Actualizar)]
         public string Co_Seg { get { return _co_seg; }
             // Same trim rule as the key: padded and unpadded codes compare equal, and only the
             // trimmed text is stored. A null value is not accepted here.
@@ -179,8 +179,8 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Código de zona </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Zon", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 6
-            ,CRUD = Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Create | Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Read | Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Update)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Zon", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 6
+            ,CRUD = Base.DefinicionBO.DatabaseTableATR.Crear | Base.DefinicionBO.DatabaseTableATR.Buscar | Base.DefinicionBO.DatabaseTableATR.Actualizar)]
         public string Co_Zon { get { return _co_zon; }
             // Follows the same trim-and-compare rule as Co_Seg. The column is CHAR(6).
             set {
@@ -192,7 +192,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Inhabilitado (sí/no) </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("inactivo", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.BIT, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("inactivo", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Boolean, Nullable = false)]
         public bool Inactivo { get { return _inactivo; }
             set {
                 if (_inactivo != value)
@@ -203,8 +203,8 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Dirección 1 </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Direc1", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VARCHAR
-            ,CRUD = Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Create | Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Read | Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Update)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Direc1", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar
+            ,CRUD = Base.DefinicionBO.DatabaseTableATR.Crear | Base.DefinicionBO.DatabaseTableATR.Buscar | Base.DefinicionBO.DatabaseTableATR.Actualizar)]
         public string Direc1 { get { return _direc1; }
             set {
                 // Plain VARCHAR fields compare exactly, with no trimming. A change in trailing
@@ -217,8 +217,8 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Dirección 2 </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Direc2", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VARCHAR
-            ,CRUD = Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Create | Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Read | Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Update)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Direc2", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar
+            ,CRUD = Base.DefinicionBO.DatabaseTableATR.Crear | Base.DefinicionBO.DatabaseTableATR.Buscar | Base.DefinicionBO.DatabaseTableATR.Actualizar)]
         public string Direc2 { get { return _direc2; }
             set {
                 if (_direc2 != value)
@@ -229,7 +229,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Telefonos </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("telefonos", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VARCHAR, Size = 60, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("telefonos", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 60, Nullable = false)]
         public string Telefonos { get { return _telefonos; }
             set {
                 if (_telefonos != value)
@@ -240,7 +240,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Fax </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("fax", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VARCHAR, Size = 60, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("fax", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 60, Nullable = false)]
         public string Fax { get { return _fax; }
             set {
                 if (_fax != value)
@@ -251,7 +251,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Responsable </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Respons", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VARCHAR, Size = 60, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Respons", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 60, Nullable = false)]
         public string Respons { get { return _respons; }
             set {
                 if (_respons != value)
@@ -262,7 +262,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Fecha de registro </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("fecha_reg", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DATETIME, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("fecha_reg", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fecha_Reg { get { return _fecha_reg; }
             set {
                 if (_fecha_reg != value)
@@ -273,7 +273,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary>Tipo de proveedor</summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("tip_pro", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 6, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("tip_pro", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Tipo { get { return _tipo; }
             // This is the only setter that accepts null: null or empty is turned into an empty
             // string before it is trimmed and compared.
@@ -290,7 +290,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Límite de crédito </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("mont_cre", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("mont_cre", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal, Nullable = false)]
         public decimal Mont_Cre { get { return _mont_cre; }
             set {
                 // Assigning an equal decimal raises no event. Decimal equality ignores scale, so
@@ -303,7 +303,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Plazo en días </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("plaz_pag", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.INT, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("plaz_pag", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Integer, Nullable = false)]
         public int Plaz_Pag { get { return _plaz_pag; }
             set {
                 // The days value is stored as given, and the setter applies no range check.
@@ -315,7 +315,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Descuento por pronto pago </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("desc_ppago", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("desc_ppago", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal, Nullable = false)]
         public decimal Desc_Ppago { get { return _desc_ppago; }
             set {
                 if (_desc_ppago != value)
@@ -326,7 +326,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Descuento global </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("desc_glob", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("desc_glob", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal, Nullable = false)]
         public decimal Desc_Glob { get { return _desc_glob; }
             set {
                 // Discounts are stored exactly as given. This class does not check their sign or
@@ -339,7 +339,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> RIF </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("rif", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 18, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("rif", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 18, Nullable = false)]
         public string Rif { get { return _rif; }
             set {
                 // The tax identifier is CHAR(18). Trailing padding is ignored, and the value is
@@ -354,7 +354,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Defaults to true in the constructor, unlike the other flags.
         /// </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("nacional", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.BIT, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("nacional", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Boolean, Nullable = false)]
         public bool Nacional { get { return _nacional; }
             set {
                 if (_nacional != value)
@@ -367,7 +367,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// This column is declared non-nullable, and the constructor gives it an empty string.
         /// </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("dis_cen", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VARCHAR, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("dis_cen", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Nullable = false)]
         public string Dis_Cen { get { return _dis_cen; }
             set {
                 if (_dis_cen != value)
@@ -397,7 +397,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary> NIT </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("nit", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 18, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("nit", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 18, Nullable = false)]
         public string Nit { get { return _nit; }
             set {
                 // The value is CHAR(18), so it is trimmed the same way as Rif.
@@ -409,7 +409,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Direccion de correo </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("email", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VARCHAR, Size = 60, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("email", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 60, Nullable = false)]
         public string Email { get { return _email; }
             set {
                 if (_email != value)
@@ -420,7 +420,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Cuenta contable ingreso/egreso </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("co_cta_ingr_egr", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 20, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("co_cta_ingr_egr", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 20, Nullable = false)]
         public string Co_Ingr { get { return _co_ingr; }
             set {
                 // The property is named Co_Ingr but is mapped to the co_cta_ingr_egr column. Its
@@ -433,7 +433,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Comentario </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("comentario", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VARCHAR, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("comentario", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Nullable = false)]
         public string Comentario { get { return _comentario; }
             set {
                 if (_comentario != value)
@@ -444,7 +444,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Tipo de proveedor adicional</summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("tipo_adi", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.INT, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("tipo_adi", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Integer, Nullable = false)]
         public int Tipo_Adi { get { return _tipo_adi; }
             // This value starts at 1 in the constructor, not 0.
             set {
@@ -456,7 +456,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Matriz a la que pertenece </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("matriz", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VARCHAR, Size = 16, Nullable = true)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("matriz", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 16, Nullable = true)]
         public string Matriz { get { return _matriz; }
             // This is the only supplier column declared Nullable = true. Even so, it starts as an
             // empty string and is compared without trimming.
@@ -469,7 +469,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Tabulador en que está de acuerdo al sector al que pertenece </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("co_tab", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 20, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("co_tab", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 20, Nullable = false)]
         public string Co_Tab { get { return _co_tab; }
             set {
                 // The column is CHAR(20), so the value is trimmed before comparing and storing.
@@ -481,7 +481,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Tipo de persona </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("tipo_per", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 4, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("tipo_per", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 4, Nullable = false)]
         public string Tipo_Per { get { return _tipo_per; }
             set {
                 // The column is CHAR(4), and the value is trimmed like the other code fields.
@@ -493,7 +493,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Pais de residencia </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("co_pais", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 6)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("co_pais", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 6)]
         public string Co_Pais { get { return _co_pais; }
             // No Nullable flag is given for this column, unlike its neighbours. The value is still
             // trimmed and must not be null.
@@ -506,7 +506,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Ciudad a la que pertence </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("ciudad", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VARCHAR, Size = 50, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("ciudad", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 50, Nullable = false)]
         public string Ciudad { get { return _ciudad; }
             set {
                 if (_ciudad != value)
@@ -517,7 +517,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Código postal del domicilio principal </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("zip", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VARCHAR, Size = 10, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("zip", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 10, Nullable = false)]
         public string Zip { get { return _zip; }
             set {
                 if (_zip != value)
@@ -527,7 +527,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             } }
 
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("rete_regis_doc", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.BIT, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("rete_regis_doc", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Boolean, Nullable = false)]
         public bool Rete_Regis_Doc { get { return _rete_Regis_Doc; }
             set {
                 if (_rete_Regis_Doc != value)
@@ -538,7 +538,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Website </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("WebSite", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 200, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("WebSite", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 200, Nullable = false)]
         public string WebSite { get { return _website; }
             set {
                 // The column is CHAR(200), not VARCHAR, so stored values come back padded. That is
@@ -550,7 +550,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             } }
 
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("formtype", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 30, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("formtype", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 30, Nullable = false)]
         public string FormType { get { return _formtype; }
             set {
                 // The column is CHAR(30), and the value is trimmed.
@@ -561,7 +561,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             } }
 
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("taxid", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 20, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("taxid", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 20, Nullable = false)]
         public string TaxId { get { return _taxid; }
             set {
                 // The column is CHAR(20), and the value is trimmed.
@@ -573,7 +573,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Código Contributo Especial</summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("contribu_e", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.BIT, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("contribu_e", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Boolean, Nullable = false)]
         public bool Contribu_E { get { return _contribu_e; }
             set {
                 if (_contribu_e != value)
@@ -584,7 +584,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Porcentaje de retencion especial</summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("porc_esp", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("porc_esp", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc_Esp { get { return _porc_esp; }
             set {
                 if (_porc_esp != value)
@@ -595,7 +595,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Moneda del proveedor</summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("co_mone", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 6, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("co_mone", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Moneda { get { return _moneda; }
             set {
                 // The column is CHAR(6), but this setter compares exactly, without trimming. A
@@ -609,7 +609,7 @@ namespace Drarara.Administrativo.BusinessObjects
             } }
 
         /// <summary> Condición de pago</summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("cond_pag", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 6, Nullable = false)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("cond_pag", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Cond_Pag { get { return _cond_pag; }
             set {
                 // This setter also compares without trimming, even though the column is CHAR.
@@ -662,7 +662,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// clave primaria: Moneda
         /// </summary>
 
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_MoneOri", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VARCHAR, Size = 6, IsPk = true, CRUD = Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Delete)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_MoneOri", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Base.DefinicionBO.DatabaseTableATR.Eliminar)]
         public string Pk_Co_Mone
         {
             get { return _pk_Co_Mone; }
@@ -680,7 +680,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// clave primaria: Fecha
         /// </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("FechaOri", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DATE, IsPk = true, CRUD = Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Delete)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("FechaOri", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DateTime, IsPk = true, CRUD = Base.DefinicionBO.DatabaseTableATR.Eliminar)]
         public DateTime Pk_Fecha
         {
             get { return _pk_Fecha; }
@@ -727,12 +727,12 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// identificador de la sucursal
         /// </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_SucurOri", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 6
-            , IsPk = true, CRUD = Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Update)]
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("CampoClave1", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 6
-            , IsPk = true, CRUD = Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Navigation)]
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Sucur", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 6
-            , IsPk = true, CRUD = Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Read)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_SucurOri", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 6
+            , IsPk = true, CRUD = Base.DefinicionBO.DatabaseTableATR.Actualizar)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("CampoClave1", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 6
+            , IsPk = true, CRUD = Base.DefinicionBO.DatabaseTableATR.Navegar)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Sucur", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 6
+            , IsPk = true, CRUD = Base.DefinicionBO.DatabaseTableATR.Buscar)]
         public string Pk_Co_Sucur { get { return _pk_Co_Sucur; }
             set {
                 // The key is compared untrimmed and raises no change notification.
@@ -783,9 +783,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// original value for Update. The attributes are listed in a different order, but the
         /// permissions are what distinguish them.
         /// </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Cod_Cta", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 6, IsPk = true,CRUD = Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Read)]
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("CampoClave1", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 6, IsPk = true,  CRUD = Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Navigation)]
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Cod_CtaOri", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 6, IsPk = true, CRUD = Base.DefinicionBO.DatabaseTableATR.ColumnPermission.Update)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Cod_Cta", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 6, IsPk = true,CRUD = Base.DefinicionBO.DatabaseTableATR.Buscar)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("CampoClave1", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 6, IsPk = true,  CRUD = Base.DefinicionBO.DatabaseTableATR.Navegar)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Cod_CtaOri", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Base.DefinicionBO.DatabaseTableATR.Actualizar)]
         public string Pk_Cod_Cta
         {
             get { return pk_cod_cta; }

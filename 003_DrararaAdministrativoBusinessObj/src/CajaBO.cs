@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using DefinicionBO = Drarara.Administrativo.DefinicionBO;
 
@@ -15,7 +15,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saCaja")]
-    [DatabaseColumn("Campo", ColumnDomain.CaracterSimple, Size = 6, CRUD = CRUD.Read)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = ProximoCodigo)]
     public class CajaBO : TablaBO, ICajaBO
     {
         #region Datos
@@ -55,11 +55,11 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// The key is mapped twice. Cod_Caja is used for delete and update. Cod_CajaOri carries the
-        /// key's old value on update, so a renamed code can still find its row.
+        /// The key is mapped twice. Cod_Caja is used for create, read and update. Cod_CajaOri carries
+        /// the key's old value on update and delete, so a renamed code can still find its row.
         /// </summary>
-        [DatabaseColumn("Cod_Caja", ColumnDomain.CaracterSimple, Size = 6, IsPk = true, CRUD = CRUD.DeleteOrUpdate)]
-        [DatabaseColumn("Cod_CajaOri", ColumnDomain.CaracterSimple, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CRUD.Update | CRUD.UpdateOld)]
+        [DatabaseColumn("Cod_Caja", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Cod_CajaOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string PkCodCaja
         {
             get { return _pkCodCaja; }
@@ -72,7 +72,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Descrip", ColumnDomain.CaracterMedio, Size = 60, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumn("Descrip", ColumnDomain.Char, Size = 60, Nullable = false, IsDescripcion = true)]
         public string Descrip
         {
             get { return _descrip; }
@@ -84,7 +84,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("mes_ini", ColumnDomain.Fecha, Nullable = false)]
+        [DatabaseColumn("mes_ini", ColumnDomain.DateTime, Nullable = false)]
         public DateTime MesIni
         {
             get { return _mesIni; }
@@ -96,7 +96,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Mone", ColumnDomain.CaracterSimple, Nullable = false)]
+        [DatabaseColumn("Co_Mone", ColumnDomain.Char, Nullable = false)]
         public string Co_Mone
         {
             get { return _co_mone; }
@@ -108,7 +108,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("inactivo", ColumnDomain.Bool, Nullable = false)]
+        [DatabaseColumn("inactivo", ColumnDomain.Boolean, Nullable = false)]
         public Boolean Inactivo
         {
             get { return _inactivo; }
@@ -120,7 +120,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("dis_cen", ColumnDomain.CaracterMedio, Nullable = false)]
+        [DatabaseColumn("dis_cen", ColumnDomain.Char, Nullable = false)]
         public string Dis_Cen
         {
             get { return _disCen; }
@@ -133,10 +133,10 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// FecCom and NumCom are sent only on create. Later edits to them are not written by
+        /// FecCom and NumCom are only read. Edits to them are not written by insert or
         /// update.
         /// </summary>
-        [DatabaseColumn("FecCom", ColumnDomain.Fecha, Nullable = true, CRUD = CRUD.Create)]
+        [DatabaseColumn("FecCom", ColumnDomain.DateTime, Nullable = true, CRUD = Buscar)]
         public DateTime FecCom
         {
             get { return _fecCom; }
@@ -148,7 +148,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("NumCom", ColumnDomain.Entero, Nullable = true, CRUD = CRUD.Create)]
+        [DatabaseColumn("NumCom", ColumnDomain.Integer, Nullable = true, CRUD = Buscar)]
         public Int32 NumCom
         {
             get { return _numCom; }

@@ -1,17 +1,17 @@
 using System;
 
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
     /// <summary>
-    /// Facade over saCaja that adds balance columns. They are sent only on create. Some getters
+    /// Facade over saCaja that adds balance columns. They are only read. Some getters
     /// return derived values instead of the stored ones.
     /// </summary>
     [Serializable]
     [DatabaseTable("saCaja")]
-    [DatabaseColumn("Campo", ColumnDomain.CaracterSimple, Size = 6, CRUD = CRUD.Read)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = ProximoCodigo)]
     public class CajaFachadaBO : CajaBO, ICajaFachadaBO
     {
         #region Datos
@@ -23,7 +23,7 @@ namespace Drarara.Administrativo.BusinessObjects
         private decimal _saldoTotalI;
         #endregion
         #region Propiedades
-        [DatabaseColumn("saldo_i", ColumnDomain.Decimal, Nullable = false, CRUD = CRUD.Create)]
+        [DatabaseColumn("saldo_i", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal SaldoI
         {
             // The getter returns the stored value minus SaldoEi, but the setter stores the raw
@@ -38,7 +38,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("saldo_ei", ColumnDomain.Decimal, Nullable = false, CRUD = CRUD.Create)]
+        [DatabaseColumn("saldo_ei", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal SaldoEi
         {
             get { return _saldoEi; }
@@ -49,7 +49,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("saldo_a", ColumnDomain.Decimal, Nullable = false, CRUD = CRUD.Create)]
+        [DatabaseColumn("saldo_a", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Saldo_A
         {
             // Works the same way as SaldoI. The result is the stored saldo_a minus Saldo_Ea.
@@ -60,7 +60,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 _saldoA = value;
             }
         }
-        [DatabaseColumn("saldo_e", ColumnDomain.Decimal, Nullable = false, CRUD = CRUD.Create)]
+        [DatabaseColumn("saldo_e", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Saldo_Ea
         {
             get { return _saldoEa; }

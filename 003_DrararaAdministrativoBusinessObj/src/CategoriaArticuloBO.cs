@@ -6,7 +6,7 @@ using System.Data;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.ExcepcionWCF;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -15,7 +15,7 @@ namespace Drarara.Administrativo.BusinessObjects
   /// Item category row of saCatArticulo, also carrying the accounting voucher fields.
   /// </summary>
   [Serializable]
-  [DatabaseColumn("Campo", ColumnDomain.String, 6, CRUD = CRUD.Nothing)]
+  [DatabaseColumn("Campo", ColumnDomain.String, 6, CRUD = ProximoCodigo)]
   [DatabaseTable("saCatArticulo")]
   public class CategoriaArticuloBO : TablaBO, ICategoriaArticuloBO, IManejoInfContableBO
   {
@@ -54,7 +54,7 @@ namespace Drarara.Administrativo.BusinessObjects
     #endregion
 
     #region Propiedades
-    [DatabaseColumn("Co_Cat", ColumnDomain.String, 6, CRUD = CRUD.Insert | CRUD.Select | CRUD.Update, IsPk = true), DatabaseColumn("Co_CatOri", ColumnDomain.String, 6, GetObjectOld = true, CRUD = CRUD.Update | CRUD.Delete, IsPk = true)]
+    [DatabaseColumn("Co_Cat", ColumnDomain.String, 6, CRUD = Crear | Buscar | Actualizar, IsPk = true), DatabaseColumn("Co_CatOri", ColumnDomain.String, 6, GetObjectOld = true, CRUD = Actualizar | Eliminar, IsPk = true)]
     public string Pk_Co_Cat
     {
       get { return _pk_Co_Cat; }
@@ -131,7 +131,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Select-only: the voucher date is read from the database but never written.
 		/// </summary>
-		[DatabaseColumn("FecCom", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Date, CRUD = CRUD.Select, Nullable = true)]
+		[DatabaseColumn("FecCom", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DateTime, CRUD = Buscar, Nullable = true)]
 		public DateTime FecCom
 		{
 			get
@@ -150,7 +150,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Select-only, like FecCom.
 		/// </summary>
-		[DatabaseColumn("NumCom", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Int, CRUD = CRUD.Select, Nullable = true)]
+		[DatabaseColumn("NumCom", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Integer, CRUD = Buscar, Nullable = true)]
 		public int NumCom
 		{
 			get

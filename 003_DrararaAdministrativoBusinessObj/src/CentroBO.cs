@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
 using Drarara.Administrativo.DefinicionBO;
@@ -11,7 +11,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// Maps to the scCentros table and describes one cost centre by its code and description.
     /// </summary>
     [DatabaseTable("scCentros")]
-    [DatabaseColumn("Campo",ColumnDomain.Caracter,Size=6, CRUD=16)]    
+    [DatabaseColumn("Campo",ColumnDomain.Char,Size=6, CRUD=16)]    
     [Serializable]
     public class CentroBO : TablaBO, ICentroBO
     {
@@ -35,8 +35,8 @@ namespace Drarara.Administrativo.BusinessObjects
 
         //PROPIEDADES
 
-        [DatabaseColumn("Co_CenOri", ColumnDomain.Caracter, Size = 6, IsPk = true, CRUD = 12, GetObjectOld = true)]
-        [DatabaseColumn("Co_Cen", ColumnDomain.Caracter, Size = 6, IsPk = true, CRUD = 7)]
+        [DatabaseColumn("Co_CenOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = 12, GetObjectOld = true)]
+        [DatabaseColumn("Co_Cen", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = 7)]
         public string Pk_Co_Cen
         {
             get { return _pk_Co_Cen; }
@@ -50,7 +50,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Des_Cen", ColumnDomain.Texto, Size = 60, IsDescripcion = true, Nullable = true)]
+        [DatabaseColumn("Des_Cen", ColumnDomain.VarChar, Size = 60, IsDescripcion = true, Nullable = true)]
         public string Des_Cen
         {
             get { return _des_Cen; }

@@ -6,7 +6,7 @@ using Drarara.Base.DefinicionBO;
 using Drarara.Administrativo.DefinicionBO;
 
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -15,7 +15,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTableAttribute("saChequeDevueltoCompra")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.TextoCorto, Size = 20, CRUD = 16)]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.VarChar, Size = 20, CRUD = 16)]
     public class ChequeDevueltoCompraBO : TablaBO, IChequeDevueltoCompraBO
     {
         #region PK
@@ -31,8 +31,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// CODIGO DEL CHEQUE DEVUELTO.
         /// </summary>
-        [DatabaseColumnAttribute("Co_cheq_devOri", ColumnDomain.TextoCorto, Size = 20, IsPk = true, GetObjectOld = true, CRUD = 12)]
-        [DatabaseColumnAttribute("Co_cheq_dev", ColumnDomain.TextoCorto, Size = 20, IsPk = true, CRUD = 7)]
+        [DatabaseColumnAttribute("Co_cheq_devOri", ColumnDomain.VarChar, Size = 20, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumnAttribute("Co_cheq_dev", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = 7)]
         public string Pk_Co_Cheq_Dev
         {
             get { return _pk_Co_Cheq_Dev; }
@@ -122,7 +122,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// DESCRIPCIÓN DEL CHEQUE.
         /// </summary>
-        [DatabaseColumnAttribute("Des_Cheq_Dev", ColumnDomain.TextoLargo, Size = 60, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumnAttribute("Des_Cheq_Dev", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true)]
         public string Des_Cheq_Dev
         {
             get { return _des_cheq_dev; }
@@ -137,7 +137,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Código del proveedor
         /// </summary>
-        [DatabaseColumnAttribute("Co_Prov", ColumnDomain.TextoCorto, Size = 16, CRUD = 7)]
+        [DatabaseColumnAttribute("Co_Prov", ColumnDomain.VarChar, Size = 16, CRUD = 7)]
         public string Co_Prov
         {
             get { return _co_prov; }
@@ -155,7 +155,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Fecha de la compra
         /// </summary>
-        [DatabaseColumnAttribute("Fecha", ColumnDomain.Fecha, Nullable = false)]
+        [DatabaseColumnAttribute("Fecha", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fecha
         {
             get { return _fecha; }
@@ -170,7 +170,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Número del doucumento
         /// </summary>
-        [DatabaseColumnAttribute("Num_Doc", ColumnDomain.TextoCorto, Size = 20, Nullable = false)]
+        [DatabaseColumnAttribute("Num_Doc", ColumnDomain.VarChar, Size = 20, Nullable = false)]
         public string Num_Doc
         {
             get { return _num_doc; }
@@ -185,7 +185,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Indica si incluye impuesto
         /// </summary>
-        [DatabaseColumnAttribute("Incluye_Imp", ColumnDomain.Booleano, Nullable = false)]
+        [DatabaseColumnAttribute("Incluye_Imp", ColumnDomain.Boolean, Nullable = false)]
         public bool Incluye_Imp
         {
             get { return _incluye_imp; }
@@ -199,7 +199,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Código cuenta.
         /// </summary>
-        [DatabaseColumnAttribute("Cod_Cta", ColumnDomain.TextoCorto, Size = 6, Nullable = true)]
+        [DatabaseColumnAttribute("Cod_Cta", ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public string Cod_Cta
         {
             get { return _cod_cta; }
@@ -214,7 +214,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// CODIGO DEL TIPO.
         /// </summary>
-        [DatabaseColumnAttribute("Co_Tipo_Doc", ColumnDomain.TextoCorto, Size = 6, Nullable = true)]
+        [DatabaseColumnAttribute("Co_Tipo_Doc", ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public string Co_Tipo_Doc
         {
             get { return _co_tipo_doc; }
@@ -229,7 +229,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// NÚMERO DEL DOCUMENTO.
         /// </summary>
-        [DatabaseColumnAttribute("Nro_Doc", ColumnDomain.TextoLargo, Size = 20, Nullable = true)]
+        [DatabaseColumnAttribute("Nro_Doc", ColumnDomain.VarChar, Size = 20, Nullable = true)]
         public string Nro_Doc
         {
             get { return _nro_doc; }
@@ -244,7 +244,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// MONTO DEL DOCUMENTO.
         /// </summary>
-        [DatabaseColumnAttribute("Mont_Doc", ColumnDomain.Numerico, Nullable = false)]
+        [DatabaseColumnAttribute("Mont_Doc", ColumnDomain.Decimal, Nullable = false)]
         public decimal Mont_Doc
         {
             get { return _mont_doc; }
@@ -259,7 +259,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// FECHA DEL DOCUMENTO.
         /// </summary>
-        [DatabaseColumnAttribute("Fec_Cheq", ColumnDomain.Fecha, Nullable = false)]
+        [DatabaseColumnAttribute("Fec_Cheq", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fec_Cheq
         {
             get { return _fec_cheq; }
@@ -276,7 +276,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Código del Banco
         /// </summary>
-        [DatabaseColumnAttribute("Co_Ban", ColumnDomain.TextoCorto, Size = 6, Nullable = false)]
+        [DatabaseColumnAttribute("Co_Ban", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Co_Ban
         {
             get { return _co_ban; }
@@ -291,7 +291,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Tipo impuesto
         /// </summary>
-        [DatabaseColumnAttribute("Tip_Imp", ColumnDomain.TextoCorto, Size = 1, Nullable = true)]
+        [DatabaseColumnAttribute("Tip_Imp", ColumnDomain.Char, Size = 1, Nullable = true)]
         public char Tip_Imp
         {
             get { return _tip_imp; }
@@ -306,7 +306,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Indica si el documento está procesado
         /// </summary>
-        [DatabaseColumnAttribute("Procesado", ColumnDomain.Booleano, Nullable = false)]
+        [DatabaseColumnAttribute("Procesado", ColumnDomain.Boolean, Nullable = false)]
         public bool Procesado
         {
             get { return _procesado; }
@@ -321,7 +321,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Cob_Num and the properties below map with CRUD = 2, unlike the full-CRUD columns above.
         /// </summary>
-        [DatabaseColumnAttribute("cob_num", ColumnDomain.TextoLargo, CRUD = 2)]
+        [DatabaseColumnAttribute("cob_num", ColumnDomain.VarChar, CRUD = 2)]
         public string Cob_Num
         {
             get { return _cob_num; }
@@ -337,28 +337,28 @@ namespace Drarara.Administrativo.BusinessObjects
         /// This short block of properties stores values directly and raises no PropertyChanged, so
         /// bindings do not see changes made to them.
         /// </summary>
-        [DatabaseColumnAttribute("co_mone", ColumnDomain.TextoLargo, CRUD = 2)]
+        [DatabaseColumnAttribute("co_mone", ColumnDomain.VarChar, CRUD = 2)]
         public string Co_Mone { get => _co_mone; set => _co_mone = value; }
 
-        [DatabaseColumnAttribute("tasa", ColumnDomain.Numerico, CRUD = 2)]
+        [DatabaseColumnAttribute("tasa", ColumnDomain.Decimal, CRUD = 2)]
         public decimal Tasa { get => _tasa; set => _tasa = value; }
 
-        [DatabaseColumnAttribute("cta_Egre", ColumnDomain.TextoLargo, CRUD = 2)]
+        [DatabaseColumnAttribute("cta_Egre", ColumnDomain.VarChar, CRUD = 2)]
         public string Cta_Egre { get => _cta_egre; set => _cta_egre = value; }
 
-        [DatabaseColumnAttribute("des_cta", ColumnDomain.TextoLargo, CRUD = 2)]
+        [DatabaseColumnAttribute("des_cta", ColumnDomain.VarChar, CRUD = 2)]
         public string Des_cta { get => _des_cuenta; set => _des_cuenta = value; }
 
-        [DatabaseColumnAttribute("des_ban", ColumnDomain.TextoLargo, CRUD = 2)]
+        [DatabaseColumnAttribute("des_ban", ColumnDomain.VarChar, CRUD = 2)]
         public string Des_Ban { get => _des_banco; set => _des_banco = value; }
 
-        [DatabaseColumnAttribute("devuelto", ColumnDomain.Booleano, CRUD = 2)]
+        [DatabaseColumnAttribute("devuelto", ColumnDomain.Boolean, CRUD = 2)]
         public bool Devuelto { get => _devuelto; set => _devuelto = value; }
 
-        [DatabaseColumnAttribute("inactivo", ColumnDomain.Booleano, CRUD = 2)]
+        [DatabaseColumnAttribute("inactivo", ColumnDomain.Boolean, CRUD = 2)]
         public bool Inactivo { get => _inactivo; set => _inactivo = value; }
 
-        [DatabaseColumnAttribute("Mov_Num_B", ColumnDomain.TextoCorto, CRUD = 2)]
+        [DatabaseColumnAttribute("Mov_Num_B", ColumnDomain.VarChar, CRUD = 2)]
         public string Mov_Num_B { get => _mov_num_b; set => _mov_num_b = value; }
 
         #endregion

@@ -3,7 +3,7 @@ using System.Linq;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
 using System.ComponentModel;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -14,7 +14,7 @@ namespace Drarara.Administrativo.BusinessObjects
     [Serializable]
 
     [DatabaseTableAttribute("saChequeDevueltoVenta")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.Text, Size = 20, CRUD = CRUD.Ninguno)]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.VarChar, Size = 20, CRUD = ProximoCodigo)]
     public class ChequeDevueltoVentaBO : TablaBO, IChequeDevueltoVentaBO, IPKChequeDevueltoVentaBO
     {
         /// <summary>
@@ -100,8 +100,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// find the row on Delete and Update, while "Co_cheq_dev" is written on Insert and read on
         /// Select, so the code can be renamed without losing the row it points to.
         /// </summary>
-        [DatabaseColumnAttribute("Co_cheq_devOri", ColumnDomain.Text, Size = 20, IsPk = true, GetObjectOld = true, CRUD = CRUD.Delete | CRUD.Update)]
-        [DatabaseColumnAttribute("Co_cheq_dev", ColumnDomain.Text, Size = 20,IsPk=true, CRUD = CRUD.Insert | CRUD.Select)]   
+        [DatabaseColumnAttribute("Co_cheq_devOri", ColumnDomain.VarChar, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumnAttribute("Co_cheq_dev", ColumnDomain.VarChar, Size = 20,IsPk=true, CRUD = Crear | Buscar | Actualizar)]   
         public string Pk_Co_Cheq_Dev
         {
             get
@@ -118,7 +118,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Des_Cheq_Dev", ColumnDomain.LongDescripcion, Size = 60, Nullable=true, IsDescripcion = true)]  
+        [DatabaseColumnAttribute("Des_Cheq_Dev", ColumnDomain.VarChar, Size = 60, Nullable=true, IsDescripcion = true)]  
         public string Des_Cheq_Dev
         {
             get
@@ -136,10 +136,9 @@ namespace Drarara.Administrativo.BusinessObjects
         }
         
           /// <summary>
-          /// Read and inserted only, never updated, so changing the customer on an existing record
-          /// is not saved.
+          /// Read, inserted and updated with the same flags as the key.
           /// </summary>
-          [DatabaseColumnAttribute("Co_Cli", ColumnDomain.Text, Size = 16, CRUD = CRUD.Insert | CRUD.Select)] 
+          [DatabaseColumnAttribute("Co_Cli", ColumnDomain.VarChar, Size = 16, CRUD = Crear | Buscar | Actualizar)] 
         public string Co_Cli
         {
             get
@@ -159,7 +158,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
         
-        [DatabaseColumnAttribute("Fecha", ColumnDomain.Date, Nullable=false)]  
+        [DatabaseColumnAttribute("Fecha", ColumnDomain.DateTime, Nullable=false)]  
         public DateTime Fecha
         {
             get
@@ -176,7 +175,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Num_Doc", ColumnDomain.Text, Size=20, Nullable = false)]  
+        [DatabaseColumnAttribute("Num_Doc", ColumnDomain.VarChar, Size=20, Nullable = false)]  
         public string Num_Doc
         {
             get
@@ -210,7 +209,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Cod_Caja", ColumnDomain.Text, Size = 6, Nullable = true)]  
+        [DatabaseColumnAttribute("Cod_Caja", ColumnDomain.VarChar, Size = 6, Nullable = true)]  
         public string Cod_Caja
         {
             get
@@ -227,7 +226,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Co_Tipo_Doc", ColumnDomain.Text, Size = 6, Nullable = true)]  
+        [DatabaseColumnAttribute("Co_Tipo_Doc", ColumnDomain.VarChar, Size = 6, Nullable = true)]  
         public string Co_Tipo_Doc
         {
             get
@@ -244,7 +243,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Nro_Doc", ColumnDomain.LongDescripcion, Size = 20, Nullable = true)]  
+        [DatabaseColumnAttribute("Nro_Doc", ColumnDomain.VarChar, Size = 20, Nullable = true)]  
         public string Nro_Doc
         {
             get
@@ -261,7 +260,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Mont_Doc", ColumnDomain.Currency, Nullable = false)]  
+        [DatabaseColumnAttribute("Mont_Doc", ColumnDomain.Decimal, Nullable = false)]  
         public decimal Mont_Doc
         {
             get
@@ -278,7 +277,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Fec_Cheq", ColumnDomain.Date, Nullable = false)]  
+        [DatabaseColumnAttribute("Fec_Cheq", ColumnDomain.DateTime, Nullable = false)]  
         public DateTime Fec_Cheq
         {
             get
@@ -295,7 +294,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Co_Ban", ColumnDomain.Text, Size = 6, Nullable = false)]  
+        [DatabaseColumnAttribute("Co_Ban", ColumnDomain.VarChar, Size = 6, Nullable = false)]  
         public string Co_Ban
         {
             get
@@ -312,7 +311,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Co_Ven", ColumnDomain.Text, Size = 6, Nullable = true)]  
+        [DatabaseColumnAttribute("Co_Ven", ColumnDomain.VarChar, Size = 6, Nullable = true)]  
         public string Co_Ven
         {
             get
@@ -329,7 +328,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Tip_Imp", ColumnDomain.Text, Size = 1, Nullable = true)]
+        [DatabaseColumnAttribute("Tip_Imp", ColumnDomain.Char, Size = 1, Nullable = true)]
         public char Tip_Imp
         {
             get
@@ -367,7 +366,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Cob_Num and the other select-only properties below are read from the query but never
         /// inserted or updated.
         /// </summary>
-        [DatabaseColumnAttribute("cob_num", ColumnDomain.LongDescripcion, CRUD = CRUD.Select)]
+        [DatabaseColumnAttribute("cob_num", ColumnDomain.VarChar, CRUD = Buscar)]
         public string Cob_Num
         {
             get
@@ -387,7 +386,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// From here on, these select-only properties have no change notification and are not among
         /// the constructor defaults.
         /// </summary>
-        [DatabaseColumnAttribute("co_mone", ColumnDomain.LongDescripcion, CRUD = CRUD.Select)]
+        [DatabaseColumnAttribute("co_mone", ColumnDomain.VarChar, CRUD = Buscar)]
         public string Co_Mone
         {
             get
@@ -399,7 +398,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 this.co_Mone = value;
             }
         }
-        [DatabaseColumnAttribute("tasa", ColumnDomain.Currency, CRUD = CRUD.Select)]
+        [DatabaseColumnAttribute("tasa", ColumnDomain.Decimal, CRUD = Buscar)]
         public decimal Tasa
         {
             get
@@ -411,7 +410,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 this.tasa = value;
             }
         }
-        [DatabaseColumnAttribute("cta_Egre", ColumnDomain.LongDescripcion, CRUD = CRUD.Select)]
+        [DatabaseColumnAttribute("cta_Egre", ColumnDomain.VarChar, CRUD = Buscar)]
         public string Cta_Egre
         {
             get
@@ -423,7 +422,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 this.cta_Egre = value;
             }
         }
-        [DatabaseColumnAttribute("des_cta", ColumnDomain.LongDescripcion, CRUD = CRUD.Select)]
+        [DatabaseColumnAttribute("des_cta", ColumnDomain.VarChar, CRUD = Buscar)]
         public string Des_cta
         {
             get
@@ -435,7 +434,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 this.des_cta = value;
             }
         }
-        [DatabaseColumnAttribute("des_ban", ColumnDomain.LongDescripcion, CRUD = CRUD.Select)]
+        [DatabaseColumnAttribute("des_ban", ColumnDomain.VarChar, CRUD = Buscar)]
         public string Des_Ban
         {
             get
@@ -447,7 +446,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 this.des_ban = value;
             }
         }
-        [DatabaseColumnAttribute("devuelto", ColumnDomain.Boolean, CRUD = CRUD.Select)]
+        [DatabaseColumnAttribute("devuelto", ColumnDomain.Boolean, CRUD = Buscar)]
         public bool Devuelto
         {
             get
@@ -459,7 +458,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 this.devuelto = value;
             }
         }
-        [DatabaseColumnAttribute("Mov_Num_B", ColumnDomain.Text, CRUD = CRUD.Select)]
+        [DatabaseColumnAttribute("Mov_Num_B", ColumnDomain.VarChar, CRUD = Buscar)]
         public string Mov_Num_B
         {
             get
@@ -476,7 +475,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Unlike its select-only neighbours, this one raises PropertyChanged; it still has no
         /// default and starts null.
         /// </summary>
-        [DatabaseColumnAttribute("Cod_Cta", ColumnDomain.LongDescripcion, CRUD = CRUD.Select)]
+        [DatabaseColumnAttribute("Cod_Cta", ColumnDomain.VarChar, CRUD = Buscar)]
         public string Cod_Cta
         {
             get { return _cod_Cta; }
@@ -489,7 +488,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumnAttribute("inactivo", ColumnDomain.Boolean, CRUD = CRUD.Select)]
+        [DatabaseColumnAttribute("inactivo", ColumnDomain.Boolean, CRUD = Buscar)]
         public bool Inactivo
         {
             get

@@ -1,6 +1,6 @@
 using System;
 using Drarara.Administrativo.DefinicionBO; 
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using System.ComponentModel;
@@ -13,7 +13,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saChequera")]
-    [DatabaseColumn("Campo",ColumnDomain.VARCHAR
+    [DatabaseColumn("Campo",ColumnDomain.VarChar
          , Size=6
         , CRUD = 16 )]
     public class ChequeraBO : Drarara.Base.BusinessObjects.TablaBO, IChequeraBO
@@ -51,11 +51,11 @@ namespace Drarara.Administrativo.BusinessObjects
         /// (GetObjectOld) so an update can find the row after the code changes; unlike Pk_Gene_Num,
         /// this setter raises no key-change event.
         /// </summary>
-        [DatabaseColumn("Co_Chra",ColumnDomain.VARCHAR
+        [DatabaseColumn("Co_Chra",ColumnDomain.VarChar
             , Size = 6
             , IsPk = true
             , CRUD = 7 ) ]
-        [DatabaseColumn("Co_ChraOri",ColumnDomain.VARCHAR
+        [DatabaseColumn("Co_ChraOri",ColumnDomain.VarChar
             , Size = 6
             , IsPk = true
             , GetObjectOld= true
@@ -71,7 +71,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Chra_Des",ColumnDomain.NVARCHAR, Size = 60, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumn("Chra_Des",ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true)]
         public string DesChra
         {
             get { return _descChra; }
@@ -83,7 +83,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Status",ColumnDomain.VARCHAR, Size = 3, Nullable = false)]
+        [DatabaseColumn("Status",ColumnDomain.VarChar, Size = 3, Nullable = false)]
         public string Status
         {
             get { return _status; }
@@ -95,7 +95,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("cod_cta",ColumnDomain.VARCHAR, Size = 6, Nullable = false)]
+        [DatabaseColumn("cod_cta",ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string CodCta
         {
             get { return _codCta; }
@@ -107,7 +107,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Num_Ch",ColumnDomain.INT, Nullable = false)]
+        [DatabaseColumn("Num_Ch",ColumnDomain.Integer, Nullable = false)]
         public Int32 NumCh
         {
             get { return _numCh; }
@@ -119,7 +119,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Fecha_Re",ColumnDomain.DATETIME, Nullable = false)]
+        [DatabaseColumn("Fecha_Re",ColumnDomain.DateTime, Nullable = false)]
         public DateTime FechaRecep
         {
             get { return _fechaRe; }
@@ -135,7 +135,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Responsable uses the same CRUD flags as the primary key column instead of the default,
         /// and it is the only column here that is not declared non-nullable.
         /// </summary>
-        [DatabaseColumn("Respons", ColumnDomain.VARCHAR, Size = 6
+        [DatabaseColumn("Respons", ColumnDomain.VarChar, Size = 6
             , CRUD = 7)]
         public string Responsable
         {
@@ -148,7 +148,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("LimUsoRe",ColumnDomain.BIT, Nullable = false)]
+        [DatabaseColumn("LimUsoRe",ColumnDomain.Boolean, Nullable = false)]
         public bool LimUsoResp
         {
             get { return _limUsoRe; }

@@ -1,7 +1,7 @@
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -17,7 +17,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saChequera")]
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = DatabaseColumn.TypeCRUD.LeerXPK)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = ProximoCodigo)]
     public class ChequeraPadreBO : TablaConRenglonesBO<ChequeraRenglonBO, IChequeraRenglonBO>, IChequeraPadreBO, ITablaConRenglonesBO<IChequeraRenglonBO>, ITablaBO, IManejaConcurrenciaBO, IPersistenteBO, IBaseBO, ICloneable, IPKChequeraPadreBO, IPKManejaConcurrenciaBO, IPKPersistenteBO, IPKBaseBO, ISerializable 
     {
         public ChequeraPadreBO()
@@ -38,9 +38,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// changed key still finds its stored row.
         /// </summary>
         [DatabaseColumn("co_chra", ColumnDomain.Char, Size = 6, 
-            IsPk = true, CRUD = DatabaseColumn.TypeCRUD.Insertar | DatabaseColumn.TypeCRUD.Actualizar | DatabaseColumn.TypeCRUD.ActualizarWhere | DatabaseColumn.TypeCRUD.LeerXWhere)]
+            IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
         [DatabaseColumn("co_chraOri", ColumnDomain.Char, Size = 6, 
-            IsPk = true, GetObjectOld = true, CRUD = DatabaseColumn.TypeCRUD.ActualizarWhere | DatabaseColumn.TypeCRUD.EliminarWhere)]
+            IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string PkCoChra 
 		{
             get { return _pkCoChra; }
@@ -60,9 +60,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// the code.
         /// </summary>
         [DatabaseColumn("Status", ColumnDomain.Char, Size = 3, 
-            IsPk = true, CRUD = DatabaseColumn.TypeCRUD.Insertar | DatabaseColumn.TypeCRUD.Actualizar | DatabaseColumn.TypeCRUD.ActualizarWhere | DatabaseColumn.TypeCRUD.LeerXWhere)]
+            IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
         [DatabaseColumn("StatusOri", ColumnDomain.Char, Size = 3, 
-            IsPk = true, GetObjectOld = true, CRUD = DatabaseColumn.TypeCRUD.ActualizarWhere | DatabaseColumn.TypeCRUD.EliminarWhere)]
+            IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Status 
 		{
             get { return _status; }

@@ -3,7 +3,7 @@ namespace Drarara.Administrativo.BusinessObjects
     using Properties;
     using Drarara.Base.BusinessObjects;
     using Drarara.Base.DefinicionBO;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
     using Drarara.Administrativo.DefinicionBO;
     using System;
     using System.Collections.Generic;
@@ -124,7 +124,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Descrip", ColumnDomain.Text, Size=60, CRUD=7)]
+        [DatabaseColumn("Descrip", ColumnDomain.VarChar, Size=60, CRUD=7)]
         public string Descrip
         {
             get
@@ -145,7 +145,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Fec_emis", ColumnDomain.Date, CRUD=7, Nullable=true)]
+        [DatabaseColumn("Fec_emis", ColumnDomain.DateTime, CRUD=7, Nullable=true)]
         public DateTime? FechaEmis
         {
             get
@@ -216,7 +216,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Unlike FechaEmis, this date column is not marked Nullable, yet the property type still
         /// allows null.
         /// </summary>
-        [DatabaseColumn("Fec_ent", ColumnDomain.Date, CRUD=7)]
+        [DatabaseColumn("Fec_ent", ColumnDomain.DateTime, CRUD=7)]
         public DateTime? Fec_ent
         {
             get
@@ -239,7 +239,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Entreg_a", ColumnDomain.Text, Size=60, CRUD=7)]
+        [DatabaseColumn("Entreg_a", ColumnDomain.VarChar, Size=60, CRUD=7)]
         public string Entreg_a
         {
             get
@@ -260,7 +260,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Coment", ColumnDomain.Text, Size=200, CRUD=7)]
+        [DatabaseColumn("Coment", ColumnDomain.VarChar, Size=200, CRUD=7)]
         public string Coment
         {
             get

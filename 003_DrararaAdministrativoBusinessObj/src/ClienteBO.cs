@@ -1,18 +1,18 @@
 using System;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
     /// <summary>
-    /// Maps to table saCliente. The class-level "Campo" column is flagged NotCreateNotUpdate, so it
+    /// Maps to table saCliente. The class-level "Campo" column is flagged ProximoCodigo, so it
     /// never goes into inserts or updates.
     /// </summary>
     [Serializable]
     [DatabaseTable("saCliente")]
-    [DatabaseColumn("Campo", ColumnDomain.Text, CRUD = ColumnAttribute.NotCreateNotUpdate, Size = 10)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, CRUD = ProximoCodigo, Size = 10)]
     public class ClienteBO : TablaBO, IClienteBO
     {
         #region Constructores
@@ -120,12 +120,12 @@ namespace Drarara.Administrativo.BusinessObjects
 
         private string _pk_co_cli;
         /// <summary>
-        /// The key is mapped twice. Co_Cli is the stored key and is excluded from updates.
-        /// Co_CliOri is also flagged as key, with CRUD Dont and GetObjectOld set, so it never
-        /// becomes a column write of its own.
+        /// The key is mapped twice. Co_Cli carries the current key on insert, read and update.
+        /// Co_CliOri is also flagged as key, with GetObjectOld set, and carries the old key on
+        /// update and delete.
         /// </summary>
-        [DatabaseColumn("Co_Cli", ColumnDomain.Text, CRUD = ColumnAttribute.NotUpdate, Size = 10, IsPk = true)]
-        [DatabaseColumn("Co_CliOri", ColumnDomain.Text, CRUD = ColumnAttribute.Dont, Size = 10, IsPk = true, GetObjectOld = true)]
+        [DatabaseColumn("Co_Cli", ColumnDomain.VarChar, CRUD = Crear | Buscar | Actualizar, Size = 10, IsPk = true)]
+        [DatabaseColumn("Co_CliOri", ColumnDomain.VarChar, CRUD = Actualizar | Eliminar, Size = 10, IsPk = true, GetObjectOld = true)]
         public string Pk_Co_Cli
         {
             get { return _pk_co_cli; }
@@ -145,7 +145,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _cli_des;
-        [DatabaseColumn("Cli_Des", ColumnDomain.Varchar, Size = 100, IsDescripcion = true, Nullable = true)]
+        [DatabaseColumn("Cli_Des", ColumnDomain.VarChar, Size = 100, IsDescripcion = true, Nullable = true)]
         public string Cli_Des
         {
             get { return _cli_des; }
@@ -164,9 +164,9 @@ namespace Drarara.Administrativo.BusinessObjects
         private string _co_seg;
         /// <summary>
         /// Segment, zone and sales tax codes follow the same trimming rule as the key. Their
-        /// columns are marked NotUpdate, so changes here are not written by updates.
+        /// columns have the key's flags, Crear | Buscar | Actualizar.
         /// </summary>
-        [DatabaseColumn("Co_Seg", ColumnDomain.Text, CRUD = ColumnAttribute.NotUpdate, Size = 6)]
+        [DatabaseColumn("Co_Seg", ColumnDomain.VarChar, CRUD = Crear | Buscar | Actualizar, Size = 6)]
         public string Co_Seg
         {
             get { return _co_seg; }
@@ -182,7 +182,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
         private string _co_zon;
 
-        [DatabaseColumn("Co_Zon", ColumnDomain.Text, CRUD = ColumnAttribute.NotUpdate, Size = 6)]
+        [DatabaseColumn("Co_Zon", ColumnDomain.VarChar, CRUD = Crear | Buscar | Actualizar, Size = 6)]
         public string Co_Zon
         {
             get { return _co_zon; }
@@ -197,7 +197,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _salestax;
-        [DatabaseColumn("SalesTax", ColumnDomain.Text, CRUD = ColumnAttribute.NotUpdate, Size = 8)]
+        [DatabaseColumn("SalesTax", ColumnDomain.VarChar, CRUD = Crear | Buscar | Actualizar, Size = 8)]
         public string SalesTax
         {
             get { return _salestax; }
@@ -213,10 +213,9 @@ namespace Drarara.Administrativo.BusinessObjects
 
         private string _login;
         /// <summary>
-        /// Login is compared without trimming, unlike the Text codes. Its column is also excluded
-        /// from updates.
+        /// Login is compared without trimming, unlike the Text codes. Its column has the same flags.
         /// </summary>
-        [DatabaseColumn("Login", ColumnDomain.Varchar, CRUD = ColumnAttribute.NotUpdate, Size = 10)]
+        [DatabaseColumn("Login", ColumnDomain.VarChar, CRUD = Crear | Buscar | Actualizar, Size = 10)]
         public string Login
         {
             get { return _login; }
@@ -403,9 +402,9 @@ namespace Drarara.Administrativo.BusinessObjects
         private string _direc1;
 
         /// <summary>
-        /// Direc1 has no Size, unlike Direc2's 60, and both are excluded from updates.
+        /// Direc1 has no Size, unlike Direc2's 60, and both have the same flags.
         /// </summary>
-        [DatabaseColumn("Direc1", ColumnDomain.Varchar, CRUD = ColumnAttribute.NotUpdate)]
+        [DatabaseColumn("Direc1", ColumnDomain.VarChar, CRUD = Crear | Buscar | Actualizar)]
         public string Direc1
         {
             get { return _direc1; }
@@ -420,7 +419,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _direc2;
-        [DatabaseColumn("Direc2", ColumnDomain.Varchar, CRUD = ColumnAttribute.NotUpdate, Size = 60)]
+        [DatabaseColumn("Direc2", ColumnDomain.VarChar, CRUD = Crear | Buscar | Actualizar, Size = 60)]
         public string Direc2
         {
             get { return _direc2; }
@@ -436,7 +435,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
         private string _telefonos;
 
-        [DatabaseColumn("telefonos", ColumnDomain.Varchar, Size = 60, Nullable = false)]
+        [DatabaseColumn("telefonos", ColumnDomain.VarChar, Size = 60, Nullable = false)]
         public string Telefonos
         {
             get { return _telefonos; }
@@ -451,7 +450,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _fax;
-        [DatabaseColumn("fax", ColumnDomain.Varchar, Size = 60, Nullable = false)]
+        [DatabaseColumn("fax", ColumnDomain.VarChar, Size = 60, Nullable = false)]
         public string Fax
         {
             get { return _fax; }
@@ -466,7 +465,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _respons;
-        [DatabaseColumn("Respons", ColumnDomain.Varchar, Size = 60, Nullable = false)]
+        [DatabaseColumn("Respons", ColumnDomain.VarChar, Size = 60, Nullable = false)]
         public string Respons
         {
             get { return _respons; }
@@ -485,7 +484,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Equality here compares the full DateTime, including time. A value with the same date but
         /// a different time raises an event.
         /// </summary>
-        [DatabaseColumn("fecha_reg", ColumnDomain.Date, Nullable = false)]
+        [DatabaseColumn("fecha_reg", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fecha_Reg
         {
             get { return _fecha_reg; }
@@ -504,7 +503,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The property Tipo maps to column tip_cli. The value is right-trimmed like the other
         /// fixed-width codes.
         /// </summary>
-        [DatabaseColumn("tip_cli", ColumnDomain.Text, Size = 6, Nullable = false)]
+        [DatabaseColumn("tip_cli", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Tipo
         {
             get { return _tipo; }
@@ -523,7 +522,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The credit amount is a decimal with no range check. Zero and negative values are stored
         /// as given.
         /// </summary>
-        [DatabaseColumn("mont_cre", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumn("mont_cre", ColumnDomain.Decimal, Nullable = false)]
         public decimal Mont_Cre
         {
             get { return _mont_cre; }
@@ -586,7 +585,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private decimal _desc_ppago;
-        [DatabaseColumn("desc_ppago", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumn("desc_ppago", ColumnDomain.Decimal, Nullable = false)]
         public decimal Desc_Ppago
         {
             get { return _desc_ppago; }
@@ -602,7 +601,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
         private decimal _desc_glob;
 
-        [DatabaseColumn("desc_glob", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumn("desc_glob", ColumnDomain.Decimal, Nullable = false)]
         public decimal Desc_Glob
         {
             get { return _desc_glob; }
@@ -621,7 +620,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Rif and Nit are right-trimmed and limited to 18 characters by the mapping. The setter
         /// does not enforce the length.
         /// </summary>
-        [DatabaseColumn("rif", ColumnDomain.Text, Size = 18, Nullable = false)]
+        [DatabaseColumn("rif", ColumnDomain.VarChar, Size = 18, Nullable = false)]
         public string Rif
         {
             get { return _rif; }
@@ -640,7 +639,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Dis_Cen is declared with no Size and is the only property also set through its setter in
         /// the default constructor.
         /// </summary>
-        [DatabaseColumn("dis_cen", ColumnDomain.Varchar, Nullable = false)]
+        [DatabaseColumn("dis_cen", ColumnDomain.VarChar, Nullable = false)]
         public string Dis_Cen
         {
             get { return _dis_cen; }
@@ -655,7 +654,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _nit;
-        [DatabaseColumn("nit", ColumnDomain.Text, Size = 18, Nullable = false)]
+        [DatabaseColumn("nit", ColumnDomain.VarChar, Size = 18, Nullable = false)]
         public string Nit
         {
             get { return _nit; }
@@ -675,7 +674,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The property Co_Ingr maps to column co_cta_ingr_egr, up to 20 characters, and is
         /// right-trimmed.
         /// </summary>
-        [DatabaseColumn("co_cta_ingr_egr", ColumnDomain.Text, Size = 20, Nullable = false)]
+        [DatabaseColumn("co_cta_ingr_egr", ColumnDomain.VarChar, Size = 20, Nullable = false)]
         public string Co_Ingr
         {
             get { return _co_ingr; }
@@ -689,7 +688,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
         private string _comentario;
-        [DatabaseColumn("comentario", ColumnDomain.Varchar, Nullable = false)]
+        [DatabaseColumn("comentario", ColumnDomain.VarChar, Nullable = false)]
         public string Comentario
         {
             get { return _comentario; }
@@ -737,7 +736,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Matriz is trimmed like the other Text codes.
         /// </summary>
-        [DatabaseColumn("matriz", ColumnDomain.Text, Size = 16, Nullable = false)]
+        [DatabaseColumn("matriz", ColumnDomain.VarChar, Size = 16, Nullable = false)]
         public string Matriz
         {
             get { return _matriz; }
@@ -755,7 +754,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Unlike most Text codes, Co_Tab is compared and stored without trimming.
         /// </summary>
-        [DatabaseColumn("co_tab", ColumnDomain.Text, Size = 20, Nullable = false)]
+        [DatabaseColumn("co_tab", ColumnDomain.VarChar, Size = 20, Nullable = false)]
         public string Co_Tab
         {
             get { return _co_tab; }
@@ -774,7 +773,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// A single character backs this nullable one-character column. The default blank is
         /// written instead of null.
         /// </summary>
-        [DatabaseColumn("tipo_per", ColumnDomain.Text, Size = 1, Nullable = true)]
+        [DatabaseColumn("tipo_per", ColumnDomain.Char, Size = 1, Nullable = true)]
         public char Tipo_Per
         {
             get { return _tipo_per; }
@@ -789,7 +788,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _co_pais;
-        [DatabaseColumn("co_pais", ColumnDomain.Varchar, Size = 6, Nullable = false)]
+        [DatabaseColumn("co_pais", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Co_Pais
         {
             get { return _co_pais; }
@@ -804,7 +803,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _ciudad;
-        [DatabaseColumn("ciudad", ColumnDomain.Varchar, Size = 50, Nullable = false)]
+        [DatabaseColumn("ciudad", ColumnDomain.VarChar, Size = 50, Nullable = false)]
         public string Ciudad
         {
             get { return _ciudad; }
@@ -819,7 +818,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _zip;
-        [DatabaseColumn("zip", ColumnDomain.Varchar, Size = 10, Nullable = false)]
+        [DatabaseColumn("zip", ColumnDomain.VarChar, Size = 10, Nullable = false)]
         public string Zip
         {
             get { return _zip; }
@@ -837,7 +836,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// WebSite is mapped as Text, not Varchar, yet it is stored untrimmed.
         /// </summary>
-        [DatabaseColumn("WebSite", ColumnDomain.Text, Size = 200, Nullable = false)]
+        [DatabaseColumn("WebSite", ColumnDomain.VarChar, Size = 200, Nullable = false)]
         public string WebSite
         {
             get { return _website; }
@@ -882,7 +881,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private decimal _porc_esp;
-        [DatabaseColumn("porc_esp", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumn("porc_esp", ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc_Esp
         {
             get { return _porc_esp; }
@@ -901,7 +900,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The password is a plain string column of up to 50 characters, compared and stored as
         /// given.
         /// </summary>
-        [DatabaseColumn("password", ColumnDomain.Varchar, Size = 50, Nullable = false)]
+        [DatabaseColumn("password", ColumnDomain.VarChar, Size = 50, Nullable = false)]
         public string Password
         {
             get { return _password; }
@@ -920,7 +919,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The property is Estado_Cli and the column is "estado". The change event is raised with
         /// the name "Estado", not the property name, so bindings to Estado_Cli do not see it.
         /// </summary>
-        [DatabaseColumn("estado", ColumnDomain.Text, Size = 1, Nullable = true)]
+        [DatabaseColumn("estado", ColumnDomain.Char, Size = 1, Nullable = true)]
         public char Estado_Cli
         {
             get { return _estado_cli; }
@@ -938,7 +937,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// SerialP is a Text column of up to 30 characters that is stored without trimming.
         /// </summary>
-        [DatabaseColumn("serialp", ColumnDomain.Text, Size = 30, Nullable = false)]
+        [DatabaseColumn("serialp", ColumnDomain.VarChar, Size = 30, Nullable = false)]
         public string SerialP
         {
             get { return _serialp; }
@@ -953,7 +952,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _email;
-        [DatabaseColumn("email", ColumnDomain.Varchar, Size = 60, Nullable = false)]
+        [DatabaseColumn("email", ColumnDomain.VarChar, Size = 60, Nullable = false)]
         public string Email
         {
             get { return _email; }
@@ -968,7 +967,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _dir_ent2;
-        [DatabaseColumn("dir_ent2", ColumnDomain.Varchar, Nullable = false)]
+        [DatabaseColumn("dir_ent2", ColumnDomain.VarChar, Nullable = false)]
         public string Dir_Ent2
         {
             get { return _dir_ent2; }
@@ -983,7 +982,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _frecu_vist;
-        [DatabaseColumn("frecu_vist", ColumnDomain.Varchar, Size = 60, Nullable = false)]
+        [DatabaseColumn("frecu_vist", ColumnDomain.VarChar, Size = 60, Nullable = false)]
         public string Frecu_Vist
         {
             get { return _frecu_vist; }
@@ -998,7 +997,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _horar_caja;
-        [DatabaseColumn("horar_caja", ColumnDomain.Varchar, Size = 60, Nullable = false)]
+        [DatabaseColumn("horar_caja", ColumnDomain.VarChar, Size = 60, Nullable = false)]
         public string Horar_Caja
         {
             get { return _horar_caja; }
@@ -1016,7 +1015,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Co_Ven is stored without trimming.
         /// </summary>
-        [DatabaseColumn("co_ven", ColumnDomain.Text, Size = 6, Nullable = false)]
+        [DatabaseColumn("co_ven", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Co_Ven
         {
             get { return _co_ven; }
@@ -1036,7 +1035,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The property Moneda maps to column co_mone. Its field is not initialized in the default
         /// constructor, so it starts as null.
         /// </summary>
-        [DatabaseColumn("co_mone", ColumnDomain.Text, Size = 6, Nullable = false)]
+        [DatabaseColumn("co_mone", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Moneda
         {
             get { return _moneda; }
@@ -1057,7 +1056,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// starts as null. Both setters use string inequality, so setting null again raises no
         /// event.
         /// </summary>
-        [DatabaseColumn("cond_pag", ColumnDomain.Text, Size = 6, Nullable = false)]
+        [DatabaseColumn("cond_pag", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Cond_Pag
         {
             get { return _cond_pag; }

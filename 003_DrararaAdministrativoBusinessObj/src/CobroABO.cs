@@ -10,13 +10,13 @@ using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
     [Serializable]
     [DatabaseTable("saCobro")]
-    [DatabaseColumn("Campo", ColumnDomain.Character, Size = 6, CRUD = CRUD.Create | CRUD.Update)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = ProximoCodigo)]
     public class CobroABO : TablaArboldeRenglonesBO<CobroDocRenglonABO, ICobroDocRenglonABO, CobroTPRenglonABO, ICobroTPRenglonABO>,
         ICobroABO
     {
@@ -170,8 +170,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Cob_NumOri is the key as it was loaded. It is used to find the row on update, so the key
         /// itself can be edited.
         /// </summary>
-        [DatabaseColumn("Cob_NumOri", ColumnDomain.DocAccessLevel, Size = 20, IsPk = true, GetObjectOld = true, CRUD = CRUD.Update | CRUD.Retrieve)]
-        [DatabaseColumn("Cob_Num", ColumnDomain.DocAccessLevel, Size = 20, IsPk = true, CRUD = CRUD.All)]
+        [DatabaseColumn("Cob_NumOri", ColumnDomain.VarChar, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumn("Cob_Num", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
         public string Pk_Cob_Num
         {
             get { return _pk_Cob_Num; }
@@ -187,7 +187,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Recibo", ColumnDomain.Character, Size = 15, Nullable = false)]
+        [DatabaseColumn("Recibo", ColumnDomain.Char, Size = 15, Nullable = false)]
         public string Recibo
         {
             get { return _recibo; }
@@ -199,7 +199,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_cli", ColumnDomain.Character, Size = 16, Nullable = false)]
+        [DatabaseColumn("Co_cli", ColumnDomain.Char, Size = 16, Nullable = false)]
         public string Co_cli
         {
             get { return _co_cli; }
@@ -211,7 +211,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Ven", ColumnDomain.Character, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Ven", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Co_Ven
         {
             get { return _co_Ven; }
@@ -223,7 +223,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Mone", ColumnDomain.Character, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Mone", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Co_Mone
         {
             get { return _co_Mone; }
@@ -249,7 +249,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tasa", ColumnDomain.Amount, Nullable = false)]
+        [DatabaseColumn("Tasa", ColumnDomain.Decimal, Nullable = false)]
         public decimal Tasa
         {
             get { return _tasa; }
@@ -276,10 +276,10 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// The prompt-payment discount fields are marked CRUD.None. They are mapped to columns but
+        /// The prompt-payment discount fields are marked Buscar. They are mapped to columns but
         /// are not written by create or update.
         /// </summary>
-        [DatabaseColumn("DescProntoPago", ColumnDomain.Amount, Nullable = false, CRUD = CRUD.None)]
+        [DatabaseColumn("DescProntoPago", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal DescProntoPago
         {
             get { return _descProntoPago; }
@@ -291,7 +291,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("TipoCliente", ColumnDomain.Character, Nullable = false, CRUD = CRUD.None)]
+        [DatabaseColumn("TipoCliente", ColumnDomain.Char, Nullable = false, CRUD = Buscar)]
         public string TipoCliente
         {
             get { return _tipoCliente; }
@@ -303,7 +303,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Hasta1", ColumnDomain.Amount, Nullable = false, CRUD = CRUD.None)]
+        [DatabaseColumn("Hasta1", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Hasta1
         {
             get { return _hasta1; }
@@ -315,7 +315,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Hasta2", ColumnDomain.Amount, Nullable = false, CRUD = CRUD.None)]
+        [DatabaseColumn("Hasta2", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Hasta2
         {
             get { return _hasta2; }
@@ -327,7 +327,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Hasta3", ColumnDomain.Amount, Nullable = false, CRUD = CRUD.None)]
+        [DatabaseColumn("Hasta3", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Hasta3
         {
             get { return _hasta3; }
@@ -339,7 +339,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Hasta4", ColumnDomain.Amount, Nullable = false, CRUD = CRUD.None)]
+        [DatabaseColumn("Hasta4", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Hasta4
         {
             get { return _hasta4; }
@@ -351,7 +351,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Hasta5", ColumnDomain.Amount, Nullable = false, CRUD = CRUD.None)]
+        [DatabaseColumn("Hasta5", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Hasta5
         {
             get { return _hasta5; }
@@ -363,7 +363,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Porc1", ColumnDomain.Amount, Nullable = false, CRUD = CRUD.None)]
+        [DatabaseColumn("Porc1", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Porc1
         {
             get { return _porc1; }
@@ -375,7 +375,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Porc2", ColumnDomain.Amount, Nullable = false, CRUD = CRUD.None)]
+        [DatabaseColumn("Porc2", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Porc2
         {
             get { return _porc2; }
@@ -387,7 +387,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Porc3", ColumnDomain.Amount, Nullable = false, CRUD = CRUD.None)]
+        [DatabaseColumn("Porc3", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Porc3
         {
             get { return _porc3; }
@@ -399,7 +399,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
         
-        [DatabaseColumn("Porc4", ColumnDomain.Amount, Nullable = false, CRUD = CRUD.None)]
+        [DatabaseColumn("Porc4", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Porc4
         {
             get { return _porc4; }
@@ -411,7 +411,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Porc5", ColumnDomain.Amount, Nullable = false, CRUD = CRUD.None)]
+        [DatabaseColumn("Porc5", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Porc5
         {
             get { return _porc5; }
@@ -423,7 +423,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Porc6", ColumnDomain.Amount, Nullable = false, CRUD = CRUD.None)]
+        [DatabaseColumn("Porc6", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Porc6
         {
             get { return _porc6; }
@@ -445,7 +445,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("fecha", ColumnDomain.Date, Nullable = false)]
+        [DatabaseColumn("fecha", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fecha
         {
             get { return _fec_Cob; }
@@ -457,7 +457,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Anulado", ColumnDomain.Bit, Nullable = false)]
+        [DatabaseColumn("Anulado", ColumnDomain.Boolean, Nullable = false)]
         public bool Anulado
         {
             get { return _anulado; }
@@ -471,7 +471,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Monto", ColumnDomain.Amount, Nullable = false)]
+        [DatabaseColumn("Monto", ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto
         {
             get { return _monto; }
@@ -483,7 +483,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("FecCom", ColumnDomain.Date, Nullable = false, CRUD = CRUD.None)]
+        [DatabaseColumn("FecCom", ColumnDomain.DateTime, Nullable = false, CRUD = Buscar)]
         public DateTime FecCom
         {
             get { return _fecCom; }
@@ -495,7 +495,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Dis_Cen", ColumnDomain.DocAccessLevel, Nullable = false)]
+        [DatabaseColumn("Dis_Cen", ColumnDomain.VarChar, Nullable = false)]
         public string Dis_Cen
         {
             get { return _dis_Cen; }
@@ -507,7 +507,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("NumCom", ColumnDomain.Int, Nullable = false, CRUD = CRUD.None)]
+        [DatabaseColumn("NumCom", ColumnDomain.Integer, Nullable = false, CRUD = Buscar)]
         public int NumCom
         {
             get { return _numCom; }
@@ -519,7 +519,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Descrip", ColumnDomain.DocAccessLevel, Size = 60, Nullable = false)]
+        [DatabaseColumn("Descrip", ColumnDomain.VarChar, Size = 60, Nullable = false)]
         public string Descrip
         {
             get { return _descrip; }
@@ -531,7 +531,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Tab", ColumnDomain.Character, Size = 6, Nullable = false, CRUD = CRUD.None)]
+        [DatabaseColumn("Co_Tab", ColumnDomain.Char, Size = 6, Nullable = false, CRUD = Buscar)]
         public string Co_Tab
         {
             get { return _co_Tab; }
@@ -543,7 +543,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Cta_Ingr_Egr", ColumnDomain.Character, Size = 6, Nullable = false, CRUD = CRUD.None)]
+        [DatabaseColumn("Co_Cta_Ingr_Egr", ColumnDomain.Char, Size = 6, Nullable = false, CRUD = Buscar)]
         public string Co_Cta_Ingr_Egr
         {
             get { return _co_Cta_Ingr_Egr; }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Linq;
 using System.Runtime.Serialization;
 
@@ -65,12 +65,12 @@ namespace Drarara.Administrativo.BusinessObjects
         private decimal _porc6;
 
         /// <summary>
-        /// The key has two mappings. Cob_Num is used for add, update and delete. Cob_NumOri takes
-        /// its value from the old copy of the object and is used only on delete, so a record whose
+        /// The key has two mappings. Cob_Num is used for add, read and update. Cob_NumOri takes
+        /// its value from the old copy of the object and is used on update and delete, so a record whose
         /// number changed can still be found under its previous key.
         /// </summary>
-        [DatabaseColumn("Cob_Num", ColumnDomain.CHAR, Size = 20, IsPk = true, CRUD = Crud.AddAndUpdateAndDelete)]
-        [DatabaseColumn("Cob_NumOri", ColumnDomain.CHAR, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Crud.Delete                     )]
+        [DatabaseColumn("Cob_Num", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Cob_NumOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar                     )]
         public string Pk_Cob_Num
         {
             get
@@ -89,7 +89,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Tipo_Doc", ColumnDomain.CHAR, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Tipo_Doc", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Co_Tipo_Doc
         {
             get
@@ -105,7 +105,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Nro_Doc", ColumnDomain.CHAR, Size = 20, Nullable = false)]
+        [DatabaseColumn("Nro_Doc", ColumnDomain.Char, Size = 20, Nullable = false)]
         public string Nro_Doc
         {
             get
@@ -122,11 +122,11 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// OnlyAdd columns are written when the line is inserted and are left out of updates.
+        /// Buscar columns are read with the line and are left out of inserts and updates.
         /// Mont_Cob, DpCobro_Porc_Desc, DpCobro_Monto and the withholding amounts have no CRUD
         /// setting and follow the attribute's default.
         /// </summary>
-        [DatabaseColumn("Neto", ColumnDomain.DECIMAL, Nullable = false, CRUD=Crud.OnlyAdd)]
+        [DatabaseColumn("Neto", ColumnDomain.Decimal, Nullable = false, CRUD=Buscar)]
         public decimal Neto
         {
             get
@@ -232,7 +232,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Mont_Cob", ColumnDomain.DECIMAL, Nullable = false)]
+        [DatabaseColumn("Mont_Cob", ColumnDomain.Decimal, Nullable = false)]
         public decimal Mont_Cob
         {
             get
@@ -248,7 +248,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Mone", ColumnDomain.CHAR, Size = 6, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Co_Mone", ColumnDomain.Char, Size = 6, Nullable = false, CRUD = Buscar)]
         public string Co_Mone
         {
             get
@@ -264,7 +264,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tasa", ColumnDomain.DECIMAL, Nullable = false, CRUD=Crud.OnlyAdd)]
+        [DatabaseColumn("Tasa", ColumnDomain.Decimal, Nullable = false, CRUD=Buscar)]
         public decimal Tasa
         {
             get
@@ -280,7 +280,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("TasaDocumento", ColumnDomain.DECIMAL, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("TasaDocumento", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal TasaDocumento
         {
             get
@@ -296,7 +296,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Islr", ColumnDomain.CHAR, Size = 6, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Co_Islr", ColumnDomain.Char, Size = 6, Nullable = false, CRUD = Buscar)]
         public string Co_Islr
         {
             get
@@ -312,7 +312,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Fec_Emis", ColumnDomain.DATE, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Fec_Emis", ColumnDomain.DateTime, Nullable = false, CRUD = Buscar)]
         public DateTime Fec_Emis
         {
             get
@@ -328,7 +328,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Fec_Venc", ColumnDomain.DATE, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Fec_Venc", ColumnDomain.DateTime, Nullable = false, CRUD = Buscar)]
         public DateTime Fec_Venc
         {
             get
@@ -344,7 +344,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Fecha_Pago", ColumnDomain.DATE, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Fecha_Pago", ColumnDomain.DateTime, Nullable = false, CRUD = Buscar)]
         public DateTime Fecha_Pago
         {
             get
@@ -360,7 +360,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tipo_Origen", ColumnDomain.INTEGER, Nullable = true)]
+        [DatabaseColumn("Tipo_Origen", ColumnDomain.Integer, Nullable = true)]
         public int? Tipo_Origen
         {
             get
@@ -376,7 +376,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Saldo_Pend", ColumnDomain.DECIMAL, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Saldo_Pend", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Saldo_Pend
         {
             get
@@ -392,7 +392,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("SignoVsTipo", ColumnDomain.CHAR, Size = 1, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("SignoVsTipo", ColumnDomain.Char, Size = 1, Nullable = false, CRUD = Buscar)]
         public Char SignoVsTipo
         {
             get
@@ -408,7 +408,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("validadorDoc", ColumnDomain.TIME_STAMP, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("validadorDoc", ColumnDomain.TimeStamp, Nullable = false, CRUD = Buscar)]
         public Byte[] MarcaTiempoDocumento
         {
             get { return _marcaTiempoDocumento; }
@@ -423,7 +423,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("ExisteDxPP", ColumnDomain.BIT, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("ExisteDxPP", ColumnDomain.Boolean, Nullable = false, CRUD = Buscar)]
         public Boolean ExisteDxPP
         {
             get { return _existeDxPP; }
@@ -436,7 +436,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("DpCobro_Porc_Desc", ColumnDomain.DECIMAL, Nullable = false)]
+        [DatabaseColumn("DpCobro_Porc_Desc", ColumnDomain.Decimal, Nullable = false)]
         public decimal DpCobro_Porc_Desc
         {
             get { return _dpCobro_Porc_Desc; }
@@ -449,7 +449,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("DpCobro_Monto", ColumnDomain.DECIMAL, Nullable = false)]
+        [DatabaseColumn("DpCobro_Monto", ColumnDomain.Decimal, Nullable = false)]
         public decimal DpCobro_Monto
         {
             get { return _dpCobro_Monto; }
@@ -497,7 +497,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The event raised here carries the name "Monto_DpCobro", not this property's name.
         /// Listeners that bind by name receive that string.
         /// </summary>
-        [DatabaseColumn("monto_retencion_iva", ColumnDomain.DECIMAL, Nullable = false)]
+        [DatabaseColumn("monto_retencion_iva", ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto_Retencion_Iva
         {
             get
@@ -538,7 +538,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("monto_retencion", ColumnDomain.DECIMAL, Nullable = false)]
+        [DatabaseColumn("monto_retencion", ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto_Retencion
         {
             get
@@ -581,7 +581,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tipo_Doc", ColumnDomain.CHAR, Size = 4, Nullable = true)]
+        [DatabaseColumn("Tipo_Doc", ColumnDomain.Char, Size = 4, Nullable = true)]
         public string Tipo_Doc
         {
             get { return _tipo_Doc; }
@@ -594,7 +594,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Num_Doc", ColumnDomain.VARCHAR, Size = 20, Nullable = true)]
+        [DatabaseColumn("Num_Doc", ColumnDomain.VarChar, Size = 20, Nullable = true)]
         public string Num_Doc
         {
             get { return _num_Doc; }
@@ -607,7 +607,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("rowguid_reng_ori", ColumnDomain.GUID, Nullable = true)]
+        [DatabaseColumn("rowguid_reng_ori", ColumnDomain.Guid, Nullable = true)]
         public Guid? Rowguid_Reng_Ori
         {
             get { return _rowguid_Reng_Ori; }
@@ -620,7 +620,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("rowguid", ColumnDomain.GUID)]
+        [DatabaseColumn("rowguid", ColumnDomain.Guid)]
         public Guid RowGuId
         {
             get { return _rowguid; }
@@ -635,7 +635,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
 
 
-        [DatabaseColumn("ExisteReten", ColumnDomain.BIT, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("ExisteReten", ColumnDomain.Boolean, Nullable = false, CRUD = Buscar)]
         public Boolean ExisteReten
         {
             get { return _existeReten; }
@@ -648,7 +648,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("ExisteRetenIva", ColumnDomain.BIT, Nullable = false, CRUD = Base.DefinicionBO.DatabaseTableATR.Crud.OnlyAdd)]
+        [DatabaseColumn("ExisteRetenIva", ColumnDomain.Boolean, Nullable = false, CRUD = Base.DefinicionBO.DatabaseTableATR.Buscar)]
         public Boolean ExisteRetenIva
         {
             get { return _existeRetenIva; }
@@ -661,7 +661,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("ExisteDocReng", ColumnDomain.BIT, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("ExisteDocReng", ColumnDomain.Boolean, Nullable = false, CRUD = Buscar)]
         public Boolean ExisteDocReng
         {
             get { return _existeDocReng; }
@@ -674,7 +674,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Monto", ColumnDomain.DECIMAL, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Monto", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Monto
         {
             get { return _monto; }
@@ -703,7 +703,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Autorizado", ColumnDomain.BIT, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Autorizado", ColumnDomain.Boolean, Nullable = false, CRUD = Buscar)]
         public Boolean Autorizado
         {
             get { return _autorizado; }
@@ -716,7 +716,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
         
-        [DatabaseColumn("EsPersistente", ColumnDomain.BIT, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("EsPersistente", ColumnDomain.Boolean, Nullable = false, CRUD = Buscar)]
         public Boolean EsPersistente
         {
             get { return _esPersistente; }
@@ -734,7 +734,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// This setter and Aplica_RIva_Venta store the value silently. Neither RenglonCambio nor
         /// OnPropertyChanged is raised.
         /// </summary>
-        [DatabaseColumn("Aplica_DxPP_Venta", ColumnDomain.BIT, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Aplica_DxPP_Venta", ColumnDomain.Boolean, Nullable = false, CRUD = Buscar)]
         public Boolean Aplica_DxPP_Venta
         {
             get { return _aplica_DxPP_Venta; }
@@ -745,7 +745,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Aplica_RIva_Venta", ColumnDomain.BIT, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Aplica_RIva_Venta", ColumnDomain.Boolean, Nullable = false, CRUD = Buscar)]
         public Boolean Aplica_RIva_Venta
         {
             get { return _aplica_RIva_Venta; }
@@ -771,7 +771,7 @@ namespace Drarara.Administrativo.BusinessObjects
             set => _listaRetencionesIva = value;
         }
 
-        [DatabaseColumn("ExisteCobroRetenIva", ColumnDomain.BIT, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("ExisteCobroRetenIva", ColumnDomain.Boolean, Nullable = false, CRUD = Buscar)]
         public Boolean ExisteCobroRetenIva
         {
             get { return _existeCobroRetenIva; }
@@ -784,7 +784,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("ExisteCobroRetenIslr", ColumnDomain.BIT, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("ExisteCobroRetenIslr", ColumnDomain.Boolean, Nullable = false, CRUD = Buscar)]
         public Boolean ExisteCobroRetenIslr
         {
             get { return _existeCobroRetenIslr; }
@@ -802,7 +802,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// From TipoCliente through Porc6, the setters raise only OnPropertyChanged and do not
         /// notify the parent through RenglonCambio.
         /// </summary>
-        [DatabaseColumn("TipoCliente", ColumnDomain.CHAR, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("TipoCliente", ColumnDomain.Char, Nullable = false, CRUD = Buscar)]
         public string TipoCliente
         {
             get { return _tipoCliente; }
@@ -818,7 +818,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Hasta1–Hasta5 and Porc1–Porc6 are five upper limits and six percentages. This class only
         /// stores them; it does not compute anything from them.
         /// </summary>
-        [DatabaseColumn("Hasta1", ColumnDomain.DECIMAL, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Hasta1", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Hasta1
         {
             get { return _hasta1; }
@@ -830,7 +830,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Hasta2", ColumnDomain.DECIMAL, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Hasta2", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Hasta2
         {
             get { return _hasta2; }
@@ -842,7 +842,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Hasta3", ColumnDomain.DECIMAL, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Hasta3", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Hasta3
         {
             get { return _hasta3; }
@@ -854,7 +854,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Hasta4", ColumnDomain.DECIMAL, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Hasta4", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Hasta4
         {
             get { return _hasta4; }
@@ -866,7 +866,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Hasta5", ColumnDomain.DECIMAL, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Hasta5", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Hasta5
         {
             get { return _hasta5; }
@@ -878,7 +878,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Porc1", ColumnDomain.DECIMAL, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Porc1", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Porc1
         {
             get { return _porc1; }
@@ -889,7 +889,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Porc1"));
             }
         }
-        [DatabaseColumn("Porc2", ColumnDomain.DECIMAL, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Porc2", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Porc2
         {
             get { return _porc2; }
@@ -900,7 +900,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Porc2"));
             }
         }
-        [DatabaseColumn("Porc3", ColumnDomain.DECIMAL, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Porc3", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Porc3
         {
             get { return _porc3; }
@@ -911,7 +911,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Porc3"));
             }
         }
-        [DatabaseColumn("Porc4", ColumnDomain.DECIMAL, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Porc4", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Porc4
         {
             get { return _porc4; }
@@ -922,7 +922,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Porc4"));
             }
         }
-        [DatabaseColumn("Porc5", ColumnDomain.DECIMAL, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Porc5", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Porc5
         {
             get { return _porc5; }
@@ -933,7 +933,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Porc5"));
             }
         }
-        [DatabaseColumn("Porc6", ColumnDomain.DECIMAL, Nullable = false, CRUD = Crud.OnlyAdd)]
+        [DatabaseColumn("Porc6", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Porc6
         {
             get { return _porc6; }

@@ -2,7 +2,7 @@ using System;using System.Linq;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Reflection;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 
@@ -66,8 +66,8 @@ namespace Drarara.Administrativo.BusinessObjects
 			/// old value from GetObjectOld in the WHERE clause, so an update can change the key and
 			/// still find the stored row.
 			/// </summary>
-			[ DatabaseColumn("Rowguid_Reng_Cob", ColumnDomain.Varbinary, Size = 20, IsPk = true, CRUD = CrudMethods.Select | CrudMethods.Insert | CrudMethods.Update),
-			DatabaseColumn("Rowguid_Reng_CobOri", ColumnDomain.Varbinary, Size = 20, IsPk = true, CRUD = CrudMethods.Update | CrudMethods.Where, GetObjectOld = true)]
+			[ DatabaseColumn("Rowguid_Reng_Cob", ColumnDomain.Guid, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar),
+			DatabaseColumn("Rowguid_Reng_CobOri", ColumnDomain.Guid, Size = 20, IsPk = true, CRUD = Actualizar | Eliminar, GetObjectOld = true)]
 			public Guid Pk_Rowguid_Reng_Cob
 			{
 				get { return _pk_Rowguid_Reng_Cob; }
@@ -87,7 +87,7 @@ namespace Drarara.Administrativo.BusinessObjects
 					OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Pk_Rowguid_Reng_Cob"));
 				}
 			}
-			[DatabaseColumn("rif_contribuyente", ColumnDomain.StringANSI, Size = 10, Nullable = false)]
+			[DatabaseColumn("rif_contribuyente", ColumnDomain.VarChar, Size = 10, Nullable = false)]
 			public string Rif_Contribuyente
 			{
 				get { return _rif_Contribuyente; }
@@ -139,7 +139,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			/// A char maps to a one-character ANSI column; an unset char is '\0', which is still
 			/// written because the column is not nullable.
 			/// </summary>
-			[DatabaseColumn("tipo_operacion", ColumnDomain.StringANSI, Size = 1, Nullable = false)]
+			[DatabaseColumn("tipo_operacion", ColumnDomain.Char, Size = 1, Nullable = false)]
 			public char Tipo_Operacion
 			{
 				get { return _tipo_Operacion; }
@@ -155,7 +155,7 @@ namespace Drarara.Administrativo.BusinessObjects
 					OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Tipo_Operacion"));
 				}
 			}
-			[DatabaseColumn("tipo_documento", ColumnDomain.StringANSI, Size = 4, Nullable = false)]
+			[DatabaseColumn("tipo_documento", ColumnDomain.VarChar, Size = 4, Nullable = false)]
 			public string Tipo_Documento
 			{
 				get { return _tipo_Documento; }
@@ -172,7 +172,7 @@ namespace Drarara.Administrativo.BusinessObjects
 				}
 			}
 
-			[DatabaseColumn("rif_comprador", ColumnDomain.StringANSI, Size = 10, Nullable = false)]
+			[DatabaseColumn("rif_comprador", ColumnDomain.VarChar, Size = 10, Nullable = false)]
 			public string Rif_Comprador
 			{
 				get { return _Rif_Comprador; }
@@ -189,7 +189,7 @@ namespace Drarara.Administrativo.BusinessObjects
 				}
 			}
 
-			[DatabaseColumn("numero_documento", ColumnDomain.StringANSI, Size = 20, Nullable = false)]
+			[DatabaseColumn("numero_documento", ColumnDomain.VarChar, Size = 20, Nullable = false)]
 			public string Numero_Documento
 			{
 				get { return _numero_Documento; }
@@ -206,8 +206,8 @@ namespace Drarara.Administrativo.BusinessObjects
 				}
 			}
 
-			[DatabaseColumn("numero_fact", ColumnDomain.StringANSI, Size = 20, Nullable = true,
-				CRUD = CrudMethods.All)]
+			[DatabaseColumn("numero_fact", ColumnDomain.VarChar, Size = 20, Nullable = true,
+				CRUD = Buscar)]
 			public string Numero_Fact
 			{
 				get { return _numero_Fact; }
@@ -225,7 +225,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 
 
-			[DatabaseColumn("numero_control_documento", ColumnDomain.StringANSI, Size = 20, Nullable = false)]
+			[DatabaseColumn("numero_control_documento", ColumnDomain.VarChar, Size = 20, Nullable = false)]
 			public string Numero_Control_Documento
 			{
 				get { return _numero_Control_Documento; }
@@ -289,7 +289,7 @@ namespace Drarara.Administrativo.BusinessObjects
 					OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Monto_Ret_Imp"));
 				}
 			}
-			[DatabaseColumn("numero_documento_afectado", ColumnDomain.StringANSI, Size = 20, Nullable = false)]
+			[DatabaseColumn("numero_documento_afectado", ColumnDomain.VarChar, Size = 20, Nullable = false)]
 			public string Numero_Documento_Afectado
 			{
 				get { return _numero_Documento_Afectado; }
@@ -305,7 +305,7 @@ namespace Drarara.Administrativo.BusinessObjects
 					OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Numero_Documento_Afectado"));
 				}
 			}
-			[DatabaseColumn("num_comprobante", ColumnDomain.StringANSI, Size = 14, Nullable = false)]
+			[DatabaseColumn("num_comprobante", ColumnDomain.VarChar, Size = 14, Nullable = false)]
 			public string Num_Comprobante
 			{
 				get { return _numComprobante; }
@@ -325,8 +325,8 @@ namespace Drarara.Administrativo.BusinessObjects
 			/// The property is NroDocGenerado but the column is Nro_Doc_Orig; keep the column name
 			/// as declared when renaming.
 			/// </summary>
-			[DatabaseColumn("Nro_Doc_Orig", ColumnDomain.StringUnicode, Size = 120, Nullable = true,
-				CRUD = CrudMethods.All)]
+			[DatabaseColumn("Nro_Doc_Orig", ColumnDomain.VarChar, Size = 120, Nullable = true,
+				CRUD = Buscar)]
 			public string NroDocGenerado
 			{
 				get { return _nroDocGenerado; }
@@ -365,7 +365,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			/// reads back as 0 on this object.
 			/// </summary>
 			[DatabaseColumn("MontoSinExcento", ColumnDomain.Decimal, Nullable = true,
-				CRUD = CrudMethods.All)]
+				CRUD = Buscar)]
 			public decimal MontoSinExcento
 			{
 				get { return _montoSinExcento; }
@@ -398,7 +398,7 @@ namespace Drarara.Administrativo.BusinessObjects
 					OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Alicuota"));
 				}
 			}
-			[DatabaseColumn("numero_expediente", ColumnDomain.StringANSI, Size = 15, Nullable = false)]
+			[DatabaseColumn("numero_expediente", ColumnDomain.VarChar, Size = 15, Nullable = false)]
 			public string Numero_Expediente
 			{
 				get { return _numero_Expediente; }
@@ -415,7 +415,7 @@ namespace Drarara.Administrativo.BusinessObjects
 				}
 			}
 
-			[DatabaseColumn("co_art", ColumnDomain.StringANSI, Size = 30, Nullable = true,CRUD=CrudMethods.All)]
+			[DatabaseColumn("co_art", ColumnDomain.VarChar, Size = 30, Nullable = true,CRUD=Buscar)]
 			public string Co_Art
 			{
 				get { return _coArt; }
@@ -432,7 +432,7 @@ namespace Drarara.Administrativo.BusinessObjects
 				}
 			}
 		
-			[DatabaseColumn("des_art", ColumnDomain.StringUnicode, Size = 120, Nullable = true, CRUD = CrudMethods.All)]
+			[DatabaseColumn("des_art", ColumnDomain.VarChar, Size = 120, Nullable = true, CRUD = Buscar)]
 			public string Des_Art
 			{
 				get { return _desArt; }
@@ -453,8 +453,8 @@ namespace Drarara.Administrativo.BusinessObjects
 			/// Co_Cli is stored in the _coProv field; the column name, not the field name, decides
 			/// what gets persisted.
 			/// </summary>
-			[DatabaseColumn("co_Cli", ColumnDomain.StringANSI, Size = 16, Nullable = true,
-				CRUD = CrudMethods.All)]
+			[DatabaseColumn("co_Cli", ColumnDomain.VarChar, Size = 16, Nullable = true,
+				CRUD = Buscar)]
 			public string Co_Cli
 			{
 				get { return _coProv; }
@@ -471,7 +471,7 @@ namespace Drarara.Administrativo.BusinessObjects
 				}
 			}
 
-			[DatabaseColumn("monto_imp", ColumnDomain.Decimal, Nullable = true, CRUD = CrudMethods.All)]
+			[DatabaseColumn("monto_imp", ColumnDomain.Decimal, Nullable = true, CRUD = Buscar)]
 			public decimal Monto_Imp
 			{
 				get { return _montoImp; }
@@ -488,7 +488,7 @@ namespace Drarara.Administrativo.BusinessObjects
 				}
 			}
 
-			[DatabaseColumn("porc_reten", ColumnDomain.Decimal, Nullable = true, CRUD = CrudMethods.All)]
+			[DatabaseColumn("porc_reten", ColumnDomain.Decimal, Nullable = true, CRUD = Buscar)]
 			public decimal Porc_Reten
 			{
 				get { return _porcReten; }
@@ -505,8 +505,8 @@ namespace Drarara.Administrativo.BusinessObjects
 				}
 			}
 
-			[DatabaseColumn("tipo_imp", ColumnDomain.StringANSI, Size = 1,
-							Nullable = true, CRUD = CrudMethods.All)]
+			[DatabaseColumn("tipo_imp", ColumnDomain.Char, Size = 1,
+							Nullable = true, CRUD = Buscar)]
 			public char Tipo_Imp
 			{
 				get { return _tipoImp; }
@@ -527,8 +527,8 @@ namespace Drarara.Administrativo.BusinessObjects
 			/// Unlike the other mapped setters, Tipo_Mov does not notify the parent through
 			/// "Renglones", so changing it alone does not reach the parent.
 			/// </summary>
-			[DatabaseColumn("tipo_mov", ColumnDomain.StringANSI, Size = 2,
-				CRUD = CrudMethods.All)]
+			[DatabaseColumn("tipo_mov", ColumnDomain.VarChar, Size = 2,
+				CRUD = Buscar)]
 			public string Tipo_Mov
 			{
 				get { return _tipo_mov; }
@@ -543,7 +543,7 @@ namespace Drarara.Administrativo.BusinessObjects
 				}
 			}
 
-			[DatabaseColumn("reten_tercero", ColumnDomain.Bool, Nullable = false)]
+			[DatabaseColumn("reten_tercero", ColumnDomain.Boolean, Nullable = false)]
 			public bool EsRetencionTerceros
 			{
 				get { return _esRetencionTerceros; }

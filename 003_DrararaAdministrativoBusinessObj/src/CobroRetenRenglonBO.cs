@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 using System.ComponentModel;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using System.Linq;
@@ -55,8 +55,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Codigo del renglon
         /// </summary>
-        [DatabaseColumnAttribute("Rowguid_Reng_CobOri", dbType: ColumnDomain.tGuid, Size = 20, IsPk = true, GetObjectOld = true, CRUD = 12)]
-        [DatabaseColumnAttribute("Rowguid_Reng_Cob", dbType: ColumnDomain.tGuid, Size = 20, IsPk = true, CRUD = 7)]
+        [DatabaseColumnAttribute("Rowguid_Reng_CobOri", dataType: ColumnDomain.Guid, Size = 20, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumnAttribute("Rowguid_Reng_Cob", dataType: ColumnDomain.Guid, Size = 20, IsPk = true, CRUD = 7)]
         public Guid Pk_Rowguid_Reng_Cob
         {
             get { return _pk_Rowguid_Reng_Cob; }
@@ -75,7 +75,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Monto retenido
         /// </summary>
-        [DatabaseColumnAttribute("Monto_Reten", dbType: ColumnDomain.tDecimal, Nullable = false)]
+        [DatabaseColumnAttribute("Monto_Reten", dataType: ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto_Reten
         {
             get { return _monto_Reten; }
@@ -93,7 +93,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// sustraendo
         /// </summary>
-        [DatabaseColumnAttribute("Sustraendo", dbType: ColumnDomain.tDecimal, Nullable = false)]
+        [DatabaseColumnAttribute("Sustraendo", dataType: ColumnDomain.Decimal, Nullable = false)]
         public decimal Sustraendo
         {
             get { return _sustraendo; }
@@ -111,7 +111,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// porcentaje retenido
         /// </summary>
-        [DatabaseColumnAttribute("Porc_Retn", dbType: ColumnDomain.tDecimal, Nullable = false)]
+        [DatabaseColumnAttribute("Porc_Retn", dataType: ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc_Retn
         {
             get { return _porc_Retn; }
@@ -129,7 +129,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// monto obj
         /// </summary>
-        [DatabaseColumnAttribute("Monto_Obj", dbType: ColumnDomain.tDecimal, Nullable = false)]
+        [DatabaseColumnAttribute("Monto_Obj", dataType: ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto_Obj
         {
             get { return _monto_Obj; }
@@ -147,7 +147,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// codigo islr
         /// </summary>
-        [DatabaseColumnAttribute("Co_Islr", dbType: ColumnDomain.tString, Size = 6, Nullable = false)]
+        [DatabaseColumnAttribute("Co_Islr", dataType: ColumnDomain.String, Size = 6, Nullable = false)]
         public String Co_Islr
         {
             get { return _co_Islr; }
@@ -165,7 +165,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// indica si la retencion se hizo de manera automatica o no.
         /// </summary>
-        [DatabaseColumnAttribute("automatica",dbType:ColumnDomain.tBoolean,Nullable=false, CRUD=3)]
+        [DatabaseColumnAttribute("automatica",dataType:ColumnDomain.Boolean,Nullable=false, CRUD=3)]
         public Boolean Automatica
         {
             get { return _automatica; }
@@ -215,7 +215,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Monto
         /// </summary>
-        [DatabaseColumnAttribute("Monto", dbType: ColumnDomain.tDecimal, Nullable = false)]
+        [DatabaseColumnAttribute("Monto", dataType: ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto
         {
             get { return _monto; }
@@ -233,7 +233,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Monto original
         /// </summary>
-        [DatabaseColumnAttribute("Monto", dbType: ColumnDomain.tDecimal, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("Monto", dataType: ColumnDomain.Decimal, Nullable = false, CRUD = 2)]
         public decimal MontoOri
         {
             get { return _montoOri; }
@@ -249,7 +249,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// nro del documento original
         /// </summary>
-        [DatabaseColumnAttribute("Nro_Doc_Orig", dbType: ColumnDomain.tString, Nullable = true, CRUD = 2)]
+        [DatabaseColumnAttribute("Nro_Doc_Orig", dataType: ColumnDomain.String, Nullable = true, CRUD = 2)]
         public String Nro_Doc_Orig
         {
             get { return _nro_Doc_Orig; }
@@ -263,7 +263,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// tipo del documento original
         /// </summary>
-        [DatabaseColumnAttribute("Tipo_Doc_Orig", dbType: ColumnDomain.tString, Nullable = true, CRUD = 2)]
+        [DatabaseColumnAttribute("Tipo_Doc_Orig", dataType: ColumnDomain.String, Nullable = true, CRUD = 2)]
         public String Tipo_Doc_Orig
         {
             get { return _tipo_Doc_Orig; }
@@ -277,7 +277,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// nro de la factura original
         /// </summary>
-        [DatabaseColumnAttribute("Nro_Fact_Orig", dbType: ColumnDomain.tString, Nullable = true, CRUD = 2)]
+        [DatabaseColumnAttribute("Nro_Fact_Orig", dataType: ColumnDomain.String, Nullable = true, CRUD = 2)]
         public String Nro_Fact_Orig
         {
             get { return _nro_Fact_Orig; }

@@ -4,9 +4,8 @@ using System;
 using System.Linq;
 using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.Procesos;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 #endregion
 
@@ -87,8 +86,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// As with the other keys, Cob_NumOri is read from the old copy of the object so an update
         /// or delete can find the row even after the number changes.
         /// </summary>
-        [DatabaseColumn("Cob_Num", ColumnDomain.String, Size = 20, IsPk = true, CRUD = ColumnActionCRUD.Insert | ColumnActionCRUD.Read | ColumnActionCRUD.Update)]
-        [DatabaseColumn("Cob_NumOri", ColumnDomain.String, Size = 20, IsPk = true, GetObjectOld = true, CRUD = ColumnActionCRUD.Update | ColumnActionCRUD.Delete)]
+        [DatabaseColumn("Cob_Num", ColumnDomain.String, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Cob_NumOri", ColumnDomain.String, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Cob_Num
         {
             get
@@ -182,7 +181,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Num_Doc", ColumnDomain.NString, Size = 20, Nullable = true)]
+        [DatabaseColumn("Num_Doc", ColumnDomain.String, Size = 20, Nullable = true)]
         public string Num_Doc
         {
             get
@@ -220,7 +219,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Mont_Doc", ColumnDomain.Monto, Nullable = false)]
+        [DatabaseColumn("Mont_Doc", ColumnDomain.Decimal, Nullable = false)]
         public decimal Mont_Doc
         {
             get
@@ -259,7 +258,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Read only: the currency code is loaded from the table but never written back.
         /// </summary>
-        [DatabaseColumn("Co_Mone", ColumnDomain.String, Size = 6, Nullable = false, CRUD = ColumnActionCRUD.Read)]
+        [DatabaseColumn("Co_Mone", ColumnDomain.String, Size = 6, Nullable = false, CRUD = Buscar)]
         
         public string Co_Mone
         {
@@ -318,7 +317,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("fecha_che", ColumnDomain.Date, Nullable = false)]
+        [DatabaseColumn("fecha_che", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fecha_Che
         {
             get
@@ -378,7 +377,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Row version used for concurrency checks on the cheque; it is only read, never written.
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("MarcaTiempoCheque", ColumnDomain.MarcaTiempo, CRUD = ColumnActionCRUD.Read)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("MarcaTiempoCheque", ColumnDomain.TimeStamp, CRUD = Buscar)]
         public Byte[] MarcaTiempoCheque
         {
             get
@@ -434,7 +433,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Read only: the lock flag comes from the table and is never saved from here.
         /// </summary>
-        [DatabaseColumn("MovimientoBloqueado", ColumnDomain.Boolean, CRUD = ColumnActionCRUD.Read)]
+        [DatabaseColumn("MovimientoBloqueado", ColumnDomain.Boolean, CRUD = Buscar)]
         public bool MovimientoBloqueado
         {
             get => _movimientoBloqueado;

@@ -3,7 +3,7 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 #endregion
 
@@ -15,7 +15,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saColor")]
-    [DatabaseColumn("Campo", ColumnDomain.Varchar, Size = 6, CRUD=CrudAction.SELECT| CrudAction.Delete|CrudAction.Update)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 6, CRUD=ProximoCodigo)]
     public class ColorBO : TablaBO, IColorBO
     {
         #region Variables Miembro (ORDENAR DE A - Z)
@@ -50,8 +50,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Primary Key. Propiedad de acceso y modificación del codigo del color.
         /// </summary>
-        [DatabaseColumn("Co_Color", ColumnDomain.Varchar, Size = 6, IsPk = true, CRUD = CrudAction.INSERT)]
-        [DatabaseColumn("Co_ColorOri", ColumnDomain.Varchar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CrudAction.UPDATE | CrudAction.DELETE)]
+        [DatabaseColumn("Co_Color", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Co_ColorOri", ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Col
         {
             get { return _pk_Co_Col; }
@@ -70,7 +70,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de acceso y modificación del campo que determina la descripción del color.
         /// </summary>
-        [DatabaseColumn("des_color", ColumnDomain.Text, Size = 60, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("des_color", ColumnDomain.VarChar, Size = 60, Nullable = true, IsDescripcion = true)]
         public string Des_Col
         {
             get { return _descCol; }

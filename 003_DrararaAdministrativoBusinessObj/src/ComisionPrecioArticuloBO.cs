@@ -5,7 +5,7 @@ using Drarara.Base.DefinicionBO;
 
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -38,7 +38,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Código del artículo
         /// </summary>
-        [DatabaseColumnAttribute("Co_Art", ColumnDomain.TextoCorto, Size = 30)]
+        [DatabaseColumnAttribute("Co_Art", ColumnDomain.VarChar, Size = 30)]
         public string Co_Art
         {
             get { return _co_Art; }

@@ -2,7 +2,7 @@ using System;
 using SBase = Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -11,7 +11,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// the derived line class supplies the table name.
     /// </summary>
     [Serializable]
-    [DatabaseColumn("Campo1", ColumnDomain.char_, Size = 6,CRUD=KeyTypeAndCrud.Identity|KeyTypeAndCrud.All)]
+    [DatabaseColumn("Campo1", ColumnDomain.Char, Size = 6,CRUD=ProximoCodigo)]
     public class ComisionPrecioBO:TablaBO, IComisionPrecioBO
         
     {
@@ -87,8 +87,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Llave primaria de ComisionPrecio;<br/>
         /// Campo: Co_Comip; C(6); Y.
         /// </summary>
-        [DatabaseColumn("Co_Comip", ColumnDomain.char_, Size = 6, IsPk=true,CRUD=KeyTypeAndCrud.Insert|KeyTypeAndCrud.Where)]
-        [DatabaseColumn("Co_ComipOri", ColumnDomain.char_, Size = 6, IsPk=true,GetObjectOld=true,CRUD=KeyTypeAndCrud.Where|KeyTypeAndCrud.WhereOriginal)]
+        [DatabaseColumn("Co_Comip", ColumnDomain.Char, Size = 6, IsPk=true,CRUD=Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Co_ComipOri", ColumnDomain.Char, Size = 6, IsPk=true,GetObjectOld=true,CRUD=Actualizar | Eliminar)]
         public string Pk_Co_Comip
         {
             get { return _pk_co_comip; }
@@ -102,7 +102,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Des_Comip", ColumnDomain.string_, Size = 60)]
+        [DatabaseColumn("Des_Comip", ColumnDomain.String, Size = 60)]
         public string Des_Comip
         {
             get { return _des_Comip; }
@@ -126,7 +126,7 @@ namespace Drarara.Administrativo.BusinessObjects
             set { _contexto = value; }
         }
 
-        [DatabaseColumn("Tipo_Ven", ColumnDomain.char_, Size = 1)]
+        [DatabaseColumn("Tipo_Ven", ColumnDomain.Char, Size = 1)]
         public char Tipo_Ven
         {
             get { return _tipo_Ven; }
@@ -140,7 +140,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Aplica_En", ColumnDomain.char_, Size = 1)]
+        [DatabaseColumn("Aplica_En", ColumnDomain.Char, Size = 1)]
         public char Aplica_En
         {
             get { return _aplica_En; }
@@ -154,7 +154,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Precio", ColumnDomain.char_, Size = 6)]
+        [DatabaseColumn("Co_Precio", ColumnDomain.Char, Size = 6)]
         public string Co_Precio
         {
             get { return _co_Precio; }
@@ -168,7 +168,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("hasta1", ColumnDomain.decimal_)]
+        [DatabaseColumn("hasta1", ColumnDomain.Decimal)]
         public decimal Hasta1
         {
             get { return _hasta1; }
@@ -182,7 +182,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("porc1", ColumnDomain.decimal_)]
+        [DatabaseColumn("porc1", ColumnDomain.Decimal)]
         public decimal Porc1
         {
             get { return _porc1; }
@@ -196,7 +196,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("hasta2", ColumnDomain.decimal_)]
+        [DatabaseColumn("hasta2", ColumnDomain.Decimal)]
         public decimal Hasta2
         {
             get { return _hasta2; }
@@ -210,7 +210,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("porc2", ColumnDomain.decimal_)]
+        [DatabaseColumn("porc2", ColumnDomain.Decimal)]
         public decimal Porc2
         {
             get { return _porc2; }
@@ -224,7 +224,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("hasta3", ColumnDomain.decimal_)]
+        [DatabaseColumn("hasta3", ColumnDomain.Decimal)]
         public decimal Hasta3
         {
             get { return _hasta3; }
@@ -238,7 +238,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("porc3", ColumnDomain.decimal_)]
+        [DatabaseColumn("porc3", ColumnDomain.Decimal)]
         public decimal Porc3
         {
             get { return _porc3; }
@@ -252,7 +252,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("hasta4", ColumnDomain.decimal_)]
+        [DatabaseColumn("hasta4", ColumnDomain.Decimal)]
         public decimal Hasta4
         {
             get { return _hasta4; }
@@ -266,7 +266,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("porc4", ColumnDomain.decimal_)]
+        [DatabaseColumn("porc4", ColumnDomain.Decimal)]
         public decimal Porc4
         {
             get { return _porc4; }
@@ -280,7 +280,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("hasta5", ColumnDomain.decimal_)]
+        [DatabaseColumn("hasta5", ColumnDomain.Decimal)]
         public decimal Hasta5
         {
             get { return _hasta5; }
@@ -294,7 +294,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("porc5", ColumnDomain.decimal_)]
+        [DatabaseColumn("porc5", ColumnDomain.Decimal)]
         public decimal Porc5
         {
             get { return _porc5; }
@@ -311,7 +311,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// The sixth percentage has no paired Hasta column, unlike tiers 1 to 5.
         /// </summary>
-        [DatabaseColumn("porc6", ColumnDomain.decimal_)]
+        [DatabaseColumn("porc6", ColumnDomain.Decimal)]
         public decimal Porc6
         {
             get { return _porc6; }
@@ -365,7 +365,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Adds the product-line code to the saComisionPrecioLinea row, alongside the inherited
         /// price-table columns.
         /// </summary>
-        [DatabaseColumn("Co_Lin", ColumnDomain.char_, Size = 6)]
+        [DatabaseColumn("Co_Lin", ColumnDomain.Char, Size = 6)]
         public string Co_Lin
         {
             get { return _co_Lin; }

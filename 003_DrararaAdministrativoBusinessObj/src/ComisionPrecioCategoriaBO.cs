@@ -3,7 +3,7 @@ using System.ComponentModel;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -31,15 +31,15 @@ namespace Drarara.Administrativo.BusinessObjects
         public ComisionPrecioCategoriaBO()
         {
             // The default constructor marks the object for the ComisionPrecioCategoria
-            // temporary-table context. The key-based constructor does not set that context.
+            // context. The key-based constructor does not set that context.
             Pk_Co_Comip = String.Empty;
 
-            Contexto = AuxiliarDefinicionBOBase.ContextoExec.ComisionPrecioCategoria_TablaTemporal;
+            Contexto = AuxiliarDefinicionBOBase.ContextoExec.ComisionPrecioCategoria;
         }
         /// <summary>
         /// Co_Cat has no initializer, so it stays null until it is set.
         /// </summary>
-        [DatabaseColumnAttribute("Co_Cat", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.LetraNumero, Size = 6)]
+        [DatabaseColumnAttribute("Co_Cat", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 6)]
         public string Co_Cat
         {
             get { return _co_Cat; }

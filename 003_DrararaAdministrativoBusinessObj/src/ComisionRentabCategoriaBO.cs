@@ -1,8 +1,8 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.ComponentModel;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -29,13 +29,13 @@ namespace Drarara.Administrativo.BusinessObjects
             Pk_Co_Comir = string.Empty;
             // The context flag tells the shared commission logic that this rule includes the
             // category-based profitability case.
-            Contexto = ContextoExec.IncluyeRentabilidadCategoria; 
+            Contexto = ContextoExec.ComisionRentabilidadCategoria; 
         }
 
         /// <summary>
         /// Obtiene o establece el valor del campo: 'Co_Cat'.
         /// </summary>  
-        [DatabaseColumnAttribute("Co_Cat", ColumnDomain.VARCHAR,Size=6)]
+        [DatabaseColumnAttribute("Co_Cat", ColumnDomain.VarChar,Size=6)]
         public string Co_Cat
         {
             get { return _co_cat; }

@@ -1,6 +1,6 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -22,7 +22,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Extra key column that ties the scheme to a product line. It is stored in
         /// saComisionRentabLinea along with the inherited columns.
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("Co_Lin", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.STRING, Size = 6)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("Co_Lin", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.String, Size = 6)]
         public string Co_Lin
         {
             get { return _co_Lin; }
@@ -54,9 +54,7 @@ namespace Drarara.Administrativo.BusinessObjects
             // The base constructor has already emptied the key. Assigning it again goes through
             // the setter but raises no event.
             this.Pk_Co_Comir=string.Empty;
-                // The cast converts between two enum types by their numeric value. It only holds
-                // while both Desconocido members share the same underlying number.
-                this.Contexto = (Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase.ContextoExec)CatalogoEnumeradosDefinicionBO.BaseTablaBO.ContextoExecution.Desconocido;//Pos defecto
+                this.Contexto = Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase.ContextoExec.Ninguno;//Pos defecto
         }
         #endregion
     }

@@ -1,5 +1,4 @@
 using System;
-using Drarara.Administrativo.Objeto.Usuario;
 using Drarara.Base.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.BusinessObjects;
@@ -15,7 +14,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// screen binding.
     /// </summary>
     [Serializable]
-    [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("Campo1", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.STRING, CRUD= Drarara.Base.DefinicionBO.DatabaseTableATR.CRUDOPE.C, Size = 6)]
+    [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("Campo1", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.String, CRUD= Drarara.Base.DefinicionBO.DatabaseTableATR.ProximoCodigo, Size = 6)]
     public class ComisionRentabilidadBO : TablaBO,IComisionRentabilidadBO
     {
         #region "Campos"
@@ -45,8 +44,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         ///Clave principal
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("Co_ComirOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.STRING, CRUD= Drarara.Base.DefinicionBO.DatabaseTableATR.CRUDOPE.RU, Size = 30, IsPk=true, GetObjectOld=true)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("Co_Comir", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.STRING, Size = 30, IsPk=true, CRUD=Drarara.Base.DefinicionBO.DatabaseTableATR.CRUDOPE.D|Drarara.Base.DefinicionBO.DatabaseTableATR.CRUDOPE.RU)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("Co_ComirOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.String, CRUD= Drarara.Base.DefinicionBO.DatabaseTableATR.Actualizar | Drarara.Base.DefinicionBO.DatabaseTableATR.Eliminar, Size = 30, IsPk=true, GetObjectOld=true)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("Co_Comir", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.String, Size = 30, IsPk=true, CRUD=Drarara.Base.DefinicionBO.DatabaseTableATR.Crear | Drarara.Base.DefinicionBO.DatabaseTableATR.Buscar | Drarara.Base.DefinicionBO.DatabaseTableATR.Actualizar)]
         public string Pk_Co_Comir
         {
             get { return _pk_co_comir; }
@@ -76,7 +75,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         ///Tamanio Maximo = 60 caracteres.
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("Des_Comir", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.INT, Size = 60)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("Des_Comir", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 60)]
         public string Des_Comir
         {
             get { return _des_comir; }
@@ -93,7 +92,7 @@ namespace Drarara.Administrativo.BusinessObjects
         ///<summary>
         ///Tamanio Maximo = 4 caracteres.
         ///</summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("Tipo_Ven", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.STRING, Size = 4)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("Tipo_Ven", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.String, Size = 4)]
         public string Tipo_Ven
         {
             get { return _tipo_ven; }
@@ -110,7 +109,7 @@ namespace Drarara.Administrativo.BusinessObjects
         ///<summary>
         ///Tamanio Maximo = 1 caracteres.
         ///</summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("Aplica_En", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.STRING, Size = 1)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("Aplica_En", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 1)]
         public char Aplica_En
         {
             get { return _aplica_En; }
@@ -129,7 +128,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         ///Atributo de la Tabla Comision de Rentabilidad , esta columna tiene referencia a la columna Hasta1
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("hasta1", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("hasta1", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Hasta1
         {
             get { return _hasta1; }
@@ -149,7 +148,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         ///Atributo de la Tabla Comision de Rentabilidad , esta columna tiene referencia a la columna Porc1
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("porc1", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("porc1", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Porc1
         {
             get { return _porc1; }
@@ -168,7 +167,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         ///Atributo de la Tabla Comision de Rentabilidad , esta columna tiene referencia a la columna Hasta2
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("hasta2", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("hasta2", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Hasta2
         {
             get { return _hasta2; }
@@ -185,7 +184,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         ///Atributo de la Tabla Comision de Rentabilidad , esta columna tiene referencia a la columna Porc2
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("porc2", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("porc2", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Porc2
         {
             get { return _porc2; }
@@ -202,7 +201,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         ///Atributo de la Tabla Comision de Rentabilidad , esta columna tiene referencia a la columna Hasta3
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("hasta3", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("hasta3", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Hasta3
         {
             get { return _hasta3; }
@@ -219,7 +218,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         ///Atributo de la Tabla Comision de Rentabilidad , esta columna tiene referencia a la columna Porc3
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("porc3", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("porc3", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Porc3
         {
             get { return _porc3; }
@@ -236,7 +235,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         ///Atributo de la Tabla Comision de Rentabilidad , esta columna tiene referencia a la columna Hasta4
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("hasta4", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("hasta4", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Hasta4
         {
             get { return _hasta4; }
@@ -253,7 +252,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         ///Atributo de la Tabla Comision de Rentabilidad , esta columna tiene referencia a la columna Porc4
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("porc4", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("porc4", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Porc4
         {
             get { return _porc4; }
@@ -270,7 +269,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         ///Atributo de la Tabla Comision de Rentabilidad , esta columna tiene referencia a la columna Hasta5
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("hasta5", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("hasta5", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Hasta5
         {
             get { return _hasta5; }
@@ -287,7 +286,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         ///Atributo de la Tabla Comision de Rentabilidad , esta columna tiene referencia a la columna Porc5
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("porc5", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("porc5", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Porc5
         {
             get { return _porc5; }
@@ -304,7 +303,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         ///Atributo de la Tabla Comision de Rentabilidad , esta columna tiene referencia a la columna Porc6
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("porc6", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("porc6", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Porc6
         {
             get { return _porc6; }
@@ -349,8 +348,8 @@ namespace Drarara.Administrativo.BusinessObjects
         _hasta5 =0m;
         _porc5 =0m;
         _porc6 =0m;
-            // Contexto starts as Desconocido until the caller sets the real execution context.
-            _contexto = AuxiliarDefinicionBOBase.ContextoExec.Desconocido;//Pos defecto
+            // Contexto starts as Ninguno until the caller sets the real execution context.
+            _contexto = AuxiliarDefinicionBOBase.ContextoExec.Ninguno;//Pos defecto
         }
 
         /// <summary>

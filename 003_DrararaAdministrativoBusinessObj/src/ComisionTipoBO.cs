@@ -1,7 +1,7 @@
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System;
 using System.ComponentModel;
 
@@ -60,7 +60,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Required in the table, so the default constructor starts it as an empty string rather
         /// than null.
         /// </summary>
-        [DatabaseColumn("Des_Comi", ColumnDomain.Desc, Size = 60, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumn("Des_Comi", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true)]
         public string Des_Comi
         {
             get { return _descComi; }
@@ -75,7 +75,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private bool _inactivo;
-        [DatabaseColumn("inactivo", ColumnDomain.Bool, Nullable = false)]
+        [DatabaseColumn("inactivo", ColumnDomain.Boolean, Nullable = false)]
         public bool Inactivo
         {
             get { return _inactivo; }

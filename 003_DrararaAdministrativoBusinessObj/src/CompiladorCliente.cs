@@ -110,6 +110,15 @@ namespace Drarara.Administrativo.BusinessObjects
             return new AuxiliarBaseBO.DatosCompilador(CompiladorBO.CompiladorParametros, CompiladorBO.ClaseReglaIntegracion.ToString());
         }
 
+        protected override string[] Referencias
+        {
+            get
+            {
+                return System.Configuration.ConfigurationManager.AppSettings.Get("ReferenciasAssembliesTraductor").Split(
+                    new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+            }
+        }
+
         protected override void CargarParametrosAdicionales(ref CompilerParameters compiladorParametros)
         {
             // Adds a reference to Drarara.Administrativo.Objeto.Usuario.dll from the base

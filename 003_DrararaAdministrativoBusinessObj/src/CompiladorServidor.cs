@@ -74,7 +74,7 @@ namespace Drarara.Administrativo.BusinessObjects
             {
                 throw new FaultException<DrararaBusinessExcepcion>(
                     new DrararaBusinessExcepcion(
-                        BusinessExcepcion.ErrorValidacion, "No existen reglas de integración para procesar."),
+                        BusinessExcepcion.ExcepcionPersonalizadaBO, "No existen reglas de integración para procesar."),
                     "Excepción WCF en CompiladorServidor.GenerarReglaIntegracionServidor()");
             }
 
@@ -139,14 +139,14 @@ namespace Drarara.Administrativo.BusinessObjects
             {
                 // A FaultException, such as the folder or file errors from CargarCacheArchivos, is
                 // rethrown as it is so its message survives; anything else is wrapped as
-                // ErrorAplicacion.
+                // ExcepcionCompilacion.
                 if (e is FaultException)
                 {
                     throw;
                 }
                
                 throw new FaultException<DrararaBusinessExcepcion>(
-                    new DrararaBusinessExcepcion(BusinessExcepcion.ErrorAplicacion, e), 
+                    new DrararaBusinessExcepcion(BusinessExcepcion.ExcepcionCompilacion, e), 
                     "Excepción WCF en CompiladorServidor.NameSpaceCompilado()" );
             }
 
@@ -161,7 +161,7 @@ namespace Drarara.Administrativo.BusinessObjects
             {
                 throw new FaultException<DrararaBusinessExcepcion>(
                     new DrararaBusinessExcepcion(
-                        BusinessExcepcion.ErrorAplicacion,
+                        BusinessExcepcion.ExcepcionCompilacion,
                         "La ruta (\"" + RutaArchivos + "\") de archivos traductores no es válida."),
                     "Excepción WCF en CompiladorServidor.CargarCacheArchivos()");
             }
@@ -179,7 +179,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 {
                     throw new FaultException<DrararaBusinessExcepcion>(
                         new DrararaBusinessExcepcion(
-                            BusinessExcepcion.ErrorAplicacion,
+                            BusinessExcepcion.ExcepcionCompilacion,
                             "El archivo: \"" + archivo + ".cs\" no se encontro en el directorio de los archivos traductores"),
                         "Excepción WCF en CompiladorServidor.CargarCacheArchivos()");
                 }

@@ -6,7 +6,7 @@ using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.ComponentModel;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -18,7 +18,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saArtCompuesto")]
-    [DatabaseColumn("Campo", ColumnDomain.Cadena, CRUD = 16)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, CRUD = 16)]
     public class CompuestoBO : TablaConRenglonesBO<CompuestoRenglonBO, ICompuestoRenglonBO>, ICompuestoBO, ISerializable
     {
         #region "Campos"
@@ -42,8 +42,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The kit code is the key of the header; the "Ori" column carries the previous value, read
         /// from the old object (GetObjectOld = true) when the key is updated.
         /// </summary>
-        [DatabaseColumn("co_artc", ColumnDomain.Codigo, Size = 20, IsPk = true, CRUD = 71)]
-        [DatabaseColumn("co_artcOri", ColumnDomain.Codigo, Size = 20, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumn("co_artc", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = 71)]
+        [DatabaseColumn("co_artcOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = 12)]
         public string Pk_Co_ArtC
         {
             get { return _pkCodArtC; }
@@ -57,7 +57,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 InvokeEventCambioPK(value, "Pk_Co_ArtC");
             }
         }
-        [DatabaseColumn("Co_Uni", ColumnDomain.Codigo, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Uni", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Co_Uni
         {
             get { return _co_uni; }
@@ -68,7 +68,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 OnPropertyChanged(new PropertyChangedEventArgs("Co_Uni"));
             }
         }
-        [DatabaseColumn("Co_art", ColumnDomain.Codigo, Size = 30, Nullable = false)]
+        [DatabaseColumn("Co_art", ColumnDomain.Char, Size = 30, Nullable = false)]
         public string Co_art
         {
             get { return _coArt; }
@@ -79,7 +79,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 OnPropertyChanged(new PropertyChangedEventArgs("Co_art"));
             }
         }
-        [DatabaseColumn("Fec_Emis", ColumnDomain.Fecha, Nullable = false)]
+        [DatabaseColumn("Fec_Emis", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fec_Emis
         {
             get { return _fecEmis; }
@@ -90,7 +90,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 OnPropertyChanged(new PropertyChangedEventArgs("Fec_Emis"));
             }
         }
-        [DatabaseColumn("descrip", ColumnDomain.Descripcion, Size = 60, Nullable = true,IsDescripcion=true)]
+        [DatabaseColumn("descrip", ColumnDomain.VarChar, Size = 60, Nullable = true,IsDescripcion=true)]
         public string Des_Kit
         {
             get { return _desKit; }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Data.Common;
 using Drarara.Base.BusinessObjects;
 using System.Runtime.Serialization;
@@ -18,7 +18,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saArtCompuestoGen")]
-    [DatabaseColumn("Campo",ColumnDomain.VARCHAR
+    [DatabaseColumn("Campo",ColumnDomain.VarChar
         , Size = 20
         , CRUD = 16)]
     public class CompuestoGenBO : TablaConRenglonesBO<CompuestoGenRenglonBO, ICompuestoGenRenglonBO>,
@@ -90,11 +90,11 @@ namespace Drarara.Administrativo.BusinessObjects
         /// read from the previous state of the object (GetObjectOld) so an update can locate the
         /// row when the key itself changed.
         /// </summary>
-        [DatabaseColumn("Gene_Num",ColumnDomain.VARCHAR
+        [DatabaseColumn("Gene_Num",ColumnDomain.VarChar
             , Size=20
             ,IsPk=true
             ,CRUD= 71)]
-        [DatabaseColumn("Gene_NumOri", ColumnDomain.VARCHAR
+        [DatabaseColumn("Gene_NumOri", ColumnDomain.VarChar
             , Size = 20
             , IsPk = true
             , GetObjectOld =true
@@ -115,7 +115,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Fecha",ColumnDomain.DATETIME, Nullable = false)]
+        [DatabaseColumn("Fecha",ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fecha
         {
             get { return _fecha; }
@@ -127,7 +127,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Art",ColumnDomain.NVARCHAR, Size = 30, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("Co_Art",ColumnDomain.VarChar, Size = 30, Nullable = true, IsDescripcion = true)]
         public string Co_Art
         {
             get { return _co_Art; }
@@ -139,7 +139,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tasa", ColumnDomain.DECIMAL, Nullable = false)]
+        [DatabaseColumn("Tasa", ColumnDomain.Decimal, Nullable = false)]
         public decimal Tasa
         {
             get { return _tasa; }
@@ -151,7 +151,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("co_mone", ColumnDomain.VARCHAR, Size = 6, Nullable = false)]
+        [DatabaseColumn("co_mone", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Moneda
         {
             get { return _moneda; }
@@ -163,7 +163,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Dis_Cen",ColumnDomain.NVARCHAR, Nullable = false)]
+        [DatabaseColumn("Dis_Cen",ColumnDomain.VarChar, Nullable = false)]
         public string Dis_Cen
         {
             get { return _dis_Cen; }
@@ -179,7 +179,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// FecCom and NumCom carry CRUD = 2, which limits them to a subset of operations unlike the
         /// columns that use the default.
         /// </summary>
-        [DatabaseColumn("FecCom",ColumnDomain.DATETIME, Nullable = false, CRUD = 2)]
+        [DatabaseColumn("FecCom",ColumnDomain.DateTime, Nullable = false, CRUD = 2)]
         public DateTime FecCom
         {
             get { return _fecCom; }
@@ -191,7 +191,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("NumCom",ColumnDomain.INT, Nullable = false, CRUD = 2)]
+        [DatabaseColumn("NumCom",ColumnDomain.Integer, Nullable = false, CRUD = 2)]
         public int NumCom
         {
             get { return _numCom; }
@@ -203,7 +203,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Total_Art",ColumnDomain.DECIMAL, Nullable = false)]
+        [DatabaseColumn("Total_Art",ColumnDomain.Decimal, Nullable = false)]
         public decimal Total_Art
         {
             get { return _total_Art; }
@@ -215,7 +215,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("STotal_Art",ColumnDomain.DECIMAL, Nullable = false)]
+        [DatabaseColumn("STotal_Art",ColumnDomain.Decimal, Nullable = false)]
         public decimal STotal_Art
         {
             get { return _sTotal_Art; }
@@ -227,7 +227,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Costo_Tot", ColumnDomain.DECIMAL, Nullable = false)]
+        [DatabaseColumn("Costo_Tot", ColumnDomain.Decimal, Nullable = false)]
         public decimal Costo_Tot
         {
             get { return _costo_Tot; }
@@ -239,7 +239,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Alma", ColumnDomain.VARCHAR, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Alma", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Co_Alma
         {
             get { return _co_Alma; }
@@ -251,7 +251,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Gene_Art", ColumnDomain.BIT, Nullable = false)]
+        [DatabaseColumn("Gene_Art", ColumnDomain.Boolean, Nullable = false)]
         public bool Gene_Art
         {
             get { return _gene_art; }
@@ -263,7 +263,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Uni", ColumnDomain.VARCHAR, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Uni", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Co_Uni
         {
             get { return _co_Uni; }

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Base.DefinicionBO.ManejoContextoWCF;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using System.Runtime.Serialization;
@@ -84,8 +83,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Numero de generacion del compuesto generico.
         /// </summary>
-        [DatabaseColumn("Gene_Num", ColumnDomain.Texto, Size = 20, IsPk = true, CRUD = 7)]
-        [DatabaseColumn("Gene_NumOri", ColumnDomain.Texto, Size = 20, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumn("Gene_Num", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = 7)]
+        [DatabaseColumn("Gene_NumOri", ColumnDomain.VarChar, Size = 20, IsPk = true, GetObjectOld = true, CRUD = 12)]
         public string Pk_Gene_Num
         {
             get
@@ -107,7 +106,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Codigo del articulo.
         /// </summary>
-        [DatabaseColumn("Co_Art", ColumnDomain.Texto, Size = 30, Nullable = false, ObjetoForeign = typeof(ArticuloBO))]
+        [DatabaseColumn("Co_Art", ColumnDomain.VarChar, Size = 30, Nullable = false, ObjetoForeign = typeof(ArticuloBO))]
         public string Co_Art
         {
             get
@@ -127,7 +126,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Codigo de almacen
         /// </summary>
-        [DatabaseColumn("Co_Alma", ColumnDomain.Texto, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Alma", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Co_Alma
         {
             get
@@ -147,7 +146,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Codigo de la unidad de compra.
         /// </summary>
-        [DatabaseColumn("Co_Uni", ColumnDomain.Texto, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Uni", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Co_Uni
         {
             // Reads and writes the _uni_Venta field; _uni_Venta and Co_Uni name the same value.
@@ -188,7 +187,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Codigo de la unidad secundaria.
         /// </summary>
-        [DatabaseColumn("SCo_Uni", ColumnDomain.Texto, Size = 6, Nullable = false)]
+        [DatabaseColumn("SCo_Uni", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Sco_Uni
         {
             get
@@ -285,7 +284,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripcion del articulo original.
         /// </summary>
-        [DatabaseColumn("Dis_Cen", ColumnDomain.MemoSql, Nullable = false)]
+        [DatabaseColumn("Dis_Cen", ColumnDomain.VarChar, Nullable = false)]
         public string Dis_Cen
         {
             get
@@ -305,7 +304,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Campo fecha de compra.
         /// </summary>
-        [DatabaseColumn("FecCom", ColumnDomain.Fecha, Nullable = true, CRUD = 2)]
+        [DatabaseColumn("FecCom", ColumnDomain.DateTime, Nullable = true, CRUD = 2)]
         public DateTime FecCom
         {
             // FecCom and NumCom notify only their own listeners and do not raise RenglonCambio, so
@@ -322,7 +321,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Campo numero de compra.
         /// </summary>
-        [DatabaseColumn("NumCom", ColumnDomain.Entero, Nullable = true, CRUD = 2)]
+        [DatabaseColumn("NumCom", ColumnDomain.Integer, Nullable = true, CRUD = 2)]
         public int NumCom
         {
             get
@@ -377,7 +376,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripcion del articulo.
         /// </summary>
-        [DatabaseColumn("Art_Des", ColumnDomain.MemoSql, Nullable = false, CRUD = 2)]
+        [DatabaseColumn("Art_Des", ColumnDomain.VarChar, Nullable = false, CRUD = 2)]
         public string Art_Des
         {
             get
@@ -588,7 +587,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Rowguid del articulo.
         /// </summary>
-        [DatabaseColumn("RowGuid_Articulo", ColumnDomain.GuidSql, Nullable = false, CRUD = 2)]
+        [DatabaseColumn("RowGuid_Articulo", ColumnDomain.Guid, Nullable = false, CRUD = 2)]
         public Guid RowGuid_Articulo
         {
             get

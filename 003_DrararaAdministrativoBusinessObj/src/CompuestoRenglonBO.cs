@@ -3,11 +3,8 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.Exceptions;
-using Drarara.Administrativo.DefinicionBO.Utilidades;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Objeto.Usuario.BusinessObjects;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -68,10 +65,10 @@ namespace Drarara.Administrativo.BusinessObjects
 
         /// <summary>
         /// The key is mapped twice. co_artcOri takes the old value and is used only in the WHERE
-        /// clause, and co_artc is written only on insert, so a row can change its key.
+        /// clause, and co_artc is written on insert and update, so a row can change its key.
         /// </summary>
-        [DatabaseColumn("co_artcOri", ColumnDomain.Alfanumerico, Size = 20, IsPk = true, CRUD = CrudDatabase.SoloWhere, GetObjectOld = true)]
-        [DatabaseColumn("co_artc", ColumnDomain.Alfanumerico, Size = 20, IsPk = true, CRUD = CrudDatabase.SoloInsert)]
+        [DatabaseColumn("co_artcOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Actualizar | Eliminar, GetObjectOld = true)]
+        [DatabaseColumn("co_artc", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public string Pk_Co_ArtC
         {
             get { return _pkCodArtC; }
@@ -93,7 +90,7 @@ namespace Drarara.Administrativo.BusinessObjects
             set { _coTipo = value; }
         }
 
-        [DatabaseColumn("Co_Art", ColumnDomain.Alfanumerico, Size = 30, Nullable = false)]
+        [DatabaseColumn("Co_Art", ColumnDomain.Char, Size = 30, Nullable = false)]
         public string Co_Art
         {
             get { return _co_art; }
@@ -119,7 +116,7 @@ namespace Drarara.Administrativo.BusinessObjects
             set { _tipoTrans = value; }
         }
 
-        [DatabaseColumn("Descripcion", ColumnDomain.TextoLargo, Size = 60, Nullable = false, CRUD = 2)]
+        [DatabaseColumn("Descripcion", ColumnDomain.VarChar, Size = 60, Nullable = false, CRUD = 2)]
         public string Art_Des
         {
             get { return _des_art; }
@@ -132,7 +129,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Uni", ColumnDomain.Alfanumerico, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Uni", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Co_Uni
         {
             get { return _uni_venta; }
@@ -169,7 +166,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
         }
 
-        [DatabaseColumn("Sco_Uni", ColumnDomain.Alfanumerico, Size = 6, Nullable = false)]
+        [DatabaseColumn("Sco_Uni", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Sco_Uni
         {
 
@@ -202,7 +199,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Relac_Unidad", ColumnDomain.Numero, Nullable = false, CRUD = 2)]
+        [DatabaseColumn("Relac_Unidad", ColumnDomain.Integer, Nullable = false, CRUD = 2)]
         public int Relac_Unidad
         {
             get { return _relac_uni; }
@@ -236,7 +233,7 @@ namespace Drarara.Administrativo.BusinessObjects
             set { _rowguidDoc = value; }
         }
 
-        [DatabaseColumn("RowGuid_Articulo", ColumnDomain.RowGuid, Nullable = false, CRUD = 2)]
+        [DatabaseColumn("RowGuid_Articulo", ColumnDomain.Guid, Nullable = false, CRUD = 2)]
         public Guid RowGuid_Articulo
         {
             get { return _rowguidArticulo; }

@@ -1,7 +1,7 @@
 using System.Data;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Collections.Generic;
 using Drarara.Base.DefinicionBO;
 using System.Runtime.Serialization;
@@ -72,8 +72,8 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// Co_Auto_ConOri takes the old key value to find the row for update and delete;
 		/// Co_Auto_Con is the value written on insert.
 		/// </summary>
-		[DatabaseColumn(ColumnName = "Co_Auto_ConOri", Domain = ColumnDomain.CHAR, Size = 6, IsPk = true, GetObjectOld = true, CRUD = (int)(CRUD_ATR.UPDATE_WHERE | CRUD_ATR.DELETE_WHERE))]
-		[DatabaseColumn(ColumnName = "Co_Auto_Con", Domain = ColumnDomain.CHAR, Size = 6, IsPk = true, CRUD = (int)(CRUD_ATR.INSERT_SELECT_UPOK | CRUD_ATR.WHERE))]
+		[DatabaseColumn("Co_Auto_ConOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+		[DatabaseColumn("Co_Auto_Con", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
 		public string Pk_Co_Auto_Con
 		{
 			get { return _pk_Co_Auto_Con; }
@@ -88,7 +88,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn(ColumnName = "Cod_Cta", Domain = ColumnDomain.CHAR, Size = 6, IsPk = true, CRUD = (int)(CRUD_ATR.INSERT_SELECT_UPOK | CRUD_ATR.WHERE))]
+		[DatabaseColumn("Cod_Cta", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
 		public string Cod_Cuenta
 		{
 			get { return _cod_Cuenta; }
@@ -101,8 +101,8 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn(ColumnName = "Mov_Num", Domain = ColumnDomain.CHAR, Size = 20, IsPk = true, CRUD = (int)(CRUD_ATR.INSERT_SELECT_UPOK | CRUD_ATR.WHERE))]
-		[DatabaseColumn(ColumnName = "Mov_NumOri", Domain = ColumnDomain.CHAR, Size = 20, IsPk = true, GetObjectOld = true, CRUD = (int)(CRUD_ATR.UPDATE_WHERE | CRUD_ATR.DELETE_WHERE))]
+		[DatabaseColumn("Mov_Num", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
+		[DatabaseColumn("Mov_NumOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
 		public string Pk_Mov_Num
 		{
 			get { return _pk_Mov_Num; }
@@ -119,7 +119,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// The boolean flag is part of the key, so the same account and movement number can appear
 		/// once with and once without it.
 		/// </summary>
-		[DatabaseColumn(ColumnName = "Con_Auto", Domain = ColumnDomain.Boolean, IsPk = true, CRUD = (int)(CRUD_ATR.INSERT_SELECT_UPOK | CRUD_ATR.WHERE))]
+		[DatabaseColumn("Con_Auto", ColumnDomain.Boolean, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
 		public bool ConAuto
 		{
 			get { return _conAuto; }

@@ -4,12 +4,10 @@ using System;
 using Drarara.Base.BusinessObjects;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Drarara.Base.ExcepcionWCF.ExcepcionBO;
-using Drarara.Base.DefinicionBO.ExcepcionDO;
 using System.Windows.Forms;
 
 
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 using System.Runtime.Serialization;
 using System.Reflection;
@@ -82,9 +80,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// old copy of the object, so a key change can locate the row by its previous value.
         /// </summary>
         [DatabaseColumn("Co_Auto_Con"
-                , ColumnDomain.LetraNumero, 20, IsPk = true, CRUD = 7)]
+                , ColumnDomain.Char, 20, IsPk = true, CRUD = 7)]
         [DatabaseColumn("Co_Auto_ConOri"
-                , ColumnDomain.LetraNumero, 20, IsPk = true, GetObjectOld = true, CRUD = 12)]
+                , ColumnDomain.Char, 20, IsPk = true, GetObjectOld = true, CRUD = 12)]
         public string Pk_Co_Auto_Con
         {
             get
@@ -106,9 +104,9 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         [DatabaseColumn("Mov_Num"
-                , ColumnDomain.LetraNumero, 20, IsPk = true, CRUD = 7)]
+                , ColumnDomain.Char, 20, IsPk = true, CRUD = 7)]
         [DatabaseColumn("Mov_NumOri"
-                , ColumnDomain.LetraNumero, 20, IsPk = true, GetObjectOld = true, CRUD = 12)]
+                , ColumnDomain.Char, 20, IsPk = true, GetObjectOld = true, CRUD = 12)]
         public string Pk_Mov_Num
         {
             get
@@ -127,7 +125,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         [DatabaseColumn("Cod_Cta"
-            , ColumnDomain.LetraNumero, 6, CRUD = 2)]
+            , ColumnDomain.Char, 6, CRUD = 2)]
         public string Cod_Cuenta
         {
             get
@@ -147,7 +145,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Unlike the key properties, this setter and ConcAuto's raise no change notification.
         /// </summary>
-        [DatabaseColumn("fec_conc", ColumnDomain.Fecha)]
+        [DatabaseColumn("fec_conc", ColumnDomain.DateTime)]
         public DateTime FechaConc
         {
             get
@@ -162,7 +160,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("con_auto", ColumnDomain.Booleano)]
+        [DatabaseColumn("con_auto", ColumnDomain.Boolean)]
         public bool ConcAuto
         {
             get

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using System.Reflection;
@@ -41,8 +41,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Key columns here are Cod_Cta, MesArchivo and AnoArchivo, with Cod_CtaOri as the pre-edit
         /// copy of the account code.
         /// </summary>
-        [DatabaseColumn("Cod_Cta", ColumnDomain.Caracter, Size = 6, IsPk = true, CRUD = 7)]
-        [DatabaseColumn("Cod_CtaOri", ColumnDomain.Caracter, Size = 6, IsPk = true, CRUD = 12, GetObjectOld = true)]
+        [DatabaseColumn("Cod_Cta", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = 7)]
+        [DatabaseColumn("Cod_CtaOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = 12, GetObjectOld = true)]
         public string PkCodCuenta
         {
             get { return _pkCodCuenta; }
@@ -59,7 +59,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// object through the base type gets the unmapped base value. AnoArchivo behaves the same
         /// way.
         /// </summary>
-        [DatabaseColumn("MesArchivo", ColumnDomain.Entero, IsPk = true, CRUD = 7)]
+        [DatabaseColumn("MesArchivo", ColumnDomain.Integer, IsPk = true, CRUD = 7)]
         public int MesArchivo
         {
             get { return _mesArchivo; }
@@ -71,7 +71,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("AnoArchivo", ColumnDomain.Entero, IsPk = true, CRUD = 7)]
+        [DatabaseColumn("AnoArchivo", ColumnDomain.Integer, IsPk = true, CRUD = 7)]
         public int AnoArchivo
         {
             get { return _anoArchivo; }
@@ -84,7 +84,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
 
-        [DatabaseColumn("Conciliado", ColumnDomain.Booleano)]
+        [DatabaseColumn("Conciliado", ColumnDomain.Boolean)]
         public bool Conciliado
         {
             get { return _conciliado; }
@@ -96,7 +96,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Con_Auto", ColumnDomain.Booleano)]
+        [DatabaseColumn("Con_Auto", ColumnDomain.Boolean)]
         public bool Con_Auto
         {
             get { return _con_Auto; }
@@ -121,7 +121,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// This hides the inherited key. Here Co_Auto_Con is a plain column with CRUD 2 rather than
         /// the primary key, and setting it raises no notices.
         /// </summary>
-        [DatabaseColumn("Co_Auto_Con", ColumnDomain.Texto, CRUD = 2)]
+        [DatabaseColumn("Co_Auto_Con", ColumnDomain.VarChar, CRUD = 2)]
         public string Pk_Co_Auto_Con { get; set; }
 
         public override void RenglonValido(object objPadre, int iOriComprobante)

@@ -5,14 +5,14 @@ namespace Drarara.Administrativo.BusinessObjects
     using Drarara.Base.DefinicionBO;
     using Drarara.Administrativo.DefinicionBO;
     using Drarara.Base.BusinessObjects;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
     /// <summary>
     /// The class-level column "campo" is used only for searches and is not a property of this type.
     /// </summary>
     [Serializable()]
     [DatabaseTable("saConISLR")]
-    [DatabaseColumn("campo", ColumnDomain.CodigoDescripcion, Size = 6, CRUD = CRUD.BUSQUEDA)]
+    [DatabaseColumn("campo", ColumnDomain.VarChar, Size = 6, CRUD = ProximoCodigo)]
     public class ConceptoIslrBO: TablaBO, IConceptoIslrBO
     {
         #region Atributos
@@ -52,8 +52,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// while Co_IslrOri takes the value from the old object for delete and update, so an update
         /// can locate the row even after its code was changed.
         /// </summary>
-        [DatabaseColumn("Co_Islr", ColumnDomain.CodigoDescripcion, Size = 6, IsPk = true, CRUD = CRUD.INSERTAR | CRUD.ACTUALIZAR | CRUD.SELECCIONAR)]
-		[DatabaseColumn("Co_IslrOri", ColumnDomain.CodigoDescripcion, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CRUD.BORRAR | CRUD.ACTUALIZAR)]
+        [DatabaseColumn("Co_Islr", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+		[DatabaseColumn("Co_IslrOri", ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Islr
         {
             // Every setter raises PropertyChanged only when the value actually differs, so
@@ -63,28 +63,28 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return this._pk_Co_Islr; }
         }
 
-        [DatabaseColumn("Islr_Des", ColumnDomain.Descripcion, Size = 60, IsDescripcion = true)]
+        [DatabaseColumn("Islr_Des", ColumnDomain.VarChar, Size = 60, IsDescripcion = true)]
         public string Islr_Des
         {
             set { if (this._islr_Des != value) { this._islr_Des = value; this.OnPropertyChanged(new PropertyChangedEventArgs("Islr_Des")); } }
             get { return this._islr_Des; }
         }
 
-        [DatabaseColumn("Islr_DesLarga", ColumnDomain.Descripcion, CRUD = CRUD.INSERTAR | CRUD.ACTUALIZAR | CRUD.SELECCIONAR)]
+        [DatabaseColumn("Islr_DesLarga", ColumnDomain.VarChar, CRUD = Crear | Buscar | Actualizar)]
         public string Islr_DesLarga
         {
             set { if (this._islr_DesLarga != value) { this._islr_DesLarga = value; this.OnPropertyChanged(new PropertyChangedEventArgs("Islr_DesLarga")); } }
             get { return this._islr_DesLarga; }
         }
 
-        [DatabaseColumn("Numeral", ColumnDomain.Descripcion, Nullable = true)]
+        [DatabaseColumn("Numeral", ColumnDomain.VarChar, Nullable = true)]
         public string Numeral
         {
             set { if (this._numeral != value) { this._numeral = value; this.OnPropertyChanged(new PropertyChangedEventArgs("Numeral")); } }
             get { return this._numeral; }
         }
 
-        [DatabaseColumn("Literal", ColumnDomain.Descripcion, Nullable = true)]
+        [DatabaseColumn("Literal", ColumnDomain.VarChar, Nullable = true)]
         public string Literal
         {
             set { if (this._literal != value) { this._literal = value; this.OnPropertyChanged(new PropertyChangedEventArgs("Literal")); } }

@@ -6,7 +6,7 @@ using Drarara.Base.DefinicionBO;
 
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -50,8 +50,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// CODIGO QUE SIGNIFICA LA CONCILIACIÓN.
         /// </summary>
-        [DatabaseColumnAttribute("Co_Auto_ConOri", ColumnDomain.TextoCorto, Size = 6, IsPk = true, GetObjectOld = true, CRUD = 12)]
-        [DatabaseColumnAttribute("Co_Auto_Con", ColumnDomain.TextoCorto, Size = 6, IsPk = true, CRUD = 7)]
+        [DatabaseColumnAttribute("Co_Auto_ConOri", ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumnAttribute("Co_Auto_Con", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 7)]
         public string Pk_Co_Auto_Con
         {
             get { return _pk_Co_Auto_Con; }
@@ -65,8 +65,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// STATUS DE LAS CONCILIACIONES.-CXC CXP O BAN.
         /// </summary>
-        [DatabaseColumnAttribute("StatusOri", ColumnDomain.TextoCorto, Size = 3, IsPk = true, GetObjectOld = true, CRUD = 12)]
-        [DatabaseColumnAttribute("Status", ColumnDomain.TextoCorto, Size = 3, IsPk = true, CRUD = 7)]
+        [DatabaseColumnAttribute("StatusOri", ColumnDomain.VarChar, Size = 3, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumnAttribute("Status", ColumnDomain.VarChar, Size = 3, IsPk = true, CRUD = 7)]
         public string Status
         {
             get { return _status; }
@@ -81,7 +81,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// This third key part has no "Ori" mapping. Only the code and the status keep their loaded
         /// values for matching the original row.
         /// </summary>
-        [DatabaseColumnAttribute("Cod_Cta", ColumnDomain.TextoCorto, Size = 3, IsPk = true, CRUD = 71)]
+        [DatabaseColumnAttribute("Cod_Cta", ColumnDomain.VarChar, Size = 3, IsPk = true, CRUD = 71)]
         public string Cod_Cuenta
         {
             get { return _cod_Cuenta; }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using System.Data;
 
@@ -117,8 +117,8 @@ namespace Drarara.Administrativo.BusinessObjects
     /// Co_Auto_ConOri takes the previous key value, so an update can locate the row after the key
     /// changes.
     /// </summary>
-    [DatabaseColumn("Co_Auto_Con", ColumnDomain.String, 6, IsPk = true, CRUD = CRUD.AllUpdate | CRUD.Insert | CRUD.Select | CRUD.Update)]
-    [DatabaseColumn("Co_Auto_ConOri", ColumnDomain.String, 6, GetObjectOld = true, IsPk = true, CRUD = CRUD.Update | CRUD.Delete),]
+    [DatabaseColumn("Co_Auto_Con", ColumnDomain.String, 6, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
+    [DatabaseColumn("Co_Auto_ConOri", ColumnDomain.String, 6, GetObjectOld = true, IsPk = true, CRUD = Actualizar | Eliminar),]
     public string Pk_Co_Auto_Con
     {
       get { return _pk_Co_Auto_Con; }
@@ -133,7 +133,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// <summary>
     /// Part of the key with no "Ori" column, so it is matched by its current value.
     /// </summary>
-    [DatabaseColumn("Cod_Cta", ColumnDomain.String, 6, IsPk = true, CRUD = CRUD.Insert | CRUD.Select | CRUD.Update)]
+    [DatabaseColumn("Cod_Cta", ColumnDomain.String, 6, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
     public string Cod_Cuenta
     {
       get { return _cod_Cuenta; }
@@ -145,7 +145,7 @@ namespace Drarara.Administrativo.BusinessObjects
       }
     }
 
-    [DatabaseColumn("Status", ColumnDomain.String, 3, IsPk = true, CRUD = CRUD.AllUpdate | CRUD.Insert | CRUD.Select | CRUD.Update), DatabaseColumn("StatusOri", ColumnDomain.String, 3, GetObjectOld = true, IsPk = true, CRUD = CRUD.Update | CRUD.Delete)]
+    [DatabaseColumn("Status", ColumnDomain.String, 3, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones), DatabaseColumn("StatusOri", ColumnDomain.String, 3, GetObjectOld = true, IsPk = true, CRUD = Actualizar | Eliminar)]
     public string Status
     {
       get { return _status; }

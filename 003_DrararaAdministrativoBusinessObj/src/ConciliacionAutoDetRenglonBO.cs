@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using System.ComponentModel;
@@ -62,8 +62,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// CRUD 12 with GetObjectOld carries the key as it was before an edit. CRUD 7 carries the
         /// current key.
         /// </summary>
-        [DatabaseColumn("Co_Auto_ConOri", ColumnDomain.Caracter, Size = 6, IsPk = true, CRUD = 12, GetObjectOld = true)]
-        [DatabaseColumn("Co_Auto_Con", ColumnDomain.Caracter, Size = 6, IsPk = true, CRUD = 7)]
+        [DatabaseColumn("Co_Auto_ConOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = 12, GetObjectOld = true)]
+        [DatabaseColumn("Co_Auto_Con", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = 7)]
         public string Pk_Co_Auto_Con
         {
             get { return _pk_Co_Auto_Con; }
@@ -84,7 +84,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// None of the data setters below raise PropertyChanged. Only the key change notifies
         /// listeners.
         /// </summary>
-        [DatabaseColumn("Fec_Mov", ColumnDomain.Fecha)]
+        [DatabaseColumn("Fec_Mov", ColumnDomain.DateTime)]
         public DateTime FecMov
         {
             get { return _fecMov; }
@@ -96,7 +96,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tipo_Op", ColumnDomain.Caracter, Size = 15)]
+        [DatabaseColumn("Tipo_Op", ColumnDomain.Char, Size = 15)]
         public string TipoOp
         {
             get { return _tipoOp; }
@@ -108,7 +108,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Doc_num", ColumnDomain.Caracter, Size = 25)]
+        [DatabaseColumn("Doc_num", ColumnDomain.Char, Size = 25)]
         public string DocNum
         {
             get { return _docNum; }
@@ -120,7 +120,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Descrip", ColumnDomain.Texto, Size = 60)]
+        [DatabaseColumn("Descrip", ColumnDomain.VarChar, Size = 60)]
         public string Descrip
         {
             get { return _descrip; }
@@ -132,7 +132,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Monto_D", ColumnDomain.Moneda)]
+        [DatabaseColumn("Monto_D", ColumnDomain.Decimal)]
         public decimal MontoD
         {
             get { return _montoD; }
@@ -144,7 +144,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Monto_H", ColumnDomain.Moneda)]
+        [DatabaseColumn("Monto_H", ColumnDomain.Decimal)]
         public decimal MontoH
         {
             get { return _montoH; }
@@ -156,7 +156,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Idb", ColumnDomain.Moneda)]
+        [DatabaseColumn("Idb", ColumnDomain.Decimal)]
         public decimal Idb
         {
             get { return _idb; }
@@ -168,7 +168,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Origen", ColumnDomain.Caracter, Size = 10)]
+        [DatabaseColumn("Origen", ColumnDomain.Char, Size = 10)]
         public string Origen
         {
             get { return _origen; }
@@ -180,7 +180,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Dep_con", ColumnDomain.Booleano)]
+        [DatabaseColumn("Dep_con", ColumnDomain.Boolean)]
         public bool DepCon
         {
             get { return _depCon; }
@@ -192,7 +192,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Repetido", ColumnDomain.Booleano)]
+        [DatabaseColumn("Repetido", ColumnDomain.Boolean)]
         public bool Repetido
         {
             get { return _repetido; }

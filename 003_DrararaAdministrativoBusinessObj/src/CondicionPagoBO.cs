@@ -2,13 +2,13 @@ using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
     [Serializable]
     [DatabaseTable("saCondicionPago")]
-    [DatabaseColumn("Campo", ColumnDomain.Cadena, Size = 6, CRUD = 16)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 6, CRUD = 16)]
     public class CondicionPagoBO : TablaBO, ICondicionPagoBO
     {
         private DateTime _fecCom;
@@ -43,9 +43,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// co_condOri, flagged GetObjectOld, holds the key before editing, so a changed code can
         /// still find its row; co_cond carries the new value.
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("co_condOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Cadena, Size = 6,
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("co_condOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 6,
             IsPk = true, GetObjectOld = true, CRUD = 12)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("co_cond", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Cadena, Size = 6,
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("co_cond", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 6,
             IsPk = true, CRUD = 7)]
         public String Pk_Co_Cond
         {
@@ -63,7 +63,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// This is flagged as the descriptive column and is required, with a size of 60.
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("cond_des", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Texto, Size = 60,
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("cond_des", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 60,
             Nullable = false, IsDescripcion = true)]
         public String Cond_Des
         {
@@ -78,7 +78,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("dias_cred", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Entero, Nullable = false)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("dias_cred", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Integer, Nullable = false)]
         public Int32 Dias_Cred
         {
             get { return _diasCred; }
@@ -92,7 +92,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("dis_cen", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Texto, Nullable = true)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("dis_cen", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Nullable = true)]
         public string Dis_Cen
         {
             get { return _disCen; }

@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using Drarara.Base.DefinicionBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.Resources;
 using System.Windows.Forms;
-using Drarara.Administrativo.DefinicionBO.Enum;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -136,7 +135,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// reads it.
         /// </summary>
         private string _xmlData;
-        [DatabaseColumnAttribute("Xml_Data", ColumnDomain.BigText, Nullable = true)]
+        [DatabaseColumnAttribute("Xml_Data", ColumnDomain.VarChar, Nullable = true)]
         public string Xml_Data
         {
             get
@@ -154,7 +153,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _xmlReglas;
-        [DatabaseColumnAttribute("Xml_Reglas", ColumnDomain.BigText, Nullable = true)]
+        [DatabaseColumnAttribute("Xml_Reglas", ColumnDomain.VarChar, Nullable = true)]
         public string Xml_Reglas
         {
             get { return _xmlReglas; }

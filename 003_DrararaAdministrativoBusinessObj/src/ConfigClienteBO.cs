@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.BasicExceptions;
-using Drarara.Base.DAL;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -14,7 +12,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// Summary description for ConfigClienteBO
     /// </summary>
     [DatabaseTable("saConfigCliente"),
-    DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = (int)(CrudVisibility.Update | CrudVisibility.Insert | CrudVisibility.Consult))]
+    DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = ProximoCodigo)]
     [Serializable]
     public class ConfigClienteBO : TablaBO, IConfigClienteBO
     {
@@ -93,8 +91,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Código del Registro
         /// </summary>
-        [DatabaseColumn("Co_Config", ColumnDomain.NChar, Size = 8, IsPk = true, CRUD = (int)(CrudVisibility.Delete | CrudVisibility.Update | CrudVisibility.Consult))]
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.NChar, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)(CrudVisibility.Update | CrudVisibility.GetObjOld | CrudVisibility.Consult))]
+        [DatabaseColumn("Co_Config", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Config
         {
             get { return _pk_co_config; }
@@ -115,7 +113,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción del Campo
         /// </summary>
-        [DatabaseColumn("Des_Config", ColumnDomain.NChar, Size = 60, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("Des_Config", ColumnDomain.Char, Size = 60, Nullable = true, IsDescripcion = true)]
         public string Des_Config
         {
             get { return _des_config; }
@@ -133,7 +131,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Código del Usuario
         /// </summary>
-        [DatabaseColumn("Co_Usuario", ColumnDomain.NChar, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Usuario", ColumnDomain.Char, Size = 6, Nullable = true)]
         public System.String Co_Usuario
         {
             get { return _coUsuario; }
@@ -149,7 +147,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Codigo del mapa para cargar la matriz
         /// </summary>
-        [DatabaseColumn("Co_Mapa", ColumnDomain.NChar, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Mapa", ColumnDomain.Char, Size = 6, Nullable = true)]
         public System.String Co_Mapa
         {
             get { return _coMapa; }
@@ -184,7 +182,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The XML text is stored in an Image-domain column. Nullable allows a row to exist without
         /// any screen data.
         /// </summary>
-        [DatabaseColumn("Xml_Data", ColumnDomain.Image, Nullable = true)]
+        [DatabaseColumn("Xml_Data", ColumnDomain.VarChar, Nullable = true)]
         public string Xml_Data
         {
             get
@@ -200,7 +198,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _xmlReglas;
-        [DatabaseColumn("Xml_Reglas", ColumnDomain.Image, Nullable = true)]
+        [DatabaseColumn("Xml_Reglas", ColumnDomain.VarChar, Nullable = true)]
         public string Xml_Reglas
         {
             get

@@ -3,11 +3,9 @@ using System.ServiceModel;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Drarara.Administrativo.Objeto.Usuario;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
-using DAFactory = Drarara.Administrativo.DaOl.NetSqlAzure.DAFactory;
 using Drarara.Base.BusinessObjects;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -18,7 +16,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable()]
     [DatabaseTable("saConfigCobro")]
-    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 6, CRUD = CRUD.Insert)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 6, CRUD = ProximoCodigo)]
     public class ConfigCobroBO : TablaBO, IConfigCobroBO
     {
         public ConfigCobroBO()
@@ -41,8 +39,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Mapped twice. The current code is saved as Co_Config, and the old object's code as
         /// Co_ConfigOri in the update's WHERE clause, so the code itself can be renamed.
         /// </summary>
-        [DatabaseColumn("Co_Config", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUD.Select | CRUD.ObtenerObjetoOld | CRUD.Update)]
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CRUD.Update | CRUD.UpdateWhere)]
+        [DatabaseColumn("Co_Config", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Config
         {
             set

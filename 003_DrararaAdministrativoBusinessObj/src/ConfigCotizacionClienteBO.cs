@@ -5,7 +5,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using Drarara.Base.DefinicionBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 #endregion
 
@@ -16,7 +17,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTableAttribute("saConfigCotizacionCliente")]
-    [DatabaseColumn("Campo", ColumnDomain.Caracter, Size=6, CRUD = 16)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size=6, CRUD = 16)]
     public class ConfigCotizacionClienteBO : TablaBO , IConfigCotizacionClienteBO
     {
         /// <summary>
@@ -63,8 +64,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Co_ConfigOri is read from the old object state so an update can locate the row even when
         /// the key itself has changed.
         /// </summary>
-        [DatabaseColumnAttribute("Co_Config", ColumnDomain.Caracter, Size=8, IsPk = true, CRUD = 7)]
-        [DatabaseColumnAttribute("Co_ConfigOri", ColumnDomain.Caracter, Size = 8, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumnAttribute("Co_Config", ColumnDomain.Char, Size=8, IsPk = true, CRUD = 7)]
+        [DatabaseColumnAttribute("Co_ConfigOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = 12)]
         public string Pk_Co_Config
         {
             get { return _pk_co_config; }
@@ -84,7 +85,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The description column may be null and is flagged as the record's descriptive text; the
         /// 60-character size is not enforced by this setter.
         /// </summary>
-        [DatabaseColumnAttribute("Des_Config", ColumnDomain.Caracter, Size = 60, Nullable = true, IsDescripcion=true)]
+        [DatabaseColumnAttribute("Des_Config", ColumnDomain.Char, Size = 60, Nullable = true, IsDescripcion=true)]
         public string Des_Config
         {
             get { return _des_config; }
@@ -98,7 +99,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Usuario", ColumnDomain.Caracter, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Usuario", ColumnDomain.Char, Size = 6, Nullable = true)]
         public string Co_Usuario
         {
             get { return _coUsuario; }
@@ -110,7 +111,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Mapa", ColumnDomain.Caracter, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Mapa", ColumnDomain.Char, Size = 6, Nullable = true)]
         public string Co_Mapa
         {
             get { return _coMapa; }

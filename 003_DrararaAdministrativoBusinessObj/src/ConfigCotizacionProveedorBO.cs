@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using Drarara.Base.DefinicionBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 
@@ -13,7 +14,7 @@ namespace Drarara.Administrativo.BusinessObjects
     [Serializable]
     [DatabaseTableAttribute("saConfigCotizacionProveedor")]
     [DatabaseColumnAttribute("Campo",
-        dbType: ColumnDomain.tString,
+        dataType: ColumnDomain.String,
         Size = 6,
         CRUD = 16)]
     public class ConfigCotizacionProveedorBO : TablaBO, IConfigCotizacionProveedorBO
@@ -36,8 +37,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Atributo privado y su respectiva propiedad pública del objeto PK
         /// </summary>
-        [DatabaseColumnAttribute("Co_Config", dbType: ColumnDomain.tString, Size = 8, IsPk = true, CRUD = 7)]
-        [DatabaseColumnAttribute("Co_ConfigOri", dbType: ColumnDomain.tString, Size = 8, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumnAttribute("Co_Config", dataType: ColumnDomain.String, Size = 8, IsPk = true, CRUD = 7)]
+        [DatabaseColumnAttribute("Co_ConfigOri", dataType: ColumnDomain.String, Size = 8, IsPk = true, GetObjectOld = true, CRUD = 12)]
         public String Pk_Co_Config
         {
             get { return _pk_co_config; }
@@ -53,7 +54,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripcion de la configuracion
         /// </summary>
-        [DatabaseColumnAttribute("Des_Config", dbType: ColumnDomain.tString, Nullable = true, Size = 60, IsDescripcion = true)]
+        [DatabaseColumnAttribute("Des_Config", dataType: ColumnDomain.String, Nullable = true, Size = 60, IsDescripcion = true)]
         public String Des_Config
         {
             get { return _des_config; }
@@ -68,7 +69,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// usuario
         /// </summary>
-        [DatabaseColumnAttribute("Co_Usuario", dbType: ColumnDomain.tString, Nullable = true, Size = 6)]
+        [DatabaseColumnAttribute("Co_Usuario", dataType: ColumnDomain.String, Nullable = true, Size = 6)]
         public String Co_Usuario
         {
             get { return _coUsuario; }
@@ -83,7 +84,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// codigo de mapa
         /// </summary>
-        [DatabaseColumnAttribute("Co_Mapa", dbType: ColumnDomain.tString, Nullable = true, Size = 6)]
+        [DatabaseColumnAttribute("Co_Mapa", dataType: ColumnDomain.String, Nullable = true, Size = 6)]
         public String Co_Mapa
         {
             get { return _coMapa; }
@@ -113,7 +114,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Xml_Data
         /// </summary>
-        [DatabaseColumnAttribute("Xml_Data", dbType: ColumnDomain.tText, Nullable = true)]
+        [DatabaseColumnAttribute("Xml_Data", dataType: ColumnDomain.VarChar, Nullable = true)]
         public String Xml_Data
         {
             get { return _xmlData; }
@@ -127,7 +128,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// xml_reglas
         /// </summary>
-        [DatabaseColumnAttribute("Xml_Reglas", dbType: ColumnDomain.tText, Nullable = true)]
+        [DatabaseColumnAttribute("Xml_Reglas", dataType: ColumnDomain.VarChar, Nullable = true)]
         public String Xml_Reglas
         {
             get { return _xmlReglas; }

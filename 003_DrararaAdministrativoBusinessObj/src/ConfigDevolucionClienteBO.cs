@@ -3,7 +3,8 @@
 /// Este es un objeto TablaBO
 /// </summary>
 using System;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using Drarara.Base.DefinicionBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Collections.Generic;
 using Drarara.Administrativo.DefinicionBO;
 
@@ -15,7 +16,7 @@ namespace Drarara.Administrativo.BusinessObjects
 	/// </summary>
 	[Serializable]
 	[DatabaseTable("saConfigDevolucionCliente")]
-	[DatabaseColumn("Campo", ColumnDomain.StringFixed, Size = 6, CRUD = CRUD.Search)]
+	[DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = ProximoCodigo)]
     public class ConfigDevolucionClienteBO : Drarara.Base.BusinessObjects.TablaBO, IConfigDevolucionClienteBO
 	{
 		#region Constructores
@@ -51,11 +52,11 @@ namespace Drarara.Administrativo.BusinessObjects
         private string  _pk_co_config;
         /// <summary>
         /// One property maps to two key columns. Co_ConfigOri, marked GetObjectOld, is used for
-        /// insert and select. Co_Config is used for delete, insert and update. Both are limited to
+        /// update and delete. Co_Config is used for insert, select and update. Both are limited to
         /// 8 characters.
         /// </summary>
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.String, Size = 8, IsPk = true, GetObjectOld=true, CRUD = CRUD.Insert|CRUD.Select)]
-		[DatabaseColumn("Co_Config", ColumnDomain.String, Size = 8, IsPk = true, CRUD = CRUD.Delete | CRUD.Insert | CRUD.Update)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.String, Size = 8, IsPk = true, GetObjectOld=true, CRUD = Actualizar | Eliminar)]
+		[DatabaseColumn("Co_Config", ColumnDomain.String, Size = 8, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
 		public string Pk_Co_Config
 		{
 			get
@@ -153,7 +154,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// formed.
         /// </summary>
         private string  _xmlData;
-		[DatabaseColumn("Xml_Data", ColumnDomain.Text, Nullable = true)]
+		[DatabaseColumn("Xml_Data", ColumnDomain.VarChar, Nullable = true)]
 		public string Xml_Data
 		{
 			get
@@ -170,7 +171,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
 		
         private string  _xmlReglas;
-		[DatabaseColumn("Xml_Reglas", ColumnDomain.Text, Nullable = true)]
+		[DatabaseColumn("Xml_Reglas", ColumnDomain.VarChar, Nullable = true)]
 		public string Xml_Reglas
 		{
 			get

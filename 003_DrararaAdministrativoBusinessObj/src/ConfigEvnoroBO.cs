@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
 using Drarara.Administrativo.DefinicionBO;
@@ -13,7 +13,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// "Campo" column uses Texto here, where the sister config class uses Caracter.
     /// </summary>
     [DatabaseTable("saConfigEvnoro")]
-    [DatabaseColumn("Campo", ColumnDomain.Texto, Size = 6, CRUD = 16)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 6, CRUD = 16)]
     [Serializable]
     public class ConfigEvnoroBO : TablaBO, IConfigEvnoroBO
     {
@@ -76,8 +76,8 @@ namespace Drarara.Administrativo.BusinessObjects
         }
         //PROPIEDADES
 
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Texto, Size = 8, IsPk = true, CRUD = CRUDOperation.ClavePrimariaOriginal, GetObjectOld = true)]
-        [DatabaseColumn("Co_Config", ColumnDomain.Texto, Size = 8, IsPk = true, CRUD = CRUDOperation.ClavePrimaria)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = Actualizar | Eliminar, GetObjectOld = true)]
+        [DatabaseColumn("Co_Config", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public string Pk_Co_Config
         {
             get { return _pk_co_config; }
@@ -93,7 +93,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
        
 
-        [DatabaseColumn("Des_Config", ColumnDomain.Texto, Size = 60, IsDescripcion = true, Nullable = true)]
+        [DatabaseColumn("Des_Config", ColumnDomain.VarChar, Size = 60, IsDescripcion = true, Nullable = true)]
         public string Des_Config
         {
             get { return _des_config; }
@@ -107,7 +107,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Usuario", ColumnDomain.Texto, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Usuario", ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public string Co_Usuario
         {
             get { return _coUsuario; }
@@ -120,7 +120,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Mapa", ColumnDomain.Texto,Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Mapa", ColumnDomain.VarChar,Size = 6, Nullable = true)]
         public string Co_Mapa
         {
             get { return _coMapa; }
@@ -149,7 +149,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Texto with no Size is used here for the XML columns, where the delivery-note config uses
         /// Memo.
         /// </summary>
-        [DatabaseColumn("Xml_Data", ColumnDomain.Texto, Nullable = true)]
+        [DatabaseColumn("Xml_Data", ColumnDomain.VarChar, Nullable = true)]
         public string Xml_Data
         {
             get { return _xmlData; }
@@ -162,7 +162,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Xml_Reglas", ColumnDomain.Texto, Nullable = true)]
+        [DatabaseColumn("Xml_Reglas", ColumnDomain.VarChar, Nullable = true)]
         public string Xml_Reglas
         {
             get { return _xmlReglas; }

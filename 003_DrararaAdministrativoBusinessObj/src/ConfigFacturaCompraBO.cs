@@ -2,7 +2,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using Drarara.Base.DefinicionBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System;
 
 
@@ -15,7 +16,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable()]
     [DatabaseTable("saConfigFacturaCompra"),
-    DatabaseColumn("Campo", ColumnDomain.CampoNombre, Size = 6, CRUD = CRUD.All)]
+    DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 6, CRUD = ProximoCodigo)]
     public class ConfigFacturaCompraBO : TablaBO, IConfigFacturaCompraBO
     {
         #region Constructores
@@ -54,13 +55,13 @@ namespace Drarara.Administrativo.BusinessObjects
 
         string _pk_co_config;
         /// <summary>
-        /// The key has two column mappings. Co_ConfigOri takes part in update and read with
-        /// GetObjectOld, and Co_Config in create, read and delete. This lets an update find the row
+        /// The key has two column mappings. Co_ConfigOri takes part in update and delete with
+        /// GetObjectOld, and Co_Config in create, read and update. This lets an update find the row
         /// by its earlier key while the key itself changes.
         /// </summary>
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Codigo, Size = 8, IsPk = true, GetObjectOld = true, 
-        CRUD = (CRUD.Update |  CRUD.Read)),
-        DatabaseColumn("Co_Config", ColumnDomain.Codigo, Size = 8, IsPk = true, CRUD = (CRUD.Create  | CRUD.Read | CRUD.Delete))]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, 
+        CRUD = Actualizar | Eliminar),
+        DatabaseColumn("Co_Config", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public string Pk_Co_Config
         {
             get { return _pk_co_config; }
@@ -81,7 +82,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Described as up to 60 characters, nullable, and marked as the record's description
         /// column.
         /// </summary>
-        [DatabaseColumn("Des_Config", ColumnDomain.Codigo, Size = 60, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("Des_Config", ColumnDomain.Char, Size = 60, Nullable = true, IsDescripcion = true)]
         public string Des_Config
         {
             get { return _des_config; }
@@ -99,7 +100,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// The owning user code, described as up to 6 characters and nullable.
         /// </summary>
-        [DatabaseColumn("Co_Usuario", ColumnDomain.Codigo, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Usuario", ColumnDomain.Char, Size = 6, Nullable = true)]
         public string Co_Usuario
         {
             get { return _coUsuario; }
@@ -114,7 +115,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         string _coMapa;
-        [DatabaseColumn("Co_Mapa", ColumnDomain.Codigo, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Mapa", ColumnDomain.Char, Size = 6, Nullable = true)]
         public string Co_Mapa
         {
             get { return _coMapa; }
@@ -149,7 +150,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Layout XML, stored as text. The class does not parse or check it.
         /// </summary>
-        [DatabaseColumn("Xml_Data", ColumnDomain.XML, Nullable = true)]
+        [DatabaseColumn("Xml_Data", ColumnDomain.Xml, Nullable = true)]
         public string Xml_Data
         {
             get { return _xmlData; }
@@ -164,7 +165,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         string _xmlReglas;
-        [DatabaseColumn("Xml_Reglas", ColumnDomain.XML, Nullable = true)]
+        [DatabaseColumn("Xml_Reglas", ColumnDomain.Xml, Nullable = true)]
         public string Xml_Reglas
         {
             get { return _xmlReglas; }

@@ -2,7 +2,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using Drarara.Base.DefinicionBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System;
 
 
@@ -10,7 +11,7 @@ namespace Drarara.Administrativo.BusinessObjects
 {
     [Serializable()]
     [DatabaseTable("saConfigFacturaVenta"),
-    DatabaseColumn("Campo", ColumnDomain.CampoNombre, Size = 6, CRUD = CRUD.All)]
+    DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 6, CRUD = ProximoCodigo)]
     public class ConfigFacturaVentaBO : TablaBO, IConfigFacturaVentaBO
     {
         #region Constructores
@@ -45,13 +46,13 @@ namespace Drarara.Administrativo.BusinessObjects
 
         string _pk_co_config;
         /// <summary>
-        /// Co_ConfigOri is used for update and read and carries the earlier key value. Co_Config is
-        /// used for create, read and delete. Keep both mappings so that the key can be renamed on
+        /// Co_ConfigOri is used for update and delete and carries the earlier key value. Co_Config
+        /// is used for create, read and update. Keep both mappings so that the key can be renamed on
         /// update.
         /// </summary>
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Codigo, Size = 8, IsPk = true, GetObjectOld = true, 
-        CRUD = (CRUD.Update |  CRUD.Read)),
-        DatabaseColumn("Co_Config", ColumnDomain.Codigo, Size = 8, IsPk = true, CRUD = (CRUD.Create  | CRUD.Read | CRUD.Delete))]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, 
+        CRUD = Actualizar | Eliminar),
+        DatabaseColumn("Co_Config", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public string Pk_Co_Config
         {
             get { return _pk_co_config; }
@@ -71,7 +72,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Flagged as the description column and described as nullable, up to 60 characters.
         /// </summary>
-        [DatabaseColumn("Des_Config", ColumnDomain.Codigo, Size = 60, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("Des_Config", ColumnDomain.Char, Size = 60, Nullable = true, IsDescripcion = true)]
         public string Des_Config
         {
             get { return _des_config; }
@@ -86,7 +87,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         string _coUsuario;
-        [DatabaseColumn("Co_Usuario", ColumnDomain.Codigo, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Usuario", ColumnDomain.Char, Size = 6, Nullable = true)]
         public string Co_Usuario
         {
             get { return _coUsuario; }
@@ -104,7 +105,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Described as a nullable code of up to 6 characters, like Co_Usuario.
         /// </summary>
-        [DatabaseColumn("Co_Mapa", ColumnDomain.Codigo, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Mapa", ColumnDomain.Char, Size = 6, Nullable = true)]
         public string Co_Mapa
         {
             get { return _coMapa; }
@@ -139,7 +140,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Holds layout XML as plain text, with no parsing or validation here.
         /// </summary>
-        [DatabaseColumn("Xml_Data", ColumnDomain.XML, Nullable = true)]
+        [DatabaseColumn("Xml_Data", ColumnDomain.Xml, Nullable = true)]
         public string Xml_Data
         {
             get { return _xmlData; }
@@ -154,7 +155,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         string _xmlReglas;
-        [DatabaseColumn("Xml_Reglas", ColumnDomain.XML, Nullable = true)]
+        [DatabaseColumn("Xml_Reglas", ColumnDomain.Xml, Nullable = true)]
         public string Xml_Reglas
         {
             get { return _xmlReglas; }

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Administrativo.Objeto.Usuario;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -14,7 +13,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// search-only field, so it is never read or written as data of this object.
     /// </summary>
     [DatabaseTable("saConfigMovBanco")]
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = Crud.Search)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = ProximoCodigo)]
     [Serializable]
     public class ConfigMovBancoBO : TablaBO, IConfigMovBancoBO
     {
@@ -72,11 +71,11 @@ namespace Drarara.Administrativo.BusinessObjects
         
         /// <summary>
         /// The same key is mapped twice. Co_ConfigOri carries the value held before editing and is
-        /// used for read and update, so an update can change the code itself. Co_Config is used for
-        /// create, read and delete.
+        /// used for update and delete, so an update can change the code itself. Co_Config is used
+        /// for create, read and update.
         /// </summary>
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.String, Size = 8, IsPk = true, GetObjectOld = true, CRUD = Crud.Read | Crud.Update)]
-        [DatabaseColumn("Co_Config", ColumnDomain.String, Size = 8, IsPk = true, CRUD = Crud.Create | Crud.Read | Crud.Delete)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.String, Size = 8, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumn("Co_Config", ColumnDomain.String, Size = 8, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public string Pk_Co_Config
         {
             get { return _pk_co_config; }
@@ -156,7 +155,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Stored as an XML column but kept here as plain text. Nothing checks that the text is
         /// well-formed XML before it is assigned.
         /// </summary>
-        [DatabaseColumn("Xml_Data", ColumnDomain.XmlAsString, Nullable = true)]
+        [DatabaseColumn("Xml_Data", ColumnDomain.Xml, Nullable = true)]
         public string Xml_Data
         {
             get { return _xmlData; }
@@ -170,7 +169,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Xml_Reglas", ColumnDomain.XmlAsString, Nullable = true)]
+        [DatabaseColumn("Xml_Reglas", ColumnDomain.Xml, Nullable = true)]
         public string Xml_Reglas
         {
             get { return _xmlReglas; }

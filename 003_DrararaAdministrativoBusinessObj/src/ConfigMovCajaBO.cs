@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using Drarara.Base.DefinicionBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.Resources;
 using System.Windows.Forms;
-using Drarara.Administrativo.DefinicionBO.Enum;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -128,7 +127,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// it.
         /// </summary>
         private string _xmlData;
-        [DatabaseColumnAttribute("Xml_Data", ColumnDomain.BigText, Nullable = true)]
+        [DatabaseColumnAttribute("Xml_Data", ColumnDomain.VarChar, Nullable = true)]
         public string XmlData
         {
             get { return _xmlData; }
@@ -143,7 +142,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _xmlReglas;
-        [DatabaseColumnAttribute("Xml_Reglas", ColumnDomain.BigText, Nullable = true)]
+        [DatabaseColumnAttribute("Xml_Reglas", ColumnDomain.VarChar, Nullable = true)]
         public string XmlReglas
         {
             get { return _xmlReglas; }

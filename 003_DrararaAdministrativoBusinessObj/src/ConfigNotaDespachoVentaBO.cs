@@ -5,7 +5,7 @@ using System.ComponentModel;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -17,7 +17,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable()]
     [DatabaseTable("saConfigNotaDespachoVenta")]
-    [DatabaseColumn("Campo", ColumnDomain.CharacterName, Size = 6, CRUD = DatabaseTableCRUD.CRUP_NODELETE)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = ProximoCodigo)]
     public class ConfigNotaDespachoVentaBO : TablaBO, IConfigNotaDespachoVentaBO
     {
         #region Atributos
@@ -85,8 +85,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The key is mapped twice, as in the commission record. Co_ConfigOri, with GetObjectOld on
         /// UPDATE, supplies the previous key so the row can be located when Co_Config is changed.
         /// </summary>
-        [DatabaseColumn("Co_Config", ColumnDomain.Text, Size = 8, IsPk = true, CRUD = DatabaseTableCRUD.RETRIEVE)]
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Text, Size = 8, IsPk = true, GetObjectOld = true, CRUD = DatabaseTableCRUD.UPDATE)]
+        [DatabaseColumn("Co_Config", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.VarChar, Size = 8, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Config
         {
             get
@@ -102,7 +102,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Des_Config", ColumnDomain.Text, Size = 60, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("Des_Config", ColumnDomain.VarChar, Size = 60, Nullable = true, IsDescripcion = true)]
         public string Des_Config
         {
             get
@@ -118,7 +118,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Co_Usuario", ColumnDomain.Text, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Usuario", ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public string Co_Usuario
         {
             get { return _coUsuario; }
@@ -131,7 +131,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 OnPropertyChanged(new PropertyChangedEventArgs("Co_Usuario"));
             }
         }
-        [DatabaseColumn("Co_Mapa", ColumnDomain.Text, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Mapa", ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public string Co_Mapa
         {
             get { return _coMapa; }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
 using Drarara.Administrativo.DefinicionBO;
@@ -14,7 +14,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// the properties.
     /// </summary>
     [DatabaseTable("saConfigNotaEntregaVenta")]
-    [DatabaseColumn("Campo", ColumnDomain.Caracter, Size = 6, CRUD = 16)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = 16)]
     [Serializable]
     public class ConfigNotaEntregaVentaBO : TablaBO, IConfigNotaEntregaVentaBO
     {
@@ -69,8 +69,8 @@ namespace Drarara.Administrativo.BusinessObjects
         }
         //PROPIEDADES
 
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Texto, Size = 8, IsPk = true, CRUD = 12, GetObjectOld = true)]
-        [DatabaseColumn("Co_Config", ColumnDomain.Texto, Size = 8, IsPk = true, CRUD = 7)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = 12, GetObjectOld = true)]
+        [DatabaseColumn("Co_Config", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = 7)]
         public string Pk_Co_Config
         {
             get { return _pk_co_config; }
@@ -88,7 +88,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
 
 
-        [DatabaseColumn("Des_Config", ColumnDomain.Texto, Size = 60, IsDescripcion = true, Nullable = true)]
+        [DatabaseColumn("Des_Config", ColumnDomain.VarChar, Size = 60, IsDescripcion = true, Nullable = true)]
         public string Des_Config
         {
             get { return _des_config; }
@@ -102,7 +102,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Usuario", ColumnDomain.Texto, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Usuario", ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public string Co_Usuario
         {
             get { return _coUsuario; }
@@ -115,7 +115,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Mapa", ColumnDomain.Texto,Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Mapa", ColumnDomain.VarChar,Size = 6, Nullable = true)]
         public string Co_Mapa
         {
             get { return _coMapa; }
@@ -148,7 +148,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Memo domain gives unbounded text for the serialized XML. ConfigEvnoroBO maps the same
         /// column as Texto.
         /// </summary>
-        [DatabaseColumn("Xml_Data", ColumnDomain.Memo, Nullable = true)]
+        [DatabaseColumn("Xml_Data", ColumnDomain.VarChar, Nullable = true)]
         public string Xml_Data
         {
             get { return _xmlData; }
@@ -161,7 +161,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Xml_Reglas", ColumnDomain.Memo, Nullable = true)]
+        [DatabaseColumn("Xml_Reglas", ColumnDomain.VarChar, Nullable = true)]
         public string Xml_Reglas
         {
             get { return _xmlReglas; }

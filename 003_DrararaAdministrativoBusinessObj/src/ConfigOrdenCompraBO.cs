@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -15,8 +15,8 @@ namespace Drarara.Administrativo.BusinessObjects
    /// Co_Config.
    /// </summary>
    [Serializable]
-   [DatabaseTable(TableName = "saConfigOrdenCompra")]
-   [DatabaseColumn(ColumnName = "Campo", Domain = ColumnDomain.CHAR, Size = 6, CRUD = (int)CRUD_ATR.INSERT_UPDATE_SELECT)]
+   [DatabaseTable("saConfigOrdenCompra")]
+   [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = ProximoCodigo)]
    public class ConfigOrdenCompraBO : TablaBO, IConfigOrdenCompraBO
    {
       #region Definicion de Campos Privados
@@ -82,8 +82,8 @@ namespace Drarara.Administrativo.BusinessObjects
       /// <summary>
       /// Co_Config
       /// </summary>
-      [DatabaseColumn(ColumnName = "Co_Config", Domain = ColumnDomain.VARCHAR, Size = 8, IsPk = true, CRUD = (int)CRUD_ATR.INSERT_SELECT_UPOK)]
-      [DatabaseColumn(ColumnName = "Co_ConfigOri", Domain = ColumnDomain.VARCHAR, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD_ATR.UPDATE_WHERE_CHANGE)]
+      [DatabaseColumn("Co_Config", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+      [DatabaseColumn("Co_ConfigOri", ColumnDomain.VarChar, Size = 8, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
       public string Pk_Co_Config
       {
          get
@@ -105,7 +105,7 @@ namespace Drarara.Administrativo.BusinessObjects
       /// <summary>
       /// Des_Config
       /// </summary>
-      [DatabaseColumn(ColumnName = "Des_Config", Domain = ColumnDomain.VARCHAR, Size = 60, Nullable = true, IsDescripcion = true)]
+      [DatabaseColumn("Des_Config", ColumnDomain.VarChar, Size = 60, Nullable = true, IsDescripcion = true)]
       public string Des_Config
       {
          get
@@ -122,7 +122,7 @@ namespace Drarara.Administrativo.BusinessObjects
          }
       }
 
-      [DatabaseColumn(ColumnName = "Co_Usuario", Domain = ColumnDomain.VARCHAR, Size = 6, Nullable = true)]
+      [DatabaseColumn("Co_Usuario", ColumnDomain.VarChar, Size = 6, Nullable = true)]
       public string Co_Usuario
       {
          get { return _coUsuario; }
@@ -135,7 +135,7 @@ namespace Drarara.Administrativo.BusinessObjects
          }
       }
 
-      [DatabaseColumn(ColumnName = "Co_Mapa", Domain = ColumnDomain.VARCHAR, Size = 6, Nullable = true)]
+      [DatabaseColumn("Co_Mapa", ColumnDomain.VarChar, Size = 6, Nullable = true)]
       public string Co_Mapa
       {
          get { return _coMapa; }
@@ -166,7 +166,7 @@ namespace Drarara.Administrativo.BusinessObjects
       /// <summary>
       /// NText column with no size limit, holding the screen layout as XML text.
       /// </summary>
-      [DatabaseColumn(ColumnName = "Xml_Data", Domain = ColumnDomain.NText, Nullable = true)]
+      [DatabaseColumn("Xml_Data", ColumnDomain.VarChar, Nullable = true)]
       public string Xml_Data
       {
          get { return _xmlData; }
@@ -179,7 +179,7 @@ namespace Drarara.Administrativo.BusinessObjects
          }
       }
 
-      [DatabaseColumn(ColumnName = "Xml_Reglas", Domain = ColumnDomain.NText, Nullable = true)]
+      [DatabaseColumn("Xml_Reglas", ColumnDomain.VarChar, Nullable = true)]
       public string Xml_Reglas
       {
          get { return _xmlReglas; }

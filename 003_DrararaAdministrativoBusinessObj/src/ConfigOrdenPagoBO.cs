@@ -4,7 +4,8 @@ using System;
 using System.Collections.Generic;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using Drarara.Base.DefinicionBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 #endregion
 
@@ -16,7 +17,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTableAttribute("saConfigOrdenPago")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.String, Size = 6, CRUD = ColumnActionCRUD.NoInclude)]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.String, Size = 6, CRUD = ProximoCodigo)]
     public class ConfigOrdenPagoBO : TablaBO, IConfigOrdenPagoBO, IPKConfigOrdenPagoBO
     {
         #region Properties
@@ -95,8 +96,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// while Co_ConfigOri takes the value from the old copy of the object (GetObjectOld), so a
         /// renamed key can still find its row on update and delete.
         /// </summary>
-        [DatabaseColumnAttribute("Co_Config", ColumnDomain.NString, Size = 6, IsPk = true, CRUD = ColumnActionCRUD.Insert | ColumnActionCRUD.Read | ColumnActionCRUD.Update)]
-        [DatabaseColumnAttribute("Co_ConfigOri", ColumnDomain.NString, Size = 6, IsPk = true, GetObjectOld = true, CRUD = ColumnActionCRUD.Update | ColumnActionCRUD.Delete)]
+        [DatabaseColumnAttribute("Co_Config", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumnAttribute("Co_ConfigOri", ColumnDomain.String, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Config
         {
             get
@@ -119,7 +120,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// IsDescripcion marks this column as the record's description text; a null value is
         /// allowed in the table.
         /// </summary>
-        [DatabaseColumnAttribute("Des_Config", ColumnDomain.NString, Size = 60, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumnAttribute("Des_Config", ColumnDomain.String, Size = 60, Nullable = true, IsDescripcion = true)]
         public string Des_Config
         {
             get
@@ -136,7 +137,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
         
-        [DatabaseColumnAttribute("Co_Usuario", ColumnDomain.NString, Size = 6, Nullable = true)]
+        [DatabaseColumnAttribute("Co_Usuario", ColumnDomain.String, Size = 6, Nullable = true)]
         public string Co_Usuario
         {
             get => _coUsuario;
@@ -149,7 +150,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Co_Mapa", ColumnDomain.NString, Size = 6, Nullable = true)]
+        [DatabaseColumnAttribute("Co_Mapa", ColumnDomain.String, Size = 6, Nullable = true)]
         public string Co_Mapa
         {
             get => _coMapa;
@@ -180,7 +181,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Memo columns have no size limit, so the XML text is stored whole.
         /// </summary>
-        [DatabaseColumnAttribute("Xml_Data", ColumnDomain.Memo, Nullable = true)]
+        [DatabaseColumnAttribute("Xml_Data", ColumnDomain.VarChar, Nullable = true)]
         public string Xml_Data
         {
             get => _xmlData;
@@ -193,7 +194,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Xml_Reglas", ColumnDomain.Memo, Nullable = true)]
+        [DatabaseColumnAttribute("Xml_Reglas", ColumnDomain.VarChar, Nullable = true)]
         public string Xml_Reglas
         {
             get => _xmlReglas;

@@ -3,7 +3,8 @@
 /// Este es un objeto TablaBO
 /// </summary>
 using System;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using Drarara.Base.DefinicionBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Collections.Generic;
 using Drarara.Administrativo.DefinicionBO;
 
@@ -15,7 +16,7 @@ namespace Drarara.Administrativo.BusinessObjects
 	/// </summary>
 	[Serializable]
 	[DatabaseTable("saConfigPedidoVenta")]
-	[DatabaseColumn("Campo", ColumnDomain.StringFixed, Size = 6, CRUD = CRUD.Search)]
+	[DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = ProximoCodigo)]
     public class ConfigPedidoVentaBO : Drarara.Base.BusinessObjects.TablaBO, IConfigPedidoVentaBO
 	{
 		#region Constructores
@@ -50,12 +51,12 @@ namespace Drarara.Administrativo.BusinessObjects
 		
         private string  _pk_co_config;
         /// <summary>
-        /// One property maps to two key columns. Co_ConfigOri, marked GetObjectOld, serves insert
-        /// and select. Co_Config serves delete, insert and update. Both are limited to 8
+        /// One property maps to two key columns. Co_ConfigOri, marked GetObjectOld, serves update
+        /// and delete. Co_Config serves insert, select and update. Both are limited to 8
         /// characters.
         /// </summary>
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.String, Size = 8, IsPk = true, GetObjectOld=true, CRUD = CRUD.Insert|CRUD.Select)]
-		[DatabaseColumn("Co_Config", ColumnDomain.String, Size = 8, IsPk = true, CRUD = CRUD.Delete | CRUD.Insert | CRUD.Update)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.String, Size = 8, IsPk = true, GetObjectOld=true, CRUD = Actualizar | Eliminar)]
+		[DatabaseColumn("Co_Config", ColumnDomain.String, Size = 8, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
 		public string Pk_Co_Config
 		{
 			get
@@ -150,7 +151,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// XML kept as plain text. Its content is not validated by this class.
         /// </summary>
         private string  _xmlData;
-		[DatabaseColumn("Xml_Data", ColumnDomain.Text, Nullable = true)]
+		[DatabaseColumn("Xml_Data", ColumnDomain.VarChar, Nullable = true)]
 		public string Xml_Data
 		{
 			get
@@ -167,7 +168,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
 		
         private string  _xmlReglas;
-		[DatabaseColumn("Xml_Reglas", ColumnDomain.Text, Nullable = true)]
+		[DatabaseColumn("Xml_Reglas", ColumnDomain.VarChar, Nullable = true)]
 		public string Xml_Reglas
 		{
 			get

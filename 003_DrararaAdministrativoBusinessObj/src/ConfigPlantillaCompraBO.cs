@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 
-using Drarara.Administrativo.DefinicionBO.ConstantesSistemaME;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 
-using Drarara.Base.BusinessObjects.Extensions;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -15,7 +13,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// The class-level Campo column is used only as a key in selects and maps to no property.
     /// </summary>
     [DatabaseTable("saConfigPlantillaCompra")]
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = Enumeradores.CRUD.SelectWhereKey)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = ProximoCodigo)]
     [Serializable()]
     public class ConfigPlantillaCompraBO : TablaBO, IConfigPlantillaCompraBO
     {
@@ -24,8 +22,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Co_Config is written on insert and update; Co_ConfigOri takes the old value on update so
         /// the row can still be found after the key changes.
         /// </summary>
-        [DatabaseColumn("Co_Config", ColumnDomain.Varchar, Size = 8, IsPk = true, CRUD = Enumeradores.CRUD.InsertUpdate)]
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Varchar, Size = 8, IsPk = true, GetObjectOld = true, CRUD = Enumeradores.CRUD.Update)]
+        [DatabaseColumn("Co_Config", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.VarChar, Size = 8, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Config
         {
             get { return _pk_co_config; }
@@ -36,7 +34,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Marked as the descriptive column; at most 60 characters.
         /// </summary>
-        [DatabaseColumn("Des_Config", ColumnDomain.Varchar, Size = 60, IsDescripcion = true, Nullable = true)]
+        [DatabaseColumn("Des_Config", ColumnDomain.VarChar, Size = 60, IsDescripcion = true, Nullable = true)]
         public string Des_Config
         {
             get { return _des_config; }
@@ -44,7 +42,7 @@ namespace Drarara.Administrativo.BusinessObjects
         } 
 
         private string _coUsuario;
-        [DatabaseColumn("Co_Usuario", ColumnDomain.Varchar, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Usuario", ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public string Co_Usuario
         {
             get { return _coUsuario; }
@@ -52,7 +50,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _coMapa;
-        [DatabaseColumn("Co_Mapa", ColumnDomain.Varchar, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Mapa", ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public string Co_Mapa
         {
             get { return _coMapa; }
@@ -74,7 +72,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Stored as a text column; the constructor sets it to empty rather than null.
         /// </summary>
-        [DatabaseColumn("Xml_Data", ColumnDomain.Text, Nullable = true)]
+        [DatabaseColumn("Xml_Data", ColumnDomain.VarChar, Nullable = true)]
         public string Xml_Data
         {
             get { return _xmlData; }
@@ -82,7 +80,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _xmlReglas;
-        [DatabaseColumn("Xml_Reglas", ColumnDomain.Text, Nullable = true)]
+        [DatabaseColumn("Xml_Reglas", ColumnDomain.VarChar, Nullable = true)]
         public string Xml_Reglas
         {
             get { return _xmlReglas; }

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 using Drarara.Base.BusinessObjects;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -14,7 +14,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saConfigPlantillaVenta")]
-    [DatabaseColumn("Campo", ColumnDomain.Texto, Size = 6, CRUD = CRUD.FILTER)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 6, CRUD = ProximoCodigo)]
     public class ConfigPlantillaVentaBO : TablaBO ,IConfigPlantillaVentaBO
     {
         #region variables locales
@@ -78,8 +78,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Co_Config is the key column. Co_ConfigOri sends the old value in the WHERE clause, so a
         /// renamed key still updates the original row.
         /// </summary>
-        [DatabaseColumn("Co_Config", ColumnDomain.Mayuscula, Size = 8, IsPk = true, CRUD = CRUD.PK)]
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Mayuscula, Size = 8, IsPk = true, GetObjectOld = true, CRUD = CRUD.WHERE)]
+        [DatabaseColumn("Co_Config", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.VarChar, Size = 8, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Config
         {
             get { return this._pk_co_config; }
@@ -96,7 +96,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// This is marked as the record's description column, uppercase, at most 60 characters, and
         /// nullable.
         /// </summary>
-        [DatabaseColumn("Des_Config", ColumnDomain.Mayuscula, Size = 60, Nullable = true, IsDescripcion=true)]
+        [DatabaseColumn("Des_Config", ColumnDomain.VarChar, Size = 60, Nullable = true, IsDescripcion=true)]
         public string Des_Config
         {
             get { return this._des_config; }
@@ -110,7 +110,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Usuario", ColumnDomain.Mayuscula, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Usuario", ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public string Co_Usuario
         {
             get { return this._coUsuario; }
@@ -123,7 +123,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Co_Mapa", ColumnDomain.Mayuscula, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Mapa", ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public string Co_Mapa
         {
             get { return this._coMapa; }
@@ -155,7 +155,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The XML is held as a string and stored in a Blob column. It is null only if it is set to
         /// null, because the empty constructor starts it as empty.
         /// </summary>
-        [DatabaseColumn("Xml_Data", ColumnDomain.Blob, Nullable=true)]
+        [DatabaseColumn("Xml_Data", ColumnDomain.VarChar, Nullable=true)]
         public string Xml_Data 
         { 
             get { return this._xmlData; }
@@ -168,7 +168,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Xml_Reglas", ColumnDomain.Blob, Nullable=true)]
+        [DatabaseColumn("Xml_Reglas", ColumnDomain.VarChar, Nullable=true)]
         public string Xml_Reglas 
         {
             get { return this._xmlReglas; }

@@ -6,20 +6,20 @@ using System.ComponentModel;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 #endregion
 
 namespace Drarara.Administrativo.BusinessObjects
 {
     /// <summary>
-    /// Maps to table saConfigProveedor. The class-level "Campo" column has CRUD.None, so it takes
+    /// Maps to table saConfigProveedor. The class-level "Campo" column has CRUD = ProximoCodigo, so it takes
     /// part in no create, read, update or delete statement.
     /// </summary>
     [Serializable]
     [DatabaseTableAttribute("saConfigProveedor")]
     [DatabaseColumnAttribute("Campo", ColumnDomain.Char, Size = 6,
-        CRUD = CRUD.None)]
+        CRUD = ProximoCodigo)]
     public class ConfigProveedorBO : TablaBO,
                                      IConfigProveedorBO
     {
@@ -139,12 +139,12 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// The key maps to two columns. Co_ConfigOri holds the value read before editing
         /// (GetObjectOld) and is used to find the row on update. Co_Config carries the current
-        /// value for create, read and delete, so a changed key can be saved.
+        /// value for create, read and update, so a changed key can be saved.
         /// </summary>
-        [DatabaseColumnAttribute("Co_ConfigOri", ColumnDomain.Text, Size = 8,
-                            IsPk = true, GetObjectOld = true, CRUD = CRUD.Read | CRUD.Update)]
-        [DatabaseColumnAttribute("Co_Config", ColumnDomain.Text, Size = 8,
-            IsPk = true, CRUD = CRUD.Create | CRUD.Read | CRUD.Delete)]
+        [DatabaseColumnAttribute("Co_ConfigOri", ColumnDomain.VarChar, Size = 8,
+                            IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumnAttribute("Co_Config", ColumnDomain.VarChar, Size = 8,
+            IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public string Pk_Co_Config
         {
             get { return _pk_co_config; }
@@ -160,7 +160,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Des_Config", ColumnDomain.Text, Size = 60,
+        [DatabaseColumnAttribute("Des_Config", ColumnDomain.VarChar, Size = 60,
             Nullable = true, IsDescripcion = true)]
         public string Des_Config
         {
@@ -176,7 +176,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
 
-        [DatabaseColumnAttribute("Co_Usuario", ColumnDomain.Text,
+        [DatabaseColumnAttribute("Co_Usuario", ColumnDomain.VarChar,
                     Size = 6, Nullable = true)]
         public string Co_Usuario
         {
@@ -189,7 +189,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Co_Mapa", ColumnDomain.Text, Nullable = true, Size = 6)]
+        [DatabaseColumnAttribute("Co_Mapa", ColumnDomain.VarChar, Nullable = true, Size = 6)]
         public string Co_Mapa
         {
             get { return _coMapa; }

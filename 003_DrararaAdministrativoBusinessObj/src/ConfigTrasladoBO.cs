@@ -2,7 +2,8 @@ using System;
 using System.Collections.Generic;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using Drarara.Base.DefinicionBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -12,7 +13,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saConfigTraslado")]
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = DatabaseColumn.TypeCRUD.LeerXPK)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = ProximoCodigo)]
     public class ConfigTrasladoBO : TablaBO, IConfigTrasladoBO, IPKConfigTrasladoBO
     {
         #region Atributos
@@ -56,8 +57,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// the code still matches the stored row; unlike the checkbook key it has no LeerXWhere
         /// flag.
         /// </summary>
-        [DatabaseColumn("Co_Config", ColumnDomain.Varchar, Size = 6, IsPk = true, CRUD = DatabaseColumn.TypeCRUD.Insertar | DatabaseColumn.TypeCRUD.Actualizar | DatabaseColumn.TypeCRUD.ActualizarWhere)]
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Varchar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = DatabaseColumn.TypeCRUD.ActualizarWhere | DatabaseColumn.TypeCRUD.EliminarWhere)]
+        [DatabaseColumn("Co_Config", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Config
         {
             get { return _pk_co_config; }
@@ -76,7 +77,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Flagged as the descriptive column; at most 60 characters and may be stored as null.
         /// </summary>
-        [DatabaseColumn("Des_Config", ColumnDomain.Varchar, Size = 60, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("Des_Config", ColumnDomain.VarChar, Size = 60, Nullable = true, IsDescripcion = true)]
         public string Des_Config
         {
             get { return _des_config; }
@@ -90,7 +91,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Usuario", ColumnDomain.Varchar, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Usuario", ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public string Co_Usuario 
         {
             get { return _coUsuario; }
@@ -102,7 +103,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Mapa", ColumnDomain.Varchar, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Mapa", ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public string Co_Mapa 
         {
             get { return _coMapa; }

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -13,8 +13,8 @@ namespace Drarara.Administrativo.BusinessObjects
    /// Visit for template and write your code
    /// </summary>
    [System.Serializable()]
-   [DatabaseTable(TableName = "saConsecutivo")]
-   [DatabaseColumn(ColumnName = "Campo", Domain = ColumnDomain.VARCHAR, Size = 50)]
+   [DatabaseTable("saConsecutivo")]
+   [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 50)]
 	public class ConsecutivoBO : TablaBO, IConsecutivoBO
 	{
         private string _pkCodigo;
@@ -38,7 +38,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
       #region Definicion de Propiedades Publicas
 
-        [DatabaseColumn(ColumnName = "Codigo", Domain = ColumnDomain.CHAR, Size = 20, IsPk = true, CRUD = (int)CRUD_ATR.INSERT_SELECT_UPOK)]
+        [DatabaseColumn("Codigo", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public string Pk_Codigo
         {
             get { return _pkCodigo; }
@@ -51,7 +51,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn(ColumnName = "Co_Consecutivo", Domain = ColumnDomain.CHAR, Size = 16, IsPk = true, CRUD = (int)CRUD_ATR.INSERT_SELECT_UPOK)]
+        [DatabaseColumn("Co_Consecutivo", ColumnDomain.Char, Size = 16, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public string Pk_Co_Consecutivo
         {
             get { return _pkCoConsecutivo; }
@@ -66,7 +66,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Co_Emp and Co_Sucur may be null in the database, though the constructor starts them as
         /// empty strings.
         /// </summary>
-        [DatabaseColumn(ColumnName = "Co_Emp", Domain = ColumnDomain.CHAR, Size = 20, Nullable = true)]
+        [DatabaseColumn("Co_Emp", ColumnDomain.Char, Size = 20, Nullable = true)]
         public string Co_Emp
         {
             get { return _coEmp; }
@@ -77,7 +77,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn(ColumnName = "Co_Sucur", Domain = ColumnDomain.CHAR, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Sucur", ColumnDomain.Char, Size = 6, Nullable = true)]
         public string Co_Sucur
         {
             get { return _coSucur; }

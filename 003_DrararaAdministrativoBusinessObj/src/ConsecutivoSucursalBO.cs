@@ -5,7 +5,7 @@ using System.Linq;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Reflection;
@@ -18,7 +18,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTableAttribute("saSucursal")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.Text, CRUD=CRUD.Ninguno)]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.VarChar, CRUD=ProximoCodigo)]
     public class ConsecutivoSucursalBO : TablaConRenglonesBO<ConsecutivoSucursalRenglonBO, IConsecutivoSucursalRenglonBO>, IConsecutivoSucursalBO, ISerializable
     {
         /// <summary>
@@ -50,8 +50,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The key is Codigo together with EsParEmp; each has an "Ori" mapping carrying the old
         /// value for Delete and Update, so both key fields can change on an existing row.
         /// </summary>
-        [DatabaseColumnAttribute("CodigoOri", ColumnDomain.LongDescripcion, Size=20, IsPk=true, GetObjectOld=true, CRUD = CRUD.Delete  | CRUD.Update)]
-        [DatabaseColumnAttribute("Codigo", ColumnDomain.LongDescripcion, Size = 20, IsPk = true, CRUD = CRUD.Insert | CRUD.Update | CRUD.Select)]   
+        [DatabaseColumnAttribute("CodigoOri", ColumnDomain.VarChar, Size=20, IsPk=true, GetObjectOld=true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumnAttribute("Codigo", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]   
         public string Pk_Codigo
         {
             get
@@ -68,8 +68,8 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
         
-        [DatabaseColumnAttribute("EsParEmpOri", ColumnDomain.Boolean, IsPk=true, GetObjectOld=true, CRUD = CRUD.Delete | CRUD.Update)]
-        [DatabaseColumnAttribute("EsParEmp", ColumnDomain.Boolean,IsPk=true, CRUD = CRUD.Insert | CRUD.Update | CRUD.Select)]  
+        [DatabaseColumnAttribute("EsParEmpOri", ColumnDomain.Boolean, IsPk=true, GetObjectOld=true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumnAttribute("EsParEmp", ColumnDomain.Boolean,IsPk=true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]  
         public bool EsParEmp
         {
             get
@@ -86,7 +86,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
         
-        [DatabaseColumnAttribute("Sucur_Des", ColumnDomain.LongDescripcion, Size = 120, Nullable = false, IsDescripcion = true)]  
+        [DatabaseColumnAttribute("Sucur_Des", ColumnDomain.VarChar, Size = 120, Nullable = false, IsDescripcion = true)]  
         public string Sucur_Des
         {
             get

@@ -1,10 +1,9 @@
 using System;
 using System.Linq;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using System.Runtime.Serialization;
 using System.Reflection;
-using Drarara.Administrativo.Resources;
 using System.Windows.Forms;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -172,7 +171,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private long _prox_N;
-        [DatabaseColumnAttribute("Prox_N", ColumnDomain.Double)]
+        [DatabaseColumnAttribute("Prox_N", ColumnDomain.BigInteger)]
         public long Prox_N
         {
             get

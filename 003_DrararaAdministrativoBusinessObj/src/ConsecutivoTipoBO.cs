@@ -4,13 +4,10 @@ using System.Runtime.Serialization;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
-using Drarara.Framework.Convertidor.Lib;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Administrativo.Objeto.Usuario;
-using Drarara.Base.DefinicionBO.Models;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 #endregion
 
 // Generado el 15/10/2012. De la Tabla:ConsecutivoTipoBO
@@ -24,8 +21,8 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Código de la tabla Consecutivo, que luego será clave primaria.
 		/// </summary>
-		[DatabaseColumn("co_consecutivo", ColumnDomain = ColumnDomain.Memo,IsPk=true, Size = 30, CRUD=CRUD.C|CRUD.R|CRUD.U|CRUD.D)]
-		[DatabaseColumn("co_consecutivoOri", GetObjectOld=true, ColumnDomain = ColumnDomain.Memo,IsPk=true, Size = 30, CRUD=CRUD.R|CRUD.D | CRUD.B)]
+		[DatabaseColumn("co_consecutivo", ColumnDomain.VarChar,IsPk=true, Size = 30, CRUD=Crear | Buscar | Actualizar)]
+		[DatabaseColumn("co_consecutivoOri", ColumnDomain.VarChar, GetObjectOld=true,IsPk=true, Size = 30, CRUD=Actualizar | Eliminar)]
 		public string Pk_Co_Consecutivo
 		{
 			get {return _pkCoConsecutivo;} 
@@ -49,7 +46,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Descripción del código de la tabla consecutivo.
 		/// </summary>
-		[DatabaseColumn("Des_Consecutivo", ColumnDomain = ColumnDomain.String, Size = 60, CRUD=CRUD.C|CRUD.R|CRUD.U)]
+		[DatabaseColumn("Des_Consecutivo", ColumnDomain.String, Size = 60, CRUD=Crear | Buscar | Actualizar)]
 		public string Des_Consecutivo
 		{
 			get {return _desConsecutivo;} 
@@ -69,7 +66,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// Bandera que indicar si un mismo correlativo compartirá con todas las 
 		/// empresas del sistema o se manejará de forma individual.
 		/// </summary>
-		[DatabaseColumn("UsoEmpresa", ColumnDomain = ColumnDomain.Boolean)]
+		[DatabaseColumn("UsoEmpresa", ColumnDomain.Boolean)]
 		public bool Uso_Empresa
 		{
 			get {return _usoEmpresa;} 
@@ -89,7 +86,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// Bandera que indicar si un mismo correlativo compartirá con todas las 
 		/// sucursales del sistema o se manejará de forma individual.
 		/// </summary>
-		[DatabaseColumn("UsoSucursal", ColumnDomain = ColumnDomain.Boolean)]
+		[DatabaseColumn("UsoSucursal", ColumnDomain.Boolean)]
 		public bool Uso_Sucursal
 		{
 			get {return _usoSucursal;} 
@@ -108,7 +105,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Modulo de la aplicación que puede generar el correlativo.
 		/// </summary>
-		[DatabaseColumn("modulo", ColumnDomain = ColumnDomain.String, Size = 20, CRUD=CRUD.C|CRUD.R|CRUD.U)]
+		[DatabaseColumn("modulo", ColumnDomain.String, Size = 20, CRUD=Crear | Buscar | Actualizar)]
 		public string Modulo
 		{
 			get {return _modulo;} 
@@ -127,7 +124,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Tabla del sistema en la que se aplica el correlativo.
 		/// </summary>
-		[DatabaseColumn("tabla", ColumnDomain = ColumnDomain.String, Size = 32, CRUD=CRUD.C|CRUD.R|CRUD.U)]
+		[DatabaseColumn("tabla", ColumnDomain.String, Size = 32, CRUD=Crear | Buscar | Actualizar)]
 		public string Tabla
 		{
 			get {return _tabla;} 

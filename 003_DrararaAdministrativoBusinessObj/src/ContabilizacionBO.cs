@@ -10,14 +10,14 @@ using Drarara.Administrativo.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using CriterioCosteo = Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO.CriterioCosteo;
 using CriterioAgrupamiento = Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO.CriterioAgrupamiento;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
 	[DatabaseTable("saIntegr")]
-	[DatabaseColumn("Campo", ColumnDomain.CharacterVarying, Size = 50, CRUD = OperationDatabase.All)]
+	[DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 50, CRUD = ProximoCodigo)]
 	[Serializable]
 	public class ContabilizacionBO:TablaBO, IContabilizacionBO, ISerializable
 	{
@@ -107,10 +107,10 @@ namespace Drarara.Administrativo.BusinessObjects
 		#region Propiedades
 		/// <summary>
 		/// The key is mapped twice: Inte_NumOri holds the old value for update and delete, and
-		/// Inte_Num holds the value for insert and select.
+		/// Inte_Num holds the value for insert, select and update.
 		/// </summary>
-		[DatabaseColumn("Inte_NumOri", ColumnDomain.Character, Size = 20, IsPk = true, GetObjectOld = true, CRUD = OperationDatabase.Update | OperationDatabase.Delete)]
-		[DatabaseColumn("Inte_Num", ColumnDomain.Character, Size = 20, IsPk = true, CRUD = OperationDatabase.Insert | OperationDatabase.Delete | OperationDatabase.Select)]
+		[DatabaseColumn("Inte_NumOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+		[DatabaseColumn("Inte_Num", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
 		public string Pk_Inte_Num
 		{
 			get {return _pk_inte_num;}
@@ -124,7 +124,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Des_Inte", ColumnDomain.CharacterVarying, Size = 60, IsDescripcion = true, Nullable = true)]
+		[DatabaseColumn("Des_Inte", ColumnDomain.VarChar, Size = 60, IsDescripcion = true, Nullable = true)]
 		public string Des_Inte
 		{
 			get {return _des_inte;}
@@ -138,7 +138,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Fec_Emis", ColumnDomain.Date)]
+		[DatabaseColumn("Fec_Emis", ColumnDomain.DateTime)]
 		public DateTime Fec_Emis
 		{
 			get {return _fec_emis;}
@@ -152,7 +152,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Desde", ColumnDomain.Date)]
+		[DatabaseColumn("Desde", ColumnDomain.DateTime)]
 		public DateTime Desde
 		{
 			get {return _desde;}
@@ -172,7 +172,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-        [DatabaseColumn("Hasta", ColumnDomain.Date)]
+        [DatabaseColumn("Hasta", ColumnDomain.DateTime)]
 		public DateTime Hasta
 		{
 			get {return _hasta;}
@@ -186,7 +186,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Feccom", ColumnDomain.Date, Nullable = true)]
+		[DatabaseColumn("Feccom", ColumnDomain.DateTime, Nullable = true)]
 		public DateTime FecCom
 		{
 			get {return _feccom;}
@@ -214,7 +214,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Docnoint", ColumnDomain.Bit)]
+		[DatabaseColumn("Docnoint", ColumnDomain.Boolean)]
 		public bool Docnoint
 		{
 			get {return _docnoint;}
@@ -228,7 +228,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Marcar", ColumnDomain.Bit)]
+		[DatabaseColumn("Marcar", ColumnDomain.Boolean)]
 		public bool Marcar
 		{
 			get {return _marcar;}
@@ -242,7 +242,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Val_Cuad", ColumnDomain.Bit)]
+		[DatabaseColumn("Val_Cuad", ColumnDomain.Boolean)]
 		public bool Val_Cuad
 		{
 			get {return _val_cuad;}
@@ -282,7 +282,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-		[DatabaseColumn("Compxfec", ColumnDomain.Bit)]
+		[DatabaseColumn("Compxfec", ColumnDomain.Boolean)]
 		public bool Compxfec
 		{
 			get {return _compxfec;}
@@ -296,7 +296,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Compxtip", ColumnDomain.Bit)]
+		[DatabaseColumn("Compxtip", ColumnDomain.Boolean)]
 		public bool Compxtip
 		{
 			get {return _compxtip;}
@@ -369,7 +369,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
 		}
 
-		[DatabaseColumn("Compras", ColumnDomain.Bit)]
+		[DatabaseColumn("Compras", ColumnDomain.Boolean)]
 		public bool Compras
 		{
 			get {return _compras;}
@@ -384,7 +384,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Pagos", ColumnDomain.Bit)]
+		[DatabaseColumn("Pagos", ColumnDomain.Boolean)]
 		public bool Pagos
 		{
 			get {return _pagos;}
@@ -399,7 +399,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Dev_Pro", ColumnDomain.Bit)]
+		[DatabaseColumn("Dev_Pro", ColumnDomain.Boolean)]
 		public bool Dev_Pro
 		{
 			get {return _dev_pro;}
@@ -414,7 +414,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Ncr_Pro", ColumnDomain.Bit)]
+		[DatabaseColumn("Ncr_Pro", ColumnDomain.Boolean)]
 		public bool Ncr_Pro
 		{
 			get {return _ncr_pro;}
@@ -429,7 +429,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Ndb_Pro", ColumnDomain.Bit)]
+		[DatabaseColumn("Ndb_Pro", ColumnDomain.Boolean)]
 		public bool Ndb_Pro
 		{
 			get {return _ndb_pro;}
@@ -444,7 +444,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Gir_Pro", ColumnDomain.Bit)]
+		[DatabaseColumn("Gir_Pro", ColumnDomain.Boolean)]
 		public bool Gir_Pro
 		{
 			get {return _gir_pro;}
@@ -459,7 +459,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Chdev_Pro", ColumnDomain.Bit)]
+		[DatabaseColumn("Chdev_Pro", ColumnDomain.Boolean)]
 		public bool Chdev_Pro
 		{
 			get {return _chdev_pro;}
@@ -474,7 +474,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Ventas", ColumnDomain.Bit)]
+		[DatabaseColumn("Ventas", ColumnDomain.Boolean)]
 		public bool Ventas
 		{
 			get {return _ventas;}
@@ -489,7 +489,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Cobros", ColumnDomain.Bit)]
+		[DatabaseColumn("Cobros", ColumnDomain.Boolean)]
 		public bool Cobros
 		{
 			get {return _cobros;}
@@ -504,7 +504,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Dev_Cli", ColumnDomain.Bit)]
+		[DatabaseColumn("Dev_Cli", ColumnDomain.Boolean)]
 		public bool Dev_Cli
 		{
 			get {return _dev_cli;}
@@ -519,7 +519,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Ncr_Cli", ColumnDomain.Bit)]
+		[DatabaseColumn("Ncr_Cli", ColumnDomain.Boolean)]
 		public bool Ncr_Cli
 		{
 			get {return _ncr_cli;}
@@ -534,7 +534,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Ndb_Cli", ColumnDomain.Bit)]
+		[DatabaseColumn("Ndb_Cli", ColumnDomain.Boolean)]
 		public bool Ndb_Cli
 		{
 			get {return _ndb_cli;}
@@ -549,7 +549,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Gir_Cli", ColumnDomain.Bit)]
+		[DatabaseColumn("Gir_Cli", ColumnDomain.Boolean)]
 		public bool Gir_Cli
 		{
 			get {return _gir_cli;}
@@ -564,7 +564,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Chdev_Cli", ColumnDomain.Bit)]
+		[DatabaseColumn("Chdev_Cli", ColumnDomain.Boolean)]
 		public bool Chdev_Cli
 		{
 			get {return _chdev_cli;}
@@ -579,7 +579,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Ord_Pago", ColumnDomain.Bit)]
+		[DatabaseColumn("Ord_Pago", ColumnDomain.Boolean)]
 		public bool Ord_Pago
 		{
 			get {return _ord_pago;}
@@ -594,7 +594,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Mov_Caja", ColumnDomain.Bit)]
+		[DatabaseColumn("Mov_Caja", ColumnDomain.Boolean)]
 		public bool Mov_Caja
 		{
 			get {return _mov_caja;}
@@ -609,7 +609,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Mov_Banco", ColumnDomain.Bit)]
+		[DatabaseColumn("Mov_Banco", ColumnDomain.Boolean)]
 		public bool Mov_Banco
 		{
 			get {return _mov_banco;}
@@ -624,7 +624,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Ajustes", ColumnDomain.Bit)]
+		[DatabaseColumn("Ajustes", ColumnDomain.Boolean)]
 		public bool Ajustes
 		{
 			get {return _ajustes;}
@@ -639,7 +639,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Not_Ent", ColumnDomain.Bit)]
+		[DatabaseColumn("Not_Ent", ColumnDomain.Boolean)]
 		public bool Not_Ent
 		{
 			get {return _not_ent;}
@@ -654,7 +654,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Com_Gen", ColumnDomain.Bit)]
+		[DatabaseColumn("Com_Gen", ColumnDomain.Boolean)]
 		public bool Com_Gen
 		{
 			get {return _com_gen;}
@@ -669,7 +669,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Nomina", ColumnDomain.Bit)]
+		[DatabaseColumn("Nomina", ColumnDomain.Boolean)]
 		public bool Nomina
 		{
 			get {return _nomina;}
@@ -684,7 +684,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Not_Rec", ColumnDomain.Bit)]
+		[DatabaseColumn("Not_Rec", ColumnDomain.Boolean)]
 		public bool Not_Rec
 		{
 			get {return _not_rec;}
@@ -703,7 +703,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// Setting this flag does not turn the individual flags on and does not change
 		/// Nro_Opciones_Marcadas.
 		/// </summary>
-		[DatabaseColumn("Todos", ColumnDomain.Bit)]
+		[DatabaseColumn("Todos", ColumnDomain.Boolean)]
 		public bool Todos
 		{
 			get {return _todos;}
@@ -717,7 +717,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Act_Ultf", ColumnDomain.Bit)]
+		[DatabaseColumn("Act_Ultf", ColumnDomain.Boolean)]
 		public bool Act_Ultf
 		{
 			get {return _act_ultf;}
@@ -731,7 +731,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Placom", ColumnDomain.Bit)]
+		[DatabaseColumn("Placom", ColumnDomain.Boolean)]
 		public bool Placom
 		{
 			get {return _placom;}
@@ -746,7 +746,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Plavent", ColumnDomain.Bit)]
+		[DatabaseColumn("Plavent", ColumnDomain.Boolean)]
 		public bool Plavent
 		{
 			get {return _plavent;}
@@ -761,7 +761,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Ajupr", ColumnDomain.Bit)]
+		[DatabaseColumn("Ajupr", ColumnDomain.Boolean)]
 		public bool Ajupr
 		{
 			get {return _ajupr;}
@@ -776,7 +776,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Ajucl", ColumnDomain.Bit)]
+		[DatabaseColumn("Ajucl", ColumnDomain.Boolean)]
 		public bool Ajucl
 		{
 			get {return _ajucl;}
@@ -791,7 +791,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Tras_Alm", ColumnDomain.Bit)]
+		[DatabaseColumn("Tras_Alm", ColumnDomain.Boolean)]
 		public bool Tras_Alm
 		{
 			get {return _tras_alm;}
@@ -806,7 +806,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Pedidos", ColumnDomain.Bit)]
+		[DatabaseColumn("Pedidos", ColumnDomain.Boolean)]
 		public bool Pedidos
 		{
 			get {return _pedidos;}
@@ -821,7 +821,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Ordenes", ColumnDomain.Bit)]
+		[DatabaseColumn("Ordenes", ColumnDomain.Boolean)]
 		public bool Ordenes
 		{
 			get {return _ordenes;}
@@ -836,7 +836,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Co_Sucu_Desde", ColumnDomain.Character, Size = 6)]
+		[DatabaseColumn("Co_Sucu_Desde", ColumnDomain.Char, Size = 6)]
 		public string Co_Sucu_Desde
 		{
 			get {return _co_sucu_desde;}
@@ -850,7 +850,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Co_Sucu_Hasta", ColumnDomain.Character, Size = 6)]
+		[DatabaseColumn("Co_Sucu_Hasta", ColumnDomain.Char, Size = 6)]
 		public string Co_Sucu_Hasta
 		{
 			get {return _co_sucu_hasta;}
@@ -864,7 +864,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Co_Cont_Desde", ColumnDomain.Character, Size = 12)]
+		[DatabaseColumn("Co_Cont_Desde", ColumnDomain.Char, Size = 12)]
 		public string Co_Cont_Desde
 		{
 			get {return _co_cont_desde;}
@@ -878,7 +878,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Co_Cont_Hasta", ColumnDomain.Character, Size = 12)]
+		[DatabaseColumn("Co_Cont_Hasta", ColumnDomain.Char, Size = 12)]
 		public string Co_Cont_Hasta
 		{
 			get {return _co_cont_hasta;}
@@ -892,7 +892,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Ajustexdif", ColumnDomain.Bit)]
+		[DatabaseColumn("Ajustexdif", ColumnDomain.Boolean)]
 		public bool Ajustexdif
 		{
 			get {return _ajustexdif;}
@@ -920,7 +920,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		
-		[DatabaseColumn("Auxiliar_Nom", ColumnDomain.Bit)]
+		[DatabaseColumn("Auxiliar_Nom", ColumnDomain.Boolean)]
 		public bool Auxiliar_Nom
 		{
 			get {return _auxiliar_nom;}

@@ -1,9 +1,8 @@
 using System;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using System.ComponentModel;
-using Drarara.Administrativo.Objeto.Usuario;
 using Drarara.Base.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -12,7 +11,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// Represents a ConvenioBO business object 
     /// </summary> 
     [DatabaseTable("saConvenio")]
-    [DatabaseColumn("Campo",ColumnDomain.VarChar, Size = 6,CRUD=CRUD.ALL)]
+    [DatabaseColumn("Campo",ColumnDomain.VarChar, Size = 6,CRUD=ProximoCodigo)]
     [Serializable] 
     public class ConvenioBO : TablaBO, IConvenioBO
     {
@@ -45,8 +44,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Obtiene o establece Pk_Co_Conv
         /// </summary> 
-        [DatabaseColumn("Co_Conv",ColumnDomain.VarChar, Size = 6, IsPk = true,CRUD=CRUD.UPDATE)] 
-        [DatabaseColumn("Co_ConvOri",ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true,CRUD=CRUD.DELETE)]
+        [DatabaseColumn("Co_Conv",ColumnDomain.VarChar, Size = 6, IsPk = true,CRUD=Crear | Buscar | Actualizar)] 
+        [DatabaseColumn("Co_ConvOri",ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true,CRUD=Actualizar | Eliminar)]
         public string Pk_Co_Conv
         { 
             get 
@@ -69,7 +68,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Obtiene o establece DescConv
         /// </summary> 
-        [DatabaseColumn("Des_Conv", ColumnDomain.NVarChar, Size = 60, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("Des_Conv", ColumnDomain.VarChar, Size = 60, Nullable = true, IsDescripcion = true)]
         public string Des_Conv
         { 
             get 

@@ -2,7 +2,7 @@ using System.Linq;
 using System.Reflection;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System;
 using Drarara.Base.DefinicionBO;
 using System.Runtime.Serialization;
@@ -11,7 +11,7 @@ using System.Collections.Generic;
 namespace Drarara.Administrativo.BusinessObjects
 {
 	[Serializable()]
-	[DatabaseColumn("Campo", ColumnDomain.Default, CRUD.Update | CRUD.Read | CRUD.Insert | CRUD.Delete)]
+	[DatabaseColumn("Campo", ColumnDomain.VarChar, CRUD = ProximoCodigo)]
 	[DatabaseTable("saArticulo")]
 	public class CostoArticuloBO : TablaConRenglonesBO<CostoHistoricoEntradaBO, ICostoHistoricoEntradaBO>, ICostoArticuloBO, ISerializable
 	{
@@ -37,8 +37,8 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// Co_ArtOri carries the key value held before an edit, so an update or delete can locate
 		/// the row even after the code changes.
 		/// </summary>
-		[DatabaseColumn("Co_Art", ColumnDomain.Text, IsPk = true, Size = 20)]
-		[DatabaseColumn("Co_ArtOri", ColumnDomain.Text, IsPk = true, GetObjectOld = true, CRUD = CRUD.Delete | CRUD.Read | CRUD.Update, Size = 20)]
+		[DatabaseColumn("Co_Art", ColumnDomain.VarChar, IsPk = true, Size = 20)]
+		[DatabaseColumn("Co_ArtOri", ColumnDomain.VarChar, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar, Size = 20)]
 		public string Pk_Co_Art
 		{
 			get
@@ -53,7 +53,7 @@ namespace Drarara.Administrativo.BusinessObjects
 				}
 			}
 		}
-		[DatabaseColumn("Art_Des", ColumnDomain.Default, Size = 120, IsDescripcion = true, Nullable = false)]
+		[DatabaseColumn("Art_Des", ColumnDomain.VarChar, Size = 120, IsDescripcion = true, Nullable = false)]
 		public string Art_Des
 		{
 			get

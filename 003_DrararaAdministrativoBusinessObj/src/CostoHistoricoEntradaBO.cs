@@ -5,7 +5,7 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 
@@ -16,7 +16,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable()]
     [DatabaseTable("saCostoHistoricoEntrada")]
-    [DatabaseColumn("Campo",ColumnDomain.String, CRUD = CRUD_Type.CRUD)]
+    [DatabaseColumn("Campo",ColumnDomain.String, CRUD = ProximoCodigo)]
     public class CostoHistoricoEntradaBO : RenglonesBO, ISerializable, ICostoHistoricoEntradaBO
     {
         #region Variables Internas
@@ -54,8 +54,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// from the old copy of the object (GetObjectOld) for updates, so a changed article code
         /// can still find the stored row.
         /// </summary>
-        [DatabaseColumn("Co_Art", ColumnDomain.String, Size = 20, IsPk = true, CRUD = CRUD_Type.CRUW)]
-        [DatabaseColumn("Co_ArtOri", ColumnDomain.String, Size = 20, IsPk = true, CRUD = CRUD_Type.RU, GetObjectOld = true)]
+        [DatabaseColumn("Co_Art", ColumnDomain.String, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Co_ArtOri", ColumnDomain.String, Size = 20, IsPk = true, CRUD = Actualizar | Eliminar, GetObjectOld = true)]
         public string Pk_Co_Art
         {
             get { return _pkCoArt; }
@@ -71,11 +71,11 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// Same two-column pattern as Pk_Co_Art: the current value on create and delete, the
-        /// original from the old object on read and update.
+        /// Same two-column pattern as Pk_Co_Art: the current value on create, read and update,
+        /// the original from the old object on update and delete.
         /// </summary>
-        [DatabaseColumn("Cod_Costo_Historico_Entrada", ColumnDomain.Guid, IsPk = true, CRUD = CRUD_Type.CD)]
-        [DatabaseColumn("Cod_Costo_Historico_EntradaOri", ColumnDomain.Guid, IsPk = true, CRUD = CRUD_Type.RU, GetObjectOld = true)]
+        [DatabaseColumn("Cod_Costo_Historico_Entrada", ColumnDomain.Guid, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Cod_Costo_Historico_EntradaOri", ColumnDomain.Guid, IsPk = true, CRUD = Actualizar | Eliminar, GetObjectOld = true)]
         public Guid Cod_Costo_Historico_Entrada
         {
             get { return _pkCodCostoHistoricoEntrada; }

@@ -1,11 +1,10 @@
 using System;
 
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.ObjetosComunes;
 using System.ComponentModel;
-using Drarara.Base.DefinicionADO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using DatabaseTableATR = Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -15,7 +14,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseTableAttribute("saCotizacionCliente")]
-    [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("Campo", DatabaseTableATR.ColumnDomain.String, Size = 20, CRUD = DatabaseTableATR.DatabaseColumnAttribute.Defecto)]    //BD esta columna no existe
+    [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("Campo", DatabaseTableATR.ColumnDomain.String, Size = 20, CRUD = ProximoCodigo)]    //BD esta columna no existe
     public class CotizacionClienteBO : ProcesoVentaBO<CotizacionClienteRenglonBO, Drarara.Administrativo.DefinicionBO.ICotizacionClienteRenglonBO>, Drarara.Administrativo.DefinicionBO.ICotizacionClienteBO
     {
         #region Constructores
@@ -46,11 +45,11 @@ namespace Drarara.Administrativo.BusinessObjects
                 // Any status code not listed here shows as an empty string.
                 switch (this.Status)
                 {
-                    case ((Char)ProcesoVentaStatus.SinProcesar):
+                    case '0':
                         return "Sin Procesar";
-                    case ((Char)ProcesoVentaStatus.ParcialmenteProcesada):
+                    case '1':
                         return "Parc. Procesada.";
-                    case ((Char)ProcesoVentaStatus.Procesada):
+                    case '2':
                         return "Procesado";
                     default:
                         return "";

@@ -3,7 +3,7 @@ using System.Linq;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.ExcepcionWCF;
 using System.Reflection;
 
@@ -22,7 +22,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
         public CotizacionClienteRenglonBO()
         {
-            Contexto = AuxiliarDefinicionBO.IdPantalla.PedidosDeClientes;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.PedidoVenta;
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 using System;
 
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 
 using Drarara.Base.DefinicionBO;
 
@@ -13,7 +13,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseTable("saCotizacionProveedor")]
-    [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Campo", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.STRING, Size = 20, CRUD = Drarara.Base.DefinicionBO.DatabaseTableATR.TypeCrud.ADICIONAL)]
+    [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Campo", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.String, Size = 20, CRUD = Drarara.Base.DefinicionBO.DatabaseTableATR.ProximoCodigo)]
     public class CotizacionProveedorBO  : ProcesoCompraBO<CotizacionProveedorRenglonBO, ICotizacionProveedorRenglonBO>, ICotizacionProveedorBO
     {
         #region CONSTRUCTORES DE CLASE
@@ -22,7 +22,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // The screen context is set here so that every constructor chained through this() gets
             // the same value.
-            Contexto = IdPantalla.SA_COTIZACION_PROVEEDOR;
+            Contexto = IdPantalla.CotizacionProveedor;
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Fecha de emisión: De la Cotización.
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Fec_Emis", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DATETIME, Nullable = false)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Fec_Emis", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fec_Emis
         {
             get

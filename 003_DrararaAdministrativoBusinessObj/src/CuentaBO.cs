@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -12,7 +12,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// Objeto de negocio que representa los datos de la tabla de Cuenta Contable
     /// </summary>
     [Serializable]
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = CRUDEnum._R__)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = ProximoCodigo)]
     [DatabaseTable("scCuenta")]
     public class CuentaBO : TablaBO, ICuentaBO
     {
@@ -45,8 +45,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Devuelve o establece la Cuenta 
         /// </summary>
-        [DatabaseColumn("Co_Cue", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = CRUDEnum.__U_)]
-        [DatabaseColumn("Co_CueOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = CRUDEnum.CR__)]
+        [DatabaseColumn("Co_Cue", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Co_CueOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Cue
         {
             get

@@ -1,8 +1,8 @@
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 using System;
 using System.ComponentModel;
 
@@ -10,11 +10,11 @@ namespace Drarara.Administrativo.BusinessObjects
 {
     /// <summary>
     /// Maps a bank account row of saCuentaBancaria. The class-level "Campo" column is marked
-    /// Noleer, so it is never read into this object.
+    /// ProximoCodigo, so it is never read into this object.
     /// </summary>
     [Serializable]
     [DatabaseTableAttribute("saCuentaBancaria")]
-    [DatabaseColumn("Campo", ColumnDomain.Varchar, Size = 6, CRUD = CRUD.Noleer)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 6, CRUD = ProximoCodigo)]
     public class CuentaBancariaBO : TablaBO, ICuentaBancariaBO, IPKCuentaBancariaBO, IManejoInfContableBO
     {
         #region Atributos
@@ -120,11 +120,11 @@ namespace Drarara.Administrativo.BusinessObjects
         #region Atributos Publicos
        
         /// <summary>
-        /// The same key is mapped twice. Cod_CtaOri holds the old value and is used only for
-        /// matching, and Cod_Cta is never inserted or updated through this mapping.
+        /// The same key is mapped twice. Cod_CtaOri holds the old value for update and delete,
+        /// and Cod_Cta carries the current value on insert, read and update.
         /// </summary>
-        [DatabaseColumn("Cod_CtaOri", ColumnDomain.Varchar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CRUD.SoloMatch)]
-        [DatabaseColumn("Cod_Cta", ColumnDomain.Varchar, Size = 6, IsPk = true, CRUD = CRUD.NoInsertNoUpdate)]
+        [DatabaseColumn("Cod_CtaOri", ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumn("Cod_Cta", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public String Pk_Cod_Cta
         {
             get
@@ -142,7 +142,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("co_ban", ColumnDomain.Varchar, Size = 6, CRUD = CRUD.NoInsertNoUpdate)]
+        [DatabaseColumn("co_ban", ColumnDomain.VarChar, Size = 6, CRUD = Crear | Buscar | Actualizar)]
         public String Co_Ban
         {
             get
@@ -159,7 +159,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Num_Cta", ColumnDomain.Text, Size = 50, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumn("Num_Cta", ColumnDomain.VarChar, Size = 50, Nullable = false, IsDescripcion = true)]
         public String Num_Cta
         {
             get
@@ -178,7 +178,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("dis_cen", ColumnDomain.Text, Nullable = false)]
+        [DatabaseColumn("dis_cen", ColumnDomain.VarChar, Nullable = false)]
         public String Dis_Cen
         {
             get
@@ -206,7 +206,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _numCom; }
             set { _numCom = value; }
         }
-        [ DatabaseColumn("sucursal", ColumnDomain.Text, Size = 60, Nullable = true)]
+        [ DatabaseColumn("sucursal", ColumnDomain.VarChar, Size = 60, Nullable = true)]
         public String Sucursal
         {
             get
@@ -223,7 +223,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("telefono", ColumnDomain.Text, Size = 60, Nullable = false)]
+        [DatabaseColumn("telefono", ColumnDomain.VarChar, Size = 60, Nullable = false)]
         public string Telefono
         {
             get
@@ -261,7 +261,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("co_mone", ColumnDomain.Varchar, Size = 6, Nullable = false)]
+        [DatabaseColumn("co_mone", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Moneda
         {
             get
@@ -278,7 +278,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("inactivo", ColumnDomain.Bool, Nullable = false)]
+        [DatabaseColumn("inactivo", ColumnDomain.Boolean, Nullable = false)]
         public bool Inactivo
         {
             get
@@ -295,7 +295,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("usa_chra", ColumnDomain.Bool, Nullable = false)]
+        [DatabaseColumn("usa_chra", ColumnDomain.Boolean, Nullable = false)]
         public bool Usa_Chra
         {
             get
@@ -312,7 +312,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("ejec_cu", ColumnDomain.Text, Size = 30, Nullable = true)]
+        [DatabaseColumn("ejec_cu", ColumnDomain.VarChar, Size = 30, Nullable = true)]
         public string Ejecutivo
         {
             get
@@ -329,7 +329,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("direccion", ColumnDomain.Text, Nullable = true)]
+        [DatabaseColumn("direccion", ColumnDomain.VarChar, Nullable = true)]
         public string Direccion
         {
             get
@@ -346,7 +346,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("email", ColumnDomain.Text, Size = 40, Nullable = false)]
+        [DatabaseColumn("email", ColumnDomain.VarChar, Size = 40, Nullable = false)]
         public string Email
         {
             get
@@ -363,7 +363,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("tipo_cu", ColumnDomain.Text, Size = 30, Nullable = true)]
+        [DatabaseColumn("tipo_cu", ColumnDomain.VarChar, Size = 30, Nullable = true)]
         public string Tipo_Cuenta
         {
             get
@@ -424,7 +424,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTableAttribute("saCuentaBancaria")]
-    [DatabaseColumn("Campo", ColumnDomain.Varchar, Size = 6, CRUD = CRUD.Noleer)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 6, CRUD = ProximoCodigo)]
     public class CuentaBancariaFachadaBO : CuentaBancariaBO, ICuentaBancariaFachadaBO
     {
         #region Atributos
@@ -442,10 +442,10 @@ namespace Drarara.Administrativo.BusinessObjects
 
         #region Atributos Publicos
         /// <summary>
-        /// The balance columns are SoloLeer, so they are loaded from the query and never written
+        /// The balance columns are Buscar only, so they are loaded from the query and never written
         /// back. Their setters raise no change notification.
         /// </summary>
-        [DatabaseColumn("saldo_ti", ColumnDomain.Numeric, Nullable = false, CRUD = CRUD.SoloLeer)]
+        [DatabaseColumn("saldo_ti", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Saldo_TI
         {
 
@@ -464,7 +464,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("saldo_ci", ColumnDomain.Numeric, Nullable = false, CRUD = CRUD.SoloLeer)]
+        [DatabaseColumn("saldo_ci", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Saldo_CI
         {
             get
@@ -480,7 +480,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("saldo_tf", ColumnDomain.Numeric, Nullable = false, CRUD = CRUD.SoloLeer)]
+        [DatabaseColumn("saldo_tf", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Saldo_TF
         {
             get
@@ -496,7 +496,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("saldo_cf", ColumnDomain.Numeric, Nullable = false, CRUD = CRUD.SoloLeer)]
+        [DatabaseColumn("saldo_cf", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Saldo_CF
         {
             get

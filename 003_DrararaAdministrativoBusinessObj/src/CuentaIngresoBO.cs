@@ -5,7 +5,7 @@ namespace Drarara.Administrativo.BusinessObjects
     using Drarara.Base.DefinicionBO;
     using System.ComponentModel;
     using System;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
     #region CuentaIngresoBO
 
@@ -15,7 +15,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTableAttribute("saCuentaIngEgr")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.String, 20, CRUD = CRUD.NONE)]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.String, 20, CRUD = ProximoCodigo)]
     public class CuentaIngresoBO : TablaBO, ICuentaIngresoBO, IPKCuentaIngresoBO, IManejoInfContableBO
     {
         #region Atributos
@@ -56,8 +56,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Código de la cuenta
         /// </summary>
-        [DatabaseColumnAttribute("co_cta_ingr_egr", ColumnDomain.String, Size = 20, IsPk = true, CRUD = CRUD.ALL)]
-        [DatabaseColumnAttribute("co_cta_ingr_egrOri", ColumnDomain.String, Size = 20, IsPk = true, GetObjectOld = true, CRUD = CRUD.ONLY_UPDATE | CRUD.ONLY_DELETE)]
+        [DatabaseColumnAttribute("co_cta_ingr_egr", ColumnDomain.String, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumnAttribute("co_cta_ingr_egrOri", ColumnDomain.String, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Ingr
         {
             get
@@ -77,7 +77,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción de la cuenta
         /// </summary>
-        [DatabaseColumnAttribute("Descrip", ColumnDomain.Varchar, Size = 60, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumnAttribute("Descrip", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true)]
         public string Descrip
         {
             get

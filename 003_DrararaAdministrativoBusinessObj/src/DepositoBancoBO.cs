@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
 using System.Runtime.Serialization;
@@ -17,7 +17,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [DatabaseTable("saDepositoBanco")]
     [Serializable]
-    [DatabaseColumn("Campo", ColumnDomain.ENTERO, CRUD = CRUD.CREAR | CRUD.MODIFICAR)]
+    [DatabaseColumn("Campo", ColumnDomain.Integer, CRUD = ProximoCodigo)]
     public class DepositoBancoBO : TablaConRenglonesBO<DepositoBancoRenglonBO, IDepositoBancoRenglonBO>, IDepositoBancoBO, IPKDepositoBancoBO, ISerializable, IManejoInfContableBO
     {
         #region Variables
@@ -92,8 +92,8 @@ namespace Drarara.Administrativo.BusinessObjects
         #endregion
         #region Propiedades
 
-        [DatabaseColumn("Dep_NumOri", ColumnDomain.TEXTO, Size = 20, IsPk = true, GetObjectOld = true, CRUD = CRUD.CONDICION_OBJETO_ORIGINAL)]
-        [DatabaseColumn("Dep_Num", ColumnDomain.TEXTO, Size = 20, IsPk = true, CRUD = CRUD.CREAR | CRUD.MODIFICAR | CRUD.CONSULTAR)]
+        [DatabaseColumn("Dep_NumOri", ColumnDomain.VarChar, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumn("Dep_Num", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
         public string Pk_Dep_Num
         {
             get { return _pk_Dep_Num; }
@@ -111,7 +111,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Deposito", ColumnDomain.TEXTO, Size = 10, Nullable = false)]
+        [DatabaseColumn("Deposito", ColumnDomain.VarChar, Size = 10, Nullable = false)]
         public string Deposito
         {
             get { return _deposito; }
@@ -125,7 +125,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Fecha", ColumnDomain.FECHA, Nullable = false)]
+        [DatabaseColumn("Fecha", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fecha
         {
             get { return _fecha; }
@@ -139,7 +139,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("mov_num_b", ColumnDomain.TEXTO, Size = 20, Nullable = false)]
+        [DatabaseColumn("mov_num_b", ColumnDomain.VarChar, Size = 20, Nullable = false)]
         public string Movi
         {
             get { return _movi; }
@@ -153,7 +153,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Cod_Cta", ColumnDomain.TEXTO, Size = 6, Nullable = false)]
+        [DatabaseColumn("Cod_Cta", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Cod_Cta
         {
             get { return _cod_Cta; }
@@ -167,7 +167,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Cod_Caja", ColumnDomain.TEXTO, Size = 6, Nullable = true)]
+        [DatabaseColumn("Cod_Caja", ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public string Cod_Caja
         {
             get { return _cod_Caja; }
@@ -181,7 +181,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("mov_num_c", ColumnDomain.TEXTO, Size = 20, Nullable = false)]
+        [DatabaseColumn("mov_num_c", ColumnDomain.VarChar, Size = 20, Nullable = false)]
         public string Movie
         {
             get { return _movie; }
@@ -195,7 +195,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Total_Efec", ColumnDomain.NUMERICO_DRARARA, Nullable = false)]
+        [DatabaseColumn("Total_Efec", ColumnDomain.Decimal, Nullable = false)]
         public decimal Total_Efec
         {
             get 
@@ -241,7 +241,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Che_Dev", ColumnDomain.ENTERO, Nullable = false)]
+        [DatabaseColumn("Che_Dev", ColumnDomain.Integer, Nullable = false)]
         public int Che_Dev
         {
             get { return _che_Dev; }
@@ -255,7 +255,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("co_cta_ingr_egr", ColumnDomain.TEXTO, Size = 20, Nullable = false)]
+        [DatabaseColumn("co_cta_ingr_egr", ColumnDomain.VarChar, Size = 20, Nullable = false)]
         public string Cta_Egre
         {
             get { return _cta_Egre; }
@@ -269,7 +269,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("FecCom", ColumnDomain.FECHA, Nullable = true, CRUD = CRUD.CREAR)]
+        [DatabaseColumn("FecCom", ColumnDomain.DateTime, Nullable = true, CRUD = Buscar)]
         public DateTime FecCom
         {
             get { return _fecCom; }
@@ -283,7 +283,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("NumCom", ColumnDomain.ENTERO, Nullable = true)]
+        [DatabaseColumn("NumCom", ColumnDomain.Integer, Nullable = true)]
         public int NumCom
         {
             get { return _numCom; }
@@ -297,7 +297,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Dis_Cen", ColumnDomain.CARACTER, Nullable = false)]
+        [DatabaseColumn("Dis_Cen", ColumnDomain.Char, Nullable = false)]
         public string Dis_Cen
         {
             get { return _dis_Cen; }
@@ -311,7 +311,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tasa", ColumnDomain.NUMERICO_DRARARA, Nullable = false)]
+        [DatabaseColumn("Tasa", ColumnDomain.Decimal, Nullable = false)]
         public decimal Tasa
         {
             get { return _tasa; }
@@ -325,7 +325,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Activado", ColumnDomain.BOOLEANO, Nullable = false)]
+        [DatabaseColumn("Activado", ColumnDomain.Boolean, Nullable = false)]
         public bool Activado
         {
             get { return _activado; }
@@ -339,7 +339,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Aux01", ColumnDomain.NUMERICO_DRARARA, Nullable = false)]
+        [DatabaseColumn("Aux01", ColumnDomain.Decimal, Nullable = false)]
         public decimal Aux01
         {
             get { return _aux01; }
@@ -353,7 +353,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Aux02", ColumnDomain.CARACTER, Size = 30, Nullable = false)]
+        [DatabaseColumn("Aux02", ColumnDomain.Char, Size = 30, Nullable = false)]
         public string Aux02
         {
             get { return _aux02; }

@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -338,7 +338,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Descripcion", ColumnDomain.NVarChar, Size = 60, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("Descripcion", ColumnDomain.VarChar, Size = 60, Nullable = false, CRUD = 2)]
         public String Descripcion
         {
             get
@@ -361,7 +361,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Descrip", ColumnDomain.NVarChar, Size = 60, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("Descrip", ColumnDomain.VarChar, Size = 60, Nullable = false, CRUD = 2)]
         public String Descrip
         {
             get
@@ -384,7 +384,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Monto", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumnAttribute("Monto", ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto
         {
             get
@@ -436,7 +436,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Cob_Pag", ColumnDomain.Int, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("Cob_Pag", ColumnDomain.Integer, Nullable = false, CRUD = 2)]
         public int Cob_Pag
         {
             get
@@ -482,7 +482,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Comision", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumnAttribute("Comision", ColumnDomain.Decimal, Nullable = false)]
         public decimal Comision
         {
             get
@@ -505,7 +505,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Impuesto", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumnAttribute("Impuesto", ColumnDomain.Decimal, Nullable = false)]
         public decimal Impuesto
         {
             get
@@ -754,7 +754,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
         }
 
-        [DatabaseColumnAttribute("NumCom", ColumnDomain.Int, Nullable = true, CRUD = 2)]
+        [DatabaseColumnAttribute("NumCom", ColumnDomain.Integer, Nullable = true, CRUD = 2)]
         public int NumCom
         {
             get

@@ -1,8 +1,8 @@
 using System;
 using System.ComponentModel;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -28,9 +28,9 @@ namespace Drarara.Administrativo.BusinessObjects
         public DescuentoArticuloBO()
         {
             PkCoDesc = string.Empty;
-            // The parameterless constructor sets the execution context to client-server, and the
+            // The parameterless constructor sets the article-discount context, and the
             // key-based constructor does not.
-            Contexto = ContextoExec.ClienteServidor;
+            Contexto = ContextoExec.DescuentoArticulo;
         }
 
         #endregion

@@ -2,9 +2,8 @@ using System;
 using System.ComponentModel;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Administrativo.DefinicionBO.Exceptions;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -12,7 +11,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// The table name is supplied by each subclass, such as saDescLinea. Campo1 is declared here so
     /// that all discount tables share it.
     /// </summary>
-    [DatabaseColumn("Campo1", ColumnDomain.Alfanumerico, Size = 6, CRUD = 16)]  
+    [DatabaseColumn("Campo1", ColumnDomain.Char, Size = 6, CRUD = 16)]  
     [Serializable]
     public abstract class DescuentoBO : TablaBO, IDescuentoBO
     {
@@ -60,8 +59,8 @@ namespace Drarara.Administrativo.BusinessObjects
             _porc5 = 0;
             _porc6 = 0;
             // The parameterless constructor starts with no context. Subclasses may override it, as
-            // DescuentoLineaBO does with Transacción.
-            Contexto = ContextoExec.None;
+            // DescuentoLineaBO does with DescuentoLinea.
+            Contexto = ContextoExec.Ninguno;
         }
 
         /// <summary>
@@ -77,10 +76,10 @@ namespace Drarara.Administrativo.BusinessObjects
         #region Propiedades 
         /// <summary>
         /// The key maps to Co_DescOri, which holds the old value for the WHERE clause, and to
-        /// Co_Desc, which is written only on insert. This lets the code be renamed.
+        /// Co_Desc, which is written on insert and update. This lets the code be renamed.
         /// </summary>
-        [DatabaseColumn("Co_Desc", ColumnDomain.Alfanumerico, Size = 6, IsPk = true, CRUD = CrudDatabase.SoloInsert)]
-        [DatabaseColumn("Co_DescOri", ColumnDomain.Alfanumerico, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CrudDatabase.SoloWhere)]
+        [DatabaseColumn("Co_Desc", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Co_DescOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string PkCoDesc
         {
             get { return _pkCoDes; }
@@ -96,7 +95,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Des_Des", ColumnDomain.TextoLargo, Size = 60)]
+        [DatabaseColumn("Des_Des", ColumnDomain.VarChar, Size = 60)]
         public string Des_Des
         {
             get { return _des_Des; }
@@ -117,7 +116,7 @@ namespace Drarara.Administrativo.BusinessObjects
             set { _contexto = value; }
         }
 
-        [DatabaseColumn("tip_cli", ColumnDomain.Alfanumerico, Size = 6)]
+        [DatabaseColumn("tip_cli", ColumnDomain.Char, Size = 6)]
         public string TipoCli
         {
             get { return _tipoCli; }

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -36,7 +36,7 @@ namespace Drarara.Administrativo.BusinessObjects
             Contexto = AuxiliarDefinicionBOBase.ContextoExec.DescuentoCategoria;
         }
 
-        [DatabaseColumn("Co_Cat", ColumnDomain.CaracterSimple, Size = 6)]
+        [DatabaseColumn("Co_Cat", ColumnDomain.Char, Size = 6)]
         public string CoCat
         {
             get

@@ -1,8 +1,8 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.ComponentModel;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -30,15 +30,15 @@ namespace Drarara.Administrativo.BusinessObjects
         public DescuentoLineaBO()
         {
             PkCoDesc = string.Empty;
-            // Line discounts created without a key are marked as being in transaction context.
-            Contexto = ContextoExec.Transacción;
+            // Line discounts created without a key are marked with the line-discount context.
+            Contexto = ContextoExec.DescuentoLinea;
         }
 
         #endregion Constructores  
 
         #region Propiedades
 
-        [DatabaseColumn("Co_Lin", ColumnDomain.Alfanumerico, Size = 6)]
+        [DatabaseColumn("Co_Lin", ColumnDomain.Char, Size = 6)]
         public string CoLin
         {
             get { return _coLin; }

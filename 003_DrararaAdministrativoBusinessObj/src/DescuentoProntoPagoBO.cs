@@ -1,11 +1,10 @@
 using System;
 
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.BusinessObjects.ConflictHelper;
 using Drarara.Base.ExcepcionWCF;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -15,7 +14,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saDescProntoPago")]
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = CRUDActions.Navigate)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = ProximoCodigo)]
     public class DescuentoProntoPagoBO : TablaBO, IDescuentoProntoPagoBO
     {
         public DescuentoProntoPagoBO()
@@ -30,9 +29,9 @@ namespace Drarara.Administrativo.BusinessObjects
 
         private String _tipo_Cli;
         /// <summary>
-        /// Not a key, yet it is still written on insert and used in select and delete.
+        /// Not a key, yet it has the key's flags: written on insert and update, read on select.
         /// </summary>
-        [DatabaseColumn("Tip_Cli", ColumnDomain.Char, Size = 6, IsPk = false, CRUD = CRUDActions.Insert | CRUDActions.Select | CRUDActions.Delete)]
+        [DatabaseColumn("Tip_Cli", ColumnDomain.Char, Size = 6, IsPk = false, CRUD = Crear | Buscar | Actualizar)]
         public String Tipo_Cli
         {
             get { return _tipo_Cli; }
@@ -62,7 +61,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// to Porc6 hold a percentage per tier. No ordering between limits is enforced here.
         /// </summary>
         private Decimal _desde1;
-        [DatabaseColumn("Desde1", ColumnDomain.BigDecimalNumber, Nullable = false)]
+        [DatabaseColumn("Desde1", ColumnDomain.Decimal, Nullable = false)]
         public decimal Desde1
         {
             get { return _desde1; }
@@ -77,7 +76,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private Decimal _hasta1;
-        [DatabaseColumn("Hasta1", ColumnDomain.BigDecimalNumber, Nullable = false)]
+        [DatabaseColumn("Hasta1", ColumnDomain.Decimal, Nullable = false)]
         public decimal Hasta1
         {
             get { return _hasta1; }
@@ -92,7 +91,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private Decimal _hasta2;
-        [DatabaseColumn("Hasta2", ColumnDomain.BigDecimalNumber, Nullable = false)]
+        [DatabaseColumn("Hasta2", ColumnDomain.Decimal, Nullable = false)]
         public decimal Hasta2
         {
             get { return _hasta2; }
@@ -107,7 +106,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private Decimal _hasta3;
-        [DatabaseColumn("Hasta3", ColumnDomain.BigDecimalNumber, Nullable = false)]
+        [DatabaseColumn("Hasta3", ColumnDomain.Decimal, Nullable = false)]
         public decimal Hasta3
         {
             get { return _hasta3; }
@@ -122,7 +121,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private Decimal _hasta4;
-        [DatabaseColumn("Hasta4", ColumnDomain.BigDecimalNumber, Nullable = false)]
+        [DatabaseColumn("Hasta4", ColumnDomain.Decimal, Nullable = false)]
         public decimal Hasta4
         {
             get { return _hasta4; }
@@ -137,7 +136,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private Decimal _hasta5;
-        [DatabaseColumn("Hasta5", ColumnDomain.BigDecimalNumber, Nullable = false)]
+        [DatabaseColumn("Hasta5", ColumnDomain.Decimal, Nullable = false)]
         public decimal Hasta5
         {
             get { return _hasta5; }
@@ -156,7 +155,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// are limits.
         /// </summary>
         private Decimal _porc1;
-        [DatabaseColumn("Porc1", ColumnDomain.BigDecimalNumber, Nullable = false)]
+        [DatabaseColumn("Porc1", ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc1
         {
             get { return _porc1; }
@@ -171,7 +170,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private Decimal _porc2;
-        [DatabaseColumn("Porc2", ColumnDomain.BigDecimalNumber, Nullable = false)]
+        [DatabaseColumn("Porc2", ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc2
         {
             get { return _porc2; }
@@ -186,7 +185,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private Decimal _porc3;
-        [DatabaseColumn("Porc3", ColumnDomain.BigDecimalNumber, Nullable = false)]
+        [DatabaseColumn("Porc3", ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc3
         {
             get { return _porc3; }
@@ -201,7 +200,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private Decimal _porc4;
-        [DatabaseColumn("Porc4", ColumnDomain.BigDecimalNumber, Nullable = false)]
+        [DatabaseColumn("Porc4", ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc4
         {
             get { return _porc4; }
@@ -216,7 +215,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private Decimal _porc5;
-        [DatabaseColumn("Porc5", ColumnDomain.BigDecimalNumber, Nullable = false)]
+        [DatabaseColumn("Porc5", ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc5
         {
             get { return _porc5; }
@@ -231,7 +230,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private Decimal _porc6;
-        [DatabaseColumn("Porc6", ColumnDomain.BigDecimalNumber, Nullable = false)]
+        [DatabaseColumn("Porc6", ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc6
         {
             get { return _porc6; }
@@ -250,8 +249,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Co_DescOri comes from the old copy of the object, so an update or delete still finds the
         /// row after the code has been edited.
         /// </summary>
-        [DatabaseColumn("Co_Desc", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUDActions.Insert | CRUDActions.Select | CRUDActions.Delete)]
-        [DatabaseColumn("Co_DescOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CRUDActions.Delete | CRUDActions.Update)]
+        [DatabaseColumn("Co_Desc", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Co_DescOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public String Pk_Co_Desc
         {
             get { return _pk_Co_Desc; }

@@ -3,13 +3,12 @@ using System.Runtime.Serialization;
 using System.Collections.Generic;
 
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.ObjetosComunes;
 using System.Reflection;
 using System.Data;
 using System.ComponentModel;
-using Drarara.Base.DefinicionADO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using DatabaseTableATR = Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -17,7 +16,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// Objeto que representa DetalleOrdenPagoBO.
 	/// </summary>
 	[Serializable]
-    [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("Campo", DatabaseTableATR.ColumnDomain.String, CRUD = DatabaseTableATR.DatabaseColumnAttribute.Defecto)]    //BD esta columna no existe
+    [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute("Campo", DatabaseTableATR.ColumnDomain.String, CRUD = ProximoCodigo)]    //BD esta columna no existe
     [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseTableAttribute("saOrdenPagoReng")]
     public class DetalleOrdenPagoBO : TablaConRenglonesBO<DetalleOrdenPagoRenglonBO, Drarara.Administrativo.DefinicionBO.IDetalleOrdenPagoRenglonBO>, Drarara.Administrativo.DefinicionBO.IDetalleOrdenPagoBO
     {

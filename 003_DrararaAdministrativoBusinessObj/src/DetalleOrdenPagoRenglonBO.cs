@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -63,8 +63,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The same value maps to two key columns: Ord_Num, and Ord_NumOri, which is read from the
         /// old copy of the object.
         /// </summary>
-        [DatabaseColumn("Ord_Num", ColumnDomain.Text, Size = 20, IsPk = true, CRUD = 7),
-                DatabaseColumn("Ord_NumOri", ColumnDomain.Text, Size = 20, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumn("Ord_Num", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = 7),
+                DatabaseColumn("Ord_NumOri", ColumnDomain.VarChar, Size = 20, IsPk = true, GetObjectOld = true, CRUD = 12)]
         public string Pk_Ord_Num
         {
             get { return _pk_Ord_Num; }
@@ -113,7 +113,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Descrip", ColumnDomain.Text, Nullable = true)]
+        [DatabaseColumn("Descrip", ColumnDomain.VarChar, Nullable = true)]
         public string Comentario
         {
             get { return _descrip; }
@@ -175,7 +175,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Dis_Cen", ColumnDomain.Text, Nullable = true)]
+        [DatabaseColumn("Dis_Cen", ColumnDomain.VarChar, Nullable = true)]
         public string Dis_Cen
         {
             get { return _dis_cen; }
@@ -259,7 +259,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Aux02", ColumnDomain.Text, Size = 30, Nullable = false)]
+        [DatabaseColumn("Aux02", ColumnDomain.VarChar, Size = 30, Nullable = false)]
         public string Aux02
         {
             get { return _aux02; }

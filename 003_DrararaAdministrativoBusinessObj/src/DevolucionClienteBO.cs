@@ -1,15 +1,15 @@
 using System;
 using System.ComponentModel;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
     [Serializable]
     [DatabaseTableAttribute("saDevolucionCliente")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.VL_Char, Size = 20, CRUD = 16)]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.Char, Size = 20, CRUD = 16)]
     public class DevolucionClienteBO : ProcesoVentaBO<DevolucionClienteRenglonBO, IDevolucionClienteRenglonBO>, IDevolucionClienteBO
     {
         private string _n_Cobro;
@@ -48,7 +48,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Fec_Emis", ColumnDomain.VL_DateTime, Nullable = false)]
+        [DatabaseColumnAttribute("Fec_Emis", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fec_Emis
         {
             get { return _fechaEmis; }
@@ -64,7 +64,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("n_Cobro", ColumnDomain.VL_CharPk, Size = 20, Nullable = true, CRUD = 2)]
+        [DatabaseColumnAttribute("n_Cobro", ColumnDomain.Char, Size = 20, Nullable = true, CRUD = 2)]
         public string N_Cobro
         {
             get { return _n_Cobro; }

@@ -3,11 +3,9 @@ namespace Drarara.Administrativo.BusinessObjects
     #region Using
     using System;
     using System.Data;
-    using Drarara.Administrativo.DefinicionBO.ConstantesSistemaME;
     using Drarara.Administrativo.DefinicionBO;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
     using Drarara.Base.DefinicionBO;
-    using Drarara.Base.BusinessObjects.Extensions;
     using System.Linq;
     using System.Reflection;
     using System.ComponentModel;
@@ -24,7 +22,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// as DateTime.MinValue; the column is written on update only.
         /// </summary>
         private System.DateTime _fecCom;
-        [DatabaseColumn("FecCom", ColumnDomain.Date, CRUD = Enumeradores.CRUD.Update, Nullable = true)]
+        [DatabaseColumn("FecCom", ColumnDomain.DateTime, CRUD = Buscar, Nullable = true)]
         public System.DateTime FecCom
         {
             get { return _fecCom; }
@@ -36,7 +34,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// on update only.
         /// </summary>
         private int _numCom;
-        [DatabaseColumn("NumCom", ColumnDomain.Integer, CRUD = Enumeradores.CRUD.Update, Nullable = true)]
+        [DatabaseColumn("NumCom", ColumnDomain.Integer, CRUD = Buscar, Nullable = true)]
         public int NumCom
         {
             get { return _numCom; }
@@ -48,7 +46,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// handling.
         /// </summary>
         private string _dis_Cen;
-        [DatabaseColumn("dis_cen", ColumnDomain.Varchar, Nullable = true)]
+        [DatabaseColumn("dis_cen", ColumnDomain.VarChar, Nullable = true)]
         public string Dis_Cen
         {
             get { return _dis_Cen; }
@@ -61,7 +59,7 @@ namespace Drarara.Administrativo.BusinessObjects
         public DevolucionClienteRenglonBO()
         {
             // Contexto is set before any property so later change events belong to this screen.
-            Contexto = Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO.IdPantalla.IdSaDevolucionClienteRenglon;
+            Contexto = Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO.IdPantalla.DevolucionCliente;
 
             // Tipos datos complejos definidos en BO
             this.Dis_Cen = string.Empty;

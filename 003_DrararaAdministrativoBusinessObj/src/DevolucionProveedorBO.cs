@@ -3,14 +3,14 @@ using System.ComponentModel;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.ExcepcionWCF;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
     // Clase : DevolucionProveedorBO BusinessObject
     [Serializable]
-    [DatabaseTable("saDevolucionProveedor"), DatabaseColumn("Campo", ColumnDomain.Texto, Size = 20, CRUD = Crud.__DF)]     
+    [DatabaseTable("saDevolucionProveedor"), DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 20, CRUD = ProximoCodigo)]     
     public class DevolucionProveedorBO : ProcesoCompraBO<DevolucionProveedorRenglonBO, IDevolucionProveedorRenglonBO>, IDevolucionProveedorBO
     {
         #region Atributos
@@ -27,7 +27,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
         public DevolucionProveedorBO()
         {
-            Contexto = AuxiliarDefinicionBO.IdPantalla.DevolucionesProveedor;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.DevolucionProveedor;
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
         #region Propiedades
 
-        [DatabaseColumn("Fec_Emis", ColumnDomain.Fecha, Nullable = false)]
+        [DatabaseColumn("Fec_Emis", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fec_Emis
         {
             get { return _fec_Emis; }
@@ -63,7 +63,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("co_tipo_doc", ColumnDomain.Texto, Size = 6, Nullable = true)]
+        [DatabaseColumn("co_tipo_doc", ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public String Co_Tipo_Doc
         {
             get { return _co_tipo_doc; }
@@ -77,7 +77,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("mov_num_b", ColumnDomain.Texto, Size = 20, Nullable = true)]
+        [DatabaseColumn("mov_num_b", ColumnDomain.VarChar, Size = 20, Nullable = true)]
         public String Mov_Num_b
         {
             get { return _mov_num_b; }
@@ -90,7 +90,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("mov_num_c", ColumnDomain.Texto, Size = 20, Nullable = true)]
+        [DatabaseColumn("mov_num_c", ColumnDomain.VarChar, Size = 20, Nullable = true)]
         public String Mov_Num_c
         {
             get { return _mov_num_c; }
@@ -107,7 +107,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// N_Pago is mapped with CRUD NARF, unlike the other columns of this class.
         /// </summary>
-        [DatabaseColumn("n_pago", ColumnDomain.TextoLargo, Size = 20, Nullable = true, CRUD = Crud.NARF)]
+        [DatabaseColumn("n_pago", ColumnDomain.VarChar, Size = 20, Nullable = true, CRUD = Buscar)]
         public String N_Pago
         {
             get { return _n_pago; }

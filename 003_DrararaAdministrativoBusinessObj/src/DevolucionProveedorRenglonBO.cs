@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Reflection;
 
 
@@ -23,7 +23,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		{
 			// Tipo_Trans '1' marks a supplier return line, in contrast to '0' on purchase invoice
 			// lines.
-			Contexto = AuxiliarDefinicionBO.IdPantalla.DevProv;
+			Contexto = AuxiliarDefinicionBO.IdPantalla.DevolucionProveedor;
 			Dis_Cen = string.Empty;
             Tipo_Trans = '1';
         }

@@ -15,8 +15,8 @@ namespace Drarara.Administrativo.BusinessObjects {
     /// </summary>
     [Serializable()]
     [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseTable("saDocumentoCompra")]
-    [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Campo1",Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO,Size=20,CRUD=16)]
-    [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Campo2",Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO,Size=6,CRUD=16)]
+    [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Campo1",Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar,Size=20,CRUD=16)]
+    [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Campo2",Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar,Size=6,CRUD=16)]
     public class DocumentoCompraBO : TablaConRenglonesBO<DocumentoCompraRenglonBO, IDocumentoCompraRenglonBO>, IDocumentoCompraBO{
 
         #region Constructores
@@ -145,8 +145,8 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Nro_Doc
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Nro_DocOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size=20,  GetObjectOld = true, IsPk = true,CRUD=12)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Nro_Doc", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size=20, IsPk = true,CRUD=71)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Nro_DocOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size=20,  GetObjectOld = true, IsPk = true,CRUD=12)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Nro_Doc", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size=20, IsPk = true,CRUD=71)]
         public string Pk_Nro_Doc {
             get {
                 return _pk_Nro_Doc;
@@ -168,8 +168,8 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Tipo_Doc
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Tipo_Doc", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO , Size=6, IsPk = true,CRUD=71)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Tipo_DocOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size = 6, IsPk = true, GetObjectOld = true,CRUD=12)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Tipo_Doc", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar , Size=6, IsPk = true,CRUD=71)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Tipo_DocOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true,CRUD=12)]
         public string Pk_Co_Tipo_Doc {
             get {
                 return _pk_Tipo_Doc;
@@ -187,7 +187,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Co_Prov
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Prov", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size=16)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Prov", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size=16)]
         public string Co_Prov {
             get {
                 return _co_prov;
@@ -203,7 +203,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Co_Mone
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Mone", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size=6)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Mone", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size=6)]
         public string Co_Mone {
             get {
                 return _co_mone;
@@ -219,7 +219,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Tipo_Imp
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Tipo_Imp", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size = 1, Nullable = true)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Tipo_Imp", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 1, Nullable = true)]
         public char? Tipo_Imp {
             get {
                 return _tipo_Imp;
@@ -235,7 +235,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Tipo_Imp2
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Tipo_Imp2", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size=1,Nullable=true)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Tipo_Imp2", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size=1,Nullable=true)]
         public char? Tipo_Imp2
         {
             get { return _tipo_Imp2; }
@@ -251,7 +251,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Tipo_Imp3
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Tipo_Imp3", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size=1,Nullable=true)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Tipo_Imp3", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size=1,Nullable=true)]
         public char? Tipo_Imp3
         {
             get { return _tipo_Imp3; }
@@ -267,7 +267,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Fec_Reg
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Fec_Reg", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DATETIME)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Fec_Reg", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DateTime)]
         public DateTime Fec_Reg {
             get {
                 return _fec_Reg;
@@ -283,7 +283,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Fec_Emis
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Fec_Emis", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DATETIME)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Fec_Emis", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DateTime)]
         public DateTime Fec_Emis {
             get {
                 return _fec_Emis;
@@ -299,7 +299,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Anulado
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Anulado", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.BIT)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Anulado", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Boolean)]
         public bool Anulado {
             get {
                 return _anulado;
@@ -315,7 +315,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Mov_Banco
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Mov_Ban", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size=20)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Mov_Ban", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size=20)]
         public string Mov_Ban {
             get {
                 return _mov_Ban;
@@ -331,7 +331,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Aut
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Aut", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.BIT)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Aut", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Boolean)]
         public bool Aut {
             get {
                 return _aut;
@@ -352,7 +352,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// 0 - no significa Pagado ni por pagar
         /// 2 - Es para indicar pagado
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Pagar", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.INT)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Pagar", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Integer)]
         public int Pagar {
             get {
                 return _pagar;
@@ -368,7 +368,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Nro_Fact
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Nro_Fact", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size=20)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Nro_Fact", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size=20)]
         public string Nro_Fact {
             get {
                 return _nro_fact;
@@ -384,7 +384,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Observa
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Observa", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENATEXTO, Size = 120, IsDescripcion = true)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Observa", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 120, IsDescripcion = true)]
         public string Observa {
             get {
                 return _observa;
@@ -400,7 +400,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Doc_Orig
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Doc_Orig", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size=6)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Doc_Orig", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size=6)]
         public string Doc_Orig {
             get {
                 return _doc_Orig;
@@ -416,7 +416,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Nro_Orig
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Nro_Orig", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size=20)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Nro_Orig", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size=20)]
         public string Nro_Orig {
             get {
                 return _nro_Orig;
@@ -432,7 +432,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Tipo_Origen
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Tipo_Origen", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.INT,Nullable=false)] 
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Tipo_Origen", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Integer,Nullable=false)] 
         public int Tipo_Origen {
             get {
                 return _tipoOrigen;
@@ -448,7 +448,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Nro_Che
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Nro_Che", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size=20)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Nro_Che", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size=20)]
         public string Nro_Che {
             get {
                 return _nro_Che;
@@ -464,7 +464,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Tasa
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Tasa", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.MONEDA)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Tasa", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Tasa {
             get {
                 return _tasa;
@@ -485,7 +485,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Porc_Imp
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Porc_Imp", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.MONEDA, Nullable = false)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Porc_Imp", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc_Imp {
             get {
                 return _porc_Imp;
@@ -506,7 +506,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Porc_Imp2
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Porc_Imp2", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.MONEDA, Nullable = false)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Porc_Imp2", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc_Imp2 {
             get {
                 return _porc_Imp2;
@@ -522,7 +522,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Porc_Imp3
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Porc_Imp3", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.MONEDA, Nullable = false)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Porc_Imp3", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc_Imp3 {
             get {
                 return _porc_Imp3;
@@ -538,7 +538,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Monto_Imp
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Monto_Imp", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.MONEDA)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Monto_Imp", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Monto_Imp {
             get {
                 return _monto_Imp;
@@ -571,7 +571,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Monto_Imp2
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Monto_Imp2", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.MONEDA)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Monto_Imp2", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Monto_Imp2 {
             get {
                 return _monto_Imp2;
@@ -592,7 +592,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Monto_Imp3
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Monto_Imp3", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.MONEDA)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Monto_Imp3", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Monto_Imp3
         {
             get {
@@ -612,7 +612,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Total_Bruto
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Total_Bruto", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.MONEDA)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Total_Bruto", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Total_Bruto {
             get {
                 return _total_Bruto;
@@ -687,7 +687,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Porc_Desc_Glob
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Porc_Desc_Glob", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size=15)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Porc_Desc_Glob", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size=15)]
         public string Porc_Desc_Glob {
             get {
                 return _porc_Desc_Glob;
@@ -707,7 +707,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Monto_Desc_Glob
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Monto_Desc_Glob", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.MONEDA)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Monto_Desc_Glob", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Monto_Desc_Glob {
             get
             {
@@ -762,7 +762,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Porc_Reca
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Porc_Reca", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size=15)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Porc_Reca", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size=15)]
         public string Porc_Reca {
             get {
                 return _porc_Reca;
@@ -782,7 +782,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Monto_Reca
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Monto_Reca", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.MONEDA)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Monto_Reca", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Monto_Reca {
             get
             {
@@ -827,7 +827,7 @@ namespace Drarara.Administrativo.BusinessObjects {
             }
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("ExistFacturaReg", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.BIT, Nullable = false,CRUD=2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("ExistFacturaReg", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Boolean, Nullable = false,CRUD=2)]
         public bool ExistFacturaReg
         {
             get
@@ -889,7 +889,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Total_Neto
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Total_Neto", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.MONEDA)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Total_Neto", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Total_Neto {
             get {
                 return _totalNeto;
@@ -932,7 +932,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Saldo
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Saldo", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.MONEDA)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Saldo", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Saldo {
             get {
                 return _saldo;
@@ -966,7 +966,7 @@ namespace Drarara.Administrativo.BusinessObjects {
             }
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("FecCom", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DATETIME,CRUD=2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("FecCom", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DateTime,CRUD=2)]
         public DateTime FecCom
         {
             get
@@ -982,7 +982,7 @@ namespace Drarara.Administrativo.BusinessObjects {
             }
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("NumCom", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.INT,CRUD=2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("NumCom", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Integer,CRUD=2)]
         public int NumCom
         {
             get
@@ -999,7 +999,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         }
 
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Dis_Cen", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENATEXTO)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Dis_Cen", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar)]
         public string Dis_Cen {
             get {
                 return _dis_Cen;
@@ -1016,7 +1016,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         }
 
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Adicional", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.MONEDA)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Adicional", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Adicional {
             get {
                 return _adicional;
@@ -1030,7 +1030,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         }
 
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Otros1", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.MONEDA)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Otros1", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Otros1 {
             get {
                 return _otros1;
@@ -1067,7 +1067,7 @@ namespace Drarara.Administrativo.BusinessObjects {
             }
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Otros2", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.MONEDA)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Otros2", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Otros2 {
             get {
                 return _otros2;
@@ -1105,7 +1105,7 @@ namespace Drarara.Administrativo.BusinessObjects {
             }
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Otros3", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.MONEDA)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Otros3", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal)]
         public decimal Otros3 {
             get {
                 return _otros3;
@@ -1147,7 +1147,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// N_Control
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("N_Control", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size=20)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("N_Control", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size=20)]
         public string N_Control {
             get {
                 return _n_Control;
@@ -1164,7 +1164,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Salestax
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Salestax", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size = 8)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Salestax", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 8)]
         public string Salestax {
             get {
                 return _salestax;
@@ -1180,7 +1180,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Prov_Ter
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Prov_Ter", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size=16)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Prov_Ter", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size=16)]
         public string Prov_Ter {
             get {
                 return _prov_Ter;
@@ -1197,7 +1197,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Reng_Ter
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Reng_Ter", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.INT)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Reng_Ter", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Integer)]
         public int Reng_Ter {
             get {
                 return _reng_Ter;
@@ -1213,7 +1213,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Pro_Pago
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Pro_Pago", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENATEXTO)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Pro_Pago", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar)]
         public string Pro_Pago {
             get {
                 return _pro_Pago;
@@ -1229,7 +1229,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Fec_Venc
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Fec_Venc", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DATETIME, Nullable = false)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Fec_Venc", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fec_Venc {
             get {
                 return _fec_Venc;
@@ -1242,7 +1242,7 @@ namespace Drarara.Administrativo.BusinessObjects {
             }
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("SignoVsTipo", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size=1,Nullable=false,CRUD=2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("SignoVsTipo", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size=1,Nullable=false,CRUD=2)]
         public Char SignoVsTipo
         {
             get
@@ -1258,7 +1258,7 @@ namespace Drarara.Administrativo.BusinessObjects {
             }
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("EsCasaMatriz", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.BIT, Nullable = false,CRUD=2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("EsCasaMatriz", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Boolean, Nullable = false,CRUD=2)]
         public bool EsCasaMatriz
         {
             get
@@ -1277,7 +1277,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Co_Ban
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Ban", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size = 6, Nullable = false, CRUD = 2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Ban", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 6, Nullable = false, CRUD = 2)]
         public string Co_Ban
         {
             get
@@ -1296,7 +1296,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Des_Ban
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Des_Ban", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size = 6, Nullable = false, CRUD = 2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Des_Ban", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 6, Nullable = false, CRUD = 2)]
         public string Des_Ban
         {
             get
@@ -1316,7 +1316,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Num_Comprobante
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Num_Comprobante", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size = 14, Nullable = true)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Num_Comprobante", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 14, Nullable = true)]
         public string Num_Comprobante
         {
             get
@@ -1374,7 +1374,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// fecha_Cheque
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("fecha_che", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.ANCHOFIJO, Size = 15,CRUD=2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("fecha_che", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DateTime, Size = 15,CRUD=2)]
         public DateTime Fecha_Cheque
         {
             get
@@ -1396,7 +1396,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <summary>
         /// Cod_cta 
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Cod_cta ", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CADENABASEDATO, Size = 15,CRUD=2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Cod_cta ", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar, Size = 15,CRUD=2)]
         public string Cod_Cta
         {
             get
@@ -1413,7 +1413,7 @@ namespace Drarara.Administrativo.BusinessObjects {
             }
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("ExisteDocReng", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.BIT,Nullable=false,CRUD=2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("ExisteDocReng", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Boolean,Nullable=false,CRUD=2)]
         public bool ExisteDocReng{
             get
             {
@@ -1428,7 +1428,7 @@ namespace Drarara.Administrativo.BusinessObjects {
             }
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("ExistePagoRetenIva", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.BIT, Nullable = false, CRUD = 2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("ExistePagoRetenIva", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Boolean, Nullable = false, CRUD = 2)]
         public bool ExistePagoRetenIva
         {
             get
@@ -1443,7 +1443,7 @@ namespace Drarara.Administrativo.BusinessObjects {
             }
         }
         
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("ExistePagoRetenIslr", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.BIT, Nullable = false, CRUD = 2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("ExistePagoRetenIslr", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Boolean, Nullable = false, CRUD = 2)]
         public bool ExistePagoRetenIslr
         {
             get
@@ -1458,7 +1458,7 @@ namespace Drarara.Administrativo.BusinessObjects {
             }
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("PagarParEmp", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.BIT,Nullable=false,CRUD=2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("PagarParEmp", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Boolean,Nullable=false,CRUD=2)]
         public bool PagarParEmp
         {
             get
@@ -1474,7 +1474,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         }
 
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Monto_Obj", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.BIT, Nullable = false, CRUD = 2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Monto_Obj", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal, Nullable = false, CRUD = 2)]
         public decimal Monto_Obj
         {
             get
@@ -1515,7 +1515,7 @@ namespace Drarara.Administrativo.BusinessObjects {
 
 
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Aplica_DxPP_Compra", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.BIT, Nullable = false, CRUD = 2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Aplica_DxPP_Compra", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Boolean, Nullable = false, CRUD = 2)]
         public bool Aplica_DxPP_Compra
         {
             get
@@ -1531,7 +1531,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         }
 
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Aplica_RIva_Compra", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.BIT, Nullable = false, CRUD = 2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Aplica_RIva_Compra", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Boolean, Nullable = false, CRUD = 2)]
         public bool Aplica_RIva_Compra
         {
             get
@@ -1694,7 +1694,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         }
 
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("ExistenRenglones", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.BIT, Nullable = true, CRUD = 2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("ExistenRenglones", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Boolean, Nullable = true, CRUD = 2)]
         public bool ExistenRenglones
         {
             get

@@ -7,7 +7,7 @@ using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -95,13 +95,13 @@ namespace Drarara.Administrativo.BusinessObjects
         #region Atributo Base De Datos
 
         /// <summary>
-        /// The key is mapped twice. Co_Tipo_Doc is used for every operation, while Co_Tipo_DocOri
-        /// takes its value from the previous object state (GetObjectOld) and is used only for
-        /// select and delete. This lets a row be found even after its key value has been edited in
+        /// The key is mapped twice. Co_Tipo_Doc is used for insert, select and update, while
+        /// Co_Tipo_DocOri takes its value from the previous object state (GetObjectOld) and is
+        /// used for update and delete. This lets a row be found even after its key value has been edited in
         /// memory.
         /// </summary>
-        [DatabaseColumn("Co_Tipo_Doc", ColumnDomain.AlfaNumerico, Size = 6, IsPk = true, CRUD = CRUDOperation.Todos)]
-        [DatabaseColumn("Co_Tipo_DocOri", ColumnDomain.AlfaNumerico, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CRUDOperation.Select | CRUDOperation.Delete)]
+        [DatabaseColumn("Co_Tipo_Doc", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Co_Tipo_DocOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Tipo_Doc
         {
             get { return _pk_Co_Tipo_Doc; }
@@ -121,11 +121,11 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// Same dual mapping as Pk_Co_Tipo_Doc: Nro_DocOri holds the previous number for select and
+        /// Same dual mapping as Pk_Co_Tipo_Doc: Nro_DocOri holds the previous number for update and
         /// delete.
         /// </summary>
-        [DatabaseColumn("Nro_Doc", ColumnDomain.AlfaNumerico, Size = 20, IsPk = true, CRUD = CRUDOperation.Todos)]
-        [DatabaseColumn("Nro_DocOri", ColumnDomain.AlfaNumerico, Size = 20, IsPk = true, GetObjectOld = true, CRUD = CRUDOperation.Select | CRUDOperation.Delete)]
+        [DatabaseColumn("Nro_Doc", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Nro_DocOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Nro_Doc
         {
             get { return _pk_Nro_Doc; }
@@ -138,7 +138,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Art", ColumnDomain.AlfaNumerico, Size = 30, Nullable = true)]
+        [DatabaseColumn("Co_Art", ColumnDomain.Char, Size = 30, Nullable = true)]
         public string Co_Art
         {
             get { return _co_Art; }
@@ -152,10 +152,10 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// Written on insert but left out of updates, so changing this value on a saved line never
-        /// reaches the database.
+        /// Only read: left out of inserts and updates, so changing this value never reaches the
+        /// database.
         /// </summary>
-        [DatabaseColumn("Rowguid_Articulo", ColumnDomain.GUID,  Nullable = false, CRUD = CRUDOperation.Todos - CRUDOperation.Update)]
+        [DatabaseColumn("Rowguid_Articulo", ColumnDomain.Guid,  Nullable = false, CRUD = Buscar)]
         public Guid RowGuid_Articulo
         {
             get { return _rowguid_Articulo; }
@@ -169,9 +169,9 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// Also left out of updates; the stored description keeps its inserted value.
+        /// Also only read; the stored description is never written from here.
         /// </summary>
-        [DatabaseColumn("Art_Des", ColumnDomain.Alfanumerico_ExtendidoPropio, Size = 60, Nullable = true, CRUD = CRUDOperation.Todos - CRUDOperation.Update)]
+        [DatabaseColumn("Art_Des", ColumnDomain.VarChar, Size = 60, Nullable = true, CRUD = Buscar)]
         public string Art_Des
         {
             get { return _desArt; }
@@ -184,7 +184,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Alma", ColumnDomain.AlfaNumerico, Size = 30)]
+        [DatabaseColumn("Co_Alma", ColumnDomain.Char, Size = 30)]
         public string Co_Alma
         {
             get { return _co_alma; }
@@ -197,7 +197,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Total_Art", ColumnDomain.Money)]
+        [DatabaseColumn("Total_Art", ColumnDomain.Decimal)]
         public decimal Total_Art
         {
             get { return _total_Art; }
@@ -210,7 +210,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Cost_Unit", ColumnDomain.Money)]
+        [DatabaseColumn("Cost_Unit", ColumnDomain.Decimal)]
         public decimal Cost_Unit
         {
             get { return _costUnit; }
@@ -223,7 +223,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Reng_Neto", ColumnDomain.Money)]
+        [DatabaseColumn("Reng_Neto", ColumnDomain.Decimal)]
         public decimal Reng_Neto
         {
             get { return _reng_Neto; }
@@ -236,7 +236,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Cost_Unit_Om", ColumnDomain.Money)]
+        [DatabaseColumn("Cost_Unit_Om", ColumnDomain.Decimal)]
         public decimal Cost_Unit_Om
         {
             get { return _costUnitOm; }
@@ -269,7 +269,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// A null tax type means the line has no type for this tax slot. The column is one
         /// character wide.
         /// </summary>
-        [DatabaseColumn("Tipo_Imp", ColumnDomain.AlfaNumerico, Size = 1, Nullable = true)]
+        [DatabaseColumn("Tipo_Imp", ColumnDomain.Char, Size = 1, Nullable = true)]
         public char? Tipo_Imp
         {
             get { return _tipo_Imp; }
@@ -282,7 +282,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tipo_Imp2", ColumnDomain.AlfaNumerico, Size = 1, Nullable = true)]
+        [DatabaseColumn("Tipo_Imp2", ColumnDomain.Char, Size = 1, Nullable = true)]
         public char? Tipo_Imp2
         {
             get { return _tipoImp2; }
@@ -295,7 +295,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tipo_Imp3", ColumnDomain.AlfaNumerico, Size = 1, Nullable = true)]
+        [DatabaseColumn("Tipo_Imp3", ColumnDomain.Char, Size = 1, Nullable = true)]
         public char? Tipo_Imp3
         {
             get { return _tipoImp3; }
@@ -312,7 +312,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Porc_Imp is declared non-nullable, while the second and third percentages carry no such
         /// flag.
         /// </summary>
-        [DatabaseColumn("Porc_Imp", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Porc_Imp", ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc_Imp
         {
             get { return _porcImp; }
@@ -325,7 +325,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Porc_Imp2", ColumnDomain.Money)]
+        [DatabaseColumn("Porc_Imp2", ColumnDomain.Decimal)]
         public decimal Porc_Imp2
         {
             get { return _porcImp2; }
@@ -338,7 +338,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Porc_Imp3", ColumnDomain.Money)]
+        [DatabaseColumn("Porc_Imp3", ColumnDomain.Decimal)]
         public decimal Porc_Imp3
         {
             get { return _porcImp3; }
@@ -351,7 +351,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("monto_imp", ColumnDomain.Money)]
+        [DatabaseColumn("monto_imp", ColumnDomain.Decimal)]
         public decimal Mont_Imp
         {
             get { return _montImp; }
@@ -364,7 +364,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("monto_imp2", ColumnDomain.Money)]
+        [DatabaseColumn("monto_imp2", ColumnDomain.Decimal)]
         public decimal Mont_Imp2
         {
             get { return _montImp2; }
@@ -377,7 +377,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("monto_imp3", ColumnDomain.Money)]
+        [DatabaseColumn("monto_imp3", ColumnDomain.Decimal)]
         public decimal Mont_Imp3
         {
             get { return _montImp3; }
@@ -413,7 +413,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The three additional costs are non-nullable money columns and all notify the parent, so
         /// any of them can trigger a recalculation of the document.
         /// </summary>
-        [DatabaseColumn("Costo_Adi1", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Costo_Adi1", ColumnDomain.Decimal, Nullable = false)]
         public decimal Costo_Adi1
         {
             get { return _costoAdi1; }
@@ -426,7 +426,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Costo_Adi2", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Costo_Adi2", ColumnDomain.Decimal, Nullable = false)]
         public decimal Costo_Adi2
         {
             get { return _costoAdi2; }
@@ -439,7 +439,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Costo_Adi3", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Costo_Adi3", ColumnDomain.Decimal, Nullable = false)]
         public decimal Costo_Adi3
         {
             get { return _costoAdi3; }
@@ -456,7 +456,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Unlike most amounts, Dis_Cen does not notify the parent document. Changing it raises
         /// only its own property event.
         /// </summary>
-        [DatabaseColumn("dis_cen", ColumnDomain.Alfanumerico_ExtendidoPropio, Nullable = true)]
+        [DatabaseColumn("dis_cen", ColumnDomain.VarChar, Nullable = true)]
         public string Dis_Cen
         {
             get { return _dis_Cen; }
@@ -469,10 +469,10 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// FecCom is inserted but never updated, and it does not notify the parent. The property is
+        /// FecCom is only read, never inserted or updated, and it does not notify the parent. The property is
         /// a non-nullable DateTime, so a null column still reaches it as a date value.
         /// </summary>
-        [DatabaseColumn("FecCom", ColumnDomain.Fecha, Nullable = true, CRUD = CRUDOperation.Todos - CRUDOperation.Update)]
+        [DatabaseColumn("FecCom", ColumnDomain.DateTime, Nullable = true, CRUD = Buscar)]
         public DateTime FecCom
         {
             get { return _fecCom; }
@@ -488,7 +488,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The discount percentage is kept as text rather than as a number, and it notifies the
         /// parent like the monetary fields.
         /// </summary>
-        [DatabaseColumn("porc_desc", ColumnDomain.Alfanumerico_ExtendidoPropio)]
+        [DatabaseColumn("porc_desc", ColumnDomain.VarChar)]
         public string Porc_Desc
         {
             get { return _porc_desc; }
@@ -501,7 +501,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("monto_desc", ColumnDomain.Money)]
+        [DatabaseColumn("monto_desc", ColumnDomain.Decimal)]
         public decimal Monto_Desc
         {
             get { return _monto_desc; }
@@ -519,7 +519,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// surcharges and other charges. Each one notifies the parent so the document totals stay
         /// in step.
         /// </summary>
-        [DatabaseColumn("monto_desc_glob", ColumnDomain.Money)]
+        [DatabaseColumn("monto_desc_glob", ColumnDomain.Decimal)]
         public decimal Monto_Desc_Glob
         {
             get { return _monto_desc_glob; }
@@ -532,7 +532,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("monto_imp_afec_glob", ColumnDomain.Money)]
+        [DatabaseColumn("monto_imp_afec_glob", ColumnDomain.Decimal)]
         public decimal Monto_Imp_Afec_Glob
         {
             get { return _monto_imp_afec_glob; }
@@ -545,7 +545,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("monto_imp2_afec_glob", ColumnDomain.Money)]
+        [DatabaseColumn("monto_imp2_afec_glob", ColumnDomain.Decimal)]
         public decimal Monto_Imp2_Afec_Glob
         {
             get { return _monto_imp2_afec_glob; }
@@ -558,7 +558,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("monto_imp3_afec_glob", ColumnDomain.Money)]
+        [DatabaseColumn("monto_imp3_afec_glob", ColumnDomain.Decimal)]
         public decimal Monto_Imp3_Afec_Glob
         {
             get { return _monto_imp3_afec_glob; }
@@ -571,7 +571,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("monto_reca_glob", ColumnDomain.Money)]
+        [DatabaseColumn("monto_reca_glob", ColumnDomain.Decimal)]
         public decimal Monto_Reca_Glob
         {
             get { return _monto_reca_glob; }
@@ -584,7 +584,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("otros", ColumnDomain.Money)]
+        [DatabaseColumn("otros", ColumnDomain.Decimal)]
         public decimal Otros
         {
             get { return _otros; }
@@ -597,7 +597,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("otros1_glob", ColumnDomain.Money)]
+        [DatabaseColumn("otros1_glob", ColumnDomain.Decimal)]
         public decimal Otros1_Glob
         {
             get { return _otros1_glob; }
@@ -610,7 +610,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("otros2_glob", ColumnDomain.Money)]
+        [DatabaseColumn("otros2_glob", ColumnDomain.Decimal)]
         public decimal Otros2_Glob
         {
             get { return _otros2_glob; }
@@ -623,7 +623,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("otros3_glob", ColumnDomain.Money)]
+        [DatabaseColumn("otros3_glob", ColumnDomain.Decimal)]
         public decimal Otros3_Glob
         {
             get { return _otros3_glob; }
@@ -637,10 +637,10 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// NumCom follows the FecCom rules: it is written on insert only, does not notify the
+        /// NumCom follows the FecCom rules: it is only read, does not notify the
         /// parent, and as a plain int it cannot hold null even though the column allows it.
         /// </summary>
-        [DatabaseColumn("NumCom", ColumnDomain.Entero, Nullable = true, CRUD = CRUDOperation.Todos - CRUDOperation.Update)]
+        [DatabaseColumn("NumCom", ColumnDomain.Integer, Nullable = true, CRUD = Buscar)]
         public int NumCom
         {
             get { return _numCom; }
@@ -656,7 +656,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The unit code is stored in _uni_Venta and is limited to six characters by the column
         /// size.
         /// </summary>
-        [DatabaseColumn("Co_Uni", ColumnDomain.AlfaNumerico, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Uni", ColumnDomain.Char, Size = 6, Nullable = true)]
         public string Co_Uni
         {
             get { return _uni_Venta; }

@@ -4,10 +4,9 @@ using System.ServiceModel;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.ExcepcionWCF;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.Objeto.Usuario;
 using Drarara.Administrativo.BusinessObjects;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -251,7 +250,7 @@ namespace Drarara.Administrativo.BusinessObjects
             set { this.montoCero = value; }
         }
 
-        [DatabaseColumnAttribute("cobrarParEmp", ColumnDomain.Bit, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("cobrarParEmp", ColumnDomain.Boolean, Nullable = false, CRUD = 2)]
         public bool CobrarParEmp
         {
             get { return _cobrarParEmp; }
@@ -274,7 +273,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Monto_Obj", ColumnDomain.Bit, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("Monto_Obj", ColumnDomain.Decimal, Nullable = false, CRUD = 2)]
         public decimal Monto_Obj
         {
             get { return _monto_Obj; }
@@ -285,7 +284,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Aplica_DxPP_venta", ColumnDomain.Bit, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("Aplica_DxPP_venta", ColumnDomain.Boolean, Nullable = false, CRUD = 2)]
         public bool Aplica_DxPP_Venta
         {
             get { return _aplica_DxPP_Venta; }
@@ -296,7 +295,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Aplica_RIva_Venta", ColumnDomain.Bit, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("Aplica_RIva_Venta", ColumnDomain.Boolean, Nullable = false, CRUD = 2)]
         public bool Aplica_RIva_Venta
         {
             get { return _aplica_RIva_Venta; }
@@ -307,7 +306,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Fec_Reg", ColumnDomain.Date)]
+        [DatabaseColumnAttribute("Fec_Reg", ColumnDomain.DateTime)]
         public DateTime Fec_Reg
         {
             get { return _fec_reg; }
@@ -319,7 +318,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Fec_Emis", ColumnDomain.Date)]
+        [DatabaseColumnAttribute("Fec_Emis", ColumnDomain.DateTime)]
         public DateTime Fec_Emis
         {
             get { return _fec_emis; }
@@ -331,7 +330,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Anulado", ColumnDomain.Bit)]
+        [DatabaseColumnAttribute("Anulado", ColumnDomain.Boolean)]
         public bool Anulado
         {
             get { return _anulado; }
@@ -379,7 +378,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("ExisteDocReng", ColumnDomain.Bit, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("ExisteDocReng", ColumnDomain.Boolean, Nullable = false, CRUD = 2)]
         public bool ExisteDocReng
         {
             get { return _existeDOCReng; }
@@ -390,7 +389,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Aut", ColumnDomain.Bit)]
+        [DatabaseColumnAttribute("Aut", ColumnDomain.Boolean)]
         public bool Aut
         {
             get { return _aut; }
@@ -402,7 +401,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Contrib", ColumnDomain.Bit)]
+        [DatabaseColumnAttribute("Contrib", ColumnDomain.Boolean)]
         public bool Contrib
         {
             get { return _contrib; }
@@ -718,7 +717,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Feccom", ColumnDomain.Date, CRUD = 2)]
+        [DatabaseColumnAttribute("Feccom", ColumnDomain.DateTime, CRUD = 2)]
         public DateTime FecCom
         {
             get { return _feccom; }
@@ -730,7 +729,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("NumCom", ColumnDomain.Int, CRUD = 2)]
+        [DatabaseColumnAttribute("NumCom", ColumnDomain.Integer, CRUD = 2)]
         public int NumCom
         {
             get { return _numCom; }
@@ -754,7 +753,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("fecha_che", ColumnDomain.Datetime, Size = 15, CRUD = 2)]
+        [DatabaseColumnAttribute("fecha_che", ColumnDomain.DateTime, Size = 15, CRUD = 2)]
         public DateTime Fecha_Cheque 
         {
             get { return _fecha_Cheque; }
@@ -1103,7 +1102,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Ven_Ter", ColumnDomain.Bit)]
+        [DatabaseColumnAttribute("Ven_Ter", ColumnDomain.Boolean)]
         public bool Ven_Ter
         {
             get { return _ven_ter; }
@@ -1115,7 +1114,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Fec_Venc", ColumnDomain.Date)]
+        [DatabaseColumnAttribute("Fec_Venc", ColumnDomain.DateTime)]
         public DateTime Fec_Venc
         {
             get { return _fec_Venc; }
@@ -1387,7 +1386,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get
             {
                 string oResult;
-                if (this.TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.Interface)
+                if (this.TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.Nuevo)
                     oResult = "Pendiente";
                 else
                 {
@@ -1447,7 +1446,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
         #endregion
 
-        [DatabaseColumnAttribute("ExistFacturaReg", ColumnDomain.Bit, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("ExistFacturaReg", ColumnDomain.Boolean, Nullable = false, CRUD = 2)]
         public bool ExistFacturaReg
         {
             get { return _existFacturaReg; }
@@ -1459,7 +1458,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Tipo_Origen", ColumnDomain.Int, Nullable = false)]
+        [DatabaseColumnAttribute("Tipo_Origen", ColumnDomain.Integer, Nullable = false)]
         public int Tipo_Origen
         {
             get { return _tipoOrigen; }
@@ -1686,7 +1685,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 this.OnPropertyChanged(new PropertyChangedEventArgs("Porc6"));
             }
         }
-        [DatabaseColumnAttribute("ExisteCobroRetenIva", ColumnDomain.Bit, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("ExisteCobroRetenIva", ColumnDomain.Boolean, Nullable = false, CRUD = 2)]
         public bool ExisteCobroRetenIva
         {
             get { return _existeCobroRetenIva; }
@@ -1696,7 +1695,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 _existeCobroRetenIva = value;
             }
         }
-        [DatabaseColumnAttribute("ExisteCobroRetenIslr", ColumnDomain.Bit, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("ExisteCobroRetenIslr", ColumnDomain.Boolean, Nullable = false, CRUD = 2)]
         public bool ExisteCobroRetenIslr
         {
             get { return _existeCobroRetenIslr; }
@@ -1708,7 +1707,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
         #endregion
 
-        [DatabaseColumnAttribute("ExistenRenglones", ColumnDomain.Bit, Nullable = true, CRUD = 2)]
+        [DatabaseColumnAttribute("ExistenRenglones", ColumnDomain.Boolean, Nullable = true, CRUD = 2)]
         public bool ExistenRenglones
         {
             get { return _existenRenglones; }

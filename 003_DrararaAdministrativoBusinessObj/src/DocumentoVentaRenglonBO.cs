@@ -7,11 +7,9 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 //USING PROPIOS DE LA APLICACIÓN
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.ObjetosUsuario;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.Excepcion;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Windows.Forms;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -124,10 +122,10 @@ namespace Drarara.Administrativo.BusinessObjects
         /// can be changed while the row is still located by its earlier key.
         /// </summary>
         [DatabaseColumnAttribute("Co_Tipo_DocOri", ColumnDomain.String, Size = 6,
-        IsPk = true, GetObjectOld = true, CRUD = (CRUD.eUpdate | CRUD.eDelete))]
+        IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
 
         [DatabaseColumnAttribute("Co_Tipo_Doc", ColumnDomain.String, Size = 6, IsPk = true, 
-            CRUD = (CRUD.eCreate | CRUD.eRead | CRUD.eUpdate))]
+            CRUD = Crear | Buscar | Actualizar)]
         public string Pk_Co_Tipo_Doc
         {
             get { return _pk_Co_Tipo_Doc; }
@@ -159,10 +157,10 @@ namespace Drarara.Administrativo.BusinessObjects
         /// and delete.
         /// </summary>
         [DatabaseColumnAttribute("Nro_Doc", ColumnDomain.String, Size = 20, IsPk = true, 
-            CRUD = (CRUD.eCreate | CRUD.eRead | CRUD.eUpdate))]
+            CRUD = Crear | Buscar | Actualizar)]
 
         [DatabaseColumnAttribute("Nro_DocOri", ColumnDomain.String, Size = 20, IsPk = true,
-            GetObjectOld = true, CRUD = (CRUD.eUpdate | CRUD.eDelete))]
+            GetObjectOld = true, CRUD = Actualizar | Eliminar)]
 
         public string Pk_Nro_Doc
         {
@@ -322,7 +320,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
 
-        [DatabaseColumnAttribute("Tipo_Imp", ColumnDomain.Character, Size = 1, Nullable = true)]
+        [DatabaseColumnAttribute("Tipo_Imp", ColumnDomain.Char, Size = 1, Nullable = true)]
         public Char Tipo_Imp
         {
             get { return _tipo_Imp; }
@@ -341,7 +339,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Tipo_Imp2", ColumnDomain.Character, Size = 1, Nullable = true)]
+        [DatabaseColumnAttribute("Tipo_Imp2", ColumnDomain.Char, Size = 1, Nullable = true)]
         public Char Tipo_Imp2
         {
             get { return _tipo_Imp2; }
@@ -360,7 +358,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Tipo_Imp3", ColumnDomain.Character, Size = 1, Nullable = true)]
+        [DatabaseColumnAttribute("Tipo_Imp3", ColumnDomain.Char, Size = 1, Nullable = true)]
         public Char Tipo_Imp3
         {
             get { return _tipo_Imp3; }
@@ -614,7 +612,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// changing it does not mark the document lines as modified.
         /// </summary>
         [DatabaseColumnAttribute("FecCom", ColumnDomain.DateTime, Nullable = true,
-        CRUD = CRUD.eRead)]
+        CRUD = Buscar)]
         public DateTime FecCom
         {
             get { return _fecCom; }
@@ -846,7 +844,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// parent.
         /// </summary>
         [DatabaseColumnAttribute("NumCom", ColumnDomain.Integer, Nullable = true,
-        CRUD = CRUD.eRead)]
+        CRUD = Buscar)]
         public int NumCom
         {
             get { return _numCom; }

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using System.ComponentModel;
 using Drarara.Base.BusinessObjects;
@@ -20,7 +20,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("MPEXTDAT", IsMasterProfit = true)]
-    [DatabaseColumn("Campo", ColumnDomain.StringFixed, Size = 30, CRUD = CRUD.Update)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 30, CRUD = ProximoCodigo)]
     public class ExtraerDatosBO : BaseBO, IExtraerDatosBO
     {
         #region Constructores
@@ -48,7 +48,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Drarara.Administrativo.Generacion.&lt;Co_ExtDat trimmed&gt;, so renaming a record
         /// breaks its script unless the class is renamed too.
         /// </summary>
-        [DatabaseColumn("co_extdat", ColumnDomain.String, Size = 6, IsPk = true, CRUD = CRUD.Update, Nullable=false)]
+        [DatabaseColumn("co_extdat", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar, Nullable=false)]
         public string Co_ExtDat
         {
             get

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
 using System.Data;
@@ -14,7 +14,7 @@ using System.Windows.Forms;
 namespace Drarara.Administrativo.BusinessObjects
 {
     [DatabaseTable("saFacturaCompra")]
-    [DatabaseColumn("Campo", ColumnDomain.Texto, Size = 20, CRUD = CrudTypes.Ninguno)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 20, CRUD = ProximoCodigo)]
 	[Serializable]
 	public class FacturaCompraBO : ProcesoCompraBO<FacturaCompraRenglonBO, IFacturaCompraRenglonBO> , IFacturaCompraBO
 	{
@@ -49,9 +49,9 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// A single property backs three columns: the original number (read only), the dropdown
 		/// number and a generic key field. Whatever value it holds is used for all three.
 		/// </summary>
-		[DatabaseColumn("Doc_NumOri", ColumnDomain.TextoObligatorio, Size = 20, IsPk = true, CRUD = CrudTypes.Lectura)]
-		[DatabaseColumn("Doc_Num", ColumnDomain.TextoObligatorio, Size = 20, IsPk = true, CRUD = CrudTypes.ListaDesplegable)]
-		[DatabaseColumn("CampoClave1", ColumnDomain.TextoObligatorio, Size = 20, IsPk = true, CRUD = CrudTypes.Codigo)]
+		[DatabaseColumn("Doc_NumOri", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Actualizar)]
+		[DatabaseColumn("Doc_Num", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Buscar)]
+		[DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Navegar)]
 		public string Pk_Doc_Num
 		{
 			get
@@ -196,9 +196,9 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// The code, the dropdown and the original value are three columns that all share one
 		/// property value.
 		/// </summary>
-		[DatabaseColumn("CampoClave1", ColumnDomain.Texto, Size = 20, IsPk = true, CRUD = CrudTypes.Codigo)]
-		[DatabaseColumn("Co_Generacion", ColumnDomain.Texto, Size = 20, IsPk = true, CRUD = CrudTypes.ListaDesplegable)]
-		[DatabaseColumn("Co_GeneracionOri", ColumnDomain.Texto, Size = 20, IsPk = true, CRUD = CrudTypes.Lectura)]
+		[DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Navegar)]
+		[DatabaseColumn("Co_Generacion", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Buscar)]
+		[DatabaseColumn("Co_GeneracionOri", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Actualizar)]
 		public string Pk_Co_Generacion
 		{
 			get
@@ -238,7 +238,7 @@ namespace Drarara.Administrativo.BusinessObjects
 	}
 
 	[DatabaseTable("saConfigPago")]
-	[DatabaseColumn("Campo", ColumnDomain.Texto, Size = 6, CRUD = CrudTypes.Ninguno)]
+	[DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 6, CRUD = ProximoCodigo)]
 	[Serializable]
 	public class ConfigPagoBO : TablaBO, IConfigPagoBO
 	{
@@ -248,8 +248,8 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// Co_ConfigOri is marked GetObjectOld and holds the same value as Co_Config. This lets the
 		/// code read before the edit stay available even when the code itself is being changed.
 		/// </summary>
-		[DatabaseColumn("Co_Config", ColumnDomain.TextoObligatorio, Size = 6, IsPk = true, CRUD = CrudTypes.ListaDesplegableCodigo)]
-		[DatabaseColumn("Co_ConfigOri", ColumnDomain.TextoObligatorio, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CrudTypes.Descripcion | CrudTypes.Lectura)]
+		[DatabaseColumn("Co_Config", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+		[DatabaseColumn("Co_ConfigOri", ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
 		public string Pk_Co_Config
 		{
 			get
@@ -266,7 +266,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("Des_Config", ColumnDomain.TextoObligatorio, Size = 60, Nullable = true, IsDescripcion = true)]
+		[DatabaseColumn("Des_Config", ColumnDomain.VarChar, Size = 60, Nullable = true, IsDescripcion = true)]
 		public string Des_Config
 		{
 			get
@@ -283,7 +283,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("Co_Usuario", ColumnDomain.TextoObligatorio, Size = 6, Nullable = true)]
+		[DatabaseColumn("Co_Usuario", ColumnDomain.VarChar, Size = 6, Nullable = true)]
 		public string Co_Usuario
 		{
 			get { return _coUsuario; }
@@ -295,7 +295,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("Co_Mapa", ColumnDomain.TextoObligatorio, Size = 6, Nullable = true)]
+		[DatabaseColumn("Co_Mapa", ColumnDomain.VarChar, Size = 6, Nullable = true)]
 		public string Co_Mapa
 		{
 			get { return _coMapa; }
@@ -501,8 +501,8 @@ namespace Drarara.Administrativo.BusinessObjects
 
 		#region Propiedades
 
-		[DatabaseColumn("Co_Auto_ConOri", ColumnDomain.Texto, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CrudTypes.Descripcion | CrudTypes.Lectura)]
-		[DatabaseColumn("Co_Auto_Con", ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = CrudTypes.ListaDesplegableCodigo)]
+		[DatabaseColumn("Co_Auto_ConOri", ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+		[DatabaseColumn("Co_Auto_Con", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
 		public string Pk_Co_Auto_Con
 		{
 			get { return _pk_Co_Auto_Con; }
@@ -519,7 +519,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("Cod_Cta", ColumnDomain.Texto, Size = 6)]
+		[DatabaseColumn("Cod_Cta", ColumnDomain.VarChar, Size = 6)]
 		public string Cod_Cuenta
 		{
 			get { return _codCuenta; }
@@ -533,7 +533,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
 		}
 
-		[DatabaseColumn("MesArchivo", ColumnDomain.Numerico)]
+		[DatabaseColumn("MesArchivo", ColumnDomain.Integer)]
 		public int MesArchivo
 		{
 			get { return _mesArchivo; }
@@ -544,7 +544,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("AnoArchivo", ColumnDomain.Numerico)]
+		[DatabaseColumn("AnoArchivo", ColumnDomain.Integer)]
 		public int AnoArchivo
 		{
 			get { return _anoArchivo; }
@@ -555,7 +555,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("FecImpor", ColumnDomain.Fecha)]
+		[DatabaseColumn("FecImpor", ColumnDomain.DateTime)]
 		public DateTime FechaImpor
 		{
 			get { return _fechaImpor; }
@@ -568,7 +568,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("Status", ColumnDomain.Texto, Size = 3, CRUD = CrudTypes.ListaDesplegableCodigo)]
+		[DatabaseColumn("Status", ColumnDomain.VarChar, Size = 3, CRUD = Crear | Buscar | Actualizar)]
 		public string Status
 		{
 			get { return _status; }
@@ -583,7 +583,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// Size -1 is passed for the binary file column, which holds the imported statement as raw
 		/// bytes.
 		/// </summary>
-		[DatabaseColumn("Archivo", ColumnDomain.DataBlob, Size = -1)]
+		[DatabaseColumn("Archivo", ColumnDomain.ByteArray, Size = -1)]
 		public byte[] Archivo
 		{
 			get { return _archivo; }
@@ -598,7 +598,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("SaldoEc", ColumnDomain.Monetario)]
+		[DatabaseColumn("SaldoEc", ColumnDomain.Decimal)]
 		public decimal SaldoEc
 		{
 			get { return _saldoEc; }
@@ -611,7 +611,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("TamanoPaquete", ColumnDomain.Numerico)]
+		[DatabaseColumn("TamanoPaquete", ColumnDomain.BigInteger)]
 		public long TamanoPaquete
 		{
 			get { return _tamanoPaquete; }
@@ -622,7 +622,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("totalMov", ColumnDomain.Numerico)]
+		[DatabaseColumn("totalMov", ColumnDomain.BigInteger)]
 		public long TotalMov
 		{
 			get { return _totalMov; }
@@ -633,7 +633,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("TotalCon", ColumnDomain.Numerico)]
+		[DatabaseColumn("TotalCon", ColumnDomain.BigInteger)]
 		public long TotalCon
 		{
 			get { return _totalCon; }
@@ -644,7 +644,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("TotalRep", ColumnDomain.Numerico)]
+		[DatabaseColumn("TotalRep", ColumnDomain.BigInteger)]
 		public long TotalRep
 		{
 			get { return _totalRep; }

@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Reflection;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -19,7 +19,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // Tipo_Trans '0' marks a purchase invoice line, in contrast to '1' on supplier return
             // lines.
-            Contexto = AuxiliarDefinicionBO.IdPantalla.Compra;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.FacturaCompra;
             Dis_Cen = string.Empty;
             Tipo_Trans = '0';
         }

@@ -2,13 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Drarara.Administrativo.BusinessObjects.AuxiliarBusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO.AuxiliarCompraStock;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO.AuxiliarOrdenCompra;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -19,7 +16,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saFacturaVenta")]
-    [DatabaseColumn("Campo", ColumnDomain.Varchar, Size = 20, CRUD = CRUDAction.Consultar)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 20, CRUD = ProximoCodigo)]
     public class FacturaVentaBO : ProcesoVentaBO<FacturaVentaRenglonBO, IFacturaVentaRenglonBO>, IFacturaVentaBO, IPKFacturaVentaBO
     {
         #region Constructor FacturaVentaBO
@@ -64,7 +61,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Notifies only when the value really changes, so setting the same number again raises no
         /// event.
         /// </summary>
-        [DatabaseColumn("N_Control", ColumnDomain.Varchar, NombreCampoActualizarServidor = "CampoActualizarString1", Size = 20, Nullable = false)]
+        [DatabaseColumn("N_Control", ColumnDomain.VarChar, NombreCampoActualizarServidor = "CampoActualizarString1", Size = 20, Nullable = false)]
         public string Nro_Control
         {
             get

@@ -9,7 +9,7 @@ namespace Drarara.Administrativo.BusinessObjects
     using Drarara.Administrativo.DefinicionBO;
     using Drarara.Base.BusinessObjects;
     using Drarara.Base.DefinicionBO;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
     [DatabaseTable("saFacturaVentaReng")]
     [Serializable]
@@ -25,7 +25,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
         #region Propiedades
 
-        [DatabaseColumn("dis_cen", ColumnDomain.Dis_Cen, Nullable = true)]
+        [DatabaseColumn("dis_cen", ColumnDomain.VarChar, Nullable = true)]
         public string Dis_Cen
         {
             get
@@ -44,10 +44,9 @@ namespace Drarara.Administrativo.BusinessObjects
 
         #region Atributos de Compras
         /// <summary>
-        /// Marked for UPDATE only, so the purchase date and number are written when a line is
-        /// updated but not when it is created.
+        /// Read only, so the purchase date and number are never written from the line.
         /// </summary>
-        [DatabaseColumn("FecCom", ColumnDomain.Fecha, Nullable = true, CRUD = CRUD_OPERATION.UPDATE)]
+        [DatabaseColumn("FecCom", ColumnDomain.DateTime, Nullable = true, CRUD = Buscar)]
         public DateTime FecCom
         {
             get
@@ -63,7 +62,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("NumCom", ColumnDomain.ID, Nullable = true, CRUD = CRUD_OPERATION.UPDATE)]
+        [DatabaseColumn("NumCom", ColumnDomain.Integer, Nullable = true, CRUD = Buscar)]
         public int NumCom
         {
             get
@@ -87,7 +86,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
         public FacturaVentaRenglonBO()
         {
-            Contexto = AuxiliarDefinicionBO.IdPantalla.FACTURA_VENTA_RENGLON;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.FacturaVenta;
             // Starts the distribution as empty rather than null. Because the value changes, this
             // raises a change notification.
             Dis_Cen = string.Empty;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.Objeto.Usuario;
 
 
 

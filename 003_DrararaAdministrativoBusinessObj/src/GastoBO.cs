@@ -1,14 +1,14 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
     // Clase : GastoBO Auto
     [Serializable]
     [DatabaseTable("scGastos")]
-    [DatabaseColumn("Campo", ColumnDomain.Texto, Size = 6, CRUD = Crud.__DF)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 6, CRUD = ProximoCodigo)]
     public class GastoBO : TablaBO, IGastoBO
     {
         #region Atributos
@@ -42,8 +42,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Co_GasOri keeps the key as originally loaded for update and delete. Co_Gas holds the
         /// current key, so the code can be renamed.
         /// </summary>
-        [DatabaseColumn("Co_GasOri", ColumnDomain.Texto, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Crud.UDUF)]
-        [DatabaseColumn("Co_Gas", ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = Crud.CRUD)]
+        [DatabaseColumn("Co_GasOri", ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumn("Co_Gas", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public String Pk_Co_Gas {
             get { return _pk_Co_Gas; }
             set
@@ -58,7 +58,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Des_Gas", ColumnDomain.TextoLargo, Size=60, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("Des_Gas", ColumnDomain.VarChar, Size=60, Nullable = true, IsDescripcion = true)]
         public String Des_Gas
         {
             get { return _des_Gas; }

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -12,11 +12,11 @@ namespace Drarara.Administrativo.BusinessObjects
     /// Row of saComisionGeneracion recording one commission run: the plan, the date period and
     /// from/to bounds on salesperson, salesperson type, item, category and line, plus the
     /// description captured for each bound. Apart from the class-level Campo column, every column
-    /// here is marked CREATE_ONLY or UPDATE_PK_VALUE, so values are fixed when the row is created.
+    /// here has the flags of the key, Crear | Buscar | Actualizar.
     /// </summary>
     [Serializable()]
 	[DatabaseTable("saComisionGeneracion")] 
-	[DatabaseColumn("Campo", ColumnDomain.CharacterName, Size = 20, CRUD= DatabaseTableCRUD.CRUP_NODELETE )]
+	[DatabaseColumn("Campo", ColumnDomain.Char, Size = 20, CRUD= ProximoCodigo )]
     public class GeneracionComisionBO : TablaBO, IGeneracionComisionBO
     {
         private string _pk_co_generacion;
@@ -86,8 +86,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Co_generacionOri, with GetObjectOld, takes its value from the previous state of the
         /// object, so the row can be found by its old key when the key itself changes.
         /// </summary>
-        [DatabaseColumn("Co_generacion", ColumnDomain.CharacterName, Size = 20, IsPk = true, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
-        [DatabaseColumn("Co_generacionOri", ColumnDomain.CharacterName, Size = 20, IsPk = true, GetObjectOld = true, CRUD = DatabaseTableCRUD.UPDATE_PK_VALUE )]
+        [DatabaseColumn("Co_generacion", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar )]
+        [DatabaseColumn("Co_generacionOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar )]
         public string Pk_Co_Generacion
         {
             get { return _pk_co_generacion; }
@@ -102,7 +102,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Fecha", ColumnDomain.SmallDateTime, Nullable = false, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Fecha", ColumnDomain.SmallDateTime, Nullable = false, CRUD = Crear | Buscar | Actualizar )]
         public DateTime Fecha
         {
             get { return _fecha; }
@@ -118,7 +118,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Plan code, at most 6 characters and required.
         /// </summary>
-        [DatabaseColumn("Co_Comi", ColumnDomain.CharacterName, Size = 6, Nullable = false, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Co_Comi", ColumnDomain.Char, Size = 6, Nullable = false, CRUD = Crear | Buscar | Actualizar )]
         public string Co_Comi
         {
             get { return _co_comi; }
@@ -139,7 +139,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Free-text comment, marked as the descriptive column of the row.
         /// </summary>
-        [DatabaseColumn("Comentario", ColumnDomain.Text, Nullable = true, IsDescripcion = true, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Comentario", ColumnDomain.VarChar, Nullable = true, IsDescripcion = true, CRUD = Crear | Buscar | Actualizar )]
         public string Comentario
         {
             get { return _comentario; }
@@ -156,7 +156,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Start of the commission period. The setter does not check it against Fecha_Hasta, so
         /// keeping the two in order is up to the caller.
         /// </summary>
-        [DatabaseColumn("Fecha_Desde", ColumnDomain.SmallDateTime, Nullable = false, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Fecha_Desde", ColumnDomain.SmallDateTime, Nullable = false, CRUD = Crear | Buscar | Actualizar )]
         public DateTime Fecha_Desde
         {
             get { return _fecha_desde; }
@@ -173,7 +173,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// End of the period. Unlike Co_Comi, this and the setters below compare values exactly, so
         /// text differing only by trailing spaces still counts as a change.
         /// </summary>
-        [DatabaseColumn("Fecha_Hasta", ColumnDomain.SmallDateTime, Nullable = false, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Fecha_Hasta", ColumnDomain.SmallDateTime, Nullable = false, CRUD = Crear | Buscar | Actualizar )]
         public DateTime Fecha_Hasta
         {
             get { return _fecha_hasta; }
@@ -190,7 +190,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Salesperson code range. Either bound may be empty or null in the column, which leaves
         /// that side of the range open.
         /// </summary>
-        [DatabaseColumn("Co_Ven_Desde", ColumnDomain.CharacterName, Size = 6, Nullable = true, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Co_Ven_Desde", ColumnDomain.Char, Size = 6, Nullable = true, CRUD = Crear | Buscar | Actualizar )]
         public string Co_Ven_Desde
         {
             get { return _co_ven_desde; }
@@ -203,7 +203,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Co_Ven_Hasta", ColumnDomain.CharacterName, Size = 6, Nullable = true, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Co_Ven_Hasta", ColumnDomain.Char, Size = 6, Nullable = true, CRUD = Crear | Buscar | Actualizar )]
         public string Co_Ven_Hasta
         {
             get { return _co_ven_hasta; }
@@ -219,7 +219,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Salesperson type codes are limited to 4 characters, narrower than the other code ranges.
         /// </summary>
-        [DatabaseColumn("Tipo_Ven_Desde", ColumnDomain.CharacterName, Size = 4, Nullable = true, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Tipo_Ven_Desde", ColumnDomain.Char, Size = 4, Nullable = true, CRUD = Crear | Buscar | Actualizar )]
         public string Tipo_Ven_Desde
         {
             get { return _tipo_ven_desde; }
@@ -232,7 +232,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Tipo_Ven_Hasta", ColumnDomain.CharacterName, Size = 4, Nullable = true, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Tipo_Ven_Hasta", ColumnDomain.Char, Size = 4, Nullable = true, CRUD = Crear | Buscar | Actualizar )]
         public string Tipo_Ven_Hasta
         {
             get { return _tipo_ven_hasta; }
@@ -249,7 +249,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Item codes allow up to 30 characters, wider than the 6 used for salesperson, category
         /// and line codes.
         /// </summary>
-        [DatabaseColumn("Co_Art_Desde", ColumnDomain.CharacterName, Size = 30, Nullable = true, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Co_Art_Desde", ColumnDomain.Char, Size = 30, Nullable = true, CRUD = Crear | Buscar | Actualizar )]
         public string Co_Art_Desde
         {
             get { return _co_art_desde; }
@@ -262,7 +262,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Co_Art_Hasta", ColumnDomain.CharacterName, Size = 30, Nullable = true, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Co_Art_Hasta", ColumnDomain.Char, Size = 30, Nullable = true, CRUD = Crear | Buscar | Actualizar )]
         public string Co_Art_Hasta
         {
             get { return _co_art_hasta; }
@@ -275,7 +275,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Co_Cat_Desde", ColumnDomain.CharacterName, Size = 6, Nullable = true, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Co_Cat_Desde", ColumnDomain.Char, Size = 6, Nullable = true, CRUD = Crear | Buscar | Actualizar )]
         public string Co_Cat_Desde
         {
             get { return _co_cat_desde; }
@@ -288,7 +288,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Co_Cat_Hasta", ColumnDomain.CharacterName, Size = 6, Nullable = true, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Co_Cat_Hasta", ColumnDomain.Char, Size = 6, Nullable = true, CRUD = Crear | Buscar | Actualizar )]
         public string Co_Cat_Hasta
         {
             get { return _co_cat_hasta; }
@@ -301,7 +301,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Co_Lin_Desde", ColumnDomain.CharacterName, Size = 6, Nullable = true, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Co_Lin_Desde", ColumnDomain.Char, Size = 6, Nullable = true, CRUD = Crear | Buscar | Actualizar )]
         public string Co_Lin_Desde
         {
             get { return _co_lin_desde; }
@@ -314,7 +314,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Co_Lin_Hasta", ColumnDomain.CharacterName, Size = 6, Nullable = true, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Co_Lin_Hasta", ColumnDomain.Char, Size = 6, Nullable = true, CRUD = Crear | Buscar | Actualizar )]
         public string Co_Lin_Hasta
         {
             get { return _co_lin_hasta; }
@@ -331,7 +331,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Extra parameters kept as free text. This column is also marked IsDescripcion, alongside
         /// Comentario.
         /// </summary>
-        [DatabaseColumn("P_Adicional", ColumnDomain.Text, Nullable = true, IsDescripcion = true, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("P_Adicional", ColumnDomain.VarChar, Nullable = true, IsDescripcion = true, CRUD = Crear | Buscar | Actualizar )]
         public string P_Adicional
         {
             get { return _p_adicional; }
@@ -348,7 +348,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Plan description stored with the run, so the row keeps the text as it was at generation
         /// time. Required, up to 60 characters.
         /// </summary>
-        [DatabaseColumn("Des_Comi", ColumnDomain.Text, Size = 60, Nullable = false, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Des_Comi", ColumnDomain.VarChar, Size = 60, Nullable = false, CRUD = Crear | Buscar | Actualizar )]
         public string Des_Comi
         {
             get { return _des_comi; }
@@ -365,7 +365,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descriptions of the salesperson bounds, up to 60 characters each and nullable like the
         /// codes they describe.
         /// </summary>
-        [DatabaseColumn("Ven_Des_Desde", ColumnDomain.Text, Size = 60, Nullable = true, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Ven_Des_Desde", ColumnDomain.VarChar, Size = 60, Nullable = true, CRUD = Crear | Buscar | Actualizar )]
         public string Ven_Des_Desde
         {
             get { return _ven_des_desde; }
@@ -378,7 +378,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Ven_Des_Hasta", ColumnDomain.Text, Size = 60, Nullable = true, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Ven_Des_Hasta", ColumnDomain.VarChar, Size = 60, Nullable = true, CRUD = Crear | Buscar | Actualizar )]
         public string Ven_Des_Hasta
         {
             get { return _ven_des_hasta; }
@@ -395,7 +395,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Item descriptions allow up to 120 characters and, unlike the item codes, are declared
         /// non-nullable. The empty string from the constructor meets that when no bound is given.
         /// </summary>
-        [DatabaseColumn("Art_Des_Desde", ColumnDomain.Text, Size = 120, Nullable = false, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Art_Des_Desde", ColumnDomain.VarChar, Size = 120, Nullable = false, CRUD = Crear | Buscar | Actualizar )]
         public string Art_Des_Desde
         {
             get { return _art_des_desde; }
@@ -408,7 +408,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Art_Des_Hasta", ColumnDomain.Text, Size = 120, Nullable = false, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Art_Des_Hasta", ColumnDomain.VarChar, Size = 120, Nullable = false, CRUD = Crear | Buscar | Actualizar )]
         public string Art_Des_Hasta
         {
             get { return _art_des_hasta; }
@@ -425,7 +425,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Category and line descriptions are also declared non-nullable, while their codes are
         /// nullable, so an open bound is stored as empty text.
         /// </summary>
-        [DatabaseColumn("Cat_Des_Desde", ColumnDomain.Text, Size = 60, Nullable = false, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Cat_Des_Desde", ColumnDomain.VarChar, Size = 60, Nullable = false, CRUD = Crear | Buscar | Actualizar )]
         public string Cat_Des_Desde
         {
             get { return _cat_des_desde; }
@@ -438,7 +438,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Cat_Des_Hasta", ColumnDomain.Text, Size = 60, Nullable = false, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Cat_Des_Hasta", ColumnDomain.VarChar, Size = 60, Nullable = false, CRUD = Crear | Buscar | Actualizar )]
         public string Cat_Des_Hasta
         {
             get { return _cat_des_hasta; }
@@ -451,7 +451,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Lin_Des_Desde", ColumnDomain.Text, Size = 60, Nullable = false, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Lin_Des_Desde", ColumnDomain.VarChar, Size = 60, Nullable = false, CRUD = Crear | Buscar | Actualizar )]
         public string Lin_Des_Desde
         {
             get { return _lin_des_desde; }
@@ -464,7 +464,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Lin_Des_Hasta", ColumnDomain.Text, Size = 60, Nullable = false, CRUD = DatabaseTableCRUD.CREATE_ONLY )]
+        [DatabaseColumn("Lin_Des_Hasta", ColumnDomain.VarChar, Size = 60, Nullable = false, CRUD = Crear | Buscar | Actualizar )]
         public string Lin_Des_Hasta
         {
             get { return _lin_des_hasta; }

@@ -10,5 +10,8 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     public class GenerarCompuestoRenglonBO : RenglonesBO, IGenerarCompuestoRenglonBO
     {
+        public override void RenglonValido(object objPadre, int iOriComprobante)
+        {
+        }
     }
 }

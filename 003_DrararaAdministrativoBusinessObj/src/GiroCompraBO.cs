@@ -7,13 +7,13 @@ using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
     [Serializable]
     [DatabaseTable("saGiroCompra")]
-    [DatabaseColumn("Campo", ColumnDomain.IdAutomatico, CRUD = CRUDEnum.UD)]
+    [DatabaseColumn("Campo", ColumnDomain.Integer, CRUD = ProximoCodigo)]
     /// <summary>
     /// Clase que contiene la definición de las propiedades que pertenecen a la Tabla  GiroCompraBO de la Base de Datos del 
     /// Sistema de Administrativo, además contempla el manejo de las implementaciones de las funciones y operaciones 
@@ -87,8 +87,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Se obtiene o se establece Pk_Co_Giro, representa la Primera Llave  del Giro de la Compra, es Primera Llave debido
         /// a que tiene que ser de carácter único en la base de datos 
         /// </summary>
-        [DatabaseColumn("Co_Giro", ColumnDomain.DescripcionLarga, IsPk = true, Size = 20, CRUD = CRUDEnum.PKU)]
-        [DatabaseColumn("Co_Giro_Ori", ColumnDomain.DescripcionLarga, IsPk = true, Size = 20, GetObjectOld = true, CRUD = CRUDEnum.K)]
+        [DatabaseColumn("Co_Giro", ColumnDomain.VarChar, IsPk = true, Size = 20, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
+        [DatabaseColumn("Co_Giro_Ori", ColumnDomain.VarChar, IsPk = true, Size = 20, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Giro
         {
             get { return _pk_co_giro; }
@@ -108,7 +108,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Se obtiene o se establece Des_Giro, representa la descripción del giro de la compra 
         /// </summary>
-        [DatabaseColumn("Des_Giro", ColumnDomain.DescripcionTitulo, Nullable = true)]
+        [DatabaseColumn("Des_Giro", ColumnDomain.VarChar, Nullable = true)]
         public string Des_Giro
         {
             get { return _des_giro; }
@@ -122,7 +122,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Se obtiene o se establece Co_Prov, representa el codigo proveedor correspondiente
         /// </summary>
-        [DatabaseColumn("Co_Prov", ColumnDomain.DescripcionLarga, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("Co_Prov", ColumnDomain.VarChar, Nullable = true, IsDescripcion = true)]
         public string Co_Prov
         {
             get { return _co_prov; }
@@ -136,7 +136,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Se obtiene o se establece Fecha, representa la fecha de la generación del giro de la compra 
         /// </summary>
-        [DatabaseColumn("Fecha", ColumnDomain.FechaYHora, Nullable = false)]
+        [DatabaseColumn("Fecha", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fecha
         {
             get { return _fecha; }
@@ -151,7 +151,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Se obtiene o se establece Cant_Giro, representa la cantidad de giro de la compra 
         /// </summary>
-        [DatabaseColumn("Cant_Giro", ColumnDomain.IdAutomatico, Nullable = false)]
+        [DatabaseColumn("Cant_Giro", ColumnDomain.Integer, Nullable = false)]
         public int Cant_Giro
         {
             get { return _cant_giro; }
@@ -171,7 +171,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Se obtiene o se establece Frecuencia, representa la frecuencia del giro de la compra 
         /// </summary>
-        [DatabaseColumn("Frecuencia", ColumnDomain.DescripcionLarga, Nullable = false)]
+        [DatabaseColumn("Frecuencia", ColumnDomain.VarChar, Nullable = false)]
         public string Frecuencia
         {
             get { return _frecuencia; }
@@ -186,7 +186,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Se obtiene o se establece Fec_P_Giro, representa la fecha de cobro del giro de la compra 
         /// </summary>
-        [DatabaseColumn("Fec_P_Giro", ColumnDomain.FechaYHora, Nullable = false)]
+        [DatabaseColumn("Fec_P_Giro", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fec_P_Giro
         {
             get { return _fec_p_giro; }
@@ -200,7 +200,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Se obtiene o se establece Porc_Interes, representa el porcentaje de interes del giro de la compra 
         /// </summary>
-        [DatabaseColumn("Porc_Interes", ColumnDomain.DecimalComun, Nullable = false)]
+        [DatabaseColumn("Porc_Interes", ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc_Interes
         {
             get { return _porc_interes; }
@@ -215,7 +215,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Se obtiene o se establece Cob_Num
         /// </summary>
-        [DatabaseColumn("Cob_Num", ColumnDomain.DescripcionLarga, Nullable = true)]
+        [DatabaseColumn("Cob_Num", ColumnDomain.VarChar, Nullable = true)]
         public string Cob_Num
         {
             get { return _cob_num; }
@@ -229,7 +229,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Se obtiene o se establece Co_Tipo_Doc
         /// </summary>
-        [DatabaseColumn("Co_Tipo_Doc", ColumnDomain.DescripcionLarga, Nullable = false)]
+        [DatabaseColumn("Co_Tipo_Doc", ColumnDomain.VarChar, Nullable = false)]
         public string Co_Tipo_Doc
         {
             get { return _co_tipo_doc; }
@@ -243,7 +243,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Se obtiene o se establece Nro_Doc, representa el número del documento del Giro de Compra
         /// </summary>
-        [DatabaseColumn("Nro_Doc", ColumnDomain.DescripcionLarga, Nullable = false)]
+        [DatabaseColumn("Nro_Doc", ColumnDomain.VarChar, Nullable = false)]
         public string Nro_Doc
         {
             get { return _nro_doc; }
@@ -257,7 +257,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Se obtiene o se establece Monto_Doc, representa el monto del documento del Giro de Compra 
         /// </summary>
-        [DatabaseColumn("Mont_Doc", ColumnDomain.DecimalComun, Nullable = false)]
+        [DatabaseColumn("Mont_Doc", ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto_Doc
         {
             get { return _monto_doc; }
@@ -282,7 +282,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Se obtiene o se establece Procesado, representa si el Giro de Compra se encuentra procesado o no 
         /// </summary>
-        [DatabaseColumn("Procesado", ColumnDomain.SiNo, Nullable = false)]
+        [DatabaseColumn("Procesado", ColumnDomain.Boolean, Nullable = false)]
         public bool Procesado
         {
             get { return _procesado; }

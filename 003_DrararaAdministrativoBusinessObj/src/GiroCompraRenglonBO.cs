@@ -1,4 +1,4 @@
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -6,7 +6,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using ELL = Drarara.Administrativo.Objeto.Usuario;
 using Drarara.Base.ExcepcionWCF;
 using System.ServiceModel;
 using System.Reflection;
@@ -80,8 +79,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <value><c>string</c></value>
         /// <returns><c>string</c></returns>
         /// <remarks></remarks>
-        [DatabaseColumn("Co_Giro", ColumnDomain.Varchar, Size = 20, IsPk = true, CRUD = CRUD.CreateReadUpdate),
-        DatabaseColumn("Co_GiroOri", ColumnDomain.Varchar, Size = 20, IsPk = true, GetObjectOld = true, CRUD = CRUD.Update | CRUD.Delete)]
+        [DatabaseColumn("Co_Giro", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar),
+        DatabaseColumn("Co_GiroOri", ColumnDomain.VarChar, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Giro
         {
             get { return _pkCoGiro; }
@@ -96,7 +95,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <value><c>string</c></value>
         /// <returns><c>string</c></returns>
         /// <remarks></remarks>
-        [DatabaseColumn("Co_Tipo_Doc", ColumnDomain.Varchar, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Tipo_Doc", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Co_Tipo_Doc
         {
             get { return _coTipoDoc; }
@@ -109,7 +108,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <value><c>string</c></value>
         /// <returns><c>string</c></returns>
         /// <remarks></remarks>
-        [DatabaseColumn("Nro_Doc", ColumnDomain.Varchar, Size = 20, Nullable = false)]
+        [DatabaseColumn("Nro_Doc", ColumnDomain.VarChar, Size = 20, Nullable = false)]
         public string Nro_Doc
         {
             get { return _nroDoc; }
@@ -117,11 +116,11 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <remarks></remarks>
-        [DatabaseColumn("saldo", ColumnDomain.Decimal, CRUD = CRUD.CreateRead)]
+        [DatabaseColumn("saldo", ColumnDomain.Decimal, CRUD = Buscar)]
         public decimal Mont_Cob { get; set; }
 
         /// <remarks></remarks>
-        [DatabaseColumn("Co_Mone", ColumnDomain.Char, CRUD = CRUD.CreateRead)]
+        [DatabaseColumn("Co_Mone", ColumnDomain.Char, CRUD = Buscar)]
         public string Co_Mone { get; set; }
         /// <summary>
         /// Not mapped to any column, so it is neither saved nor loaded by the table mapping.
@@ -144,7 +143,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <remarks></remarks>
-        [DatabaseColumn("Fec_Emis", ColumnDomain.Date, CRUD = CRUD.CreateRead)]
+        [DatabaseColumn("Fec_Emis", ColumnDomain.DateTime, CRUD = Buscar)]
         public DateTime FechaEmis { get; set; }
 
         /// <summary>
@@ -163,7 +162,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <value><c>decimal</c></value>
         /// <returns><c>decimal</c></returns>
         /// <remarks></remarks>
-        [DatabaseColumn("Tasa", ColumnDomain.Decimal, Nullable = false, CRUD = CRUD.CreateRead)]
+        [DatabaseColumn("Tasa", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Tasa
         {
             // Example: an amount of 100 at a rate of 4 corresponds to 400 in the other currency,
@@ -173,7 +172,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <remarks></remarks>
-        [DatabaseColumn("Fec_Venc", ColumnDomain.Date, CRUD = CRUD.CreateRead)]
+        [DatabaseColumn("Fec_Venc", ColumnDomain.DateTime, CRUD = Buscar)]
         public DateTime FechaVencDocumento { get; set; }
 
         /// <summary>

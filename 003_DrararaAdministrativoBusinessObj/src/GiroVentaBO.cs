@@ -4,11 +4,10 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.BusinessObjects.AuxiliarBusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Linq;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -20,7 +19,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saGiroVenta")]
-    [DatabaseColumn("Campo", ColumnDomain.Int, CRUD = CRUDAction.Consultar)]
+    [DatabaseColumn("Campo", ColumnDomain.Integer, CRUD = ProximoCodigo)]
     public class GiroVentaBO : TablaConRenglonesBO<GiroVentaRenglonBO, IGiroVentaRenglonBO>, IGiroVentaBO, ISerializable, IManejoInfContableBO
     {
         #region Constructor
@@ -57,11 +56,11 @@ namespace Drarara.Administrativo.BusinessObjects
         #region Propiedades
         private string _pk_co_giro;
         /// <summary>
-        /// Co_Giro is the key used for select, insert, update and navigation. Co_Giro_Ori carries
-        /// the old key on update and rollback, so a key can be renamed.
+        /// Co_Giro is the key used for select, insert, update and line search. Co_Giro_Ori carries
+        /// the old key on update and delete, so a key can be renamed.
         /// </summary>
-        [DatabaseColumn("Co_Giro", ColumnDomain.Varchar, Size=20, IsPk = true, CRUD = CRUDAction.Seleccionar | CRUDAction.Update | CRUDAction.Insertar | CRUDAction.Navegar)]
-        [DatabaseColumn("Co_Giro_Ori", ColumnDomain.Varchar, Size = 20, IsPk = true, CRUD = CRUDAction.Update | CRUDAction.RollBack, GetObjectOld = true)]
+        [DatabaseColumn("Co_Giro", ColumnDomain.VarChar, Size=20, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
+        [DatabaseColumn("Co_Giro_Ori", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Actualizar | Eliminar, GetObjectOld = true)]
 
         public string Pk_Co_Giro
         {
@@ -82,7 +81,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _des_giro;
-        [DatabaseColumn("Des_Giro", ColumnDomain.NVarchar, Nullable = true)]
+        [DatabaseColumn("Des_Giro", ColumnDomain.VarChar, Nullable = true)]
         public string Des_Giro
         {
             get
@@ -99,7 +98,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _co_cli;
-        [DatabaseColumn("Co_Cli", ColumnDomain.Varchar, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("Co_Cli", ColumnDomain.VarChar, Nullable = true, IsDescripcion = true)]
         public string Co_Cli
         {
             get
@@ -116,7 +115,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _co_ven;
-        [DatabaseColumn("Co_Ven", ColumnDomain.Varchar, Nullable = true)]
+        [DatabaseColumn("Co_Ven", ColumnDomain.VarChar, Nullable = true)]
         public string Co_Ven
         {
             get
@@ -134,9 +133,9 @@ namespace Drarara.Administrativo.BusinessObjects
 
         private string _ven_des;
         /// <summary>
-        /// Written only on insert and not updated afterwards.
+        /// Only read; never inserted or updated.
         /// </summary>
-        [DatabaseColumn("ven_des", ColumnDomain.NVarchar, CRUD = CRUDAction.Insertar)]
+        [DatabaseColumn("ven_des", ColumnDomain.VarChar, CRUD = Buscar)]
         public string Ven_Des
         {
             get
@@ -153,7 +152,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private DateTime _fecha;
-        [DatabaseColumn("Fecha", ColumnDomain.Date, Nullable =false)]
+        [DatabaseColumn("Fecha", ColumnDomain.DateTime, Nullable =false)]
         public DateTime Fecha
         {
             get
@@ -170,7 +169,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
        
         private int _cant_giro;
-        [DatabaseColumn("Cant_Giro", ColumnDomain.Int, Nullable = false)]
+        [DatabaseColumn("Cant_Giro", ColumnDomain.Integer, Nullable = false)]
         public int Cant_Giro
         {
             get
@@ -191,7 +190,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _frecuencia;
-        [DatabaseColumn("Frecuencia", ColumnDomain.Varchar, Nullable=false)]
+        [DatabaseColumn("Frecuencia", ColumnDomain.VarChar, Nullable=false)]
         public string Frecuencia
         {
             get
@@ -208,7 +207,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private DateTime _fec_p_giro;
-        [DatabaseColumn("Fec_P_Giro", ColumnDomain.Date, Nullable = false)]
+        [DatabaseColumn("Fec_P_Giro", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fec_P_Giro
         {
             get
@@ -242,7 +241,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _cob_num;
-        [DatabaseColumn("Cob_Num", ColumnDomain.Varchar, Nullable = true)]
+        [DatabaseColumn("Cob_Num", ColumnDomain.VarChar, Nullable = true)]
         public string Cob_Num
         {
             get
@@ -259,7 +258,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _co_tipo_doc;
-        [DatabaseColumn("Co_Tipo_Doc", ColumnDomain.Varchar, Nullable = false)]
+        [DatabaseColumn("Co_Tipo_Doc", ColumnDomain.VarChar, Nullable = false)]
         public string Co_Tipo_Doc
         {
             get
@@ -277,7 +276,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _nro_doc;
-        [DatabaseColumn("Nro_Doc", ColumnDomain.Varchar, Nullable = false)]
+        [DatabaseColumn("Nro_Doc", ColumnDomain.VarChar, Nullable = false)]
         public string Nro_Doc
         {
             get
@@ -318,7 +317,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		public decimal Tasa { get; set; }
 
         private bool _procesado;
-        [DatabaseColumn("Procesado", ColumnDomain.Bool, Nullable = false)]
+        [DatabaseColumn("Procesado", ColumnDomain.Boolean, Nullable = false)]
         public bool Procesado
         {
             get

@@ -5,12 +5,10 @@ using System.Windows.Forms;
 using System.ServiceModel;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
-using Drarara.Administrativo.Objeto.Usuario;
-using ErrorWCF;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -74,8 +72,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// the old object's value in the WHERE clause. This lets the key change on update and still
         /// find the stored row.
         /// </summary>
-        [DatabaseColumn("Co_Giro", ColumnDomain.Texto, Size = 20, IsPk = true, CRUD = CRUD.PK)]
-        [DatabaseColumn("Co_GiroOri", ColumnDomain.Texto, Size = 20, IsPk = true, GetObjectOld = true, CRUD = CRUD.WHERE)]
+        [DatabaseColumn("Co_Giro", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Co_GiroOri", ColumnDomain.VarChar, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Giro
         {
             get { return this._pkCoGiro; }
@@ -93,7 +91,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Co_Tipo_Doc", ColumnDomain.Texto, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Tipo_Doc", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Co_Tipo_Doc   
         {
             get { return this._coTipoDoc;}
@@ -110,7 +108,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Nro_Doc", ColumnDomain.Texto, Size = 20, Nullable = false)]
+        [DatabaseColumn("Nro_Doc", ColumnDomain.VarChar, Size = 20, Nullable = false)]
         public string Nro_Doc
         {
             get { return this._nroDoc; }
@@ -130,10 +128,10 @@ namespace Drarara.Administrativo.BusinessObjects
         /// This is filled from the read-only column saldo. It is never written back, and setting it
         /// raises no notification.
         /// </summary>
-        [DatabaseColumn("saldo", ColumnDomain.Decimal, CRUD = CRUD.READ)]
+        [DatabaseColumn("saldo", ColumnDomain.Decimal, CRUD = Buscar)]
         public decimal Mont_Cob { get; set; }
 
-        [DatabaseColumn("Co_Mone", ColumnDomain.Mayuscula, CRUD = CRUD.READ)]
+        [DatabaseColumn("Co_Mone", ColumnDomain.VarChar, CRUD = Buscar)]
         public string Co_Mone { get; set; }
 
         /// <summary>
@@ -161,7 +159,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Fec_Emis", ColumnDomain.Fecha, CRUD = CRUD.READ)]
+        [DatabaseColumn("Fec_Emis", ColumnDomain.DateTime, CRUD = Buscar)]
         public DateTime FechaEmis { get; set; }
 
         /// <summary>
@@ -177,14 +175,14 @@ namespace Drarara.Administrativo.BusinessObjects
         /// This is read-only in the mapping, so a changed rate is never saved. It also raises no
         /// change events.
         /// </summary>
-        [DatabaseColumn("Tasa", ColumnDomain.Decimal, Nullable=false, CRUD=CRUD.READ)]
+        [DatabaseColumn("Tasa", ColumnDomain.Decimal, Nullable=false, CRUD=Buscar)]
         public decimal Tasa
         {
             get { return this._tasa; }
             set { this._tasa = value;}
         }
 
-        [DatabaseColumn("Fec_Venc", ColumnDomain.Fecha, CRUD = CRUD.READ)]
+        [DatabaseColumn("Fec_Venc", ColumnDomain.DateTime, CRUD = Buscar)]
         public DateTime FechaVencDocumento { get; set; }
 
         /// <summary>

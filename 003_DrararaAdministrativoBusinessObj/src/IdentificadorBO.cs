@@ -7,14 +7,14 @@ using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
     /// <summary>
-    /// Declared on the class: Campo1, up to 30 characters, is the value used on delete.
+    /// Declared on the class: Campo1, up to 30 characters, is flagged ProximoCodigo.
     /// </summary>
-    [DatabaseColumnAttribute("Campo1", ColumnDomain.String, Size = 30, CRUD = CRUD.Delete)]
+    [DatabaseColumnAttribute("Campo1", ColumnDomain.String, Size = 30, CRUD = ProximoCodigo)]
     [Serializable]
     public class IdentificadorBO : TablaConRenglonesBO<IdentificadorRenglonBO, IIdentificadorRenglonBO>, IIdentificadorBO, ISerializable
     {
@@ -39,8 +39,8 @@ namespace Drarara.Administrativo.BusinessObjects
             ActualizarObjetoBaseDesdeObjeto(objPK);
         }
 
-        [DatabaseColumn("co_artOri", ColumnDomain.Char, IsPk = true, Size = 30, GetObjectOld = true, CRUD = CRUD.Update | CRUD.Where)]
-        [DatabaseColumn("co_art", ColumnDomain.Char, IsPk = true, Size = 30, CRUD = CRUD.Select | CRUD.Create | CRUD.Update | CRUD.GetLast)]
+        [DatabaseColumn("co_artOri", ColumnDomain.Char, IsPk = true, Size = 30, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumn("co_art", ColumnDomain.Char, IsPk = true, Size = 30, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
         public string PkCoArt
         {
             get

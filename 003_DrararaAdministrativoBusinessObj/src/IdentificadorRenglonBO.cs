@@ -6,7 +6,7 @@ using System.Data.SqlTypes;
 using System.Data;
 using Drarara.Base.DefinicionBO;
 using System.Linq;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 
@@ -67,8 +67,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de Clase PK de tipo char(30)
         /// </summary>
-        [DatabaseColumnAttribute("co_art", ColumnDomain.CHAR, Size = 30, IsPk = true, CRUD = CRUDColumnType.Recuperar)]
-        [DatabaseColumnAttribute("co_artOri", ColumnDomain.CHAR, Size = 30, IsPk = true, GetObjectOld = true, CRUD=CRUDColumnType.IgualInsert|CRUDColumnType.IgualUpdate)]
+        [DatabaseColumnAttribute("co_art", ColumnDomain.Char, Size = 30, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumnAttribute("co_artOri", ColumnDomain.Char, Size = 30, IsPk = true, GetObjectOld = true, CRUD=Actualizar | Eliminar)]
         public string PkCoArt
         {
             get { return _pkCoArt; }
@@ -87,7 +87,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de Clase Mixta de tipo char(30)
         /// </summary>
-        [DatabaseColumnAttribute("co_iden", ColumnDomain.CHAR, Size = 30, Nullable = false)]
+        [DatabaseColumnAttribute("co_iden", ColumnDomain.Char, Size = 30, Nullable = false)]
         public string Co_Iden
         {
             get { return _coIden; }
@@ -100,7 +100,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumnAttribute("co_uni", ColumnDomain.CHAR, Size = 6, Nullable = false)]
+        [DatabaseColumnAttribute("co_uni", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Co_Uni
         {
             get { return _coUni; }
@@ -115,7 +115,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de Clase Mixta de tipo char(60)
         /// </summary>
-        [DatabaseColumnAttribute("des_iden", ColumnDomain.CHAR, Size = 60, Nullable = false)]
+        [DatabaseColumnAttribute("des_iden", ColumnDomain.Char, Size = 60, Nullable = false)]
         public string Des_Iden
         {
             get { return _desIden; }
@@ -126,7 +126,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumnAttribute("des_uni", ColumnDomain.CHAR, Size = 60, Nullable = false)]
+        [DatabaseColumnAttribute("des_uni", ColumnDomain.Char, Size = 60, Nullable = false)]
         public string Des_Uni
         {
             get { return _desUni; }
@@ -138,7 +138,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumnAttribute("cantidad", ColumnDomain.NUMERIC, Nullable = false)]
+        [DatabaseColumnAttribute("cantidad", ColumnDomain.Decimal, Nullable = false)]
         public decimal Cantidad
         {
             get { return _cantidad; }

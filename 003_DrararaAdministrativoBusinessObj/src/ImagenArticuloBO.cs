@@ -3,7 +3,7 @@ using System.ComponentModel;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.ExcepcionWCF;
 using System.ServiceModel;
 
@@ -27,9 +27,9 @@ namespace Drarara.Administrativo.BusinessObjects
 
     [Serializable]
     [DatabaseTableAttribute("saArtImagen")]
-    [DatabaseColumn("Campo1", ColumnDomain.IsString, CRUD = CRUDConstants.CreateRead,
+    [DatabaseColumn("Campo1", ColumnDomain.String, CRUD = ProximoCodigo,
         Size = 30)]
-    [DatabaseColumn("Campo2", ColumnDomain.IsString, CRUD = CRUDConstants.CreateRead,
+    [DatabaseColumn("Campo2", ColumnDomain.String, CRUD = ProximoCodigo,
         Size = 6)]
     public class ImagenArticuloBO : TablaBO, IImagenArticuloBO
     {
@@ -69,10 +69,10 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Primary Key
         /// </summary>
-        [DatabaseColumn("Co_Art", ColumnDomain.IsString, Size=30,
-            CRUD=CRUDConstants.CreateReadDeleteUpdate, IsPk=true)]
-        [DatabaseColumn("Co_ArtOri", ColumnDomain.IsString, Size = 30,
-CRUD = CRUDConstants.ReadDeleteUpdateNoSpace | CRUDConstants.UpdateNoSpace, IsPk = true, GetObjectOld = true)]
+        [DatabaseColumn("Co_Art", ColumnDomain.String, Size=30,
+            CRUD=Crear | Buscar | Actualizar, IsPk=true)]
+        [DatabaseColumn("Co_ArtOri", ColumnDomain.String, Size = 30,
+CRUD = Actualizar | Eliminar, IsPk = true, GetObjectOld = true)]
 
         public string Pk_Co_Art
         {
@@ -92,10 +92,10 @@ CRUD = CRUDConstants.ReadDeleteUpdateNoSpace | CRUDConstants.UpdateNoSpace, IsPk
         /// <summary>
         /// PK_Column
         /// </summary>
-        [DatabaseColumn("Tip", ColumnDomain.IsString, Size=6,
-            CRUD=CRUDConstants.CreateReadDeleteUpdate, IsPk=true)]
-        [DatabaseColumn("TipOri", ColumnDomain.IsString, Size = 6,
-CRUD = CRUDConstants.ReadDeleteUpdateNoSpace | CRUDConstants.UpdateNoSpace, IsPk = true, GetObjectOld = true)]
+        [DatabaseColumn("Tip", ColumnDomain.String, Size=6,
+            CRUD=Crear | Buscar | Actualizar, IsPk=true)]
+        [DatabaseColumn("TipOri", ColumnDomain.String, Size = 6,
+CRUD = Actualizar | Eliminar, IsPk = true, GetObjectOld = true)]
         public string Pk_Tip
         {
             get { return _pkTip; }
@@ -111,7 +111,7 @@ CRUD = CRUDConstants.ReadDeleteUpdateNoSpace | CRUDConstants.UpdateNoSpace, IsPk
         /// <summary>
         /// Descrizione del immagine
         /// </summary>
-        [DatabaseColumn("Imagen_Des", ColumnDomain.IsString, Size=60,
+        [DatabaseColumn("Imagen_Des", ColumnDomain.String, Size=60,
             Nullable=false, IsDescripcion=true)]
         public string Imagen_Des
         {
@@ -133,7 +133,7 @@ CRUD = CRUDConstants.ReadDeleteUpdateNoSpace | CRUDConstants.UpdateNoSpace, IsPk
         /// <summary>
         /// Campo per la memorizzazione della immagine
         /// </summary>
-        [DatabaseColumn("picture",ColumnDomain.IsPicture,CRUD=CRUDConstants.Read)]
+        [DatabaseColumn("picture",ColumnDomain.ByteArray,CRUD=Buscar)]
         public byte[] Picture
         {
             // The column is marked read only in its mapping, so this value is loaded but not

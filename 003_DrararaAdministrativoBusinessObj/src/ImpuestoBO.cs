@@ -1,7 +1,7 @@
 using System;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 
 using Drarara.Administrativo.DefinicionBO;
@@ -13,7 +13,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable()]
     [DatabaseTable("saImpuesto")]
-    [DatabaseColumn("Campo", ColumnDomain.Texto, Size = 6, CRUD = 16)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 6, CRUD = 16)]
     public class ImpuestoBO : TablaBO,
         IImpuestoBO
     {
@@ -46,8 +46,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Co-mapped as the old key, read from the previous object, and the new key, so the code
         /// can change on update.
         /// </summary>
-        [DatabaseColumn("cod_impuestoOri", ColumnDomain.Texto, Size = 6, IsPk = true, GetObjectOld = true, CRUD = 12)]
-        [DatabaseColumn("cod_impuesto", ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = 7)]
+        [DatabaseColumn("cod_impuestoOri", ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumn("cod_impuesto", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 7)]
         public string Pk_Cod_Impuesto
         {
             get { return _pk_cod_impuesto; }
@@ -60,7 +60,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("des_impuesto", ColumnDomain.Ninguno, Size = 60, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumn("des_impuesto", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true)]
         public string Des_Impuesto
         {
             get { return _des_impuesto; }
@@ -76,7 +76,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Non-nullable flag; the constructor leaves it false for new records.
         /// </summary>
-        [DatabaseColumn("registro_sist", ColumnDomain.Logico, Nullable = false)]
+        [DatabaseColumn("registro_sist", ColumnDomain.Boolean, Nullable = false)]
         public bool Registro_Sist
         {
             get { return _registro_sist; }

@@ -5,7 +5,7 @@ namespace Drarara.Administrativo.BusinessObjects
     using Drarara.Administrativo.DefinicionBO;
     using Drarara.Base.DefinicionBO;
     using Drarara.Base.BusinessObjects;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
     #region ImpuestoMunicipalBO
 
@@ -15,8 +15,8 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTableAttribute("saImpMun")]
-    [DatabaseColumnAttribute("Campo1", ColumnDomain.String, 15, CRUD = CRUD.NONE)]
-    [DatabaseColumnAttribute("Campo2", ColumnDomain.String, 15, CRUD = CRUD.NONE)]
+    [DatabaseColumnAttribute("Campo1", ColumnDomain.String, 15, CRUD = ProximoCodigo)]
+    [DatabaseColumnAttribute("Campo2", ColumnDomain.String, 15, CRUD = ProximoCodigo)]
     public class ImpuestoMunicipalBO : TablaBO, IImpuestoMunicipalBO, IPKImpuestoMunicipalBO
     {
         #region Atributos
@@ -61,8 +61,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Impuesto Municipal
         /// </summary>
-        [DatabaseColumnAttribute("Co_ImunOri", ColumnDomain.String, Size = 15, IsPk = true, GetObjectOld = true, CRUD = CRUD.ONLY_UPDATE | CRUD.ONLY_DELETE)]
-        [DatabaseColumnAttribute("Co_Imun", ColumnDomain.String, Size = 15, IsPk = true, CRUD = CRUD.ALL)]
+        [DatabaseColumnAttribute("Co_ImunOri", ColumnDomain.String, Size = 15, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumnAttribute("Co_Imun", ColumnDomain.String, Size = 15, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public string Pk_Co_Imun
         {
             get
@@ -82,8 +82,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// The branch is part of the key, so the same tax code may exist once per branch.
         /// </summary>
-        [DatabaseColumnAttribute("Co_SucurOri", ColumnDomain.String, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CRUD.ONLY_UPDATE | CRUD.ONLY_DELETE)]
-        [DatabaseColumnAttribute("Co_Sucur", ColumnDomain.String, Size = 6, IsPk = true, CRUD = CRUD.ALL)]
+        [DatabaseColumnAttribute("Co_SucurOri", ColumnDomain.String, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumnAttribute("Co_Sucur", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public string Pk_Co_Sucur
         {
             get
@@ -103,7 +103,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción del Impuesto Municipal
         /// </summary>
-        [DatabaseColumnAttribute("imp_des", ColumnDomain.Varchar, 60, Nullable = false)]
+        [DatabaseColumnAttribute("imp_des", ColumnDomain.VarChar, 60, Nullable = false)]
         public string Desc_Imp
         {
             get
@@ -120,7 +120,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("n_act", ColumnDomain.Varchar, 20, Nullable = false)]
+        [DatabaseColumnAttribute("n_act", ColumnDomain.VarChar, 20, Nullable = false)]
         public string Numero_Actividad
         {
             get
@@ -141,7 +141,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The rate and the tax minimum are declared as Double columns and held as decimal. Both
         /// default to zero in the parameterless constructor.
         /// </summary>
-        [DatabaseColumnAttribute("alicuota", ColumnDomain.Double, Nullable = false)]
+        [DatabaseColumnAttribute("alicuota", ColumnDomain.Decimal, Nullable = false)]
         public decimal Alicuota
         {
             get
@@ -158,7 +158,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("m_trib", ColumnDomain.Double, Nullable = false)]
+        [DatabaseColumnAttribute("m_trib", ColumnDomain.Decimal, Nullable = false)]
         public decimal Min_Tributario
         {
             get

@@ -13,7 +13,7 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Runtime.Serialization;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -21,7 +21,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// <summary>
     /// Class representing an Item of saImpuestoSobreVenta table
     /// </summary>
-    [DatabaseColumn("Campo", (ColumnDomain)DatabaseColumnAttribute.Dominio.FechaHora, CRUD = 16)]
+    [DatabaseColumn("Campo", ColumnDomain.DateTime, CRUD = 16)]
     [DatabaseTable("saImpuestoSobreVenta")]
     [Serializable]
     public class ImpuestoSobreVentaBO : TablaConRenglonesBO<ImpuestoSobreVentaRenglonBO, IImpuestoSobreVentaRenglonBO>, IImpuestoSobreVentaBO, ISerializable
@@ -63,8 +63,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// columna: Fecha
         /// Tipo: Datetime - Size: 8
         /// </summary>
-        [DatabaseColumn("Fecha", (ColumnDomain)DatabaseColumnAttribute.Dominio.FechaHora, Size = 20, IsPk = true, CRUD = 71)]
-        [DatabaseColumn("FechaOri", (ColumnDomain)DatabaseColumnAttribute.Dominio.FechaHora, Size = 20, IsPk = true, CRUD = 12, GetObjectOld = true)]
+        [DatabaseColumn("Fecha", ColumnDomain.DateTime, Size = 20, IsPk = true, CRUD = 71)]
+        [DatabaseColumn("FechaOri", ColumnDomain.DateTime, Size = 20, IsPk = true, CRUD = 12, GetObjectOld = true)]
         public DateTime Pk_Fecha
         {
             // Mapped to Fecha and to FechaOri, which has GetObjectOld set, so updates find the row

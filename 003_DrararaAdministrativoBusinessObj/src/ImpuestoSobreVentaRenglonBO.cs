@@ -3,11 +3,10 @@ using System.Linq;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using System.ComponentModel;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Runtime.Serialization;
 using System.Reflection;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.AuxiliaresDefinicionBO;
 
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -72,8 +71,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde a la columna Fecha de la tabla de la base de datos
         /// </summary>
-     [DatabaseColumnAttribute("FechaOri", ColumnDomain.Fecha, IsPk = true, GetObjectOld = true, CRUD = CRUD.Insertar | CRUD.Actualizar)]
-     [DatabaseColumnAttribute("Fecha", ColumnDomain.Fecha, IsPk = true, CRUD = CRUD.Todo)]
+     [DatabaseColumnAttribute("FechaOri", ColumnDomain.DateTime, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+     [DatabaseColumnAttribute("Fecha", ColumnDomain.DateTime, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public DateTime Pk_Fecha
         {
             get
@@ -96,7 +95,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde a la columna Tipo_Imp de la tabla de la base de datos
         /// </summary>
-        [DatabaseColumnAttribute("Tipo_Imp", ColumnDomain.Cadena, Size = 4, Nullable = false)]
+        [DatabaseColumnAttribute("Tipo_Imp", ColumnDomain.VarChar, Size = 4, Nullable = false)]
         public string Tipo_Imp
         {
             get
@@ -118,7 +117,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Corresponde a la columna Ventas de la tabla de la base de datos. 
         /// Indica si el impuesto es aplicado a ventas
         /// </summary>
-        [DatabaseColumnAttribute("Ventas", ColumnDomain.SiNo, Nullable = false)]
+        [DatabaseColumnAttribute("Ventas", ColumnDomain.Boolean, Nullable = false)]
         public bool Ventas
         {
             get
@@ -140,7 +139,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Corresponde a la columna Compras de la tabla de la base de datos. 
         /// Indica si el impuesto es aplicado a compras
         /// </summary>
-        [DatabaseColumnAttribute("Compras", ColumnDomain.SiNo, Nullable = false)]
+        [DatabaseColumnAttribute("Compras", ColumnDomain.Boolean, Nullable = false)]
         public bool Compras
         {
             get
@@ -162,7 +161,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Corresponde a la columna Consumo_Suntuario de la tabla de la base de datos. 
         /// Indica si el impuesto es aplicado a consumo suntuario o no
         /// </summary>
-        [DatabaseColumnAttribute("Consumo_Suntuario", ColumnDomain.SiNo, Nullable = false)]
+        [DatabaseColumnAttribute("Consumo_Suntuario", ColumnDomain.Boolean, Nullable = false)]
         public bool Consumo_Suntuario
         {
             get
@@ -183,7 +182,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde a la columna Porc_Tasa de la tabla de la base de datos
         /// </summary>
-        [DatabaseColumnAttribute("Porc_Tasa", ColumnDomain.Cantidad, Nullable = false)]
+        [DatabaseColumnAttribute("Porc_Tasa", ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc_Tasa
         {
             get
@@ -213,7 +212,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde a la columna Porc_Suntuario de la tabla de la base de datos
         /// </summary>
-        [DatabaseColumnAttribute("Porc_Suntuario", ColumnDomain.Cantidad, Nullable = false)]
+        [DatabaseColumnAttribute("Porc_Suntuario", ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc_Suntuario
         {
             get

@@ -1,19 +1,18 @@
 using System;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Administrativo.DefinicionBO.UsuarioFacadeBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using DatabaseTableATR = Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
     /// <summary>
-    /// Physical stock count in saInventarioFisico. The class-level column "Campo" is used only for
-    /// delete.
+    /// Physical stock count in saInventarioFisico. The class-level column "Campo" is flagged
+    /// ProximoCodigo.
     /// </summary>
     [Serializable]
     [DatabaseTableAttribute("saInventarioFisico")]
-    [DatabaseColumn("Campo", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 20, CRUD = DatabaseTableATR.CRUDVersion.Delete)]
+    [DatabaseColumn("Campo", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, CRUD = ProximoCodigo)]
     public class InventarioFisicoBO : TablaBO, IInventarioFisicoBO
     {
         #region Campos
@@ -66,8 +65,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The code is written on update and insert, and read from Co_InvFisicoOri for old-row and
         /// unique checks, so a renamed key can still find its stored row.
         /// </summary>
-        [DatabaseColumnAttribute("Co_InvFisico", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 20, IsPk = true, CRUD = DatabaseTableATR.CRUDVersion.Update | DatabaseTableATR.CRUDVersion.Insert | DatabaseTableATR.CRUDVersion.GetObjectOld)]
-        [DatabaseColumnAttribute("Co_InvFisicoOri", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 20, IsPk = true, GetObjectOld = true, CRUD = DatabaseTableATR.CRUDVersion.GetObjectOld | DatabaseTableATR.CRUDVersion.Unique)]
+        [DatabaseColumnAttribute("Co_InvFisico", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumnAttribute("Co_InvFisicoOri", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_InvFisico
         {
             get { return _pk_co_invfisico; }
@@ -85,7 +84,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Marked as the descriptive column of the table.
         /// </summary>
-        [DatabaseColumnAttribute("Des_InvFisico", DatabaseTableATR.ColumnDomain.NVARCHAR, Size = 60, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumnAttribute("Des_InvFisico", DatabaseTableATR.ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true)]
         public string Des_InvFisico
         {
             get { return _desc_invfisico; }
@@ -102,7 +101,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Co_Alma", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 6, Nullable = true)]
+        [DatabaseColumnAttribute("Co_Alma", DatabaseTableATR.ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public string Co_Alma
         {
             get { return _co_alma; }
@@ -120,7 +119,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Stored as a date only, so the time of day set by the constructor is dropped on save.
         /// </summary>
-        [DatabaseColumnAttribute("Inicio", DatabaseTableATR.ColumnDomain.DATE, Nullable = false)]
+        [DatabaseColumnAttribute("Inicio", DatabaseTableATR.ColumnDomain.DateTime, Nullable = false)]
         public DateTime Inicio
         {
             get { return _inicio; }
@@ -140,7 +139,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Nullable, so a comparison with null works: assigning null to an open count raises no
         /// event.
         /// </summary>
-        [DatabaseColumnAttribute("Cierre", DatabaseTableATR.ColumnDomain.DATE, Nullable = true)]
+        [DatabaseColumnAttribute("Cierre", DatabaseTableATR.ColumnDomain.DateTime, Nullable = true)]
         public DateTime? Cierre
         {
             get { return _cierre; }
@@ -155,7 +154,7 @@ namespace Drarara.Administrativo.BusinessObjects
              
             }
         }
-        [DatabaseColumnAttribute("Art_Cero", DatabaseTableATR.ColumnDomain.BIT, Nullable = true)]
+        [DatabaseColumnAttribute("Art_Cero", DatabaseTableATR.ColumnDomain.Boolean, Nullable = true)]
         public bool Art_Cero
         {
             get { return _art_cero; }
@@ -173,7 +172,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Not nullable in the table. The default constructor gives an empty string, while the
         /// other constructor leaves it null.
         /// </summary>
-        [DatabaseColumnAttribute("Ajue_Num", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 20, Nullable = false)]
+        [DatabaseColumnAttribute("Ajue_Num", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, Nullable = false)]
         public string Ajue_Num
         {
             get { return _ajus_num; }
@@ -187,7 +186,7 @@ namespace Drarara.Administrativo.BusinessObjects
         
             }
         }
-        [DatabaseColumnAttribute("Co_Tipo_Ent", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 6, Nullable = true)]
+        [DatabaseColumnAttribute("Co_Tipo_Ent", DatabaseTableATR.ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public string Co_Tipo_Ent
         {
             get { return _co_tipo_ent; }
@@ -202,7 +201,7 @@ namespace Drarara.Administrativo.BusinessObjects
                
             }
         }
-        [DatabaseColumnAttribute("Co_Tipo_Sal", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 6, Nullable = true)]
+        [DatabaseColumnAttribute("Co_Tipo_Sal", DatabaseTableATR.ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public string Co_Tipo_Sal
         {
             get { return _co_tipo_sal; }
@@ -216,7 +215,7 @@ namespace Drarara.Administrativo.BusinessObjects
                     }
             }
         }
-        [DatabaseColumnAttribute("Procesado", DatabaseTableATR.ColumnDomain.BIT, Nullable = false)]
+        [DatabaseColumnAttribute("Procesado", DatabaseTableATR.ColumnDomain.Boolean, Nullable = false)]
         public bool Procesado
         {
             get { return _procesado; }
@@ -234,7 +233,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Inserted only. It has no change check and no notification.
         /// </summary>
-        [DatabaseColumnAttribute("relacion", DatabaseTableATR.ColumnDomain.BIT, CRUD = DatabaseTableATR.CRUDVersion.Insert)]
+        [DatabaseColumnAttribute("relacion", DatabaseTableATR.ColumnDomain.Boolean, CRUD = Crear)]
         public bool Relacion
         {
             get { return _relacion; }

@@ -5,7 +5,7 @@ namespace Drarara.Administrativo.BusinessObjects
     using System.ComponentModel;
     using Drarara.Base.DefinicionBO;
     using Drarara.Base.BusinessObjects;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
     /// <summary>
     /// Maps to table saLineaArticulo. It also implements IManejoInfContableBO, which is why it
@@ -13,7 +13,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTableAttribute("saLineaArticulo")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.String, 6, CRUD = CRUD.NONE)]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.String, 6, CRUD = ProximoCodigo)]
     public class LineaArticuloBO : TablaBO, ILineaArticuloBO, IPKLineaArticuloBO, IManejoInfContableBO
     {
         #region Atributos
@@ -71,8 +71,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Código de la Linea
         /// </summary>
-        [DatabaseColumnAttribute("co_lin", ColumnDomain.String, IsPk = true, Size = 6, CRUD = CRUD.ALL)]
-        [DatabaseColumnAttribute("co_linOri", ColumnDomain.String, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CRUD.ONLY_UPDATE | CRUD.ONLY_DELETE)]
+        [DatabaseColumnAttribute("co_lin", ColumnDomain.String, IsPk = true, Size = 6, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumnAttribute("co_linOri", ColumnDomain.String, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Lin
         {
             get
@@ -95,7 +95,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción de la Linea
         /// </summary>
-        [DatabaseColumnAttribute("lin_des", ColumnDomain.Varchar, Nullable = false, IsDescripcion = true, Size = 60)]
+        [DatabaseColumnAttribute("lin_des", ColumnDomain.VarChar, Nullable = false, IsDescripcion = true, Size = 60)]
         public string Lin_Des
         {
             get
@@ -153,7 +153,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Comisión por línea
         /// </summary>
-        [DatabaseColumnAttribute("comi_lin", ColumnDomain.Double, Nullable = false)]
+        [DatabaseColumnAttribute("comi_lin", ColumnDomain.Decimal, Nullable = false)]
         public decimal Comi_Lin
         {
             get
@@ -173,7 +173,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Comisión 2 por línea
         /// </summary>
-        [DatabaseColumnAttribute("comi_lin2", ColumnDomain.Double, Nullable = false)]
+        [DatabaseColumnAttribute("comi_lin2", ColumnDomain.Decimal, Nullable = false)]
         public decimal Comi_Lin2
         {
             get
@@ -191,7 +191,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Código del Centro de Costo de la Línea
         /// </summary>
-        [DatabaseColumnAttribute("Dis_Cen", ColumnDomain.Varchar, Nullable = true)]
+        [DatabaseColumnAttribute("Dis_Cen", ColumnDomain.VarChar, Nullable = true)]
         public string Dis_Cen
         {
             get
@@ -210,7 +210,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Manejo de Información Contable
         /// </summary>
-        [DatabaseColumnAttribute("FecCom", ColumnDomain.Date, Nullable = true, CRUD = CRUD.ONLY_SELECT)]
+        [DatabaseColumnAttribute("FecCom", ColumnDomain.DateTime, Nullable = true, CRUD = Buscar)]
         public DateTime FecCom
         {
             get
@@ -225,7 +225,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("NumCom", ColumnDomain.Integer, Nullable = true, CRUD = CRUD.ONLY_SELECT)]
+        [DatabaseColumnAttribute("NumCom", ColumnDomain.Integer, Nullable = true, CRUD = Buscar)]
         public int NumCom
         {
             get
@@ -279,7 +279,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Interface de la Linea
         /// </summary>
-        [DatabaseColumnAttribute("i_lin_des", ColumnDomain.Varchar, Size = 60, Nullable = true)]
+        [DatabaseColumnAttribute("i_lin_des", ColumnDomain.VarChar, Size = 60, Nullable = true)]
         public string I_Lin_Des
         {
             get

@@ -4,7 +4,7 @@ using System.Linq;
 using Drarara.Administrativo.DefinicionBO;
 using System.Runtime.Serialization;
 using System.Reflection;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -15,7 +15,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [DatabaseTable("saLoteEnntrada")]
     [Serializable]
-    [DatabaseColumn("Campo1", ColumnDomain.GUID, CRUD = CRUD.CREAR | CRUD.MODIFICAR)]
+    [DatabaseColumn("Campo1", ColumnDomain.Guid, CRUD = ProximoCodigo)]
     public class LoteBO : TablaConRenglonesBO<LoteRenglonBO, ILoteRenglonBO>, ILoteBO, IPKLoteBO, ISerializable
     {
 
@@ -56,8 +56,8 @@ namespace Drarara.Administrativo.BusinessObjects
 
         #region propiedades
 
-        [DatabaseColumn("RowGuid_RengOri", ColumnDomain.GUID, IsPk = true, GetObjectOld = false, CRUD = CRUD.CONDICION_OBJETO_ORIGINAL)]
-        [DatabaseColumn("RowGuid_Reng", ColumnDomain.GUID, IsPk = true, CRUD = CRUD.CREAR | CRUD.MODIFICAR | CRUD.CONSULTAR)]
+        [DatabaseColumn("RowGuid_RengOri", ColumnDomain.Guid, IsPk = true, GetObjectOld = false, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumn("RowGuid_Reng", ColumnDomain.Guid, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
         public Guid Pk_RowGuid_Reng
         {
             get { return _pk_rowGuid_Reng; }
@@ -70,7 +70,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The column is declared with Size 4 and as not nullable. Values longer than that will not
         /// fit the column.
         /// </summary>
-        [DatabaseColumn("Tipo_Doc", ColumnDomain.TEXTO, Size = 4, Nullable = false)]
+        [DatabaseColumn("Tipo_Doc", ColumnDomain.VarChar, Size = 4, Nullable = false)]
         public string Tipo_Doc
         {
             get { return _tipo_Doc; }

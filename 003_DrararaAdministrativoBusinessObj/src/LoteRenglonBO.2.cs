@@ -4,12 +4,8 @@ using System.Data;
 using System.Runtime.Serialization;
 using System.Reflection;
 using System.ComponentModel;
-using Drarara.Base.DefinicionBO.CacheData;
-using Drarara.Base.DefinicionBO.DriverBD;
-using Drarara.Base.DefinicionBO.DatabaseOperation;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Administrativo.DefinicionBO.UsuarioFacadeBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.Objeto.Usuario;
 using Drarara.Base.BusinessObjects;
 using DatabaseTableATR = Drarara.Base.DefinicionBO.DatabaseTableATR;
@@ -22,7 +18,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTableAttribute("saLoteEntrada")]
-    public class LoteRenglonBO : RenglonesBO, ILoteRenglonBO, ISerializable
+    public partial class LoteRenglonBO : RenglonesBO, ILoteRenglonBO, ISerializable
     {
         #region Declaracion Delegados
 
@@ -82,8 +78,8 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// Written to RowGuid_Reng on update and insert, and read as RowGuid_RengOri when the old
 		/// row is fetched for unique checks.
 		/// </summary>
-		[DatabaseColumnAttribute("RowGuid_Reng", DatabaseTableATR.ColumnDomain.UNIQUE_ID, CRUD = DatabaseTableATR.CRUDVersion.Update | DatabaseTableATR.CRUDVersion.Insert | DatabaseTableATR.CRUDVersion.GetObjectOld)]
-		[DatabaseColumnAttribute("RowGuid_RengOri", DatabaseTableATR.ColumnDomain.UNIQUE_ID, GetObjectOld=true, CRUD = DatabaseTableATR.CRUDVersion.GetObjectOld | DatabaseTableATR.CRUDVersion.Unique)]
+		[DatabaseColumnAttribute("RowGuid_Reng", DatabaseTableATR.ColumnDomain.Guid, CRUD = Crear | Buscar | Actualizar)]
+		[DatabaseColumnAttribute("RowGuid_RengOri", DatabaseTableATR.ColumnDomain.Guid, GetObjectOld=true, CRUD = Actualizar | Eliminar)]
         public System.Guid Pk_RowGuid_Reng
         {
             set
@@ -110,7 +106,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Goes to the database only on insert. Setting it raises no notification.
 		/// </summary>
-		[DatabaseColumnAttribute("RowGuid", DatabaseTableATR.ColumnDomain.UNIQUE_ID, CRUD = DatabaseTableATR.CRUDVersion.Insert)]
+		[DatabaseColumnAttribute("RowGuid", DatabaseTableATR.ColumnDomain.Guid, CRUD = Crear)]
 		public System.Guid RowGuid
         {
             get
@@ -128,7 +124,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// PropertyChange de la Columna Documento
         /// </summary>
-		[DatabaseColumnAttribute("Tipo_Doc", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 4, Nullable = false)]
+		[DatabaseColumnAttribute("Tipo_Doc", DatabaseTableATR.ColumnDomain.VarChar, Size = 4, Nullable = false)]
         public string Tipo_Doc
         {
             set
@@ -152,7 +148,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// PropertyChange de la Columna Co_Art
         /// </summary>
-		[DatabaseColumnAttribute("Co_Art", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 20, Nullable = false)]
+		[DatabaseColumnAttribute("Co_Art", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, Nullable = false)]
         public string Co_Art
         {
             set
@@ -175,7 +171,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// PropertyChange de la columna Co_Alma
         /// </summary>
-		[DatabaseColumnAttribute("Co_Alma", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 20, Nullable = false)]
+		[DatabaseColumnAttribute("Co_Alma", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, Nullable = false)]
         public string Co_Alma
         {
             set
@@ -198,7 +194,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// PropertyChange de la Columna Numero_Lote
         /// </summary>
-		[DatabaseColumnAttribute("Numero_Lote", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 20, Nullable = false)]
+		[DatabaseColumnAttribute("Numero_Lote", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, Nullable = false)]
         public string Numero_Lote
         {
             set
@@ -221,7 +217,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// PropertyChange de la Columna Fecha_Inicio
         /// </summary>
-		[DatabaseColumnAttribute("Fecha_Inicio", DatabaseTableATR.ColumnDomain.DATETIME, Nullable = true)]
+		[DatabaseColumnAttribute("Fecha_Inicio", DatabaseTableATR.ColumnDomain.DateTime, Nullable = true)]
         public System.DateTime Fecha_Inicio
         {
             set
@@ -245,7 +241,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// PropertyChange de la Columna Fecha_Expiracion
         /// </summary>
-		[DatabaseColumnAttribute("Fecha_Expiracion", DatabaseTableATR.ColumnDomain.DATETIME, Nullable = true)]
+		[DatabaseColumnAttribute("Fecha_Expiracion", DatabaseTableATR.ColumnDomain.DateTime, Nullable = true)]
         public System.DateTime Fecha_Expiracion
         {
             set
@@ -269,7 +265,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// PropertyChange de la Columna Cantidad
         /// </summary>
-		[DatabaseColumnAttribute("Cantidad", DatabaseTableATR.ColumnDomain.MONEY, Nullable = false)]
+		[DatabaseColumnAttribute("Cantidad", DatabaseTableATR.ColumnDomain.Decimal, Nullable = false)]
         public decimal Cantidad
         {
             set
@@ -293,7 +289,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// PropertyChange de la Columna Stock_Actual
         /// </summary>
-		[DatabaseColumnAttribute("Stock_Actual", DatabaseTableATR.ColumnDomain.MONEY, Nullable = false, CRUD = DatabaseTableATR.CRUDVersion.Insert)]
+		[DatabaseColumnAttribute("Stock_Actual", DatabaseTableATR.ColumnDomain.Decimal, Nullable = false, CRUD = Crear)]
         public decimal Stock_Actual
         {
             set
@@ -318,7 +314,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// PropertyChange de la Columna Precio
         /// </summary>
-		[DatabaseColumnAttribute("Precio", DatabaseTableATR.ColumnDomain.MONEY, Nullable = false)]
+		[DatabaseColumnAttribute("Precio", DatabaseTableATR.ColumnDomain.Decimal, Nullable = false)]
         public decimal Precio
         {
             set

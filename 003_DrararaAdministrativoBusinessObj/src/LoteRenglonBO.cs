@@ -1,42 +1,29 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
     /// <summary>
-    /// One lot entry on a document line. It reuses the invoice line fields and adds the lot code
-    /// and its dates.
+    /// One lot entry on a document line. It adds the lot code and its dates.
     /// </summary>
-    [Serializable]
-    public class LoteRenglonBO : FacturaRenglonBO, ILoteRenglonBO
+    public partial class LoteRenglonBO
     {
 
         #region Variables
         string _codLote;
-        decimal _cantidad;
         DateTime _fechaLote;
         DateTime _fechaVencimiento;
         int _pkRengNum;
         #endregion
 
-        #region Constructores
-
-        public LoteRenglonBO()
-        { }
-
-        public LoteRenglonBO(IFacturaRenglonBO objeto)
-            : base(objeto) 
-        { }
-
-        #endregion
 
         #region Propiedades
 
         //Usar ahora Pk_Reng_Num de FacturaRenglonBO
-        [DatabaseColumn("reng_numOri", ColumnDomain.ENTERO, IsPk = true, GetObjectOld = false, CRUD = CRUD.CONDICION_OBJETO_ORIGINAL)]
-        [DatabaseColumn("reng_num", ColumnDomain.ENTERO, IsPk = true, CRUD = CRUD.CREAR | CRUD.MODIFICAR | CRUD.CONSULTAR)]
+        [DatabaseColumn("reng_numOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = false, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumn("reng_num", ColumnDomain.Integer, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public new int Pk_Reng_Num
         {
             get { return _pkRengNum; }
@@ -51,7 +38,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The lot number is part of the key, so the same line can hold several lots, each with a
         /// distinct code.
         /// </summary>
-        [DatabaseColumn("NroLote", ColumnDomain.TEXTO, IsPk = true)]
+        [DatabaseColumn("NroLote", ColumnDomain.VarChar, IsPk = true)]
         public string Cod_Lote
         {
             get {return _codLote; }
@@ -94,7 +81,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Left empty on purpose so that no line totals are computed for lot entries.
         /// </summary>
-        protected override void RealizarCalculos()
+        protected void RealizarCalculos()
         {
 
         }

@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DatosBD;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Reflection;
 using System.Data;
 
@@ -16,7 +15,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saLoteSalida")]
-    [DatabaseColumn("Campo", ColumnDomain.PrimaryKey, CRUD = ColumnCrud.Only_Query)]
+    [DatabaseColumn("Campo", ColumnDomain.Guid, CRUD = ProximoCodigo)]
     public class LoteSalidaBO : TablaConRenglonesBO<LoteSalidaRenglonBO, ILoteSalidaRenglonBO>, ILoteSalidaBO
     {
 
@@ -64,8 +63,8 @@ namespace Drarara.Administrativo.BusinessObjects
 	    /// The line key is both the primary key and the original key used when updating and
 	    /// deleting, and it is also used for validation.
 	    /// </summary>
-	    [DatabaseColumnAttribute("RowGuid_Reng", ColumnDomain.PrimaryKey, IsPk = true, CRUD = ColumnCrud.Navegation | ColumnCrud.Insert | ColumnCrud.Update | ColumnCrud.Validation)]
-        [DatabaseColumnAttribute("RowGuid_RengOri", ColumnDomain.PrimaryKey, IsPk = true, GetObjectOld = false, CRUD = ColumnCrud.Update | ColumnCrud.Delete)]
+	    [DatabaseColumnAttribute("RowGuid_Reng", ColumnDomain.Guid, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
+        [DatabaseColumnAttribute("RowGuid_RengOri", ColumnDomain.Guid, IsPk = true, GetObjectOld = false, CRUD = Actualizar | Eliminar)]
 	    public Guid Pk_RowGuid_Reng 
 	    { 
 		    get { return _pk_rowGuid_Reng ; }
@@ -78,7 +77,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		    }
 	    }
 
-        [DatabaseColumnAttribute("RowGuid_Doc", ColumnDomain.PrimaryKey, Nullable = false)]
+        [DatabaseColumnAttribute("RowGuid_Doc", ColumnDomain.Guid, Nullable = false)]
         public Guid RowGuid_Doc
         {
             get { return _rowGuid_Doc; }
@@ -92,7 +91,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 	 
 	 
-	    [DatabaseColumnAttribute("Tipo_Doc", ColumnDomain.StringFixed, Size = 4, Nullable = false)]
+	    [DatabaseColumnAttribute("Tipo_Doc", ColumnDomain.Char, Size = 4, Nullable = false)]
 	    public String  Tipo_Doc 
 	    { 
 		    get { return _tipoDoc ; }

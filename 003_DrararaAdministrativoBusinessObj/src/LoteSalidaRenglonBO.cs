@@ -1,12 +1,11 @@
 using System;
 using System.Linq;
 using System.ComponentModel;
-using Drarara.Base.DatosBD;
 using System.Data;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -72,8 +71,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// One property maps to two key columns: RowGuid_Reng, used for navigation, insert and
         /// update, and RowGuid_RengOri, the original key used to find the row on update and delete.
         /// </summary>
-        [DatabaseColumnAttribute("RowGuid_Reng", ColumnDomain.PrimaryKey, CRUD = ColumnCrud.Navegation | ColumnCrud.Insert | ColumnCrud.Update)]
-        [DatabaseColumnAttribute("RowGuid_RengOri", ColumnDomain.PrimaryKey, GetObjectOld = false, CRUD = ColumnCrud.Update | ColumnCrud.Delete)]
+        [DatabaseColumnAttribute("RowGuid_Reng", ColumnDomain.Guid, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumnAttribute("RowGuid_RengOri", ColumnDomain.Guid, GetObjectOld = false, CRUD = Actualizar | Eliminar)]
         public Guid Pk_RowGuid_Reng
         {
             get { return _pk_RowGuid_Reng; }
@@ -93,7 +92,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Tipo_Doc", ColumnDomain.StringFixed, Size = 4, Nullable = false)]
+        [DatabaseColumnAttribute("Tipo_Doc", ColumnDomain.Char, Size = 4, Nullable = false)]
         public string Tipo_Doc
         {
             get { return this._tipo_Doc; }
@@ -111,7 +110,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Co_Art", ColumnDomain.StringFixed, Size = 20, Nullable = false)]
+        [DatabaseColumnAttribute("Co_Art", ColumnDomain.Char, Size = 20, Nullable = false)]
         public string Co_Art
         {
             get { return _coArt; }
@@ -127,7 +126,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Co_Alma", ColumnDomain.StringFixed, Size = 20, Nullable = false)]
+        [DatabaseColumnAttribute("Co_Alma", ColumnDomain.Char, Size = 20, Nullable = false)]
         public string Co_Alma
         {
             get { return this._coAlma; }
@@ -146,7 +145,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// The column is named Numero_Lote, while the backing field is named for the output lot.
         /// </summary>
-        [DatabaseColumnAttribute("Numero_Lote", ColumnDomain.StringFixed, Size = 20, Nullable = false)]
+        [DatabaseColumnAttribute("Numero_Lote", ColumnDomain.Char, Size = 20, Nullable = false)]
         public string Numero_Lote
         {
             get { return _numeroLoteSalida; }
@@ -166,7 +165,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// A change of quantity also raises the parent's "Renglones" notification, so anything
         /// summed from the lines can be recalculated.
         /// </summary>
-        [DatabaseColumnAttribute("Cantidad", ColumnDomain.DecimalDoublePrecision, Nullable = false)]        
+        [DatabaseColumnAttribute("Cantidad", ColumnDomain.Decimal, Nullable = false)]        
         public decimal Cantidad
         {
             get { return _cantidad; }
@@ -182,7 +181,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }            
         }
         
-        [DatabaseColumnAttribute("Precio", ColumnDomain.DecimalDoublePrecision, Nullable = false)]      
+        [DatabaseColumnAttribute("Precio", ColumnDomain.Decimal, Nullable = false)]      
         public decimal Precio
         {
             get { return _precio; }
@@ -202,7 +201,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Insert-only column. Changes raise no notification, so setting it does not mark the
         /// parent's lines as changed.
         /// </summary>
-        [DatabaseColumnAttribute("Fecha_Expiracion", ColumnDomain.DateTime, Nullable = false, CRUD = ColumnCrud.Insert)]
+        [DatabaseColumnAttribute("Fecha_Expiracion", ColumnDomain.DateTime, Nullable = false, CRUD = Crear)]
         public DateTime? Fecha_Expiracion
         {
             get { return _fechaExpiracion; }
@@ -216,7 +215,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Insert-only column. The setter raises no notification.
         /// </summary>
-        [DatabaseColumnAttribute("Stock", ColumnDomain.DateTime, Nullable = false, CRUD = ColumnCrud.Insert)]
+        [DatabaseColumnAttribute("Stock", ColumnDomain.Decimal, Nullable = false, CRUD = Crear)]
         public decimal Stock
         {
             get { return _stock; }
@@ -230,7 +229,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Key of the lot this output draws from. The setter raises no notification.
         /// </summary>
-        [DatabaseColumnAttribute("Rowguid_Lote", ColumnDomain.PrimaryKey, Nullable = false)]
+        [DatabaseColumnAttribute("Rowguid_Lote", ColumnDomain.Guid, Nullable = false)]
         public Guid Rowguid_Lote
         {
             get { return _rowguidLote; }

@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.ComponentModel;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -13,7 +13,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// Article record carrying its minimum profit margin percentage, with margin rows as children.
     /// </summary>
     [Serializable]
-    [DatabaseColumn("Campo", ColumnDomain.CodigosConsecutivosPKClaveCorta, CRUD = CRUD.Columna)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, CRUD = ProximoCodigo)]
     [DatabaseTable("saArticulo")]
     public class MargenBO : TablaConRenglonesBO<MargenRenglonBO, IMargenRenglonBO>, IMargenBO
     {
@@ -45,8 +45,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Co_ArtOri holds the previous key for filtering an edited record; Co_Art is the new value
         /// and is also pushed to each row.
         /// </summary>
-        [DatabaseColumn("Co_ArtOri", ColumnDomain.CodigosConsecutivosPKClaveMediana, Size = 20, IsPk = true, GetObjectOld = true, CRUD = CRUD.ValorFiltro | CRUD.ObjetoAnt)]
-        [DatabaseColumn("Co_Art", ColumnDomain.CodigosConsecutivosPKClaveMediana, Size = 20, IsPk = true, CRUD = CRUD.ValorPropiedad | CRUD.ValorRenglon | CRUD.Filtro)]
+        [DatabaseColumn("Co_ArtOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumn("Co_Art", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
         public string Pk_Co_Art
         {
             get { return _pk_Co_Art; }
@@ -62,7 +62,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Art_Des", ColumnDomain.CodigosConsecutivosPKClaveCorta, Size = 120, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumn("Art_Des", ColumnDomain.Char, Size = 120, Nullable = false, IsDescripcion = true)]
         public string Art_Des
         {
             get { return _art_Des; }
@@ -76,7 +76,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Porc_Margen_Minimo", ColumnDomain.ValoresNumericosAdministrativoSistemaLocal, Nullable = false)]
+        [DatabaseColumn("Porc_Margen_Minimo", ColumnDomain.Decimal, Nullable = false)]
         public decimal Minimo
         {
             get { return _minimo; }

@@ -5,8 +5,7 @@ using System.Data;
 using System.Reflection;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Base.DefinicionBO.ToolBarColumnsATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -55,8 +54,8 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// GetObjectOld, for edit and delete, so the stored row can still be found by its previous
 		/// key after the value changes.
 		/// </summary>
-		[DatabaseColumn("RENG_NUM", ColumnDomain.INTEGER, IsPk = true, CRUD = Permiso.BUSCAR | Permiso.EDITAR)]
-		[DatabaseColumn("RENG_NUMOri", ColumnDomain.INTEGER, IsPk = true, GetObjectOld = true, CRUD =  Permiso.EDITAR | Permiso.ELIMINAR)]
+		[DatabaseColumn("RENG_NUM", ColumnDomain.Integer, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+		[DatabaseColumn("RENG_NUMOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD =  Actualizar | Eliminar)]
 		public int Pk_Reng_Num
 		{
 			get { return this._pkRengNum; }
@@ -76,8 +75,8 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Propiedad Co_Art
 		/// </summary>
-		[DatabaseColumn("Co_Art", ColumnDomain.LPKSTRING, Size = 30, IsPk = true, CRUD = Permiso.BUSCAR | Permiso.CREAR | Permiso.EDITAR)]
-		[DatabaseColumn("Co_ArtOri", ColumnDomain.LPKSTRING, Size = 30, IsPk = true, GetObjectOld = true, CRUD =  Permiso.EDITAR | Permiso.ELIMINAR)]
+		[DatabaseColumn("Co_Art", ColumnDomain.Char, Size = 30, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+		[DatabaseColumn("Co_ArtOri", ColumnDomain.Char, Size = 30, IsPk = true, GetObjectOld = true, CRUD =  Actualizar | Eliminar)]
 		public string Pk_Co_Art
 		{
 			get { return this._pk_Co_Art; }
@@ -98,8 +97,8 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Propiedad Co_TipoPrecio
 		/// </summary>
-		[DatabaseColumn("Co_Precio", ColumnDomain.LPKSTRING, Size = 30, IsPk = true, CRUD = Permiso.BUSCAR | Permiso.CREAR | Permiso.EDITAR)]
-		[DatabaseColumn("Co_PrecioOri", ColumnDomain.LPKSTRING, Size = 30, IsPk = true, GetObjectOld = true, CRUD =  Permiso.EDITAR | Permiso.ELIMINAR)]
+		[DatabaseColumn("Co_Precio", ColumnDomain.Char, Size = 30, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+		[DatabaseColumn("Co_PrecioOri", ColumnDomain.Char, Size = 30, IsPk = true, GetObjectOld = true, CRUD =  Actualizar | Eliminar)]
 		public string Pk_Co_Precio
 		{
 			get { return this._pk_Co_TipoPrecio; }
@@ -118,7 +117,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad Monto_Min
         /// </summary>
-        [DatabaseColumn("Monto_Min", ColumnDomain.MONEDA, Nullable = false)]
+        [DatabaseColumn("Monto_Min", ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto_Min
         {
             get { return this._monto_Min; }
@@ -137,7 +136,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad Monto_Max
         /// </summary>
-        [DatabaseColumn("Monto_Max", ColumnDomain.MONEDA, Nullable = false)]
+        [DatabaseColumn("Monto_Max", ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto_Max
         {
             get { return this._monto_Max; }

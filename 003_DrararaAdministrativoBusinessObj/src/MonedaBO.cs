@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.ExcepcionWCF;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -13,7 +13,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable()]
     [DatabaseTable("saMoneda"),
-    DatabaseColumn("Campo", portable: ColumnDomain.Texto, Size = 6, CRUD = Crud.ManejoConcurrencia)]
+    DatabaseColumn("Campo", dataType: ColumnDomain.VarChar, Size = 6, CRUD = ProximoCodigo)]
     public class MonedaBO : TablaBO, IMonedaBO
     {
         #region Declaraciones   
@@ -61,8 +61,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Campo que obtiene/establece el valor de 6 caracteres  
         /// correspondiente al campo Pk_Co_Mone de la tabla 'saMoneda'
         /// </summary>
-        [DatabaseColumn("Co_Mone", portable: ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = Crud.ReadUpdateManejoConcurrencia),
-        DatabaseColumn("Co_MoneOri",  portable: ColumnDomain.Texto, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Crud.UpdateManejaConcurrencia)]
+        [DatabaseColumn("Co_Mone", dataType: ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar),
+        DatabaseColumn("Co_MoneOri",  dataType: ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Mone
         {
             get { return _pk_Co_Mone; }
@@ -80,7 +80,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Campo que obtiene/establece el valor de 60 caracteres  
         /// correspondiente al campo Mone_Des de la tabla 'saMoneda'
         /// </summary>
-        [DatabaseColumn("Mone_Des", portable: ColumnDomain.MascaraCaracter, Size = 60, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumn("Mone_Des", dataType: ColumnDomain.Char, Size = 60, Nullable = false, IsDescripcion = true)]
         public string Mone_Des
         {
             get { return _mone_Des; }
@@ -96,7 +96,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Campo que obtiene/establece el monto  
         /// correspondiente al campo Cambio de la tabla 'saMoneda'
         /// </summary>
-        [DatabaseColumn("Cambio", portable: ColumnDomain.Monto, Nullable = false)]
+        [DatabaseColumn("Cambio", dataType: ColumnDomain.Decimal, Nullable = false)]
         public Decimal Cambio
         {
             get { return _cambio; }
@@ -116,7 +116,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// de la tabla 'saMoneda'
         /// </summary>
         
-        [DatabaseColumn("Relacion", portable: ColumnDomain.Booleano)]
+        [DatabaseColumn("Relacion", dataType: ColumnDomain.Boolean)]
         public bool Relacion
         {
             get { return _relacion; }

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -11,7 +11,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saMovimientoBanco")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.CHAR, Size = 20, CRUD = CRUDColumnType.EsNavegacion | CRUDColumnType.CodigoDinamico)]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.Char, Size = 20, CRUD = ProximoCodigo)]
     public class MovimientoBancoBO : TablaBO, IMovimientoBancoBO
     {
         #region Variables
@@ -110,8 +110,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de Clase PK de tipo char(20)
         /// </summary>
-        [DatabaseColumnAttribute("Mov_NumOri", ColumnDomain.CHAR, Size = 20, IsPk = true, GetObjectOld = true, CRUD = CRUDColumnType.IgualInsert | CRUDColumnType.IgualUpdate)]
-        [DatabaseColumnAttribute("Mov_Num", ColumnDomain.CHAR, Size = 20, IsPk = true, CRUD = CRUDColumnType.Recuperar)]
+        [DatabaseColumnAttribute("Mov_NumOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumnAttribute("Mov_Num", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public string Pk_Mov_Num  
         {
             get { return _pk_Mov_Num; }
@@ -121,7 +121,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de Clase Mixta de tipo char(60)
         /// </summary>
-        [DatabaseColumnAttribute("Descrip", ColumnDomain.TEXT_NOTNULL, Size = 60, Nullable = false)]
+        [DatabaseColumnAttribute("Descrip", ColumnDomain.VarChar, Size = 60, Nullable = false)]
         public string Descrip
         {
             get { return _descrip; }
@@ -131,7 +131,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de Clase Mixta de tipo char(6)
         /// </summary>
-        [DatabaseColumnAttribute("Cod_Cta", ColumnDomain.CHAR, Size = 6)]
+        [DatabaseColumnAttribute("Cod_Cta", ColumnDomain.Char, Size = 6)]
         public string Codigo
         {
             get { return _codigo; }
@@ -177,21 +177,21 @@ namespace Drarara.Administrativo.BusinessObjects
             set { if (_moneda != value) { _moneda = value; OnPropertyChanged(new PropertyChangedEventArgs("Moneda")); } }
         }
 
-        [DatabaseColumnAttribute("Tasa", ColumnDomain.NUMERIC)]
+        [DatabaseColumnAttribute("Tasa", ColumnDomain.Decimal)]
         public decimal Tasa
         {
             get { return _tasa; }
             set { if (_tasa != value) { _tasa = value; OnPropertyChanged(new PropertyChangedEventArgs("Tasa")); } }
         }
 
-        [DatabaseColumnAttribute("Tipo_Op", ColumnDomain.CHAR, Size = 2)]
+        [DatabaseColumnAttribute("Tipo_Op", ColumnDomain.Char, Size = 2)]
         public string TipoMov
         {
             get { return _tipoMov; }
             set { if (_tipoMov != value) { _tipoMov = value; OnPropertyChanged(new PropertyChangedEventArgs("TipoMov")); } }
         }
 
-        [DatabaseColumnAttribute("Doc_Num", ColumnDomain.CHAR, Size = 20)]
+        [DatabaseColumnAttribute("Doc_Num", ColumnDomain.Char, Size = 20)]
         public string Doc_Num
         {
             get { return _doc_Num; }
@@ -201,14 +201,14 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Searches on Monto are matched against the Monto_D and Monto_H properties declared below.
         /// </summary>
-        [DatabaseColumnAttribute("Monto", ColumnDomain.NUMERIC, matchBusqueda = new[] { "Monto_D", "Monto_H" })]
+        [DatabaseColumnAttribute("Monto", ColumnDomain.Decimal, matchBusqueda = new[] { "Monto_D", "Monto_H" })]
         public decimal Monto
         {
             get { return _monto; }
             set { if (_monto != value) { _monto = value; OnPropertyChanged(new PropertyChangedEventArgs("Monto")); } }
         }
 
-        [DatabaseColumnAttribute("co_cta_ingr_egr", ColumnDomain.CHAR, Size = 20, Nullable = false)]
+        [DatabaseColumnAttribute("co_cta_ingr_egr", ColumnDomain.Char, Size = 20, Nullable = false)]
         public string Cta_Egre
         {
             get { return _cta_Egre; }
@@ -219,63 +219,63 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Origen", ColumnDomain.CHAR, Size = 3, Nullable = false)]
+        [DatabaseColumnAttribute("Origen", ColumnDomain.Char, Size = 3, Nullable = false)]
         public string Origen
         {
             get { return _origen; }
             set { if (_origen != value) { _origen = value; OnPropertyChanged(new PropertyChangedEventArgs("Origen")); } }
         }
 
-        [DatabaseColumnAttribute("Cob_Pag", ColumnDomain.CHAR, Size = 20, Nullable = false)]
+        [DatabaseColumnAttribute("Cob_Pag", ColumnDomain.Char, Size = 20, Nullable = false)]
         public string Cob_Pag
         {
             get { return _cob_Pag; }
             set { if (_cob_Pag != value) { _cob_Pag = value; OnPropertyChanged(new PropertyChangedEventArgs("Cob_Pag")); } }
         }
 
-        [DatabaseColumnAttribute("IDB", ColumnDomain.NUMERIC, Nullable = false)]
+        [DatabaseColumnAttribute("IDB", ColumnDomain.Decimal, Nullable = false)]
         public decimal IDB
         {
             get { return _IDB; }
             set { if (_IDB != value) { _IDB = value; OnPropertyChanged(new PropertyChangedEventArgs("IDB")); } }
         }
 
-        [DatabaseColumnAttribute("Dep_Num", ColumnDomain.TEXT_NOTNULL, Nullable = false)]
+        [DatabaseColumnAttribute("Dep_Num", ColumnDomain.VarChar, Nullable = false)]
         public string Dep_Num
         {
             get { return _dep_Num; }
             set { if (_dep_Num != value) { _dep_Num = value; OnPropertyChanged(new PropertyChangedEventArgs("Dep_Num")); } }
         }
 
-        [DatabaseColumnAttribute("Anulado", ColumnDomain.BIT_NOTNULL, Nullable = false)]
+        [DatabaseColumnAttribute("Anulado", ColumnDomain.Boolean, Nullable = false)]
         public bool Anulado
         {
             get { return _anulado; }
             set { if (_anulado != value) { _anulado = value; OnPropertyChanged(new PropertyChangedEventArgs("Anulado")); } }
         }
 
-        [DatabaseColumnAttribute("Conciliado", ColumnDomain.BIT_NOTNULL, Nullable = false)]
+        [DatabaseColumnAttribute("Conciliado", ColumnDomain.Boolean, Nullable = false)]
         public bool Conciliado
         {
             get { return _conciliado; }
             set { if (_conciliado != value) { _conciliado = value; OnPropertyChanged(new PropertyChangedEventArgs("Conciliado")); } }
         }
 
-        [DatabaseColumnAttribute("Saldo_Ini", ColumnDomain.BIT_NOTNULL, Nullable = false)]
+        [DatabaseColumnAttribute("Saldo_Ini", ColumnDomain.Boolean, Nullable = false)]
         public bool SaldoIni
         {
             get { return _saldo_Ini; }
             set { if (_saldo_Ini != value) { _saldo_Ini = value; OnPropertyChanged(new PropertyChangedEventArgs("SaldoIni")); } }
         }
 
-        [DatabaseColumnAttribute("Ori_Dep", ColumnDomain.BIT_NOTNULL, Nullable = false)]
+        [DatabaseColumnAttribute("Ori_Dep", ColumnDomain.Boolean, Nullable = false)]
         public bool Ori_Dep
         {
             get { return _ori_Dep; }
             set { if (_ori_Dep != value) { _ori_Dep = value; OnPropertyChanged(new PropertyChangedEventArgs("Ori_Dep")); } }
         }
 
-        [DatabaseColumnAttribute("Dep_Con", ColumnDomain.INTEGER, Nullable = false)]
+        [DatabaseColumnAttribute("Dep_Con", ColumnDomain.Integer, Nullable = false)]
         public int Dep_Con
         {
             get { return _dep_Con; }
@@ -293,7 +293,7 @@ namespace Drarara.Administrativo.BusinessObjects
             set { if (_fec_Con != value) { _fec_Con = value; OnPropertyChanged(new PropertyChangedEventArgs("Fec_Con")); } }
         }
 
-        [DatabaseColumnAttribute("Cod_IngBen", ColumnDomain.CHAR, Size = 6, Nullable = false)]
+        [DatabaseColumnAttribute("Cod_IngBen", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Cod_IngBen
         {
             get { return _cod_IngBen; }
@@ -307,7 +307,7 @@ namespace Drarara.Administrativo.BusinessObjects
             set { if (_fecha_Che != value) { _fecha_Che = value; OnPropertyChanged(new PropertyChangedEventArgs("Fecha_Che")); } }
         }
 
-        [DatabaseColumnAttribute("FecCom", ColumnDomain.DateTime, Nullable = false, CRUD = CRUDColumnType.Default)]
+        [DatabaseColumnAttribute("FecCom", ColumnDomain.DateTime, Nullable = false, CRUD = Buscar)]
         public DateTime FecCom
         {
             get { return _fecCom; }
@@ -318,14 +318,14 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The column allows null, but the property is a plain int, so an absent value can only
         /// show up as zero.
         /// </summary>
-        [DatabaseColumnAttribute("NumCom", ColumnDomain.INTEGER, Nullable = true, CRUD = CRUDColumnType.Default)]
+        [DatabaseColumnAttribute("NumCom", ColumnDomain.Integer, Nullable = true, CRUD = Buscar)]
         public int NumCom
         {
             get { return _numCom; }
             set { if (_numCom != value) { _numCom = value; OnPropertyChanged(new PropertyChangedEventArgs("NumCom")); } }
         }
 
-        [DatabaseColumnAttribute("Dis_Cen", ColumnDomain.TEXT_NOTNULL, Nullable = true)]
+        [DatabaseColumnAttribute("Dis_Cen", ColumnDomain.VarChar, Nullable = true)]
         public string Dis_Cen
         {
             get { return _dis_Cen; }
@@ -335,7 +335,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Timestamp of the additional row. It is assigned without a change notification.
         /// </summary>
-        [DatabaseColumnAttribute("MarcaTiempoCheque", ColumnDomain.TIMESTAMP, CRUD = CRUDColumnType.Default)]
+        [DatabaseColumnAttribute("MarcaTiempoCheque", ColumnDomain.TimeStamp, CRUD = Buscar)]
         public byte[] MarcaTiempoAdi
         {
             get { return _marcaTiempoAdi; }

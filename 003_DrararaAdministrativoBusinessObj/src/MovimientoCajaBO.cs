@@ -1,10 +1,10 @@
 using System;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.ComponentModel;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -14,7 +14,7 @@ namespace Drarara.Administrativo.BusinessObjects
 	/// </summary>
 	[Serializable()]
 	[DatabaseTable("saMovimientoCaja")]
-	[DatabaseColumn("Campo", ColumnDomain.Caracter, Size=6,CRUD=16)]
+	[DatabaseColumn("Campo", ColumnDomain.Char, Size=6,CRUD=16)]
 	public class MovimientoCajaBO : TablaBO, Drarara.Administrativo.DefinicionBO.IMovimientoCajaBO
 	{
 		#region Constructor 
@@ -99,8 +99,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// object (GetObjectOld) so an update can find the row even after MovNum was edited, while
         /// mov_num carries the current value.
         /// </summary>
-        [DatabaseColumn("mov_numOri", ColumnDomain.Caracter, Size=20, IsPk=true, GetObjectOld=true,CRUD=12)]
-        [DatabaseColumn("mov_num", ColumnDomain.Caracter, Size=20, IsPk=true,CRUD=7)]
+        [DatabaseColumn("mov_numOri", ColumnDomain.Char, Size=20, IsPk=true, GetObjectOld=true,CRUD=12)]
+        [DatabaseColumn("mov_num", ColumnDomain.Char, Size=20, IsPk=true,CRUD=7)]
 		public string MovNum
 		{
 			get {return this._movNum;}
@@ -119,7 +119,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("Fecha", ColumnDomain.FechaHora, Nullable=false)]
+		[DatabaseColumn("Fecha", ColumnDomain.DateTime, Nullable=false)]
 		public DateTime Fecha
 		{
 			get {return this._fecha;}
@@ -139,7 +139,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("descrip", ColumnDomain.Texto, Size=60,Nullable=true)]
+		[DatabaseColumn("descrip", ColumnDomain.VarChar, Size=60,Nullable=true)]
 		public string Descrip
 		{
 			get {return this._descrip;}
@@ -155,7 +155,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-        [DatabaseColumn("cod_caja", ColumnDomain.Caracter, Size = 6)]
+        [DatabaseColumn("cod_caja", ColumnDomain.Char, Size = 6)]
 		public string Codigo
 		{
 			get {return this._codigo;}
@@ -188,7 +188,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		}
 
 
-		[DatabaseColumn("tipo_mov", ColumnDomain.Caracter, Size=2,Nullable=true)]
+		[DatabaseColumn("tipo_mov", ColumnDomain.Char, Size=2,Nullable=true)]
 		public string TipoMov
 		{
 			get {return this._tipoMov;}
@@ -204,7 +204,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-        [DatabaseColumn("forma_pag", ColumnDomain.Caracter, Size = 2, Nullable = true)]
+        [DatabaseColumn("forma_pag", ColumnDomain.Char, Size = 2, Nullable = true)]
         public string FormaPag
 		{
 			get {return this._formaPag;}
@@ -220,7 +220,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("num_pago", ColumnDomain.Texto, Size=20, Nullable=true)]
+		[DatabaseColumn("num_pago", ColumnDomain.VarChar, Size=20, Nullable=true)]
 		public string NumPago
 		{
 			get {return this._numPago;}
@@ -236,7 +236,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-        [DatabaseColumn("co_ban", ColumnDomain.Caracter, Size = 6, Nullable = true)]
+        [DatabaseColumn("co_ban", ColumnDomain.Char, Size = 6, Nullable = true)]
         public string CoBan
 		{
 			get {return this._coBan;}
@@ -252,7 +252,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("co_tar", ColumnDomain.Caracter, Size=6, Nullable=true)]
+		[DatabaseColumn("co_tar", ColumnDomain.Char, Size=6, Nullable=true)]
         public string CoTarj
 		{
 			get {return this._coTarj;}
@@ -268,7 +268,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-        [DatabaseColumn("co_cta_ingr_egr", ColumnDomain.Caracter, Size = 20, Nullable = false)]
+        [DatabaseColumn("co_cta_ingr_egr", ColumnDomain.Char, Size = 20, Nullable = false)]
         public string CoIngr
 		{
 			get {return this._coIngr;}
@@ -304,7 +304,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("saldo_ini", ColumnDomain.Booleano,Nullable=true)]
+		[DatabaseColumn("saldo_ini", ColumnDomain.Boolean,Nullable=true)]
 		public bool SaldoIni
 		{
 			get {return this._saldoIni;}
@@ -320,7 +320,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("origen", ColumnDomain.Caracter, Size=3,Nullable=true)]
+		[DatabaseColumn("origen", ColumnDomain.Char, Size=3,Nullable=true)]
 		public string Origen 
 		{
 			get{return this._origen;}
@@ -336,7 +336,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("doc_num", ColumnDomain.Texto, Size=20, Nullable=true)]
+		[DatabaseColumn("doc_num", ColumnDomain.VarChar, Size=20, Nullable=true)]
 		public string DocNum
 		{
 			get {return this._docNum;}
@@ -352,7 +352,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("Dep_Num", ColumnDomain.Caracter, Size=20, Nullable=true)]
+		[DatabaseColumn("Dep_Num", ColumnDomain.Char, Size=20, Nullable=true)]
 		public string NroDeposito
 		{
 			get {return this._nroDeposito;}
@@ -368,7 +368,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("anulado", ColumnDomain.Booleano,Nullable=true)]
+		[DatabaseColumn("anulado", ColumnDomain.Boolean,Nullable=true)]
 		public bool Anulado
 		{
 			get {return this._anulado;}
@@ -384,7 +384,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("Depositado", ColumnDomain.Booleano,Nullable=true)]
+		[DatabaseColumn("Depositado", ColumnDomain.Boolean,Nullable=true)]
 		public bool Depositado
 		{
 			get {return this._depositado;}
@@ -400,7 +400,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("Conciliado", ColumnDomain.Booleano,Nullable=true)]
+		[DatabaseColumn("Conciliado", ColumnDomain.Boolean,Nullable=true)]
 		public bool Conciliado
 		{
 			get {return this._conciliado;}
@@ -416,7 +416,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("transferido", ColumnDomain.Booleano,Nullable=true)]
+		[DatabaseColumn("transferido", ColumnDomain.Boolean,Nullable=true)]
 		public bool Transferido
 		{
 			get {return this._transferido;}
@@ -432,7 +432,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("mov_nro", ColumnDomain.Texto, Size=10, Nullable=true)]
+		[DatabaseColumn("mov_nro", ColumnDomain.VarChar, Size=10, Nullable=true)]
 		public string MovNro
 		{
 			get {return this._movNro;}
@@ -452,7 +452,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Fecha_Che is only synchronised from Fecha when it really changes; setting it directly
         /// afterwards is kept until the next Fecha change outside the "PAG" origin.
         /// </summary>
-        [DatabaseColumn("fecha_che", ColumnDomain.FechaHora, Nullable = false)]
+        [DatabaseColumn("fecha_che", ColumnDomain.DateTime, Nullable = false)]
 		public DateTime Fecha_Che
 		{
 			get {return this._fecha_Che;}
@@ -513,7 +513,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Dis_Cen is the only mapped text field left null by the constructor.
         /// </summary>
-        [DatabaseColumn("dis_cen", ColumnDomain.Texto, Nullable = true)]
+        [DatabaseColumn("dis_cen", ColumnDomain.VarChar, Nullable = true)]
         public string Dis_Cen
         {
             get { return _dis_Cen; }
@@ -530,7 +530,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// FecCom and NumCom use CRUD=2, unlike the other columns, so they take part only in the
         /// operations that flag selects.
         /// </summary>
-        [DatabaseColumn("FecCom", ColumnDomain.FechaHora, Nullable = true,CRUD=2)]
+        [DatabaseColumn("FecCom", ColumnDomain.DateTime, Nullable = true,CRUD=2)]
         public DateTime FecCom
         {
             get { return _fecCom; }
@@ -541,7 +541,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("NumCom", ColumnDomain.Entero, Nullable = true,CRUD=2)]
+        [DatabaseColumn("NumCom", ColumnDomain.Integer, Nullable = true,CRUD=2)]
         public int NumCom
         {
             get { return _numCom; }

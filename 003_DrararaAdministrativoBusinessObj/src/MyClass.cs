@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -102,8 +102,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("Co_Auto_Con", ColumnDomain._3, IsPk = true, Size = 30, CRUD = CRUD.None)]
-        [DatabaseColumn("Co_Auto_ConOri", ColumnDomain._3, IsPk = true, Size = 30, GetObjectOld = true, CRUD = CRUD.Update)]
+        [DatabaseColumn("Co_Auto_Con", ColumnDomain.VarChar, IsPk = true, Size = 30, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Co_Auto_ConOri", ColumnDomain.VarChar, IsPk = true, Size = 30, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Auto_Con
         {
             get { return _pk_Co_Auto_Con; }
@@ -119,8 +119,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("Mov_Num", ColumnDomain._3, IsPk = true, Size = 30, CRUD = CRUD.None)]
-        [DatabaseColumn("Mov_NumOri", ColumnDomain._3, IsPk = true, Size = 30, GetObjectOld = true, CRUD = CRUD.Update)]
+        [DatabaseColumn("Mov_Num", ColumnDomain.VarChar, IsPk = true, Size = 30, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Mov_NumOri", ColumnDomain.VarChar, IsPk = true, Size = 30, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Mov_Num
         {
             get { return _pk_Mov_Num; }
@@ -136,7 +136,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("Codigo", ColumnDomain._2, Size = 6)]
+        [DatabaseColumn("Codigo", ColumnDomain.Char, Size = 6)]
         public string Cod_Cuenta
         {
             get { return _codigo; }
@@ -152,7 +152,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("Tipo_Op", ColumnDomain._2, Size = 2)]
+        [DatabaseColumn("Tipo_Op", ColumnDomain.Char, Size = 2)]
         public string Tipo_Op
         {
             get { return _tipo_Op; }
@@ -168,7 +168,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("Doc_Num", ColumnDomain._2, Size = 20)]
+        [DatabaseColumn("Doc_Num", ColumnDomain.Char, Size = 20)]
         public string Doc_Num
         {
             get { return _doc_Num; }
@@ -184,7 +184,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("Fecha", ColumnDomain._5)]
+        [DatabaseColumn("Fecha", ColumnDomain.SmallDateTime)]
         public DateTime Fecha
         {
             get { return _fecha; }
@@ -200,7 +200,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("Descrip", ColumnDomain._3, Size = 60)]
+        [DatabaseColumn("Descrip", ColumnDomain.VarChar, Size = 60)]
         public string Descrip
         {
             get { return _descrip; }
@@ -216,7 +216,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("Monto", ColumnDomain._1)]
+        [DatabaseColumn("Monto", ColumnDomain.Decimal)]
         public decimal Monto
         {
             get { return _monto_D; }
@@ -262,7 +262,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("IDB", ColumnDomain._1)]
+        [DatabaseColumn("IDB", ColumnDomain.Decimal)]
         public decimal IDB
         {
             get { return _IDB; }
@@ -278,7 +278,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("Conciliado", ColumnDomain._6)]
+        [DatabaseColumn("Conciliado", ColumnDomain.Boolean)]
         public bool Conciliado
         {
             get { return _conciliado; }
@@ -294,7 +294,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("Con_Auto", ColumnDomain._6, CRUD = CRUD.Insert)]
+        [DatabaseColumn("Con_Auto", ColumnDomain.Boolean, CRUD = Crear)]
         public bool Con_Auto
         {
             get { return _con_Auto; }
@@ -310,7 +310,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("Origen", ColumnDomain._2, Nullable = false, Size = 3)]
+        [DatabaseColumn("Origen", ColumnDomain.Char, Nullable = false, Size = 3)]
         public string Origen
         {
             get { return _origen; }
@@ -326,7 +326,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("Mov_Num", ColumnDomain._2, Nullable = false, Size = 20)]
+        [DatabaseColumn("Mov_Num", ColumnDomain.Char, Nullable = false, Size = 20)]
         public string Mov_Num
         {
             get { return _mov_Num; }
@@ -342,7 +342,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("Mes", ColumnDomain._0, Nullable = false)]
+        [DatabaseColumn("Mes", ColumnDomain.Integer, Nullable = false)]
         public int Mes
         {
             get { return _mes; }
@@ -358,7 +358,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("Anho", ColumnDomain._0, Nullable = false)]
+        [DatabaseColumn("Anho", ColumnDomain.Integer, Nullable = false)]
         public int Anho
         {
             get { return _anho; }
@@ -374,7 +374,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("MesM", ColumnDomain._0, Nullable = false, CRUD = CRUD.Insert)]
+        [DatabaseColumn("MesM", ColumnDomain.Integer, Nullable = false, CRUD = Crear)]
         public int MesM
         {
             get { return _mesM; }
@@ -384,7 +384,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("AnhoM", ColumnDomain._0, Nullable = false, CRUD = CRUD.Insert)]
+        [DatabaseColumn("AnhoM", ColumnDomain.Integer, Nullable = false, CRUD = Crear)]
         public int AnhoM
         {
             get { return _anhoM; }
@@ -394,7 +394,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("Doc_Num_EdoCuenta", ColumnDomain._2, Size = 20, Nullable = false, CRUD = CRUD.Insert)]
+        [DatabaseColumn("Doc_Num_EdoCuenta", ColumnDomain.Char, Size = 20, Nullable = false, CRUD = Crear)]
         public string Doc_Num_EdoCuenta
         {
             get { return _doc_Num_EdoCuenta; }
@@ -410,7 +410,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("validador", ColumnDomain._7, Nullable = false)]
+        [DatabaseColumn("validador", ColumnDomain.TimeStamp, Nullable = false)]
         public byte[] MarcaTiempo { get; set; }
 
         /// <summary>
@@ -526,7 +526,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("MesArchivo", ColumnDomain._0)]
+        [DatabaseColumn("MesArchivo", ColumnDomain.Integer)]
         public int MesArchivo
         {
             get { return _mesArchivo; }
@@ -546,7 +546,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Renglon de la bancaria renglon
         /// </summary>
-        [DatabaseColumn("AnoArchivo", ColumnDomain._0)]
+        [DatabaseColumn("AnoArchivo", ColumnDomain.Integer)]
         public int AnoArchivo
         {
             get { return _anoArchivo; }
@@ -613,16 +613,15 @@ namespace Drarara.Administrativo.BusinessObjects
 
         public ComisionRentabArticuloBO()
         {
-            // A new commission starts with an empty key and an insert context, so the first save
-            // creates the record.
+            // A new commission starts with an empty key and the article profitability context.
             base.Pk_Co_Comir = string.Empty;
-            base.Contexto = AuxiliarDefinicionBOBase.ContextoExec.Insert;
+            base.Contexto = AuxiliarDefinicionBOBase.ContextoExec.ComisionRentabilidadArticulo;
         }
 
         /// <summary>
         /// Retorno o Asignacion del empdidos de la comision de tipo renglon
         /// </summary>
-        [DatabaseColumn("Co_Art", ColumnDomain._2, Size = 30)]
+        [DatabaseColumn("Co_Art", ColumnDomain.Char, Size = 30)]
 
         public string Co_Art
         {
@@ -642,7 +641,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saSerieTipo")]
-    [DatabaseColumn("campo", ColumnDomain._2, CRUD = CRUD.Join)]
+    [DatabaseColumn("campo", ColumnDomain.Char, CRUD = ProximoCodigo)]
     public class TipoSerieBO : TablaConRenglonesBO<TipoSerieRenglonBO, ITipoSerieRenglonBO>, ITipoSerieBO, ISerializable
     {
         private string _pk_Co_Tipo_Serie;
@@ -686,8 +685,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Co_Tipo_Serie de la Tipo de Serie
         /// </summary>
-        [DatabaseColumn("Co_Tipo_Serie", ColumnDomain._2, Size = 6, IsPk = true, CRUD = CRUD.Insert | CRUD.LoadForm)]
-        [DatabaseColumn("Co_Tipo_SerieOri", ColumnDomain._2, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CRUD.Update)]
+        [DatabaseColumn("Co_Tipo_Serie", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
+        [DatabaseColumn("Co_Tipo_SerieOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Tipo_Serie
         {
             get { return _pk_Co_Tipo_Serie; }
@@ -706,7 +705,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Des_Tipo_Serie de la Tipo de Serie
         /// </summary>
-        [DatabaseColumn("Des_Tipo_Serie", ColumnDomain._3, Size = 60, IsDescripcion = true)]
+        [DatabaseColumn("Des_Tipo_Serie", ColumnDomain.VarChar, Size = 60, IsDescripcion = true)]
         public string Des_Tipo_Serie
         {
             get { return _des_Tipo_Serie; }
@@ -722,7 +721,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Prefijo de la Tipo de Serie
         /// </summary>
-        [DatabaseColumn("Prefijo", ColumnDomain._3, Nullable = false, Size = 10)]
+        [DatabaseColumn("Prefijo", ColumnDomain.VarChar, Nullable = false, Size = 10)]
         public string Prefijo
         {
             get { return _prefijo; }
@@ -739,7 +738,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Sufijo de la Tipo de Serie
         /// </summary>
-        [DatabaseColumn("Sufijo", ColumnDomain._3, Nullable = false, Size = 10)]
+        [DatabaseColumn("Sufijo", ColumnDomain.VarChar, Nullable = false, Size = 10)]
         public string Sufijo
         {
             get { return _sufijo; }
@@ -756,7 +755,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Longitud de la Tipo de Serie
         /// </summary>
-        [DatabaseColumn("Longitud", ColumnDomain._0, Nullable = false)]
+        [DatabaseColumn("Longitud", ColumnDomain.Integer, Nullable = false)]
         public int Longitud
         {
             get { return _longitud; }
@@ -773,7 +772,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Desde_A de la Tipo de Serie
         /// </summary>
-        [DatabaseColumn("Desde_A", ColumnDomain._3, Nullable = false, Size = 20)]
+        [DatabaseColumn("Desde_A", ColumnDomain.VarChar, Nullable = false, Size = 20)]
         public string Desde_A
         {
             get { return _desde_A; }
@@ -792,7 +791,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Desde_N de la Tipo de Serie
         /// </summary>
-        [DatabaseColumn("Desde_N", ColumnDomain._12, Nullable = false)]
+        [DatabaseColumn("Desde_N", ColumnDomain.BigInteger, Nullable = false)]
         public long Desde_N
         {
             get { return _desde_N; }
@@ -812,7 +811,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Hasta_A de la Tipo de Serie
         /// </summary>
-        [DatabaseColumn("Hasta_A", ColumnDomain._3, Nullable = false, Size = 20)]
+        [DatabaseColumn("Hasta_A", ColumnDomain.VarChar, Nullable = false, Size = 20)]
         public string Hasta_A
         {
             get { return _hasta_A; }
@@ -831,7 +830,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Hasta_N de la Tipo de Serie
         /// </summary>
-        [DatabaseColumn("Hasta_N", ColumnDomain._12, Nullable = false)]
+        [DatabaseColumn("Hasta_N", ColumnDomain.BigInteger, Nullable = false)]
         public long Hasta_N
         {
             get { return _hasta_N; }
@@ -851,7 +850,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Tipo de la Tipo de Serie
         /// </summary>
-        [DatabaseColumn("Tipo", ColumnDomain._0, Nullable = false)]
+        [DatabaseColumn("Tipo", ColumnDomain.Integer, Nullable = false)]
         public int Tipo
         {
             get { return _tipo; }
@@ -868,7 +867,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Retorno o Asignacion del Reiniciar de la Tipo de Serie
         /// </summary>
-        [DatabaseColumn("Reiniciar", ColumnDomain._6)]
+        [DatabaseColumn("Reiniciar", ColumnDomain.Boolean)]
         public bool Reiniciar
         {
             get { return _reiniciar; }

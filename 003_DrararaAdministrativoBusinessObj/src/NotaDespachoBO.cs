@@ -1,10 +1,10 @@
 using System;
 using System.ComponentModel;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -22,7 +22,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         public NotaDespachoBO()
         {
-            Contexto = IdPantalla.NotaDespachoFacturacion;
+            Contexto = IdPantalla.NotaDespacho;
             Dis_Cen = string.Empty;
         }
 
@@ -55,7 +55,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad de Fecha
         /// </summary>
-        [DatabaseColumn("Fec_Emis", ColumnDomain.Date, Nullable = false)]
+        [DatabaseColumn("Fec_Emis", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fec_Emis
         {
             get { return _fechaEmis; }

@@ -6,10 +6,8 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.ComponentModel;
 using System.Data;
-using Drarara.Administrativo.Objeto.Usuario;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using DAFactory = Drarara.Administrativo.DaOl.NetSqlAzure.DAFactory;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -23,7 +21,7 @@ namespace Drarara.Administrativo.BusinessObjects
     {
         public NotaDespachoRenglonBO()
         {
-            this.Contexto = AuxiliarDefinicionBO.IdPantalla.Nota_Despacho_134;
+            this.Contexto = AuxiliarDefinicionBO.IdPantalla.NotaDespacho;
             // Por defecto el campo para el distribuidor queda vacio
             Dis_Cen = string.Empty;
 
@@ -90,7 +88,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Loaded only for the old-object snapshot. A value of default(DateTime) stands for a row
         /// where the column is null.
         /// </summary>
-        [DatabaseColumn("FecCom", ColumnDomain.DateTime, Nullable = true, CRUD = CRUD.ObtenerObjetoOld)]
+        [DatabaseColumn("FecCom", ColumnDomain.DateTime, Nullable = true, CRUD = Buscar)]
         public DateTime FecCom
         {
             get { return _fecCom; }
@@ -112,7 +110,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Loaded only for the old-object snapshot. A null column comes back as 0.
         /// </summary>
-        [DatabaseColumn("NumCom", ColumnDomain.Int32, Nullable = true, CRUD = CRUD.ObtenerObjetoOld)]
+        [DatabaseColumn("NumCom", ColumnDomain.Integer, Nullable = true, CRUD = Buscar)]
         public int NumCom
         {
             get { return _numCom; }

@@ -3,8 +3,7 @@ using System.ComponentModel;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Administrativo.DefinicionBO.Procesos;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -13,7 +12,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTableAttribute("saNotaEntregaVenta")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.varchar, Size = 20, CRUD = CRUD.BORRAR_COLUMNA)]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.VarChar, Size = 20, CRUD = ProximoCodigo)]
     public class NotaEntregaBO : ProcesoVentaBO<NotaEntregaRenglonBO, INotaEntregaRenglonBO>, INotaEntregaBO
     {
         public NotaEntregaBO()
@@ -47,7 +46,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
 
-        [DatabaseColumnAttribute("Fec_Emis", ColumnDomain.datetime, Nullable = false)]
+        [DatabaseColumnAttribute("Fec_Emis", ColumnDomain.DateTime, Nullable = false)]
         public new DateTime Fec_Emis
         {
             get

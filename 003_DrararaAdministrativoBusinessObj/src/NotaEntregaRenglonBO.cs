@@ -1,6 +1,6 @@
 using System;
 using System.Reflection;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using System.Linq;
 
@@ -34,7 +34,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // Sets the screen context before any value is copied in, so the second constructor
             // runs with the delivery-note context already in place.
-            Contexto = AuxiliarDefinicionBO.IdPantalla.NotaEntregaAdmin;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.NotaEntrega;
 
             // Starts as an empty string rather than null, although the column allows nulls.
             this.Dis_Cen = string.Empty;
@@ -85,7 +85,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// dis Centro
         /// </summary>
-        [DatabaseColumnAttribute("dis_cen", dbType: ColumnDomain.tString, Nullable = true)]
+        [DatabaseColumnAttribute("dis_cen", dataType: ColumnDomain.String, Nullable = true)]
         public String Dis_Cen
         {
             get
@@ -106,7 +106,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Fecha de la instancia asociada a este renglon.
         /// </summary>
-        [DatabaseColumnAttribute("FecCom", dbType: ColumnDomain.tDateTime, Nullable = true, CRUD = 2)]
+        [DatabaseColumnAttribute("FecCom", dataType: ColumnDomain.DateTime, Nullable = true, CRUD = 2)]
         public DateTime FecCom
         { 
             get
@@ -126,7 +126,7 @@ namespace Drarara.Administrativo.BusinessObjects
          /// <summary>
         /// Numero de la nota de entrega asociado a este renglon.
         /// </summary>
-        [DatabaseColumnAttribute("NumCom", dbType: ColumnDomain.tNumerico, Nullable = true, CRUD = 2)]  
+        [DatabaseColumnAttribute("NumCom", dataType: ColumnDomain.Integer, Nullable = true, CRUD = 2)]  
         public Int32 NumCom
         {
             get

@@ -1,14 +1,14 @@
 using System;
 using System.ComponentModel;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
     [Serializable]
     [DatabaseTableAttribute("saNotaRecepcionCompra")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.VL_Char, Size = 20, CRUD = 16)]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.Char, Size = 20, CRUD = 16)]
     public class NotaRecepcionBO : ProcesoCompraBO<NotaRecepcionRenglonBO, INotaRecepcionRenglonBO>, INotaRecepcionBO
     {
 
@@ -44,7 +44,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Fec_Emis", ColumnDomain.VL_DateTime, Nullable = false)]
+        [DatabaseColumnAttribute("Fec_Emis", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fec_Emis
         {
             get { return _fec_Emis; }

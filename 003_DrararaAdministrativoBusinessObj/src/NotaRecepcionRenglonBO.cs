@@ -4,9 +4,9 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -23,7 +23,7 @@ namespace Drarara.Administrativo.BusinessObjects
         #region Constructor
         public NotaRecepcionRenglonBO()
         {
-            Contexto = AuxiliarDefinicionBO.IdPantalla.NotaRecepcionCompraRenglon;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.NotaRecepcionCompra;
             Dis_Cen = string.Empty;
             Tipo_Trans = '0';
         }

@@ -3,18 +3,8 @@ using System.Collections.Generic;
 using System.Reflection;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.Utilidades;
-using Drarara.Base.DatosBD;
 using Drarara.Administrativo.BusinessObjects;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO.ProcesoAdministracionDefinicionesBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO.ProcesoVentasDefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO.ProcesoCompraDefinicionBO;
-#region Extensiones
-using Drarara.Administrativo.Extensiones.DocVenta;
-using Drarara.Administrativo.Extensiones.ManejaConDocFiscales;
-using Drarara.Administrativo.Extensiones.ProcesoCompraVentas;
-#endregion
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 
 
 
@@ -23,33 +13,10 @@ namespace Drarara.Administrativo.BusinessObjects
     /// <summary>
     /// Businesobject que representa la persistencia de la tabla de BD saOrdenCompra 
     /// </summary>    
-    [Serializable, DatabaseTable("saOrdenCompra")]
-    public class OrdenCompraBO<TRenglon> : Drarara.Base.BusinessObjects.TablaConRenglonesBO<TRenglon, IOrdenCompraRenglonBO>, IOrdenCompraBO
-        where TRenglon : IOrdenCompraRenglonBO
+    public partial class OrdenCompraBO
     {
         #region Constructores
         
-        /// <summary>
-        /// Constructor que asigna los valores por defecto de la propiedad ocultas de generacion
-        /// </summary>
-        public OrdenCompraBO()
-        {
-            // Every purchase order header is tagged with the purchase order screen context.
-            this.Contexto = IdPantalla.OrdenCompra;
-        }
-        
-        /// <summary>
-        /// Constructor que busca la referencia de la cabecera por su clave primaria
-        /// </summary>
-        /// <param name="iPKBO">Clave primaria de la cabecera</param>
-        public OrdenCompraBO(IPKOrdenCompraBO iPKBO)
-            : this()
-        {
-            // Runs after the default constructor, so the context set there is kept while the key
-            // values are copied in.
-            this.ActualizarObjetoBaseDesdeObjeto<IPKOrdenCompraBO>(iPKBO);           
-        }
-
         /// <summary>       
         /// Constructor que recibe si se asignan los valores por defecto
         /// </summary>

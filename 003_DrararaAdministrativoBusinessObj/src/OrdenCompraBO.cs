@@ -2,19 +2,19 @@ using System;
 using System.ComponentModel;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
     [Serializable]
     [DatabaseTable("saOrdenCompra")]
-    [DatabaseColumn("Campo", ColumnDomain.DescripcionLarga, Size = 20, CRUD = CRUDEnum.UD)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 20, CRUD = ProximoCodigo)]
     /// <summary>
     /// Clase que contiene la definición de las propiedades que pertenecen a la Tabla  OrdenCompraBO de la
     /// Base de Datos del Sistema de Administrativo, además contempla el manejo de las implementaciones de las
     /// funciones y operaciones necesarias en los elementos del Modulo de Compra.
     /// </summary>
-    public class OrdenCompraBO : ProcesoCompraBO<OrdenCompraRenglonBO, IOrdenCompraRenglonBO>, IOrdenCompraBO, IProcesoCompraBO<IOrdenCompraRenglonBO>, ITablaConRenglonesBO<IOrdenCompraRenglonBO>, ITablaBO, IManejaConcurrenciaBO, IPersistenteBO, IBaseBO, ICloneable, IPKOrdenCompraBO, IPKProcesoCompraBO, IPKManejaConcurrenciaBO, IPKPersistenteBO, IPKBaseBO
+    public partial class OrdenCompraBO : ProcesoCompraBO<OrdenCompraRenglonBO, IOrdenCompraRenglonBO>, IOrdenCompraBO, IProcesoCompraBO<IOrdenCompraRenglonBO>, ITablaConRenglonesBO<IOrdenCompraRenglonBO>, ITablaBO, IManejaConcurrenciaBO, IPersistenteBO, IBaseBO, ICloneable, IPKOrdenCompraBO, IPKProcesoCompraBO, IPKManejaConcurrenciaBO, IPKPersistenteBO, IPKBaseBO
     {
         /// <summary>
         /// Constructor de la clase que establece el valor de la propiedad Contexto 
@@ -22,7 +22,7 @@ namespace Drarara.Administrativo.BusinessObjects
         public OrdenCompraBO()
         {
             // Every purchase order starts with the purchase order screen as its context.
-            Contexto = AuxiliarDefinicionBO.IdPantalla.ORDENCOMPRA;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.OrdenCompra;
         }
         /// <summary>
         /// Constructor de la clase OrdenCompraBO que recibe como argumento un objeto que contiene la propiedad 
@@ -61,7 +61,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Se obtiene  o establece la Fecha del Documento de la Orden de Compra 
         /// </summary>
-        [DatabaseColumn("Fec_Emis", ColumnDomain.FechaYHora, Nullable = false)]
+        [DatabaseColumn("Fec_Emis", ColumnDomain.DateTime, Nullable = false)]
         public new DateTime Fec_Emis
         {
             get { return _fec_Emis; }

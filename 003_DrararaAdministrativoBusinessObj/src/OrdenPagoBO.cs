@@ -8,7 +8,7 @@ using Drarara.Base.DefinicionBO;
 
 using System.Runtime.Serialization;
 using System.Reflection;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.ComponentModel;
 using System.Data;
 
@@ -21,7 +21,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]    
     [DatabaseTable("saOrdenPago")]
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = CRUDAction.Create)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = ProximoCodigo)]
     public class OrdenPagoBO : TablaConRenglonesBO<OrdenPagoRenglonBO, IOrdenPagoRenglonBO>, IOrdenPagoBO, ISerializable
     {
         private string _pk_Ord_Num;
@@ -125,11 +125,11 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// Ord_Num carries the current key for updates and deletes, while Ord_NumOri takes the old
+        /// Ord_Num carries the current key for insert, read and update, while Ord_NumOri takes the old
         /// object's value in the WHERE clause, so the key itself can be renamed on update.
         /// </summary>
-        [DatabaseColumn("Ord_Num", ColumnDomain.Text, Size = 20, IsPk = true, CRUD = CRUDAction.Delete | CRUDAction.Where | CRUDAction.Update | CRUDAction.UpdateSet)]
-        [DatabaseColumn("Ord_NumOri", ColumnDomain.Text, Size = 20, IsPk = true, GetObjectOld = true, CRUD = CRUDAction.Where | CRUDAction.UpdateWhere)]
+        [DatabaseColumn("Ord_Num", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
+        [DatabaseColumn("Ord_NumOri", ColumnDomain.VarChar, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Ord_Num
         {
             get { return _pk_Ord_Num; }
@@ -147,7 +147,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Descrip", ColumnDomain.Text, Size = 60, Nullable = false)]
+        [DatabaseColumn("Descrip", ColumnDomain.VarChar, Size = 60, Nullable = false)]
         public string Descrip
         {
             get { return _descrip; }
@@ -175,7 +175,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Fecha", ColumnDomain.Date, Nullable = false)]
+        [DatabaseColumn("Fecha", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fecha
         {
             get { return _fecha; }
@@ -189,7 +189,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Cod_Ben", ColumnDomain.Text, Size = 10, Nullable = false)]
+        [DatabaseColumn("Cod_Ben", ColumnDomain.VarChar, Size = 10, Nullable = false)]
         public string Cod_Ben
         {
             get { return _cod_ben; }
@@ -217,7 +217,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Fec_Pag", ColumnDomain.Date, Nullable = false)]
+        [DatabaseColumn("Fec_Pag", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fec_Pag
         {
             get { return _fec_pag; }
@@ -245,7 +245,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("doc_num", ColumnDomain.Text, Size = 20, Nullable = true)]
+        [DatabaseColumn("doc_num", ColumnDomain.VarChar, Size = 20, Nullable = true)]
         public string Cheque
         {
             get { return _cheque; }
@@ -273,7 +273,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Mov_Num_C", ColumnDomain.Text, Size = 20, Nullable = false)]
+        [DatabaseColumn("Mov_Num_C", ColumnDomain.VarChar, Size = 20, Nullable = false)]
         public string Mov_Num_C
         {
             get { return _mov_Num_C; }
@@ -287,7 +287,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Mov_Num_B", ColumnDomain.Text, Size = 20, Nullable = false)]
+        [DatabaseColumn("Mov_Num_B", ColumnDomain.VarChar, Size = 20, Nullable = false)]
         public string Mov_Num_B
         {
             get { return _mov_Num_B; }
@@ -301,7 +301,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("FecCom", ColumnDomain.Date, Nullable = false, CRUD = CRUDAction.Update)]
+        [DatabaseColumn("FecCom", ColumnDomain.DateTime, Nullable = false, CRUD = Buscar)]
         public DateTime FecCom
         {
             get { return _feccom; }
@@ -315,7 +315,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Dis_Cen", ColumnDomain.Text, Nullable = false)]
+        [DatabaseColumn("Dis_Cen", ColumnDomain.VarChar, Nullable = false)]
         public string Dis_Cen
         {
             get { return _dis_cen; }
@@ -329,7 +329,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("NumCom", ColumnDomain.Numeric, Nullable = false, CRUD = CRUDAction.Update)]
+        [DatabaseColumn("NumCom", ColumnDomain.Integer, Nullable = false, CRUD = Buscar)]
         public int NumCom
         {
             get { return _numcom; }
@@ -343,7 +343,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tasa", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Tasa", ColumnDomain.Decimal, Nullable = false)]
         public decimal Tasa
         {
             get { return _tasa; }
@@ -404,7 +404,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Pagar", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumn("Pagar", ColumnDomain.Integer, Nullable = false)]
         public int Pagar
         {
             get { return _pagar; }
@@ -432,7 +432,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Origen_D", ColumnDomain.Text, Size = 20, Nullable = false)]
+        [DatabaseColumn("Origen_D", ColumnDomain.VarChar, Size = 20, Nullable = false)]
         public string Origen_D
         {
             get { return _origen_d; }
@@ -447,7 +447,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("NroTabulador", ColumnDomain.Text, Size = 20, Nullable = false, CRUD = CRUDAction.Update)]
+        [DatabaseColumn("NroTabulador", ColumnDomain.VarChar, Size = 20, Nullable = false, CRUD = Buscar)]
         public string NroTabulador
         {
             get { return _nroTabulador; }
@@ -465,7 +465,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Derived from Status: 'C', 'S' and 'R' map to a label and any other code gives an empty
         /// string. The setter ignores its value so reflection-based serialization can still set it.
         /// </summary>
-        [DatabaseColumn("StatusText", ColumnDomain.Text, Size = 9, Nullable = false, CRUD = CRUDAction.Update)]
+        [DatabaseColumn("StatusText", ColumnDomain.VarChar, Size = 9, Nullable = false, CRUD = Buscar)]
         public string StatusText
         {
             get
@@ -481,7 +481,7 @@ namespace Drarara.Administrativo.BusinessObjects
             set { }
         }
 
-        [DatabaseColumn("Co_Ban", ColumnDomain.Char, Size = 6, Nullable = false, CRUD = CRUDAction.Update)]
+        [DatabaseColumn("Co_Ban", ColumnDomain.Char, Size = 6, Nullable = false, CRUD = Buscar)]
         public string Cod_Banco
         {
             get { return _cod_Banco; }
@@ -495,7 +495,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Total_Monto", ColumnDomain.Money, Nullable = false, CRUD = CRUDAction.Update)]
+        [DatabaseColumn("Total_Monto", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Total_Monto
         {
             get { return _total_Monto; }
@@ -539,7 +539,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("MarcaTiempoCheque", ColumnDomain.Timestamp, CRUD = CRUDAction.Update)]
+        [DatabaseColumn("MarcaTiempoCheque", ColumnDomain.TimeStamp, CRUD = Buscar)]
         public byte[] MarcaTiempoCheque
         {
             get { return _marcaTiempoCheque; }

@@ -4,7 +4,7 @@ using System.Linq;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Reflection;
 using System.ComponentModel;
 
@@ -81,8 +81,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The key is mapped twice. Ord_NumOri keeps the value the row was loaded with so updates
         /// and deletes can find it, and Ord_Num carries the current value.
         /// </summary>
-        [DatabaseColumn("Ord_NumOri", ColumnDomain.Texto, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Crud.UDUF)]
-        [DatabaseColumn("Ord_Num", ColumnDomain.Texto, Size = 20, IsPk = true, CRUD = Crud.CRUD)]
+        [DatabaseColumn("Ord_NumOri", ColumnDomain.VarChar, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumn("Ord_Num", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public String Pk_Ord_Num
         {
             get { return _pk_Ord_Num; }
@@ -102,7 +102,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Cta_Ingr_Egr", ColumnDomain.Texto, Size = 20, Nullable = false)]
+        [DatabaseColumn("Co_Cta_Ingr_Egr", ColumnDomain.VarChar, Size = 20, Nullable = false)]
         public String Co_Cta_Ingr_Egr
         {
             get { return _co_Cta_Ingr_Egr; }
@@ -117,7 +117,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Islr", ColumnDomain.Texto, Size = 6, Nullable = true)]
+        [DatabaseColumn("Co_Islr", ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public String Co_Islr
         {
             get { return _co_Islr; }
@@ -132,7 +132,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Monto_D", ColumnDomain.Dinero, Nullable = false)]
+        [DatabaseColumn("Monto_D", ColumnDomain.Decimal, Nullable = false)]
         public Decimal Monto_D
         {
             get { return _monto_D; }
@@ -153,7 +153,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Monto_H", ColumnDomain.Dinero, Nullable = false)]
+        [DatabaseColumn("Monto_H", ColumnDomain.Decimal, Nullable = false)]
         public Decimal Monto_H
         {
             get { return _monto_H; }
@@ -172,7 +172,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Monto_Iva", ColumnDomain.Dinero, Nullable = false)]
+        [DatabaseColumn("Monto_Iva", ColumnDomain.Decimal, Nullable = false)]
         public Decimal Monto_Iva
         {
             get { return _monto_Iva; }
@@ -191,7 +191,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Monto_Obj", ColumnDomain.Dinero, Nullable = false, CRUD=Crud.NARF)]
+        [DatabaseColumn("Monto_Obj", ColumnDomain.Decimal, Nullable = false, CRUD=Buscar)]
         public Decimal Monto_Obj
         {
             get { return _monto_Obj; }
@@ -206,7 +206,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Porc_Retn", ColumnDomain.Dinero, Nullable = false)]
+        [DatabaseColumn("Porc_Retn", ColumnDomain.Decimal, Nullable = false)]
         public Decimal Porc_Retn
         {
             get { return _porc_Retn; }
@@ -221,7 +221,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Sustraendo", ColumnDomain.Dinero, Nullable = false)]
+        [DatabaseColumn("Sustraendo", ColumnDomain.Decimal, Nullable = false)]
         public Decimal Sustraendo
         {
             get { return _sustraendo; }
@@ -236,7 +236,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Monto_Reten", ColumnDomain.Dinero, Nullable = false)]
+        [DatabaseColumn("Monto_Reten", ColumnDomain.Decimal, Nullable = false)]
         public Decimal Monto_Reten
         {
             get { return _monto_Reten; }
@@ -251,7 +251,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tipo_Imp", ColumnDomain.Texto, Size = 1, Nullable = false)]
+        [DatabaseColumn("Tipo_Imp", ColumnDomain.Char, Size = 1, Nullable = false)]
         public Char Tipo_Imp
         {
             get { return _tipo_Imp; }
@@ -266,7 +266,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Descrip", ColumnDomain.TextoLargo, Nullable = false)]
+        [DatabaseColumn("Descrip", ColumnDomain.VarChar, Nullable = false)]
         public String Comentario
         {
             get { return _descrip; }
@@ -281,7 +281,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Dis_Cen", ColumnDomain.TextoLargo, Nullable = false)]
+        [DatabaseColumn("Dis_Cen", ColumnDomain.VarChar, Nullable = false)]
         public String Dis_Cen
         {
             get { return _dis_Cen; }
@@ -299,7 +299,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// FecCom and NumCom raise only their own property notification, not the line-change event.
         /// </summary>
-        [DatabaseColumn("FecCom", ColumnDomain.Fecha, Nullable = true, CRUD= Crud.NARF)]
+        [DatabaseColumn("FecCom", ColumnDomain.DateTime, Nullable = true, CRUD= Buscar)]
         public DateTime FecCom
         {
             get { return _fecCom; }
@@ -312,7 +312,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("NumCom", ColumnDomain.Entero, Nullable = true, CRUD = Crud.NARF)]
+        [DatabaseColumn("NumCom", ColumnDomain.Integer, Nullable = true, CRUD = Buscar)]
         public Int32 NumCom
         {
             get { return _numCom; }
@@ -325,7 +325,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Descrip_Cta_Ingr", ColumnDomain.Texto, Size=60, Nullable = false, CRUD=Crud.NARF)]
+        [DatabaseColumn("Descrip_Cta_Ingr", ColumnDomain.VarChar, Size=60, Nullable = false, CRUD=Buscar)]
         public String Descrip
         {
             get { return _descrip_Cta_Ingr; }
@@ -353,7 +353,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _montoSujetoReten; }
             set { _montoSujetoReten = value; }
         }
-        [DatabaseColumn("Monto_Pre", ColumnDomain.Dinero, Nullable = false, CRUD = Crud.NARF)]
+        [DatabaseColumn("Monto_Pre", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public Decimal Monto_Pre
         {
             get { return _monto_Pre; }

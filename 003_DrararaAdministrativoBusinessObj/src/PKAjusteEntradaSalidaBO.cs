@@ -1,6 +1,6 @@
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System;
 
 
@@ -36,12 +36,12 @@ namespace Drarara.Administrativo.BusinessObjects
 
         #region Atributos Públicos
         /// <summary>
-        /// One value is mapped three ways: listed read-only as Ajue_Num, inserted once as
-        /// CampoClave1 and never updated, and matched against the old key through Ajue_NumOri.
+        /// One value is mapped three ways: read as Ajue_Num (also for line searches), navigated as
+        /// CampoClave1, and matched against the old key on update through Ajue_NumOri.
         /// </summary>
-        [DatabaseColumn("Ajue_Num", ColumnDomain.Varchar, Size = 20, IsPk = true, CRUD = CRUD.ListaSoloLeer)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Varchar, Size = 20, IsPk = true, CRUD = CRUD.InsertNoUpdate)]
-        [DatabaseColumn("Ajue_NumOri", ColumnDomain.Varchar, Size = 20, IsPk = true, CRUD = CRUD.SoloMatchPk)]
+        [DatabaseColumn("Ajue_Num", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Buscar | BuscarRenglones)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumn("Ajue_NumOri", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Actualizar)]
         public string Pk_Ajue_Num
         {
             get

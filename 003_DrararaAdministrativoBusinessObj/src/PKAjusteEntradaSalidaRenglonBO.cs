@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 
@@ -29,7 +29,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Used only in the WHERE clause to find the line's parent adjustment, never written; up to
         /// 20 characters.
         /// </summary>
-        [DatabaseColumnAttribute("Ajue_NumOri", ColumnDomain.String, IsPk = true, Size = 20, CRUD = CRUD.Where)]
+        [DatabaseColumnAttribute("Ajue_NumOri", ColumnDomain.String, IsPk = true, Size = 20, CRUD = Eliminar)]
         public string Pk_Ajue_Num
         {
             get { return _pk_Ajue_Num; }

@@ -1,6 +1,7 @@
 using System;
 
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using DatabaseTableATR = Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Data;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -38,9 +39,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The adjustment code is mapped three times: as the persisted key, as the generic key
         /// parameter and as the original key for lookups, each 20 characters long.
         /// </summary>
-        [DatabaseColumnAttribute("Cod_Ajuste", DatabaseTableATR.ColumnDomain.String, Size = 20, IsPk = true, CRUD = DatabaseTableATR.DatabaseColumnAttribute.Persistir)]
-        [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.String, Size = 20, IsPk = true, CRUD = DatabaseTableATR.DatabaseColumnAttribute.CrearParametros)]
-        [DatabaseColumnAttribute("Cod_AjusteOri", DatabaseTableATR.ColumnDomain.String, Size = 20, IsPk = true, CRUD = DatabaseTableATR.DatabaseColumnAttribute.GetObjectOld)]
+        [DatabaseColumnAttribute("Cod_Ajuste", DatabaseTableATR.ColumnDomain.String, Size = 20, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.String, Size = 20, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumnAttribute("Cod_AjusteOri", DatabaseTableATR.ColumnDomain.String, Size = 20, IsPk = true, CRUD = Actualizar)]
         public string Pk_Cod_Ajuste
         {
             get

@@ -1,5 +1,5 @@
 using System;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
@@ -34,7 +34,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Only the original code is mapped, and only as a filter, so this key locates the stored
         /// row but is not written.
         /// </summary>
-        [DatabaseColumn("Cod_AjusteOri", ColumnDomain.CodigosConsecutivosPKClaveMediana, Size = 20, IsPk = true, CRUD = CRUD.ValorFiltro)]
+        [DatabaseColumn("Cod_AjusteOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Eliminar)]
         public string Pk_Cod_Ajuste
         {
             get

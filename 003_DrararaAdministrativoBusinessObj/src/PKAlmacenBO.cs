@@ -1,7 +1,8 @@
 using System.Windows.Forms;
 using Drarara.Administrativo.DefinicionBO;
+using Drarara.Base.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System;
 using System.Data;
 using Drarara.Base.ExcepcionWCF;
@@ -51,9 +52,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// correspondiente al campo Pk_Co_Alma de 6 caracteres 
         /// de la tabla 'saAlmacen'
         /// </summary>
-        [DatabaseColumn("Co_Alma", portable: ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = Crud.Read),
-        DatabaseColumn("CampoClave1", portable: ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = Crud.CreateRead),
-        DatabaseColumn("Co_AlmaOri",  portable: ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = Crud.Update)]
+        [DatabaseColumn("Co_Alma", dataType: ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Buscar),
+        DatabaseColumn("CampoClave1", dataType: ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Navegar),
+        DatabaseColumn("Co_AlmaOri",  dataType: ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Actualizar)]
         public string Pk_Co_Alma
         {
             get { return _pk_Co_Alma; }

@@ -2,7 +2,7 @@ using DefinicionBO = Drarara.Administrativo.DefinicionBO;
 
 using System;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 
@@ -42,10 +42,10 @@ namespace Drarara.Administrativo.BusinessObjects
 
         /// <summary>
         /// On update, the Ori columns carry the old key values so the row can still be found after
-        /// either code changes. On create, the plain columns are used.
+        /// either code changes. On read, the plain columns are used.
         /// </summary>
-        [DatabaseColumn("Co_artOri", ColumnDomain.CaracterSimple, Size = 30, IsPk = true, CRUD = CRUD.Update)]
-        [DatabaseColumn("co_art", ColumnDomain.CaracterSimple, Size = 30, IsPk = true, CRUD = CRUD.Create)]
+        [DatabaseColumn("Co_artOri", ColumnDomain.Char, Size = 30, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("co_art", ColumnDomain.Char, Size = 30, IsPk = true, CRUD = Buscar | BuscarRenglones)]
         public string PkCoArt
         {
             get
@@ -64,8 +64,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// The supplier code allows 16 characters, against 30 for the item code.
         /// </summary>
-        [DatabaseColumn("co_provOri", ColumnDomain.CaracterSimple, Size = 16, IsPk = true, CRUD = CRUD.Update)]
-        [DatabaseColumn("co_prov", ColumnDomain.CaracterSimple, Size = 16, IsPk = true, CRUD = CRUD.Create)]
+        [DatabaseColumn("co_provOri", ColumnDomain.Char, Size = 16, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("co_prov", ColumnDomain.Char, Size = 16, IsPk = true, CRUD = Buscar | BuscarRenglones)]
         public string PkCoProv
         {
             get

@@ -5,7 +5,7 @@ namespace Drarara.Administrativo.BusinessObjects
     using Drarara.Base.DefinicionBO;
     using System;
     using Drarara.Administrativo.DefinicionBO;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
     #region PKArtProveedorRenglonBO
 
@@ -49,7 +49,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
         #region Propiedades
 
-        [DatabaseColumnAttribute("co_artOri", ColumnDomain.String, 30, IsPk = true, CRUD = CRUD.ONLY_DELETE)]
+        [DatabaseColumnAttribute("co_artOri", ColumnDomain.String, 30, IsPk = true, CRUD = Eliminar)]
         public string PkCoArt
         {
             get { return this._pkCoArt; }
@@ -62,7 +62,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("co_provOri", ColumnDomain.String, 16, IsPk = true, CRUD = CRUD.ONLY_DELETE)]
+        [DatabaseColumnAttribute("co_provOri", ColumnDomain.String, 16, IsPk = true, CRUD = Eliminar)]
         public string PkCoProv
         {
             get { return this._pkCoProv; }

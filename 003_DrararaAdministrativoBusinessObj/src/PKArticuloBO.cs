@@ -6,7 +6,7 @@ using System;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using System.Data;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.DefinicionBO;
 
 
@@ -55,9 +55,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// columna: Co_Art
         /// Tipo: Char  - Size: 30
         /// </summary>
-        [DatabaseColumn("co_ArtOri", (ColumnDomain)DatabaseColumnAttribute.Dominio.Caracter, Size = 30, IsPk = true, CRUD = 4)]
-        [DatabaseColumn("CampoClave1", (ColumnDomain)DatabaseColumnAttribute.Dominio.Caracter, Size = 30, IsPk = true, CRUD = 32)]
-        [DatabaseColumn("co_art", (ColumnDomain)DatabaseColumnAttribute.Dominio.Caracter, Size = 30, IsPk = true, CRUD = 2)]
+        [DatabaseColumn("co_ArtOri", ColumnDomain.Char, Size = 30, IsPk = true, CRUD = 4)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 30, IsPk = true, CRUD = 32)]
+        [DatabaseColumn("co_art", ColumnDomain.Char, Size = 30, IsPk = true, CRUD = 2)]
         public string Pk_Co_Art
         {
             // The same value is mapped to three columns, co_ArtOri, CampoClave1 and co_art, each

@@ -2,7 +2,7 @@ using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -28,9 +28,9 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             _pkCoArt = objArticuloBO.PkCoArt;
         }
-        [DatabaseColumnAttribute("co_art", ColumnDomain.String, CRUD = CRUD.Create, IsPk = true, Size = 30)]
-        [DatabaseColumnAttribute("Co_artOri", ColumnDomain.String, CRUD = CRUD.Update, IsPk = true, Size = 30)]
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.String, CRUD = CRUD.Read, IsPk = true, Size = 30)]
+        [DatabaseColumnAttribute("co_art", ColumnDomain.String, CRUD = Buscar | BuscarRenglones, IsPk = true, Size = 30)]
+        [DatabaseColumnAttribute("Co_artOri", ColumnDomain.String, CRUD = Actualizar, IsPk = true, Size = 30)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.String, CRUD = Navegar, IsPk = true, Size = 30)]
         public string PkCoArt
         {
             get { return _pkCoArt; }

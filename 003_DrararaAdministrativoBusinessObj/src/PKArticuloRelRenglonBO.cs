@@ -1,6 +1,6 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -29,10 +29,10 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// The item code is sent only as its old value, co_artOri, on update, and allows up to 30
+        /// The item code is sent only as its old value, co_artOri, on delete, and allows up to 30
         /// characters.
         /// </summary>
-        [DatabaseColumn("co_artOri", ColumnDomain.CaracterSimple, Size = 30, IsPk = true, CRUD = CRUD.UpdateOld)]
+        [DatabaseColumn("co_artOri", ColumnDomain.Char, Size = 30, IsPk = true, CRUD = Eliminar)]
         public string PkCoArt
         {
             get

@@ -2,8 +2,9 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Drarara.Administrativo.DefinicionBO;
+using Drarara.Base.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.ExcepcionWCF;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -50,9 +51,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// correspondiente al campo Pk_Co_Ban de 6 caracteres 
         /// de la tabla 'saBanco'
         /// </summary>
-        [DatabaseColumn("CampoClave1", portable: ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = Crud.CreateRead),
-        DatabaseColumn("Co_Ban", portable: ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = Crud.Read),
-        DatabaseColumn("Co_BanOri",  portable: ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = Crud.Update)]
+        [DatabaseColumn("CampoClave1", dataType: ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Navegar),
+        DatabaseColumn("Co_Ban", dataType: ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Buscar),
+        DatabaseColumn("Co_BanOri",  dataType: ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Actualizar)]
         public string Pk_Co_Ban
         {
             get { return _pk_Co_Ban; }

@@ -2,7 +2,7 @@ using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -26,9 +26,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Payee codes allow 10 characters, unlike the 6 used by the other catalog keys here.
         /// </summary>
-        [DatabaseColumnAttribute("Cod_Ben", ColumnDomain.String, CRUD = CRUD.Create, IsPk = true, Size = 10)]
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.String, CRUD = CRUD.Read, IsPk = true, Size = 10)]
-        [DatabaseColumnAttribute("Cod_BenOri", ColumnDomain.String, CRUD = CRUD.Update, IsPk = true, Size = 10)]
+        [DatabaseColumnAttribute("Cod_Ben", ColumnDomain.String, CRUD = Buscar, IsPk = true, Size = 10)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.String, CRUD = Navegar, IsPk = true, Size = 10)]
+        [DatabaseColumnAttribute("Cod_BenOri", ColumnDomain.String, CRUD = Actualizar, IsPk = true, Size = 10)]
         public string Pk_Cod_Ben
         {
             get { return pk_cod_ben; }

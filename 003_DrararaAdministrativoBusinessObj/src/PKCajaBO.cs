@@ -1,6 +1,6 @@
 using System;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using System.Data;
@@ -37,11 +37,11 @@ namespace Drarara.Administrativo.BusinessObjects
 
         /// <summary>
         /// The attribute order differs from the other keys, but the mapping is the same: read by
-        /// Cod_Caja, create by CampoClave1, update by Cod_CajaOri.
+        /// Cod_Caja, navigation by CampoClave1, update by Cod_CajaOri.
         /// </summary>
-        [DatabaseColumn("Cod_Caja", ColumnDomain.STRING, Size = 6, IsPk = true, CRUD = ColumnCRUD.READ)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.STRING, Size = 6, IsPk = true, CRUD = ColumnCRUD.CREATE)]
-        [DatabaseColumn("Cod_CajaOri", ColumnDomain.STRING, Size = 6, IsPk = true, CRUD = ColumnCRUD.UPDATE)]
+        [DatabaseColumn("Cod_Caja", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumn("Cod_CajaOri", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Actualizar)]
         public string PkCodCaja
         {
             get

@@ -1,6 +1,6 @@
 using System;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using System.Data;
@@ -43,12 +43,12 @@ namespace Drarara.Administrativo.BusinessObjects
 
         #region Propiedades
         /// <summary>
-        /// Co_Cheq_Dev is used on insert, Co_Cheq_DevOri on update to locate the row by its
-        /// previous code, and CampoClave1 on select.
+        /// Co_Cheq_Dev is used on select, Co_Cheq_DevOri on update to locate the row by its
+        /// previous code, and CampoClave1 on navigation.
         /// </summary>
-        [DatabaseColumn("Co_Cheq_Dev", ColumnDomain.Caracteter, Size = 20,IsPk = true, CRUD = ColumnsDMLOperation.Insert)]
-        [DatabaseColumn("Co_Cheq_DevOri", ColumnDomain.Caracteter, Size = 20, IsPk = true, CRUD=ColumnsDMLOperation.Update)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Caracteter, Size = 20, IsPk = true, CRUD=ColumnsDMLOperation.Select)]
+        [DatabaseColumn("Co_Cheq_Dev", ColumnDomain.Char, Size = 20,IsPk = true, CRUD = Buscar)]
+        [DatabaseColumn("Co_Cheq_DevOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD=Actualizar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 20, IsPk = true, CRUD=Navegar)]
         public string Pk_Co_Cheq_Dev
         {
             get { return _pkco_cheq_dev; }

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.ExcepcionWCF;
 using System.Data;
@@ -34,9 +34,9 @@ namespace Drarara.Administrativo.BusinessObjects
     #endregion Constructores
     #region Propiedades
 
-    [DatabaseColumn("Co_Cheq_Dev", ColumnDomain.String, 20, CRUD = CRUD.Select, IsPk = true)]
-    [DatabaseColumn("Co_Cheq_DevOri", ColumnDomain.String, 20, CRUD = CRUD.Update, IsPk = true)]
-    [DatabaseColumn("CampoClave1", ColumnDomain.String, 20, CRUD = CRUD.AllInsert, IsPk = true)]
+    [DatabaseColumn("Co_Cheq_Dev", ColumnDomain.String, 20, CRUD = Buscar, IsPk = true)]
+    [DatabaseColumn("Co_Cheq_DevOri", ColumnDomain.String, 20, CRUD = Actualizar, IsPk = true)]
+    [DatabaseColumn("CampoClave1", ColumnDomain.String, 20, CRUD = Navegar, IsPk = true)]
     public string Pk_Co_Cheq_Dev
     {
       get { return _pkco_cheq_dev; }

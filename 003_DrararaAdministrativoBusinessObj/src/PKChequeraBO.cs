@@ -2,7 +2,7 @@ using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -29,9 +29,9 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             _pkCoChra = bo.PkCoChra;
         }
-        [DatabaseColumnAttribute("Co_ChraOri", ColumnDomain.String, CRUD = CRUD.Update, IsPk = true, Size = 6)]
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.String, CRUD = CRUD.Read, IsPk = true, Size = 6)]
-        [DatabaseColumnAttribute("Co_Chra", ColumnDomain.String, CRUD = CRUD.Create, IsPk = true, Size = 6)]
+        [DatabaseColumnAttribute("Co_ChraOri", ColumnDomain.String, CRUD = Actualizar, IsPk = true, Size = 6)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.String, CRUD = Navegar, IsPk = true, Size = 6)]
+        [DatabaseColumnAttribute("Co_Chra", ColumnDomain.String, CRUD = Buscar, IsPk = true, Size = 6)]
         public string PkCoChra
         {
             get { return _pkCoChra; }

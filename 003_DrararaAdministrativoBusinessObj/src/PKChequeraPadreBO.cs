@@ -1,5 +1,6 @@
 using System;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using DatabaseTableATR = Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Data;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -39,12 +40,12 @@ namespace Drarara.Administrativo.BusinessObjects
         
         /// <summary>
         /// One property feeds three column mappings: the original key used to find the stored row,
-        /// the key written back on save, and the generic key parameter. All three are sized to 6
+        /// the key sent on read, and the generic key parameter. All three are sized to 6
         /// characters.
         /// </summary>
-        [DatabaseColumnAttribute("co_chraOri", DatabaseTableATR.ColumnDomain.String, Size = 6, IsPk = true, CRUD = DatabaseTableATR.DatabaseColumnAttribute.GetObjectOld)]
-        [DatabaseColumnAttribute("co_chra", DatabaseTableATR.ColumnDomain.String, Size = 6, IsPk = true, CRUD = DatabaseTableATR.DatabaseColumnAttribute.Persistir)]
-        [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.String, Size = 6, IsPk = true, CRUD = DatabaseTableATR.DatabaseColumnAttribute.CrearParametros)]
+        [DatabaseColumnAttribute("co_chraOri", DatabaseTableATR.ColumnDomain.String, Size = 6, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumnAttribute("co_chra", DatabaseTableATR.ColumnDomain.String, Size = 6, IsPk = true, CRUD = Buscar | BuscarRenglones)]
+        [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.String, Size = 6, IsPk = true, CRUD = Navegar)]
         public string PkCoChra
         {
             set
@@ -64,7 +65,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Status is marked as part of the key, so a row is identified by both the checkbook code
         /// and its status.
         /// </summary>
-        [DatabaseColumnAttribute("Status", DatabaseTableATR.ColumnDomain.String, Size = 3, IsPk = true, CRUD = DatabaseTableATR.DatabaseColumnAttribute.Persistir)]
+        [DatabaseColumnAttribute("Status", DatabaseTableATR.ColumnDomain.String, Size = 3, IsPk = true, CRUD = Buscar | BuscarRenglones)]
         public string Status
         {
             set

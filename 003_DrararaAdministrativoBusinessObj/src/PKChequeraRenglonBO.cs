@@ -2,7 +2,8 @@ using System;
 using System.Windows.Forms;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using Drarara.Base.DefinicionBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.ExcepcionWCF;
 
 
@@ -13,8 +14,8 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable()]
     [DatabaseTable("saCheque"),
-    DatabaseColumn("Columna1", portable: ColumnDomain.Texto, Size = 6, CRUD = Crud.Read),
-    DatabaseColumn("Columna2", portable: ColumnDomain.Texto, Size = 20, CRUD = Crud.Read)]
+    DatabaseColumn("Columna1", dataType: ColumnDomain.VarChar, Size = 6, CRUD = ProximoCodigo),
+    DatabaseColumn("Columna2", dataType: ColumnDomain.VarChar, Size = 20, CRUD = ProximoCodigo)]
     public class PKChequeraRenglonBO : PKPersistenteBO, IPKChequeraRenglonBO
     {
         /// <summary>
@@ -53,8 +54,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// llave PkCoCheq
         /// </summary>
-        [DatabaseColumn("Co_CheqOri", portable: ColumnDomain.Texto, Size = 20, IsPk = true, CRUD = Crud.Delete),
-        DatabaseColumn("Columna2", portable: ColumnDomain.Texto, CRUD = Crud.Read)]
+        [DatabaseColumn("Co_CheqOri", dataType: ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Eliminar),
+        DatabaseColumn("Columna2", dataType: ColumnDomain.VarChar, CRUD = Buscar)]
         public string PkCoCheq
         {
             get { return _pkCoCheq; }
@@ -70,8 +71,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// llave PkCoChra
         /// </summary>
-        [DatabaseColumn("Co_ChraOri", portable: ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = Crud.Delete),
-        DatabaseColumn("Columna1", portable: ColumnDomain.Texto, CRUD = Crud.Read)]
+        [DatabaseColumn("Co_ChraOri", dataType: ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Eliminar),
+        DatabaseColumn("Columna1", dataType: ColumnDomain.VarChar, CRUD = Buscar)]
         public string PkCoChra
         {
             get { return _pkCoChra; }
@@ -85,7 +86,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// llave Pk_Reng_Num
         /// </summary>
-        [DatabaseColumn("Reng_NumOri", portable: ColumnDomain.Numero, IsPk = true, CRUD = Crud.Delete)]
+        [DatabaseColumn("Reng_NumOri", dataType: ColumnDomain.Integer, IsPk = true, CRUD = Eliminar)]
         public int Pk_Reng_Num
         {
             get { return _pkRengNum; }

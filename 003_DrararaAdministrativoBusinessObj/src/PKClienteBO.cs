@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -52,9 +52,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: Número de código del Cliente
         /// UltimoNumero: CLIEN
         /// </summary>
-        [DatabaseColumn("Co_Cli", ColumnDomain.Codigo, IsPk = true, Size = 10, CRUD = 2)]
-        [DatabaseColumn("Co_CliOri", ColumnDomain.Codigo, IsPk = true, Size = 10, CRUD = 4)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Codigo, IsPk = true, Size = 10, CRUD = 32)]
+        [DatabaseColumn("Co_Cli", ColumnDomain.Char, IsPk = true, Size = 10, CRUD = 2)]
+        [DatabaseColumn("Co_CliOri", ColumnDomain.Char, IsPk = true, Size = 10, CRUD = 4)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, IsPk = true, Size = 10, CRUD = 32)]
         public string Pk_Co_Cli
         {
             // Returns the client code; it may be null until it is assigned, since the default

@@ -4,8 +4,7 @@ using System.Data;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using DAFactory = Drarara.Administrativo.DaOl.NetSqlAzure.DAFactory;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -42,12 +41,12 @@ namespace Drarara.Administrativo.BusinessObjects
 
         private string _pk_Cob_Num;
         /// <summary>
-        /// One key value serves three roles: the current number for the old object, Cob_NumOri in
+        /// One key value serves three roles: the current number for reads, Cob_NumOri in
         /// the update's WHERE clause, and CampoClave1 for lookups by external key.
         /// </summary>
-        [DatabaseColumn("Cob_Num", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = CRUD.ObtenerObjetoOld)]
-        [DatabaseColumn("Cob_NumOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD= CRUD.Update)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, IsPk = true, Size = 20, CRUD = CRUD.ObtenerWithClaveExterna)]
+        [DatabaseColumn("Cob_Num", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Buscar | BuscarRenglones)]
+        [DatabaseColumn("Cob_NumOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD= Actualizar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, IsPk = true, Size = 20, CRUD = Navegar)]
         public string Pk_Cob_Num
         {
             set

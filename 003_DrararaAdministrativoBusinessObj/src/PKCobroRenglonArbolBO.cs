@@ -26,7 +26,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Cob_NumOri",
-            (Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Cadena), Size = 20,
+            (Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.VarChar), Size = 20,
             IsPk = true, CRUD = 8)]
         public string Pk_Cob_Num
         {

@@ -1,7 +1,7 @@
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;//usado solo en la seccion de atributos en este caso
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;//usado solo en la seccion de atributos en este caso
 using System;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -43,9 +43,9 @@ namespace Drarara.Administrativo.BusinessObjects
         #region Atributos Públicos
         /// <summary>Propiedad que almacena el código de la transacción NIVPRE.
         /// Este es único por transacción, los códigos no pueden repetirse</summary>
-        [DatabaseColumn("Co_ComipOri", ColumnDomain.Varchar, Size = 6, IsPk = true, CRUD = CRUD.SoloMatchNoLeer)]
-        [DatabaseColumn("Co_Comip", ColumnDomain.Varchar, Size = 6, IsPk = true, CRUD = CRUD.SoloLeer)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Varchar, Size = 6, IsPk = true, CRUD = CRUD.InsertNoUpdate)]
+        [DatabaseColumn("Co_ComipOri", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("Co_Comip", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Navegar)]
         public string Pk_Co_Comip
         {
             get
@@ -59,7 +59,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Contexto", ColumnDomain.Nulo, IsPk = true, CRUD = CRUD.NoLeerNiHacerInsert)]
+        [DatabaseColumn("Contexto", ColumnDomain.Integer, IsPk = true, CRUD = Ninguna)]
         public ContextoExec Contexto
         {
             get

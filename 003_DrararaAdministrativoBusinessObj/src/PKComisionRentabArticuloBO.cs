@@ -4,7 +4,7 @@ namespace Drarara.Administrativo.BusinessObjects
     using Drarara.Administrativo.DefinicionBO;
     using Drarara.Base.BusinessObjects;
     using Drarara.Base.DefinicionBO;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
     /// <summary>
     /// Key for saComisionRentabArticulo. The key columns come from PKComisionRentabilidadBO, and

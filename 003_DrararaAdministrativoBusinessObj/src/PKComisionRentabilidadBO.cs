@@ -2,8 +2,8 @@ using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -32,12 +32,12 @@ namespace Drarara.Administrativo.BusinessObjects
             ActualizarObjetoPkDesdeObjetoBase(objComisionRentabilidadBO);
         }
         /// <summary>
-        /// The same 6-character key feeds three columns: Co_ComirOri on update, CampoClave1 on read
-        /// and Co_Comir on create.
+        /// The same 6-character key feeds three columns: Co_ComirOri on update, CampoClave1 on
+        /// navigation and Co_Comir on read.
         /// </summary>
-        [DatabaseColumnAttribute("Co_ComirOri", ColumnDomain.String, CRUD = CRUD.Update, IsPk = true, Size = 6)]
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.String, CRUD = CRUD.Read, IsPk = true, Size = 6)]
-        [DatabaseColumnAttribute("Co_Comir", ColumnDomain.String, CRUD = CRUD.Create, IsPk = true, Size = 6)]
+        [DatabaseColumnAttribute("Co_ComirOri", ColumnDomain.String, CRUD = Actualizar, IsPk = true, Size = 6)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.String, CRUD = Navegar, IsPk = true, Size = 6)]
+        [DatabaseColumnAttribute("Co_Comir", ColumnDomain.String, CRUD = Buscar, IsPk = true, Size = 6)]
         public string Pk_Co_Comir
         {
             get { return _pk_co_comir; }
@@ -50,10 +50,10 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
         /// <summary>
-        /// Marked as key but with CRUD.No, so it is never sent to or read from a column; it travels
+        /// Marked as key but with CRUD = Ninguna, so it is never sent to or read from a column; it travels
         /// with the key object only.
         /// </summary>
-        [DatabaseColumnAttribute("Contexto", ColumnDomain.EnumScalar, CRUD = CRUD.No, IsPk = true)]
+        [DatabaseColumnAttribute("Contexto", ColumnDomain.Integer, CRUD = Ninguna, IsPk = true)]
         public ContextoExec Contexto
         {
             get { return _contexto; }

@@ -3,7 +3,7 @@ using System.Data;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -35,9 +35,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// One key mapped under three column names, one per CRUD mask: CampoClave1 for navigation,
         /// Co_ComiOri for the value before editing, and Co_Comi for the current value.
         /// </summary>
-        [DatabaseColumn("CampoClave1", ColumnDomain.Cadena, Size = 6, IsPk = true, CRUD = 32)]
-        [DatabaseColumn("Co_ComiOri", ColumnDomain.Cadena, Size = 6, IsPk = true, CRUD = 4)]
-        [DatabaseColumn("Co_Comi", ColumnDomain.Cadena, Size = 6, IsPk = true, CRUD = 2)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 32)]
+        [DatabaseColumn("Co_ComiOri", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 4)]
+        [DatabaseColumn("Co_Comi", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 2)]
         public String Pk_Co_Comi
         {
             get

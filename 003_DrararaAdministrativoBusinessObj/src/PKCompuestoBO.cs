@@ -1,8 +1,7 @@
 using System;
 using System.Data;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Base.DefinicionBO.Exceptions;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 
@@ -32,12 +31,12 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// The code allows up to 20 characters. Co_ArtC is used on create and delete. Co_ArtCOri
+        /// The code allows up to 20 characters. Co_ArtC is used on read and line search. Co_ArtCOri
         /// carries the old value on update.
         /// </summary>
-        [DatabaseColumn("CampoClave1", ColumnDomain.CaracterSimple, Size = 20, IsPk = true, CRUD = CRUD.CreateOrReadOrDelete)]
-        [DatabaseColumn("Co_ArtC", ColumnDomain.CaracterSimple, Size = 20, IsPk = true, CRUD = CRUD.Create | CRUD.Delete)]
-        [DatabaseColumn("Co_ArtCOri", ColumnDomain.CaracterSimple, Size = 20, IsPk = true, CRUD = CRUD.UpdateOld)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumn("Co_ArtC", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Buscar | BuscarRenglones)]
+        [DatabaseColumn("Co_ArtCOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Actualizar)]
         public string Pk_Co_ArtC
         {
             get

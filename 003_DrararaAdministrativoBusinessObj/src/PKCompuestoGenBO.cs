@@ -2,7 +2,7 @@ using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -27,12 +27,12 @@ namespace Drarara.Administrativo.BusinessObjects
             Pk_Gene_Num = objCompuestoGenBO.Pk_Gene_Num;
         }
         /// <summary>
-        /// Gene_Num is written on create and marked GetLast; the old number goes in the WHERE
+        /// Gene_Num is read, also for line searches; the old number goes in the WHERE
         /// clause through Gene_NumCOri.
         /// </summary>
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.String, CRUD = CRUD.Read, IsPk = true, Size = 20)]
-        [DatabaseColumnAttribute("Gene_NumCOri", ColumnDomain.String, CRUD = CRUD.Where, IsPk = true, Size = 20)]
-        [DatabaseColumnAttribute("Gene_Num", ColumnDomain.String, CRUD = CRUD.Create | CRUD.GetLast, IsPk = true, Size = 20)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.String, CRUD = Navegar, IsPk = true, Size = 20)]
+        [DatabaseColumnAttribute("Gene_NumCOri", ColumnDomain.String, CRUD = Actualizar, IsPk = true, Size = 20)]
+        [DatabaseColumnAttribute("Gene_Num", ColumnDomain.String, CRUD = Buscar | BuscarRenglones, IsPk = true, Size = 20)]
         public string Pk_Gene_Num
         {
             get { return _pk_Gene_Num; }

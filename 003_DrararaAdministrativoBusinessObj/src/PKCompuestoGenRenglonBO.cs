@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -55,7 +55,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Propiedad que obtiene o establece el número de generación, que es una parte o
         /// toda la llave primaria del renglón de la entidad CompuestoGen.
         /// </summary>
-        [DatabaseColumn("Gene_NumOri", ColumnDomain.Codigo, IsPk = true, Size = 20, CRUD = 8)]
+        [DatabaseColumn("Gene_NumOri", ColumnDomain.Char, IsPk = true, Size = 20, CRUD = 8)]
         public string Pk_Gene_Num
         {
             // Key object with no notification; the setter simply keeps the latest value.

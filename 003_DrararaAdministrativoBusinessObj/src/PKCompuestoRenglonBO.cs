@@ -3,7 +3,7 @@ namespace Drarara.Administrativo.BusinessObjects
     using Drarara.Administrativo.DefinicionBO;
     using Drarara.Base.BusinessObjects;
     using System;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
     #region PKCompuestoRenglonBO
 
@@ -44,7 +44,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
         #region Propiedades
 
-        [DatabaseColumnAttribute("Co_ArtCOri", ColumnDomain.String, 20, IsPk = true, CRUD = CRUD.ONLY_DELETE)]
+        [DatabaseColumnAttribute("Co_ArtCOri", ColumnDomain.String, 20, IsPk = true, CRUD = Eliminar)]
         public string Pk_Co_ArtC
         {
             get
@@ -60,7 +60,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Reng_NumOri", ColumnDomain.Integer, IsPk = true, CRUD = CRUD.ONLY_DELETE)]
+        [DatabaseColumnAttribute("Reng_NumOri", ColumnDomain.Integer, IsPk = true, CRUD = Eliminar)]
         public int Pk_Reng_Num
         {
             get

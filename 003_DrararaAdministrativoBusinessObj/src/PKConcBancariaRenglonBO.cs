@@ -2,8 +2,8 @@ using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -40,7 +40,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
 		#region Propiedades
 	
-		[DatabaseColumn("Co_Auto_Con", ColumnDomain.Caracter, Size=6, IsPk=true,CRUD=8)]
+		[DatabaseColumn("Co_Auto_Con", ColumnDomain.Char, Size=6, IsPk=true,CRUD=8)]
 		public string Pk_Co_Auto_Con
 		{
 			get { return _pk_Co_Auto_Con; }
@@ -55,7 +55,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Size is 6 here, while the movement's own mov_num column allows 20.
 		/// </summary>
-		[DatabaseColumn("Mov_Num", ColumnDomain.Caracter, Size=6, IsPk=true,CRUD=8)]
+		[DatabaseColumn("Mov_Num", ColumnDomain.Char, Size=6, IsPk=true,CRUD=8)]
 		public string Pk_Mov_Num
 		{
 			get { return _pk_Mov_Num; }

@@ -1,6 +1,6 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -44,8 +44,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Read from "Co_Auto_Con"; on update the value goes to "Co_Auto_ConOri", which identifies
         /// the row as it stood before the change.
         /// </summary>
-        [DatabaseColumn("Co_Auto_Con", ColumnDomain.String, Size = 6, IsPk = true, CRUD = CRUD_Type.R)]
-        [DatabaseColumn("Co_Auto_ConOri", ColumnDomain.String, Size = 6, IsPk = true, CRUD = CRUD_Type.U)]
+        [DatabaseColumn("Co_Auto_Con", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Buscar | BuscarRenglones)]
+        [DatabaseColumn("Co_Auto_ConOri", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Actualizar)]
         /// <summary>
         /// codigo de la conciliacion
         /// </summary>
@@ -59,7 +59,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Cod_Cta", ColumnDomain.String, Size = 6, IsPk = true, CRUD = CRUD_Type.R)]
+        [DatabaseColumn("Cod_Cta", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Buscar | BuscarRenglones)]
         /// <summary>
         /// cuenta bancaria a la que pertenece la conciliacion.
         /// </summary>
@@ -77,8 +77,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Same pattern as Pk_Co_Auto_Con: read from "Mov_Num", written as the original key
         /// "Mov_NumOri" on update.
         /// </summary>
-        [DatabaseColumn("Mov_NumOri", ColumnDomain.String, Size = 20, IsPk = true, CRUD = CRUD_Type.U)]
-        [DatabaseColumn("Mov_Num", ColumnDomain.String, Size = 20, IsPk = true, CRUD = CRUD_Type.R)]
+        [DatabaseColumn("Mov_NumOri", ColumnDomain.String, Size = 20, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("Mov_Num", ColumnDomain.String, Size = 20, IsPk = true, CRUD = Buscar | BuscarRenglones)]
         /// <summary>
         /// numero del movimiento asociado a este registro
         /// </summary>
@@ -96,7 +96,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Part of the key although it is a flag, so rows with the same account and movement but a
         /// different value are separate keys.
         /// </summary>
-        [DatabaseColumn("Con_Auto", ColumnDomain.Bool, IsPk = true, CRUD = CRUD_Type.R)]
+        [DatabaseColumn("Con_Auto", ColumnDomain.Boolean, IsPk = true, CRUD = Buscar | BuscarRenglones)]
         /// <summary>
         /// valor logico que indica si un cheque esta o no conciliado.
         /// </summary>

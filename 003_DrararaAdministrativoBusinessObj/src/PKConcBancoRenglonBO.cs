@@ -1,7 +1,7 @@
 using System;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects {
     /// <summary>
@@ -45,7 +45,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// The "Ori" columns carry the key as it was when loaded, so a delete matches the stored
         /// row even if the line itself has since been edited.
         /// </summary>
-        [DatabaseColumnAttribute("Co_Auto_ConOri", ColumnDomain.StringMedium, Size = 6, IsPk = true, CRUD = SQLCRUD.Delete)]
+        [DatabaseColumnAttribute("Co_Auto_ConOri", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Eliminar)]
         public string Pk_Co_Auto_Con
         {
             get { return _pk_Co_Auto_Con; }
@@ -57,7 +57,7 @@ namespace Drarara.Administrativo.BusinessObjects {
             }
         }
 
-        [DatabaseColumnAttribute("Mov_NumOri", ColumnDomain.StringMedium, Size = 20, IsPk = true, CRUD = SQLCRUD.Delete)]
+        [DatabaseColumnAttribute("Mov_NumOri", ColumnDomain.String, Size = 20, IsPk = true, CRUD = Eliminar)]
         public string Pk_Mov_Num
         {
             get { return _mov_Num; }

@@ -1,7 +1,7 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -56,7 +56,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad que obtiene o establece el Co_Auto_Con
         /// </summary>
-        [DatabaseColumn("Co_Auto_ConOri", ColumnDomain.Codigo, Size = 6, IsPk = true,CRUD=8)]
+        [DatabaseColumn("Co_Auto_ConOri", ColumnDomain.Char, Size = 6, IsPk = true,CRUD=8)]
         public string Pk_Co_Auto_Con
         {
             get { return _pk_Co_Auto_Con; }

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 
 using Drarara.Administrativo.DefinicionBO;
@@ -42,9 +42,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The same key is exposed under three column names with different CRUD flags, so each kind
         /// of statement uses its own parameter name for one value.
         /// </summary>
-        [DatabaseColumn("CampoClave1", ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = 32)]
-        [DatabaseColumn("Co_Cond", ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = 2)]
-        [DatabaseColumn("Co_CondOri", ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = 4)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 32)]
+        [DatabaseColumn("Co_Cond", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 2)]
+        [DatabaseColumn("Co_CondOri", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 4)]
         public string Pk_Co_Cond
         {
             get { return _pk_Co_Cond; }

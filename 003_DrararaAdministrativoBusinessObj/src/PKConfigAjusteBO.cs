@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
@@ -42,9 +42,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// One property feeds three mappings: the prior key for locating the stored row, the
         /// returned key, and a generic key field for shared lookups.
         /// </summary>
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.CodigosConsecutivosPKClaveCorta, Size = 6, IsPk = true, CRUD = CRUD.ObjetoAnt)]
-        [DatabaseColumn("Co_Config", ColumnDomain.CodigosConsecutivosPKClaveCorta, Size = 6, IsPk = true, CRUD = CRUD.ValorSalida)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.CodigosConsecutivosPKClaveMediana, Size = 6, IsPk = true, CRUD = CRUD.Campo)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("Co_Config", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Navegar)]
         public string Pk_Co_Config
         {
             get { return _pk_co_config; }

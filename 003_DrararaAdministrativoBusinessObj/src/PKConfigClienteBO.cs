@@ -3,13 +3,11 @@ namespace Drarara.Administrativo.BusinessObjects
     #region Using
     using System;
     using System.Data;
-	using Drarara.Administrativo.DefinicionBO.ConstantesSistemaME;
     using Drarara.Administrativo.DefinicionBO;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 	using Drarara.Base.DefinicionBO;
     using Drarara.Base.BusinessObjects;
 
-    using Drarara.Base.BusinessObjects.Extensions;
     #endregion
 
     /// <summary>Nombre de Clase: PKConfigClienteBO</summary>
@@ -26,9 +24,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Co_ConfigOri carries the old key for the update WHERE clause while Co_Config carries the
         /// new one, which lets the key itself be renamed.
         /// </summary>
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Varchar, Size = 8, IsPk = true, CRUD = Enumeradores.CRUD.UpdateWhereKeyOld)]
-        [DatabaseColumn("Co_Config", ColumnDomain.Varchar, Size = 8, IsPk = true, CRUD = Enumeradores.CRUD.Update)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Enumeradores.CRUD.WhereKey)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("Co_Config", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Navegar)]
         public string Pk_Co_Config
         {
             get { return _pk_co_config; }

@@ -1,7 +1,7 @@
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System;
 using System.Data;
 using System.Linq;
@@ -48,9 +48,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Here all three columns use size 6, unlike the sales configuration keys where insert and
         /// update allow 8.
         /// </summary>
-        [DatabaseColumn("CampoClave1", ColumnDomain.Caracteter, Size = 6, IsPk = true, CRUD = ColumnsDMLOperation.Select)]
-        [DatabaseColumn("Co_Config",ColumnDomain.Cadena ,Size = 6, IsPk = true, CRUD = ColumnsDMLOperation.Insert)]
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Cadena, Size = 6, IsPk = true, CRUD = ColumnsDMLOperation.Update)] 
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumn("Co_Config",ColumnDomain.VarChar ,Size = 6, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Actualizar)] 
         public string Pk_Co_Config
         {
             get { return _pk_co_config; }

@@ -1,7 +1,7 @@
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Data;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -20,8 +20,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Co_ConfigOri, and the CRUD codes pick which operation uses each column.
         /// </summary>
         [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 32)]
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Desc, Size = 8, IsPk = true, CRUD = 4)]
-        [DatabaseColumn("Co_Config", ColumnDomain.Desc, Size = 8, IsPk = true, CRUD = 2)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = 4)]
+        [DatabaseColumn("Co_Config", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = 2)]
         public string Pk_Co_Config
         {
             get { return _pk_co_config; }

@@ -3,13 +3,11 @@ namespace Drarara.Administrativo.BusinessObjects
     #region Using
     using System;
     using System.Data;
-	using Drarara.Administrativo.DefinicionBO.ConstantesSistemaME;
     using Drarara.Administrativo.DefinicionBO;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 	using Drarara.Base.DefinicionBO;
     using Drarara.Base.BusinessObjects;
 
-    using Drarara.Base.BusinessObjects.Extensions;
     #endregion
 
     /// <summary>Nombre de Clase: PKConfigCotizacionProveedorBO</summary>
@@ -23,12 +21,12 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         protected string _pk_co_config;
         /// <summary>
-        /// One property feeds three key columns: Co_Config takes the new value on update,
+        /// One property feeds three key columns: Co_Config is sent on read,
         /// Co_ConfigOri the old value for the WHERE clause, and CampoClave1 is the generic key.
         /// </summary>
-        [DatabaseColumn("Co_Config", ColumnDomain.Varchar, Size = 8, IsPk = true, CRUD = Enumeradores.CRUD.Update)]
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Varchar, Size = 8, IsPk = true, CRUD = Enumeradores.CRUD.UpdateWhereKeyOld)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Enumeradores.CRUD.WhereKey)]
+        [DatabaseColumn("Co_Config", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Navegar)]
         public string Pk_Co_Config
         {
             get { return _pk_co_config; }

@@ -1,10 +1,10 @@
 using Drarara.Administrativo.DefinicionBO;
 using System;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Data;
 using Drarara.Base.BusinessObjects;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -34,12 +34,12 @@ namespace Drarara.Administrativo.BusinessObjects
 
         #region Propiedades
         /// <summary>
-        /// Co_Config is used for read and update, and CampoClave1 for delete. Co_ConfigOri holds
-        /// the original code for read and delete, so a renamed code can still find its row.
+        /// Co_Config is used for read, and CampoClave1 for navigation. Co_ConfigOri holds the
+        /// original code for update, so a renamed code can still find its row.
         /// </summary>
-        [DatabaseColumn("Co_Config", ColumnDomain.String, Size = 8, IsPk = true, CRUD = CRUDEnum._RU)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUDEnum.___D)]
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.String, Size = 8, IsPk = true, CRUD = CRUDEnum._R_D)]
+        [DatabaseColumn("Co_Config", ColumnDomain.String, Size = 8, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.String, Size = 8, IsPk = true, CRUD = Actualizar)]
         public string Pk_Co_Config
         {
             get { return _pk_co_config; }

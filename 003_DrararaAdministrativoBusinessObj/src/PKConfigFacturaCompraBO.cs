@@ -1,7 +1,7 @@
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Data;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -19,8 +19,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The order of the attributes does not matter; each CRUD code (4, 2, 32) decides which
         /// operation uses its column.
         /// </summary>
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Desc, Size = 8, IsPk = true, CRUD = 4)]
-        [DatabaseColumn("Co_Config", ColumnDomain.Desc, Size = 8, IsPk = true, CRUD = 2)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = 4)]
+        [DatabaseColumn("Co_Config", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = 2)]
         [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 32)]
         public string Pk_Co_Config
         {

@@ -1,9 +1,9 @@
 using System;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
+using Drarara.Base.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using System.Data;
-using Drarara.Base.BusinessObjects.AccesoDatos;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -45,9 +45,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Atributo privado y su respectiva propiedad pública del objeto PK
         /// </summary>
-        [DatabaseColumnAttribute("Co_Config", dbType: ColumnDomain.tString, Size = 8, IsPk = true, CRUD = 2)]
-        [DatabaseColumnAttribute("Co_ConfigOri", dbType: ColumnDomain.tString, Size = 8, IsPk = true, CRUD = 4)]
-        [DatabaseColumnAttribute("CampoClave1", dbType: ColumnDomain.tString, Size = 6, IsPk = true, CRUD = 32)]
+        [DatabaseColumnAttribute("Co_Config", dataType: ColumnDomain.String, Size = 8, IsPk = true, CRUD = 2)]
+        [DatabaseColumnAttribute("Co_ConfigOri", dataType: ColumnDomain.String, Size = 8, IsPk = true, CRUD = 4)]
+        [DatabaseColumnAttribute("CampoClave1", dataType: ColumnDomain.String, Size = 6, IsPk = true, CRUD = 32)]
         public String Pk_Co_Config
         {
             get { return _pk_co_config; }

@@ -1,7 +1,7 @@
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System;
 using System.Data;
 using System.Linq;
@@ -45,12 +45,12 @@ namespace Drarara.Administrativo.BusinessObjects
 
         #region Campos PK
         /// <summary>
-        /// Insert and update allow 8 characters, but the select column CampoClave1 is declared with
-        /// 6, so a code of 7 or 8 characters is wider than the select size.
+        /// Read and update allow 8 characters, but the navigation column CampoClave1 is declared
+        /// with 6, so a code of 7 or 8 characters is wider than the navigation size.
         /// </summary>
-        [DatabaseColumn("Co_Config", ColumnDomain.Cadena, Size = 8, IsPk = true, CRUD = ColumnsDMLOperation.Insert)]
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.Cadena, Size = 8, IsPk = true, CRUD = ColumnsDMLOperation.Update)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Caracteter, Size = 6, IsPk = true, CRUD = ColumnsDMLOperation.Select)]
+        [DatabaseColumn("Co_Config", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Navegar)]
         public string Pk_Co_Config
         {
             get { return _pk_co_config; }

@@ -1,10 +1,10 @@
 using Drarara.Administrativo.DefinicionBO;
 using System;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Data;
 using Drarara.Base.BusinessObjects;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -37,9 +37,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// These sizes are 6, while the return settings use 8 for Co_Config and Co_ConfigOri. Keep
         /// codes within the size stated here.
         /// </summary>
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUDEnum.___D)]
-        [DatabaseColumn("Co_Config", ColumnDomain.String, Size = 6, IsPk = true, CRUD = CRUDEnum._RU)]
-        [DatabaseColumn("Co_ConfigOri", ColumnDomain.String, Size = 6, IsPk = true, CRUD = CRUDEnum._R_D)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumn("Co_Config", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumn("Co_ConfigOri", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Actualizar)]
         public string Pk_Co_Config
         {
             get { return _pk_co_config; }

@@ -1,10 +1,9 @@
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System;
 using System.Data;
 using Drarara.Base.DefinicionBO;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using ELL = Drarara.Administrativo.Objeto.Usuario;
 using Drarara.Base.ExcepcionWCF;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -32,9 +31,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <value>Valor del código de la configuración</value>
         /// <returns>Valor del código de la configuración</returns>
         /// <remarks></remarks>
-        [DatabaseColumn("CampoClave1", ColumnDomain.Varchar, Size = 6, IsPk = true, CRUD = CRUD.Read),
-            DatabaseColumn("Co_Config", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = CRUD.CreateRead),
-            DatabaseColumn("Co_ConfigOri", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = CRUD.Update)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Navegar),
+            DatabaseColumn("Co_Config", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = Buscar),
+            DatabaseColumn("Co_ConfigOri", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = Actualizar)]
         public string Pk_Co_Config
         {
             // The column attributes map this single value to three columns: CampoClave1 (Varchar

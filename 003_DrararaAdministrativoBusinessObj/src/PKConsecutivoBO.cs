@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using DefinicionBO = Drarara.Administrativo.DefinicionBO;
 
@@ -29,11 +29,11 @@ namespace Drarara.Administrativo.BusinessObjects
         {}
 
         /// <summary>
-        /// codigo allows 20 characters. It is sent as codigo on create and as CampoClave1 on
-        /// create, read and delete.
+        /// codigo allows 20 characters. It is sent as codigo on read and as CampoClave1 on
+        /// navigation.
         /// </summary>
-        [DatabaseColumn("codigo", ColumnDomain.CaracterSimple, Size = 20, IsPk = true, CRUD = CRUD.Create)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.CaracterSimple, Size = 20, IsPk = true, CRUD = CRUD.CreateOrReadOrDelete)]
+        [DatabaseColumn("codigo", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Navegar)]
         public string Pk_Codigo
         {
             get { return _pkCodigo; }
@@ -47,8 +47,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// The second key part allows 16 characters and is sent as CampoClave2.
         /// </summary>
-        [DatabaseColumn("co_consecutivo", ColumnDomain.CaracterSimple, Size = 16, IsPk = true, CRUD = CRUD.Create)]
-        [DatabaseColumn("CampoClave2", ColumnDomain.CaracterSimple, Size = 16, IsPk = true, CRUD = CRUD.CreateOrReadOrDelete)]
+        [DatabaseColumn("co_consecutivo", ColumnDomain.Char, Size = 16, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumn("CampoClave2", ColumnDomain.Char, Size = 16, IsPk = true, CRUD = Navegar)]
         public string Pk_Co_Consecutivo
         {
             get { return _pkCoConsecutivo; }

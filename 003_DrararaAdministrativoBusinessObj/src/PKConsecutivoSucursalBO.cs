@@ -1,6 +1,6 @@
 using System;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using System.Data;
@@ -37,12 +37,11 @@ namespace Drarara.Administrativo.BusinessObjects
         #region "Propiedades"
 
         /// <summary>
-        /// Codigo is used on read and search, CampoClave1 on create, and CodigoOri on delete only.
-        /// No update mapping is declared for the key.
+        /// Codigo is used on read and search, CampoClave1 on navigation, and CodigoOri on update.
         /// </summary>
-        [DatabaseColumn("Codigo", ColumnDomain.Descripcion, Size = 20, IsPk = true, CRUD = ColumnCRUD.READ | ColumnCRUD.SEARCH)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Descripcion, Size = 20, IsPk = true, CRUD = ColumnCRUD.CREATE)]
-        [DatabaseColumn("CodigoOri", ColumnDomain.Descripcion, Size = 20, IsPk = true, CRUD = ColumnCRUD.DELETE)]
+        [DatabaseColumn("Codigo", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Buscar | BuscarRenglones)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumn("CodigoOri", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Actualizar)]
         public string Pk_Codigo
         {
             get
@@ -62,8 +61,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// EsParEmp is part of the key, so the same code can exist once with true and once with
         /// false. It has no create mapping, so it is not sent on insert by this attribute.
         /// </summary>
-        [DatabaseColumn("EsParEmp", ColumnDomain.BOOLEAN, IsPk = true, CRUD = ColumnCRUD.READ | ColumnCRUD.SEARCH)]
-        [DatabaseColumn("EsParEmpOri", ColumnDomain.BOOLEAN, IsPk = true, CRUD = ColumnCRUD.DELETE)]
+        [DatabaseColumn("EsParEmp", ColumnDomain.Boolean, IsPk = true, CRUD = Buscar | BuscarRenglones)]
+        [DatabaseColumn("EsParEmpOri", ColumnDomain.Boolean, IsPk = true, CRUD = Actualizar)]
         public bool EsParEmp
         {
             get

@@ -1,7 +1,7 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -50,7 +50,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Mapped only as an "Ori" column (CRUD 8), so this value is used solely to locate the
         /// existing row.
         /// </summary>
-        [DatabaseColumn("CodigoOri", ColumnDomain.Descripcion, Size = 20, IsPk = true,CRUD = 8)]
+        [DatabaseColumn("CodigoOri", ColumnDomain.VarChar, Size = 20, IsPk = true,CRUD = 8)]
         public string Pk_Codigo
         {
             get { return _pk_Codigo; }
@@ -66,8 +66,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The flag is part of the key: its old value goes to the "Ori" column and its current
         /// value to the plain column under a different set of operations.
         /// </summary>
-        [DatabaseColumn("EsParEmpOri", ColumnDomain.Booleano, IsPk = true, CRUD = 8)]
-        [DatabaseColumn("EsParEmp", ColumnDomain.Booleano, IsPk = true, CRUD = 66)]
+        [DatabaseColumn("EsParEmpOri", ColumnDomain.Boolean, IsPk = true, CRUD = 8)]
+        [DatabaseColumn("EsParEmp", ColumnDomain.Boolean, IsPk = true, CRUD = 66)]
         public bool EsParEmp
         {
             get { return _esParEmp; }
@@ -83,7 +83,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Together with the code and the flag, the sequence code completes the original key of the
         /// row.
         /// </summary>
-        [DatabaseColumn("Co_ConsecutivoOri", ColumnDomain.Codigo, Size = 16, IsPk = true, CRUD = 8)]
+        [DatabaseColumn("Co_ConsecutivoOri", ColumnDomain.Char, Size = 16, IsPk = true, CRUD = 8)]
         public string Pk_Co_Consecutivo
         {
             get { return _pk_Co_Consecutivo; }

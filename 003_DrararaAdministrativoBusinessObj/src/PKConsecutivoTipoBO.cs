@@ -2,7 +2,7 @@ using System;
 
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -34,9 +34,9 @@ namespace Drarara.Administrativo.BusinessObjects
         #endregion
 
         /// <summary>
-        /// Used only as the original value in the update's WHERE clause.
+        /// The only key column, sent when the row is read by key.
         /// </summary>
-        [DatabaseColumn("co_consecutivo", ColumnDomain.Char, Size = 16, IsPk = true, CRUD = CRUDAction.UpdateWhere)]
+        [DatabaseColumn("co_consecutivo", ColumnDomain.Char, Size = 16, IsPk = true, CRUD = Buscar)]
         public string Pk_Co_Consecutivo
         {
             get { return _coConsecutivo; }

@@ -7,7 +7,7 @@ using Drarara.Base.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 namespace Drarara.Administrativo.BusinessObjects
 {
     /// <summary>
@@ -51,9 +51,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Proporciona el acceso a la propiedad que se utilizara como PK en la columna: INTE_NUM
         /// </summary>
-        [DatabaseColumn("INTE_NUMOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = OnCRUD.Update | OnCRUD.GetObjectOld)]
-        [DatabaseColumn("INTE_NUM", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = OnCRUD.Insert | OnCRUD.Select)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = OnCRUD.Filtro)]
+        [DatabaseColumn("INTE_NUMOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("INTE_NUM", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Navegar)]
         public string Pk_Inte_Num
         {
             get { return pk_inte_num; }

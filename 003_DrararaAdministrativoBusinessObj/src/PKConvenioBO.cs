@@ -3,7 +3,7 @@
 using System;
 using Drarara.Base.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 #endregion
@@ -45,11 +45,11 @@ namespace Drarara.Administrativo.BusinessObjects
 
         /// <summary>
         /// The same key maps to three columns by operation: the original value on update,
-        /// CampoClave1 for reading by key, and Co_Conv on ordinary reads.
+        /// CampoClave1 for navigation, and Co_Conv on ordinary reads.
         /// </summary>
-        [DatabaseColumn("Co_ConvOri", ColumnDomain.String, Size = 6, IsPk = true, CRUD = ColumnActionCRUD.Update)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.String, Size = 6, IsPk = true, CRUD = ColumnActionCRUD.ReadByPk)]
-        [DatabaseColumn("Co_Conv", ColumnDomain.String, Size = 6, IsPk = true, CRUD = ColumnActionCRUD.Read)]
+        [DatabaseColumn("Co_ConvOri", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumn("Co_Conv", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Buscar)]
         public string Pk_Co_Conv
         {
             get { return pk_co_conv; }

@@ -2,7 +2,7 @@ using System;
 
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -39,7 +39,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// The article code is limited to 30 characters and is the only key column of the table.
         /// </summary>
-        [DatabaseColumn("Co_Art", ColumnDomain.Varchar, Size = 30, IsPk = true, CRUD = 66)]
+        [DatabaseColumn("Co_Art", ColumnDomain.VarChar, Size = 30, IsPk = true, CRUD = 66)]
         public string Pk_Co_Art
         {
             get

@@ -1,7 +1,7 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 
 
@@ -25,9 +25,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The same GUID serves as the navigation key, the query key and the original key used to
         /// locate the row on update.
         /// </summary>
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.CLAVE_PRIMARIA_GUID, IsPk = true, CRUD = CRUD.Navegacion)]
-        [DatabaseColumnAttribute("Cod_Costo_Historico_Entrada", ColumnDomain.CLAVE_PRIMARIA_GUID, IsPk = true, CRUD = CRUD.Consultar)]
-        [DatabaseColumnAttribute("Cod_Costo_Historico_EntradaOri", ColumnDomain.CLAVE_PRIMARIA_GUID, IsPk = true, CRUD = CRUD.Actualizar)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.Guid, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumnAttribute("Cod_Costo_Historico_Entrada", ColumnDomain.Guid, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumnAttribute("Cod_Costo_Historico_EntradaOri", ColumnDomain.Guid, IsPk = true, CRUD = Actualizar)]
         public System.Guid Cod_Costo_Historico_Entrada
         {
             get

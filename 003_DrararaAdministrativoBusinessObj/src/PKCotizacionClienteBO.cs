@@ -3,7 +3,7 @@ using System.Data;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -19,13 +19,13 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         public PKCotizacionClienteBO()
         {
-            Contexto = AuxiliarDefinicionBO.IdPantalla.PedidosDeClientes;          
+            Contexto = AuxiliarDefinicionBO.IdPantalla.PedidoVenta;          
         }
 
         public PKCotizacionClienteBO(ICotizacionClienteBO objCotizacionClienteBO)
             : base(objCotizacionClienteBO)
         {
-            Contexto = AuxiliarDefinicionBO.IdPantalla.PedidosDeClientes;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.PedidoVenta;
         }
         #endregion
     }

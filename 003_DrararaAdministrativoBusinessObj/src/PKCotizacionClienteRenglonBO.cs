@@ -20,7 +20,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // The context is fixed here so that every quote-line key identifies itself as
             // belonging to the customer quote screen.
-            Contexto = AuxiliarDefinicionBO.IdPantalla.COTIZACIONCLIENTE;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.CotizacionCliente;
 
         }
         /// <summary>
@@ -33,7 +33,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // Contexto is assigned after the base constructor has copied the key fields, so this
             // value is the one the object ends up with.
-            Contexto = AuxiliarDefinicionBO.IdPantalla.COTIZACIONCLIENTE;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.CotizacionCliente;
 
         }
     }

@@ -1,7 +1,7 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Data;
 using Drarara.Base.BusinessObjects;
 namespace Drarara.Administrativo.BusinessObjects
@@ -49,12 +49,12 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The property name differs from the column, which is co_cta_ingr_egr; the mapping uses
         /// the attribute names, not the property name.
         /// </summary>
-        [DatabaseColumn("co_cta_ingr_egr", ColumnDomain.IsString, Size = 20,
-            CRUD = CRUDConstants.CreateReadUpdate, IsPk = true)]
-        [DatabaseColumn("co_cta_ingr_egrOri", ColumnDomain.IsString, Size = 20,
-            CRUD = CRUDConstants.ReadDeleteUpdateNoSpace, IsPk = true)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.IsString, Size = 20,
-            CRUD = CRUDConstants.ReadDeleteNoSpace, IsPk = true)]
+        [DatabaseColumn("co_cta_ingr_egr", ColumnDomain.String, Size = 20,
+            CRUD = Buscar, IsPk = true)]
+        [DatabaseColumn("co_cta_ingr_egrOri", ColumnDomain.String, Size = 20,
+            CRUD = Actualizar, IsPk = true)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.String, Size = 20,
+            CRUD = Navegar, IsPk = true)]
         /// <summary>
         /// Chiave primaria
         /// </summary>

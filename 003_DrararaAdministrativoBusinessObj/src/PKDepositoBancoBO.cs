@@ -2,7 +2,7 @@ using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -27,12 +27,12 @@ namespace Drarara.Administrativo.BusinessObjects
             ActualizarObjetoPkDesdeObjetoBase(objDepositoBancoBO);            
         }
         /// <summary>
-        /// The old number is used only to find the row, while Dep_Num is written on create and
-        /// marked GetLast.
+        /// The old number is used only to find the row, while Dep_Num is read, also for line
+        /// searches.
         /// </summary>
-        [DatabaseColumnAttribute("Dep_NumOri", ColumnDomain.String, CRUD = CRUD.Where, IsPk = true, Size = 20)]
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.String, CRUD = CRUD.Read, IsPk = true, Size = 20)]
-        [DatabaseColumnAttribute("Dep_Num", ColumnDomain.String, CRUD = CRUD.Create | CRUD.GetLast, IsPk = true, Size = 20)]
+        [DatabaseColumnAttribute("Dep_NumOri", ColumnDomain.String, CRUD = Actualizar, IsPk = true, Size = 20)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.String, CRUD = Navegar, IsPk = true, Size = 20)]
+        [DatabaseColumnAttribute("Dep_Num", ColumnDomain.String, CRUD = Buscar | BuscarRenglones, IsPk = true, Size = 20)]
         public string Pk_Dep_Num
         {
             get { return _pk_Dep_Num; }

@@ -1,11 +1,10 @@
 using System;
 
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.BusinessObjects.ConflictHelper;
 using Drarara.Base.ExcepcionWCF;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -33,10 +32,10 @@ namespace Drarara.Administrativo.BusinessObjects
         #region Propiedades
         private String _pk_Dep_Num;
         /// <summary>
-        /// Mapped only as Dep_NumOri and only for update. The constructor does not set it, so the
+        /// Mapped only as Dep_NumOri and only for delete. The constructor does not set it, so the
         /// caller must assign it.
         /// </summary>
-        [DatabaseColumn("Dep_NumOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = CRUDActions.Update)]
+        [DatabaseColumn("Dep_NumOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Eliminar)]
         public String Pk_Dep_Num
         {
             get { return _pk_Dep_Num; }

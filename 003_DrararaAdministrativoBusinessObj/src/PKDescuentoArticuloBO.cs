@@ -3,7 +3,6 @@ using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Administrativo.Objeto.Usuario;
 
 namespace Drarara.Administrativo.BusinessObjects
 {

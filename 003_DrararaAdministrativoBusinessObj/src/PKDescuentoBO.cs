@@ -2,9 +2,8 @@ using System;
 using System.Data.SqlTypes;
  using System.Data;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.BusinessObjects.Auxiliar;
 
 
 using Drarara.Base.BusinessObjects;
@@ -55,9 +54,9 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
         /// Propiedad de Clase PK de tipo char(6)
 		/// </summary>
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.CHAR, Size = 6, IsPk = true, CRUD = CRUDColumnType.Ignorar)]
-        [DatabaseColumnAttribute("co_desc", ColumnDomain.CHAR, Size = 6, IsPk = true, CRUD = CRUDColumnType.Default)]
-        [DatabaseColumnAttribute("co_descOri", ColumnDomain.CHAR, Size = 6, IsPk = true, CRUD = CRUDColumnType.IgualInsert)]        
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumnAttribute("co_desc", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumnAttribute("co_descOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Actualizar)]        
 		public string PkCoDesc
 		{
 			// The same value is mapped three ways by the attributes above: the CampoClave1 alias
@@ -79,7 +78,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Marked as a key, but CRUD is Ninguno, so the execution context travels with the key
         /// without being written to a column.
         /// </summary>
-        [DatabaseColumnAttribute("Contexto", ColumnDomain.INTEGER, IsPk = true, CRUD = CRUDColumnType.Ninguno)]
+        [DatabaseColumnAttribute("Contexto", ColumnDomain.Integer, IsPk = true, CRUD = Ninguna)]
         public AuxiliarDefinicionBOBase.ContextoExec Contexto
         {
             get { return _contexto; }

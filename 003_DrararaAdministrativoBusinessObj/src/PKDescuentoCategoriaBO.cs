@@ -3,7 +3,7 @@ namespace Drarara.Administrativo.BusinessObjects
     using System;
     using Drarara.Administrativo.DefinicionBO;
     using Drarara.Base.DefinicionBO;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
     /// <summary>
     /// Key for saDescCategoria. It reuses the key columns of PKDescuentoBO, with only the table

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.DefinicionBO;
 
 using Drarara.Administrativo.DefinicionBO;
@@ -46,9 +46,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// One value under three column names; the CRUD flag decides which statement uses each
         /// name.
         /// </summary>
-        [DatabaseColumn("Co_Desc", ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = 2)]
-        [DatabaseColumn("Co_DescOri", ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = 4)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = 32)]
+        [DatabaseColumn("Co_Desc", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 2)]
+        [DatabaseColumn("Co_DescOri", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 4)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 32)]
         public string Pk_Co_Desc
         {
             get { return _co_Desc; }

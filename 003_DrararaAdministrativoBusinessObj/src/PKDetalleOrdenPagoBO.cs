@@ -2,7 +2,7 @@ using System;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -43,9 +43,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Función: get y set  del  campo | Pk_Ord_Num |
         /// Número de Orden Pago
         /// </summary>
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.ID, Size = 30, IsPk = true, CRUD = PK_CRUD.N)]
-        [DatabaseColumnAttribute("Ord_Num", ColumnDomain.ID, Size = 20, IsPk = true, CRUD = PK_CRUD.R | PK_CRUD.B)]
-        [DatabaseColumnAttribute("Ord_NumOri", ColumnDomain.ID, Size = 20, IsPk = true, CRUD = PK_CRUD.D)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.Char, Size = 30, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumnAttribute("Ord_Num", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Buscar | BuscarRenglones)]
+        [DatabaseColumnAttribute("Ord_NumOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Actualizar)]
         public string Pk_Ord_Num
         {
             // Navigation key CampoClave1 allows 30 characters while Ord_Num and Ord_NumOri allow

@@ -1,7 +1,7 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -44,7 +44,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Mapped only as an original key column, used to find the existing detail row when its
         /// order number changes.
         /// </summary>
-        [DatabaseColumn("Ord_NumOri", ColumnDomain.Codigo, IsPk = true, Size = 20, CRUD = 8)]
+        [DatabaseColumn("Ord_NumOri", ColumnDomain.Char, IsPk = true, Size = 20, CRUD = 8)]
         public string Pk_Ord_Num
         {
             get { return _pk_Ord_Num; }

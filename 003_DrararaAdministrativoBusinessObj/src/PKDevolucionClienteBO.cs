@@ -1,9 +1,8 @@
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System;
 using System.Data;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using ELL = Drarara.Administrativo.Objeto.Usuario;
 using Drarara.Base.ExcepcionWCF;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -27,7 +26,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // A customer return uses the sales-return screen context even though the class name
             // refers to the customer.
-            Contexto = AuxiliarDefinicionBO.IdPantalla.DevolucionVenta;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.DevolucionCliente;
         }
 
         /// <summary>
@@ -40,7 +39,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // Runs after copying from the return object, so the context is always the return
             // screen.
-            Contexto = AuxiliarDefinicionBO.IdPantalla.DevolucionVenta;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.DevolucionCliente;
         }
 
     }

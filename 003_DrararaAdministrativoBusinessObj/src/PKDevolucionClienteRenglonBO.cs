@@ -10,7 +10,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // Both constructors set the same context; the copy constructor sets it again after the
             // base constructor runs.
-            Contexto = AuxiliarDefinicionBO.IdPantalla.DespachoDevolucion;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.DevolucionCliente;
         }
 
         /// <summary>
@@ -19,7 +19,7 @@ namespace Drarara.Administrativo.BusinessObjects
         public PKDevolucionClienteRenglonBO(IDevolucionClienteRenglonBO objDevolucionClienteRenglonBO)
             : base((IProcesoVentaRenglonBO)objDevolucionClienteRenglonBO)
         {
-            Contexto = AuxiliarDefinicionBO.IdPantalla.DespachoDevolucion;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.DevolucionCliente;
         }        
         
         

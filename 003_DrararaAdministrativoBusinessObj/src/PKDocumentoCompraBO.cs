@@ -1,6 +1,6 @@
 using System;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using System.Data;
@@ -40,13 +40,13 @@ namespace Drarara.Administrativo.BusinessObjects
 
         #region IPKDocumentoCompraBO Members
         /// <summary>
-        /// Each column name serves one operation: Nro_Doc on insert, CampoClave2 on select and
+        /// Each column name serves one operation: Nro_Doc on select, CampoClave2 on navigation and
         /// Nro_DocOri on update, where it holds the number before any change so the row can still
         /// be found.
         /// </summary>
-        [DatabaseColumn("Nro_Doc", ColumnDomain.Caracteter, Size = 20, IsPk = true, CRUD=ColumnsDMLOperation.Insert)]
-        [DatabaseColumn("CampoClave2", ColumnDomain.Caracteter, Size = 20, IsPk = true, CRUD = ColumnsDMLOperation.Select )]
-        [DatabaseColumn("Nro_DocOri", ColumnDomain.Caracteter, Size = 20, IsPk = true, CRUD = ColumnsDMLOperation.Update)]
+        [DatabaseColumn("Nro_Doc", ColumnDomain.Char, Size = 20, IsPk = true, CRUD=Buscar | BuscarRenglones)]
+        [DatabaseColumn("CampoClave2", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Navegar )]
+        [DatabaseColumn("Nro_DocOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Actualizar)]
         public string Pk_Nro_Doc
         {
             get { return _pk_Nro_Doc; }
@@ -60,12 +60,12 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// The document type follows the same pattern as the number: Co_Tipo_Doc on insert,
-        /// CampoClave1 on select and Co_Tipo_DocOri on update, each limited to 6 characters.
+        /// The document type follows the same pattern as the number: Co_Tipo_Doc on select,
+        /// CampoClave1 on navigation and Co_Tipo_DocOri on update, each limited to 6 characters.
         /// </summary>
-        [DatabaseColumn("Co_Tipo_DocOri", ColumnDomain.Caracteter, Size = 6, IsPk = true, CRUD = ColumnsDMLOperation.Update)]
-        [DatabaseColumn("Co_Tipo_Doc", ColumnDomain.Caracteter, Size = 6, IsPk = true, CRUD = ColumnsDMLOperation.Insert)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Caracteter, Size = 6, IsPk = true, CRUD = ColumnsDMLOperation.Select)]
+        [DatabaseColumn("Co_Tipo_DocOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("Co_Tipo_Doc", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Buscar | BuscarRenglones)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Navegar)]
         public string Pk_Co_Tipo_Doc
         {
             get { return _pk_Tipo_Doc; }

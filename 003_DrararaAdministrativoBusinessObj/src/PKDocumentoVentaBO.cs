@@ -1,6 +1,6 @@
 using System;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using System.Data;
 
@@ -24,9 +24,9 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// The same value maps to three columns: a read-only navigation key, the current number,
 		/// and the previous number used to locate the row on update.
 		/// </summary>
-		[DatabaseColumn("CampoClave2", ColumnDomain.Text, IsPk = true, CRUD = CRUD.Read, Size = 20)]
-		[DatabaseColumn("Nro_Doc", ColumnDomain.Text, IsPk = true, CRUD = CRUD.Update | CRUD.Read | CRUD.Delete, Size = 20)]
-		[DatabaseColumn("Nro_DocOri", ColumnDomain.Text, IsPk = true, CRUD = CRUD.Read | CRUD.Update, Size = 20)]
+		[DatabaseColumn("CampoClave2", ColumnDomain.VarChar, IsPk = true, CRUD = Navegar, Size = 20)]
+		[DatabaseColumn("Nro_Doc", ColumnDomain.VarChar, IsPk = true, CRUD = Buscar | BuscarRenglones, Size = 20)]
+		[DatabaseColumn("Nro_DocOri", ColumnDomain.VarChar, IsPk = true, CRUD = Actualizar, Size = 20)]
 		public string Pk_Nro_Doc
 		{
 			get
@@ -42,9 +42,9 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 		//Pk que forma
-		[DatabaseColumn("CampoClave1", ColumnDomain.Text, IsPk = true, CRUD = CRUD.Read, Size = 6)]
-		[DatabaseColumn("Co_Tipo_Doc", ColumnDomain.Text, IsPk = true, CRUD = CRUD.Update | CRUD.Read | CRUD.Delete, Size = 6)]
-		[DatabaseColumn("Co_Tipo_DocOri", ColumnDomain.Text, IsPk = true, CRUD = CRUD.Read | CRUD.Update, Size = 6)]
+		[DatabaseColumn("CampoClave1", ColumnDomain.VarChar, IsPk = true, CRUD = Navegar, Size = 6)]
+		[DatabaseColumn("Co_Tipo_Doc", ColumnDomain.VarChar, IsPk = true, CRUD = Buscar | BuscarRenglones, Size = 6)]
+		[DatabaseColumn("Co_Tipo_DocOri", ColumnDomain.VarChar, IsPk = true, CRUD = Actualizar, Size = 6)]
 		public string Pk_Co_Tipo_Doc
 		{
 			get

@@ -3,7 +3,7 @@ using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 namespace Drarara.Administrativo.BusinessObjects
 {
     [Serializable()]
@@ -35,7 +35,7 @@ namespace Drarara.Administrativo.BusinessObjects
        /// Maps to the Ori column, holding the document type the line comes from, under CRUD code 8;
        /// limited to 6 characters.
        /// </summary>
-       [DatabaseColumn("Co_Tipo_DocOri", ColumnDomain.Varchar, Size = 6, IsPk = true, CRUD = 8)]
+       [DatabaseColumn("Co_Tipo_DocOri", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 8)]
         public string Pk_Co_Tipo_Doc
         {
             get 
@@ -53,7 +53,7 @@ namespace Drarara.Administrativo.BusinessObjects
        /// Holds the original document number, up to 20 characters, used with the type above to
        /// identify the line.
        /// </summary>
-       [DatabaseColumn("Nro_DocOri", ColumnDomain.Varchar, Size = 20, IsPk = true, CRUD = 8)]
+       [DatabaseColumn("Nro_DocOri", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = 8)]
         public string Pk_Nro_Doc
         {
             get 

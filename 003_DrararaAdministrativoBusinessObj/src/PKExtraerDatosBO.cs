@@ -3,9 +3,8 @@ using System.Data.SqlClient;
 using System.Data;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DatosBD;
 
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -15,7 +14,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("MPEXTDAT")]
-    [DatabaseColumn("Columna1", ColumnDomain.StringFixed, Size = 12, CRUD = ColumnCrud.Insert)]
+    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 12, CRUD = ProximoCodigo)]
     [Navegacion("Columna1", SqlDbType.VarChar, "co_extdat")]
     public class PKExtraerDatosBO : PKManejaConcurrenciaBO, IPKExtraerDatosBO
     {
@@ -46,9 +45,9 @@ namespace Drarara.Administrativo.BusinessObjects
         
 	    #region Propiedades
         /// <summary>
-        /// The key is written only when inserting.
+        /// The key is sent when the row is read.
         /// </summary>
-        [DatabaseColumnAttribute("Co_ExtDat", ColumnDomain.StringVariable, Size = 6, IsPk = true, CRUD = ColumnCrud.Insert)]
+        [DatabaseColumnAttribute("Co_ExtDat", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Buscar)]
         public string Co_ExtDat
         {
             get { return pk_Co_ExtDat; }

@@ -4,7 +4,7 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -25,7 +25,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // Marks this key as belonging to the purchases screen, and the Doc_Num column drives
             // navigation.
-            this.Contexto = AuxiliarDefinicionBO.IdPantalla.Compras;
+            this.Contexto = AuxiliarDefinicionBO.IdPantalla.FacturaCompra;
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // Assigned after the base constructor has copied the invoice, so the purchases context
             // always wins.
-            this.Contexto = AuxiliarDefinicionBO.IdPantalla.Compras;
+            this.Contexto = AuxiliarDefinicionBO.IdPantalla.FacturaCompra;
         }
         #endregion Constructor
     }

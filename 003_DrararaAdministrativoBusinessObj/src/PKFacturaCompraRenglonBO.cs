@@ -1,7 +1,7 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -20,7 +20,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // The key context is set here so that the constructor taking a line, which chains to
             // this one, already has it set before it copies the fields.
-            this.Contexto = IdPantalla.FacturaComprasRenglon;
+            this.Contexto = IdPantalla.FacturaCompra;
         }
         /// <summary>
         /// Constructor de la clase enviando como parametro los datos de la Factura de compra

@@ -1,9 +1,8 @@
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System;
 using System.Data;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using ELL = Drarara.Administrativo.Objeto.Usuario;
 using Drarara.Base.ExcepcionWCF;
 using System.ServiceModel;
 

@@ -23,7 +23,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // Marks this line key as belonging to the invoice screen; both constructors set it
             // after the base constructor runs.
-            this.Contexto = AuxiliarDefinicionBO.IdPantalla.Factura;
+            this.Contexto = AuxiliarDefinicionBO.IdPantalla.FacturaVenta;
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace Drarara.Administrativo.BusinessObjects
             : base(objFacturaVentaRenglonBO)
         {
             // Replaces any context the base constructor may have set from the line object.
-            this.Contexto = AuxiliarDefinicionBO.IdPantalla.Factura;
+            this.Contexto = AuxiliarDefinicionBO.IdPantalla.FacturaVenta;
         }
 
         #endregion Constructor

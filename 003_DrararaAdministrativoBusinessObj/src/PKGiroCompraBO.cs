@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.ExcepcionWCF;
 using System.Data;
@@ -37,9 +37,9 @@ namespace Drarara.Administrativo.BusinessObjects
     /// The same property maps to Co_Giro, Co_GiroOri and CampoClave1, chosen by the CRUD flags of
     /// each statement.
     /// </summary>
-    [DatabaseColumn("Co_Giro", ColumnDomain.String, 20, CRUD = CRUD.AllUpdate | CRUD.Select, IsPk = true)]
-    [DatabaseColumn("Co_GiroOri", ColumnDomain.String, 20, CRUD = CRUD.Delete, IsPk = true)]
-    [DatabaseColumn("CampoClave1", ColumnDomain.String, 20, CRUD = CRUD.AllInsert, IsPk = true)]
+    [DatabaseColumn("Co_Giro", ColumnDomain.String, 20, CRUD = Buscar | BuscarRenglones, IsPk = true)]
+    [DatabaseColumn("Co_GiroOri", ColumnDomain.String, 20, CRUD = Actualizar, IsPk = true)]
+    [DatabaseColumn("CampoClave1", ColumnDomain.String, 20, CRUD = Navegar, IsPk = true)]
     public string Pk_Co_Giro
     {
       get { return _pk_Co_Giro; }

@@ -1,6 +1,6 @@
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects

@@ -1,6 +1,7 @@
 using System;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
+using Drarara.Base.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -34,7 +35,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Size 20 limits the code that the column can hold.
         /// </summary>
-        [DatabaseColumnAttribute("Co_GiroOri", dbType: Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.tString, Size = 20, IsPk = true, CRUD = 8)]
+        [DatabaseColumnAttribute("Co_GiroOri", dataType: Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.String, Size = 20, IsPk = true, CRUD = 8)]
         public String Pk_Co_Giro
         {
             get { return _pk_Co_Giro; }

@@ -4,7 +4,7 @@
 
 using System;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -52,9 +52,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// columna: Co_Art
         /// Tipo: Char  - Size: 30
         /// </summary>
-        [DatabaseColumn("Co_artOri", (ColumnDomain)DatabaseColumnAttribute.Dominio.Caracter, Size = 30, IsPk = true, CRUD = 4)]
-        [DatabaseColumn("CampoClave1", (ColumnDomain)DatabaseColumnAttribute.Dominio.Caracter, Size = 30, IsPk = true, CRUD = 32)]
-        [DatabaseColumn("co_art", (ColumnDomain)DatabaseColumnAttribute.Dominio.Caracter, Size = 30, IsPk = true, CRUD = 2)]
+        [DatabaseColumn("Co_artOri", ColumnDomain.Char, Size = 30, IsPk = true, CRUD = 4)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 30, IsPk = true, CRUD = 32)]
+        [DatabaseColumn("co_art", ColumnDomain.Char, Size = 30, IsPk = true, CRUD = 2)]
         public string PkCoArt
         {
             get { return _pkCoArt; }

@@ -1,7 +1,7 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -42,7 +42,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Mapped only as a condition column on the original article code, so it locates the row
         /// and is never written as a value.
         /// </summary>
-        [DatabaseColumn("co_artOri", ColumnDomain.TEXTO, Size = 30, IsPk = true, CRUD = CRUD.CONDICION)]
+        [DatabaseColumn("co_artOri", ColumnDomain.VarChar, Size = 30, IsPk = true, CRUD = Eliminar)]
         public string PkCoArt
         {
             get { return _pkCoArt; }

@@ -1,6 +1,6 @@
 using System;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using System.Data;
@@ -35,11 +35,11 @@ namespace Drarara.Administrativo.BusinessObjects
 
         /// <summary>
         /// The article part is 30 characters, unlike the other 6-character keys. It maps to
-        /// CampoClave1 on create, Co_ArtOri on update and Co_Art on read.
+        /// CampoClave1 on navigation, Co_ArtOri on update and Co_Art on read.
         /// </summary>
-        [DatabaseColumn("CampoClave1", ColumnDomain.STRING, Size = 30, IsPk = true, CRUD = ColumnCRUD.CREATE)]
-        [DatabaseColumn("Co_ArtOri", ColumnDomain.STRING, Size = 30, IsPk = true, CRUD = ColumnCRUD.UPDATE)]
-        [DatabaseColumn("Co_Art", ColumnDomain.STRING, Size = 30, IsPk = true, CRUD = ColumnCRUD.READ)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.String, Size = 30, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumn("Co_ArtOri", ColumnDomain.String, Size = 30, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("Co_Art", ColumnDomain.String, Size = 30, IsPk = true, CRUD = Buscar)]
         public string Pk_Co_Art
         {
             get
@@ -56,12 +56,12 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// The second key part follows the same create, update and read split, using CampoClave2,
+        /// The second key part follows the same navigation, update and read split, using CampoClave2,
         /// TipOri and Tip. Both parts must be set to identify one image.
         /// </summary>
-        [DatabaseColumn("CampoClave2", ColumnDomain.STRING, Size = 6, IsPk = true, CRUD = ColumnCRUD.CREATE)]
-        [DatabaseColumn("TipOri", ColumnDomain.STRING, Size = 6, IsPk = true, CRUD = ColumnCRUD.UPDATE)]
-        [DatabaseColumn("Tip", ColumnDomain.STRING, Size = 6, IsPk = true, CRUD = ColumnCRUD.READ)]
+        [DatabaseColumn("CampoClave2", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumn("TipOri", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("Tip", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Buscar)]
         public string Pk_Tip
         {
             get

@@ -3,9 +3,8 @@ using System.Data.SqlClient;
 using System.Data;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DatosBD;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -46,12 +45,12 @@ namespace Drarara.Administrativo.BusinessObjects
 
         #region Propiedades
         /// <summary>
-        /// One key mapped three ways: as the original code when updating, as the new code when
-        /// inserting, and as CampoClave1 when filtering. All three are six fixed characters wide.
+        /// One key mapped three ways: as the original code when updating, as the code when reading,
+        /// and as CampoClave1 when navigating. All three are six fixed characters wide.
         /// </summary>
-        [DatabaseColumnAttribute("cod_impuestoOri", ColumnDomain.StringFixed, Size = 6, IsPk = true, CRUD = ColumnCrud.Update)]
-        [DatabaseColumnAttribute("cod_impuesto", ColumnDomain.StringFixed, Size = 6, IsPk = true, CRUD = ColumnCrud.Insert)]
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.StringFixed, Size = 6, IsPk = true, CRUD = ColumnCrud.Filter)]
+        [DatabaseColumnAttribute("cod_impuestoOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumnAttribute("cod_impuesto", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Navegar)]
         public string Pk_Cod_Impuesto
         {
             get { return _pk_cod_impuesto; }

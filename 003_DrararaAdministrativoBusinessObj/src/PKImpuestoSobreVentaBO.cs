@@ -1,6 +1,6 @@
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -35,9 +35,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// One property maps to three key columns, each used under a different CRUD code.
         /// </summary>
-        [DatabaseColumn("FechaOri", ColumnDomain.Date, IsPk = true, CRUD = 8)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Date, IsPk = true, CRUD = 32)]
-        [DatabaseColumn("Fecha", ColumnDomain.Date, IsPk = true, CRUD = 66)] 
+        [DatabaseColumn("FechaOri", ColumnDomain.DateTime, IsPk = true, CRUD = 8)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.DateTime, IsPk = true, CRUD = 32)]
+        [DatabaseColumn("Fecha", ColumnDomain.DateTime, IsPk = true, CRUD = 66)] 
         public DateTime Pk_Fecha
         {
             get

@@ -1,6 +1,6 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 
 /// <summary>
@@ -26,7 +26,7 @@ namespace Drarara.Administrativo.BusinessObjects
         #region Variables Internas
         /// <summary>
         /// Only key field this type adds; its DatabaseColumn maps it to "FechaOri" with
-        /// CRUD_Type.D, so the date is sent as a key when a row is deleted.
+        /// Eliminar, so the date is sent as a key when a row is deleted.
         /// </summary>
         private DateTime _pk_Fecha;
         #endregion
@@ -37,7 +37,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Obtiene o establece el valor de _pk_Fecha.
         /// Tiene el mapeo hacia la BD
         /// </summary>
-        [DatabaseColumn("FechaOri", ColumnDomain.DateTime, Size = 20, IsPk = true, CRUD = CRUD_Type.D)]
+        [DatabaseColumn("FechaOri", ColumnDomain.DateTime, Size = 20, IsPk = true, CRUD = Eliminar)]
         public DateTime Pk_Fecha
         {
             get { return this._pk_Fecha; }

@@ -1,7 +1,7 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 
 
@@ -26,9 +26,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// One value feeds three columns: the original key used on update, the navigation key, and
         /// the key used in queries.
         /// </summary>
-        [DatabaseColumnAttribute("Co_InvFisicoOri", ColumnDomain.Cadena, Size = 20, IsPk = true, CRUD = CRUD.Actualizar)]
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.Cadena, Size = 20, IsPk = true, CRUD = CRUD.Navegacion)]
-        [DatabaseColumnAttribute("Co_InvFisico", ColumnDomain.Cadena, Size = 20, IsPk = true, CRUD = CRUD.Consultar)]
+        [DatabaseColumnAttribute("Co_InvFisicoOri", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumnAttribute("Co_InvFisico", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Buscar)]
         public string Pk_Co_InvFisico
         {
             get

@@ -1,6 +1,6 @@
 using System;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using System.Data;
@@ -33,13 +33,13 @@ namespace Drarara.Administrativo.BusinessObjects
         #region "Propiedades"
 
         /// <summary>
-        /// One key value maps to three columns by operation: CampoClave1 on create, Co_LinOri on
+        /// One key value maps to three columns by operation: CampoClave1 on navigation, Co_LinOri on
         /// update (the original key) and Co_Lin on read. All three must keep the same 6-character
         /// size.
         /// </summary>
-        [DatabaseColumn("CampoClave1", ColumnDomain.STRING, Size = 6, IsPk = true, CRUD = ColumnCRUD.CREATE)]
-        [DatabaseColumn("Co_LinOri", ColumnDomain.STRING, Size = 6, IsPk = true, CRUD = ColumnCRUD.UPDATE)]
-        [DatabaseColumn("Co_Lin", ColumnDomain.STRING, Size = 6, IsPk = true, CRUD = ColumnCRUD.READ)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumn("Co_LinOri", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("Co_Lin", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Buscar)]
         public string Pk_Co_Lin
         {
             get

@@ -4,11 +4,10 @@ using System.Linq;
 using System.Data;
 
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.BusinessObjects.ConflictHelper;
 using Drarara.Base.ExcepcionWCF;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -40,11 +39,11 @@ namespace Drarara.Administrativo.BusinessObjects
 
         /// <summary>
         /// The row guid is bound three ways: the plain column for select, the Ori column as key for
-        /// delete, and CampoClave1 as key for search.
+        /// update, and CampoClave1 as key for navigation.
         /// </summary>
-        [DatabaseColumn("RowGuid_Reng", ColumnDomain.UniqueIdentifier, CRUD = CRUDActions.Select)]
-        [DatabaseColumn("RowGuid_RengOri", ColumnDomain.UniqueIdentifier, IsPk = true, CRUD = CRUDActions.Delete)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.UniqueIdentifier, IsPk = true, CRUD = CRUDActions.Search)]
+        [DatabaseColumn("RowGuid_Reng", ColumnDomain.Guid, CRUD = Buscar)]
+        [DatabaseColumn("RowGuid_RengOri", ColumnDomain.Guid, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Guid, IsPk = true, CRUD = Navegar)]
         public Guid Pk_RowGuid_Reng
         {
             get { return _pk_RowGuid_Reng; }

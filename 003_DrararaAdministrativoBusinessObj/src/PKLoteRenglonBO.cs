@@ -1,11 +1,10 @@
 using System;
-using Drarara.Base.DatosBD;
 using System.Data.SqlClient;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -44,7 +43,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Mapped only to the original key column, and only for delete.
         /// </summary>
-        [DatabaseColumnAttribute("RowGuid_RengOri", ColumnDomain.PrimaryKey, IsPk = true, CRUD = ColumnCrud.Delete)]
+        [DatabaseColumnAttribute("RowGuid_RengOri", ColumnDomain.Guid, IsPk = true, CRUD = Eliminar)]
         public Guid Pk_RowGuid_Reng 
 	    { 
 		    get { return _pk_RowGuid_Reng ; }

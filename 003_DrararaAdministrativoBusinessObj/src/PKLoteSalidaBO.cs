@@ -4,11 +4,10 @@ using System.Linq;
 using System.Data;
 
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.BusinessObjects.ConflictHelper;
 using Drarara.Base.ExcepcionWCF;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -40,12 +39,12 @@ namespace Drarara.Administrativo.BusinessObjects
 
         private Guid _pk_RowGuid_Reng;
         /// <summary>
-        /// Mapped the same way as in PKLoteBO: select by RowGuid_Reng, delete by RowGuid_RengOri,
-        /// search by CampoClave1.
+        /// Mapped the same way as in PKLoteBO: select by RowGuid_Reng, update by RowGuid_RengOri,
+        /// navigation by CampoClave1.
         /// </summary>
-        [DatabaseColumn("RowGuid_Reng", ColumnDomain.UniqueIdentifier, CRUD = CRUDActions.Select)]
-        [DatabaseColumn("RowGuid_RengOri", ColumnDomain.UniqueIdentifier, IsPk = true, CRUD = CRUDActions.Delete)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.UniqueIdentifier, IsPk = true, CRUD = CRUDActions.Search)]
+        [DatabaseColumn("RowGuid_Reng", ColumnDomain.Guid, CRUD = Buscar)]
+        [DatabaseColumn("RowGuid_RengOri", ColumnDomain.Guid, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Guid, IsPk = true, CRUD = Navegar)]
         public Guid Pk_RowGuid_Reng
         {
             get { return _pk_RowGuid_Reng; }

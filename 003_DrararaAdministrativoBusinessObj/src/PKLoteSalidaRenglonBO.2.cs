@@ -1,6 +1,5 @@
 using System;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Base.DefinicionBO.CacheData;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using DatabaseTableATR = Drarara.Base.DefinicionBO.DatabaseTableATR;
@@ -12,7 +11,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// unique checks.
     /// </summary>
     [Serializable]
-    public class PKLoteSalidaRenglonBO : PKRenlgonBO, IPKLoteSalidaRenglonBO
+    public partial class PKLoteSalidaRenglonBO : PKRenlgonBO, IPKLoteSalidaRenglonBO
     {
         #region Constructores
 
@@ -34,7 +33,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
         private System.Guid _pk_RowGuid_Reng;
 
-		[DatabaseColumnAttribute("RowGuid_RengOri", DatabaseTableATR.ColumnDomain.UNIQUE_ID, IsPk = true, CRUD = DatabaseTableATR.CRUDVersion.Unique)]
+		[DatabaseColumnAttribute("RowGuid_RengOri", DatabaseTableATR.ColumnDomain.Guid, IsPk = true, CRUD = Eliminar)]
         public Guid Pk_RowGuid_Reng
         {
             set

@@ -3,30 +3,19 @@ using System.Data.SqlClient;
 
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DatosBD;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
     /// <summary>
     /// Clase de Businesobject que representa la tabla de BD saLoteSalida
     /// </summary>
-    [Serializable]
     [DatabaseTable("saLoteSalida")]
-    [DatabaseColumn("Campo", ColumnDomain.GroupByClause, 0, false, ColumnCrud.Only_Query)]
-    [DatabaseColumn("Columna1", ColumnDomain.StringVariable, 4, false, ColumnCrud.Only_Connect)]
-    public class PKLoteSalidaRenglonBO : PKLoteRenglonBO, IPKLoteSalidaRenglonBO
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, 0, Nullable = false, CRUD = ProximoCodigo)]
+    [DatabaseColumn("Columna1", ColumnDomain.VarChar, 4, Nullable = false, CRUD = ProximoCodigo)]
+    public partial class PKLoteSalidaRenglonBO
     {
-        #region Constructores
-        
-        /// <summary>
-        /// Clase de Businesobject que representa la tabla de BD saLoteSalida
-        /// </summary>
-        public PKLoteSalidaRenglonBO()
-        { 
-            
-        }
-        #endregion
        
     }
 }

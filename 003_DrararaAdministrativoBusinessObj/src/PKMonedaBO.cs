@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -51,9 +51,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// toda la llave primaria de la entidad moneda.
         /// Describe: Codigo que el usuario coloca para identificar la moneda
         /// </summary>
-        [DatabaseColumn("Co_Mone", ColumnDomain.Codigo, IsPk = true, Size = 6, CRUD = 2)]
-        [DatabaseColumn("Co_MoneOri", ColumnDomain.Codigo, IsPk = true, Size = 6, CRUD = 4)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Codigo, IsPk = true, Size = 6, CRUD = 32)]
+        [DatabaseColumn("Co_Mone", ColumnDomain.Char, IsPk = true, Size = 6, CRUD = 2)]
+        [DatabaseColumn("Co_MoneOri", ColumnDomain.Char, IsPk = true, Size = 6, CRUD = 4)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, IsPk = true, Size = 6, CRUD = 32)]
         public string Pk_Co_Mone
         {
             // The setter only stores a changed value and raises no notification, because a key

@@ -1,7 +1,7 @@
 using System.Data;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using DatabaseTableATR = Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -28,12 +28,11 @@ namespace Drarara.Administrativo.BusinessObjects
 
         #region Propiedades
 		/// <summary>
-		/// Maps to CampoClave1 for select, Mov_NumOri for reading the old row and Mov_Num for
-		/// insert. All three are limited to 20 characters.
+		/// Maps to CampoClave1 for navigation, Mov_NumOri for update and Mov_Num for select. All three are limited to 20 characters.
 		/// </summary>
-		[DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 20, IsPk = true, CRUD = DatabaseTableATR.CRUDVersion.Select)]
-        [DatabaseColumnAttribute("Mov_NumOri", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 20, IsPk = true, CRUD = DatabaseTableATR.CRUDVersion.GetObjectOld)]
-        [DatabaseColumnAttribute("Mov_Num", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 20, IsPk = true, CRUD = DatabaseTableATR.CRUDVersion.Insert)]
+		[DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumnAttribute("Mov_NumOri", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumnAttribute("Mov_Num", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Buscar)]
         public string Pk_Mov_Num
         {
             get 

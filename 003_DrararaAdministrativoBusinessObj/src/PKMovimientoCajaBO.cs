@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -34,12 +34,12 @@ namespace Drarara.Administrativo.BusinessObjects
         #region [Propiedad]
         #region [MovNum]
         /// <summary>
-        /// The same 20-character movement number maps to a mask key column, a read column and an
+        /// The same 20-character movement number maps to a navigation key column, a read column and an
         /// update column named mov_numOri.
         /// </summary>
-        [DatabaseColumn("CampoClave1", ColumnDomain.string50, Size = 20, CRUD = CRUD_Operation.Mascara, IsPk = true)]
-        [DatabaseColumn("mov_num", ColumnDomain.string50, Size=20, CRUD = CRUD_Operation.Read, IsPk = true)]
-        [DatabaseColumn("mov_numOri", ColumnDomain.string50, Size = 20, CRUD = CRUD_Operation.Update, IsPk = true)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.String, Size = 20, CRUD = Navegar, IsPk = true)]
+        [DatabaseColumn("mov_num", ColumnDomain.String, Size=20, CRUD = Buscar, IsPk = true)]
+        [DatabaseColumn("mov_numOri", ColumnDomain.String, Size = 20, CRUD = Actualizar, IsPk = true)]
         public String MovNum
         {
             get

@@ -1,8 +1,8 @@
 using System;
 using System.Data;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -17,12 +17,12 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         public PKNotaDespachoBO()
         {
-            Contexto = IdPantalla.NotaDespachoVenta;
+            Contexto = IdPantalla.NotaDespacho;
         }
         public PKNotaDespachoBO(INotaDespachoBO objNotaDespachoBO)
             : base(objNotaDespachoBO)
         {
-            Contexto = IdPantalla.NotaDespachoVenta;
+            Contexto = IdPantalla.NotaDespacho;
         }
     }
 }

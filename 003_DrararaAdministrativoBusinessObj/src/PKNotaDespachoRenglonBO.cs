@@ -2,7 +2,7 @@ using System;
 
 using Drarara.Base.DefinicionBO;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 using Drarara.Base.BusinessObjects;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -20,7 +20,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         public PKNotaDespachoRenglonBO() : base()
         {
-            this.Contexto = IdPantalla.NotaDespachoRenglon;
+            this.Contexto = IdPantalla.NotaDespacho;
         }
         /// <summary>
         /// Constructor de la clase PKNotaDespachoRenglonBO enviando como parametro todos los datos de la Nota de Despacho
@@ -31,7 +31,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // The base overload does not pass through this class's empty constructor, so Contexto
             // is assigned here after base(obj) has finished.
-            this.Contexto = IdPantalla.NotaDespachoRenglon;
+            this.Contexto = IdPantalla.NotaDespacho;
         }
         #endregion
     }

@@ -2,10 +2,9 @@ using System;
 
 using System.Data.SqlClient;
 using System.Data;
-using Drarara.Base.DatosBD;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 
 
 namespace Drarara.Administrativo.BusinessObjects

@@ -2,7 +2,7 @@ using System;
 
 using Drarara.Base.DefinicionBO;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 using Drarara.Base.BusinessObjects;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -20,7 +20,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         public PKNotaEntregaRenglonBO() : base()
         {
-            this.Contexto = IdPantalla.NotaEntregaRenglon;
+            this.Contexto = IdPantalla.NotaEntrega;
         }
         /// <summary>
         /// Constructor de la clase PKNotaEntregaRenglonBO enviando como parametro todos los datos de la Nota de Entrega   
@@ -31,7 +31,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // base(obj) skips this class's empty constructor, so Contexto is set again here. This
             // assignment runs after the base constructor, so it is the value that remains.
-            this.Contexto = IdPantalla.NotaEntregaRenglon;
+            this.Contexto = IdPantalla.NotaEntrega;
         }
         #endregion
     }

@@ -18,7 +18,7 @@ namespace Drarara.Administrativo.BusinessObjects
         public PKNotaRecepcionRenglonBO()
         {
             // This constructor ties every receipt-line key to the purchase receipt screen.
-            Contexto = AuxiliarDefinicionBO.IdPantalla.NOTARECEPCION;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.NotaRecepcionCompra;
         }
         /// <summary>
         /// Constructor de la clase   PKNotaRecepcionRenglonBO que recibe como argumento un objeto  que contiene la Primera

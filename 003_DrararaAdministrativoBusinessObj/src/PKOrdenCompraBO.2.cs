@@ -3,13 +3,13 @@ using System.Data;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
     [Serializable]
     [DatabaseTable("saOrdenCompra"), Navegacion("Columna1", SqlDbType.Char, "Doc_Num")]
-    public class PKOrdenCompraBO : PKProcesoCompraBO<IOrdenCompraBO, IOrdenCompraRenglonBO>, IPKOrdenCompraBO
+    public partial class PKOrdenCompraBO : PKProcesoCompraBO<IOrdenCompraBO, IOrdenCompraRenglonBO>, IPKOrdenCompraBO
     {
         #region Constructores
 

@@ -1,8 +1,8 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -19,7 +19,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         public PKOrdenCompraRenglonBO()
         {
-            this.Contexto = IdPantalla.Orden_Compra;
+            this.Contexto = IdPantalla.OrdenCompra;
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using DatabaseTableATR = Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Data;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -37,9 +38,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The key column holds up to 20 characters. The same value is bound as the current key,
         /// the generic key parameter and the original key used to find the row being updated.
         /// </summary>
-        [DatabaseColumnAttribute("Ord_Num", DatabaseTableATR.ColumnDomain.ObjectRTF, Size = 20, IsPk = true, CRUD = DatabaseTableATR.DatabaseColumnAttribute.Persistir)]
-        [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.ObjectRTF, Size = 20, IsPk = true, CRUD = DatabaseTableATR.DatabaseColumnAttribute.CrearParametros)]
-        [DatabaseColumnAttribute("Ord_NumOri", DatabaseTableATR.ColumnDomain.ObjectRTF, Size = 20, IsPk = true, CRUD = DatabaseTableATR.DatabaseColumnAttribute.GetObjectOld)]
+        [DatabaseColumnAttribute("Ord_Num", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Buscar | BuscarRenglones)]
+        [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumnAttribute("Ord_NumOri", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Actualizar)]
         public string Pk_Ord_Num
         {
             get { return _pk_Ord_Num; }

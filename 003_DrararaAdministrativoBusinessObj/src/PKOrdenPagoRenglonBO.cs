@@ -2,7 +2,7 @@ namespace Drarara.Administrativo.BusinessObjects
 {
     using System;
     using Drarara.Base.BusinessObjects;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
     using Drarara.Administrativo.DefinicionBO;
 
     /// <summary>
@@ -49,7 +49,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad Pk_Ord_Num
         /// </summary>
-        [DatabaseColumn("Ord_NumOri", ColumnDomain.LPKSTRING, Size = 20, IsPk = true, CRUD = Permiso.ELIMINAR)] 
+        [DatabaseColumn("Ord_NumOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Eliminar)] 
         public string Pk_Ord_Num
         {
             get { return _pk_Ord_Num; }

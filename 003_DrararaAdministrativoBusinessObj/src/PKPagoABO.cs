@@ -5,8 +5,7 @@ using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Base.BusinessObjects.AuxiliarBusinessObjects;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -22,12 +21,12 @@ namespace Drarara.Administrativo.BusinessObjects
         #region Propiedades
         private string _pk_Cob_Num;
         /// <summary>
-        /// One value feeds three columns chosen by action: Cob_Num on insert, Cob_NumOri as the
-        /// original key on update, and CampoClave1 on delete.
+        /// One value feeds three columns chosen by action: Cob_Num on select, Cob_NumOri as the
+        /// original key on update, and CampoClave1 on navigation.
         /// </summary>
-        [DatabaseColumn("Cob_Num", ColumnDomain.NVarchar, Size = 20, IsPk = true, CRUD = CRUDAction.Insertar)]
-        [DatabaseColumn("Cob_NumOri", ColumnDomain.NVarchar, Size = 20, IsPk = true, CRUD = CRUDAction.Update)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.NVarchar, Size = 20, IsPk = true, CRUD = CRUDAction.Borrar)]
+        [DatabaseColumn("Cob_Num", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Buscar | BuscarRenglones)]
+        [DatabaseColumn("Cob_NumOri", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Navegar)]
         public string Pk_Cob_Num
         {
             get

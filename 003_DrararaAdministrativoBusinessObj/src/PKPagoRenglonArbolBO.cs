@@ -2,9 +2,8 @@ using System;
 using System.Data.SqlClient;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DatosBD;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -49,7 +48,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Original collection number, used only to find the row on delete. It is twenty fixed
         /// characters wide.
         /// </summary>
-        [DatabaseColumnAttribute("Cob_NumOri", ColumnDomain.StringFixed, Size = 20, IsPk = true, CRUD = ColumnCrud.Delete)]
+        [DatabaseColumnAttribute("Cob_NumOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Eliminar)]
         public string Pk_Cob_Num
         {
             get { return _pk_Cob_Num; }

@@ -3,7 +3,7 @@ using System.Data;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -37,9 +37,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The same key is mapped for the value before editing (CRUD 4), for navigation
         /// (CampoClave1, CRUD 32) and for the current value (CRUD 2).
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_PaisOri", ColumnDomain.Cadena, Size = 6, IsPk = true, CRUD = 4)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("CampoClave1", ColumnDomain.Cadena, Size = 6, IsPk = true, CRUD = 32)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Pais", ColumnDomain.Cadena, Size = 6, IsPk = true, CRUD = 2)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_PaisOri", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 4)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 32)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Pais", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 2)]
         public String Pk_Co_Pais
         {
             get

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -52,9 +52,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Each key part has three mappings: the original value, the current value and the generic
         /// search key ("CampoClave"), each under a different CRUD set.
         /// </summary>
-        [DatabaseColumn("co_confOri", ColumnDomain.Codigo, IsPk = true, Size = 6, CRUD = 4)]
-        [DatabaseColumn("co_conf", ColumnDomain.Codigo, IsPk = true, Size = 6, CRUD = 2)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Codigo, IsPk = true, Size = 6, CRUD = 32)]
+        [DatabaseColumn("co_confOri", ColumnDomain.Char, IsPk = true, Size = 6, CRUD = 4)]
+        [DatabaseColumn("co_conf", ColumnDomain.Char, IsPk = true, Size = 6, CRUD = 2)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, IsPk = true, Size = 6, CRUD = 32)]
         public string CoConf
         {
             get { return _coConf; }
@@ -68,9 +68,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The bank code is the second part of the composite key and matches the "Columna2" search
         /// mapping.
         /// </summary>
-        [DatabaseColumn("co_ban", ColumnDomain.Codigo, IsPk = true, Size = 6, CRUD = 2)]
-        [DatabaseColumn("co_banOri", ColumnDomain.Codigo, IsPk = true, Size = 6, CRUD = 4)]
-        [DatabaseColumn("CampoClave2", ColumnDomain.Codigo, IsPk = true, Size = 6, CRUD = 32)]
+        [DatabaseColumn("co_ban", ColumnDomain.Char, IsPk = true, Size = 6, CRUD = 2)]
+        [DatabaseColumn("co_banOri", ColumnDomain.Char, IsPk = true, Size = 6, CRUD = 4)]
+        [DatabaseColumn("CampoClave2", ColumnDomain.Char, IsPk = true, Size = 6, CRUD = 32)]
         public string CoBan
         {
             get { return _coBan; }

@@ -3,7 +3,7 @@ using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.ExcepcionWCF;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Data;
 
 
@@ -47,10 +47,10 @@ namespace Drarara.Administrativo.BusinessObjects
         /// COD_EMP is declared with size 10 while CampoClave1 allows 20, so the same value is bound
         /// with two different limits.
         /// </summary>
-        [DatabaseColumn("COD_EMP", ColumnDomain.IsString, Size = 10,
-            CRUD = CRUDConstants.CreateReadUpdate, IsPk = true)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.IsString, Size = 20,
-            CRUD = CRUDConstants.ReadDeleteNoSpace, IsPk = true)]
+        [DatabaseColumn("COD_EMP", ColumnDomain.String, Size = 10,
+            CRUD = Buscar, IsPk = true)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.String, Size = 20,
+            CRUD = Navegar, IsPk = true)]
         /// <summary>
         /// Proprietà relativa al codice dell'azienda nel database alla quale 
         /// fa il mapping l'oggetto (PrimaryKey)

@@ -1,9 +1,9 @@
 using Drarara.Administrativo.DefinicionBO;
 using System;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Data;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -19,12 +19,12 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // The screen context is set in both constructors so the key resolves to the sales
             // order screen.
-            Contexto = IdPantalla.Pedido_Venta;
+            Contexto = IdPantalla.PedidoVenta;
         }
 
         public PKPedidoVentaBO(IPedidoVentaBO objPedidoVentaBO) : base(objPedidoVentaBO)
         {
-            Contexto = IdPantalla.Pedido_Venta;
+            Contexto = IdPantalla.PedidoVenta;
         }
     }
 }

@@ -1,6 +1,6 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -14,13 +14,13 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // This assignment runs after the base constructor, so it replaces any value the base
             // set.
-            Contexto = IdPantalla.Pedido;
+            Contexto = IdPantalla.PedidoVenta;
         }
 
         public PKPedidoVentaRenglonBO(IPedidoVentaRenglonBO objPedidoVentaRenglonBO)
             : base(objPedidoVentaRenglonBO)
         {
-            Contexto = IdPantalla.Pedido;
+            Contexto = IdPantalla.PedidoVenta;
         }
     }
 }

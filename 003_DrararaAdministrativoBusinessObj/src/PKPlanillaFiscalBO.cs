@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -45,9 +45,9 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Propiedad Cod_Plan
 		/// </summary>
-		[DatabaseColumn("CampoClave1", ColumnDomain.LPKSTRING, Size = 6, IsPk = true, CRUD = Permiso.GETOBJECT)]
-		[DatabaseColumn("Cod_Plan", ColumnDomain.LPKSTRING, Size = 6, IsPk = true, CRUD = Permiso.CREAR)]
-		[DatabaseColumn("Cod_PlanOri", ColumnDomain.LPKSTRING, Size = 6, IsPk = true, CRUD = Permiso.EDITAR)]
+		[DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Navegar)]
+		[DatabaseColumn("Cod_Plan", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Buscar)]
+		[DatabaseColumn("Cod_PlanOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Actualizar)]
 		public string Pk_Cod_Plan
 		{
 			// One value serves three mappings: CampoClave1 for fetching the object, Cod_Plan for

@@ -3,7 +3,7 @@ using System.Data;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -13,7 +13,7 @@ namespace Drarara.Administrativo.BusinessObjects
     [Serializable]
 	[DatabaseTableAttribute("saPlantillaCompra")]
     [Navegacion("Columna1", SqlDbType.Char, "Doc_Num")]
-    public class PKPlantillaCompraBO : PKProcesoCompraBO<IPlantillaCompraBO, IPlantillaCompraRenglonBO>, IPKPlantillaCompraBO
+    public partial class PKPlantillaCompraBO : PKProcesoCompraBO<IPlantillaCompraBO, IPlantillaCompraRenglonBO>, IPKPlantillaCompraBO
     {
          #region Constructors
 
@@ -25,7 +25,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // Both constructors set the same context so a key built from a full template object
             // still resolves to the template screen.
-            Contexto = AuxiliarDefinicionBO.IdPantalla.PlantillasCompra;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.PlantillaCompra;
         }
 		
 		/// <summary>
@@ -34,7 +34,7 @@ namespace Drarara.Administrativo.BusinessObjects
         public PKPlantillaCompraBO(IPlantillaCompraBO objPlantillaCompraBO)
             : base(objPlantillaCompraBO)
 		{
-			Contexto = AuxiliarDefinicionBO.IdPantalla.PlantillasCompra; 
+			Contexto = AuxiliarDefinicionBO.IdPantalla.PlantillaCompra; 
         }
         
         #endregion

@@ -1,40 +1,13 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using System.Data.SqlClient;
-using Drarara.Base.DatosBD;
-using Drarara.Base.BusObj;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO.ProcesoAdministracionDefinicionesBO;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
     /// <summary>
     /// Businesobjeto para la tabla de BD saPlantillaCompra
     /// </summary>
-    [Serializable, DatabaseTable("saPlantillaCompra")]
-    public class PKPlantillaCompraBO : PKProveedorBO<IPlantillaCompraBO>, IPKPlantillaCompraBO
+    public partial class PKPlantillaCompraBO
     {
-        #region Constructores
-        //No Borrar
-        //Es necesario para que permita ser llamara desde otros constructores donde se llama
-        //directamente la clave primaria
-        /// <summary>
-        /// Busines Object de la tabla PlantillaCompra
-        /// </summary>
-        public PKPlantillaCompraBO()
-        {
-            // The context must be set here, because other constructors that build the key directly
-            // depend on this one.
-            Contexto = AuxiliarDefinicionBO.IdPantalla.PlantillaCompra;
-        }
-       
-        /// <summary>
-        /// Copies the supplier document key values from the given template.
-        /// </summary>
-        public PKPlantillaCompraBO(IPlantillaCompraBO objPlantillaCompraBO)
-            : base(objPlantillaCompraBO)
-        {
-            
-        }
-        #endregion
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -20,7 +20,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // The context is assigned first because the overload that copies a template line
             // chains here through this() before it copies.
-            this.Contexto = IdPantalla.PlantillaComprasRenglon;
+            this.Contexto = IdPantalla.PlantillaCompra;
         }
         /// <summary>
         /// Construnctor de la clase enviando como parametro los datos de la 

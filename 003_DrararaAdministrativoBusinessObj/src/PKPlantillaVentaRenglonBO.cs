@@ -1,7 +1,6 @@
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using System;
-using ELL = Drarara.Administrativo.Objeto.Usuario;
 using Drarara.Base.ExcepcionWCF;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -23,7 +22,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // The key carries the same screen context as PlantillaVentaBO, so line keys and header
             // keys resolve to the same screen.
-            Contexto = AuxiliarDefinicionBO.IdPantalla.PlantillaDeVenta;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.PlantillaVenta;
         }
 
         /// <summary>
@@ -36,7 +35,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // Set after the base copy from the line object, so this context replaces whatever the
             // base constructor assigned.
-            Contexto = AuxiliarDefinicionBO.IdPantalla.PlantillaDeVenta;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.PlantillaVenta;
         }
     }
 }

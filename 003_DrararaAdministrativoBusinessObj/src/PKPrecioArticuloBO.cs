@@ -1,5 +1,5 @@
 using System;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
@@ -41,7 +41,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Declared with size 30, while PrecioArticuloBO maps the same Co_Art column with size 20,
         /// so long codes pass here but not there.
         /// </summary>
-        [DatabaseColumn("Co_Art", ColumnDomain.Caracteter, Size = 30, IsPk = true, CRUD = ColumnsDMLOperation.Select | ColumnsDMLOperation.Insert)]
+        [DatabaseColumn("Co_Art", ColumnDomain.Char, Size = 30, IsPk = true, CRUD = Buscar | BuscarRenglones)]
         public string Pk_Co_Art
         {
             get { return _pk_co_art; }

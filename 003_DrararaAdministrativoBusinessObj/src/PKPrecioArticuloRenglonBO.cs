@@ -1,6 +1,6 @@
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -79,7 +79,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Pk_Desde is a DateTime, so a new instance starts at DateTime.MinValue until it is set.
         /// </summary>
-        [DatabaseColumn("Desde", ColumnDomain.Fecha, IsPk = true, CRUD = 8)]
+        [DatabaseColumn("Desde", ColumnDomain.DateTime, IsPk = true, CRUD = 8)]
         public System.DateTime Pk_Desde
         {
             get { return _pk_Desde; }
@@ -92,7 +92,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Desde", ColumnDomain.Bool, IsPk = true, CRUD = 8)]
+        [DatabaseColumn("Desde", ColumnDomain.Boolean, IsPk = true, CRUD = 8)]
         public bool Pk_Precio_Om
         {
             get { return _pk_Precio_Om; }

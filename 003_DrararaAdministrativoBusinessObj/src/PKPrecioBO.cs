@@ -1,7 +1,7 @@
 using System.Data;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using DatabaseTableATR = Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -49,12 +49,12 @@ namespace Drarara.Administrativo.BusinessObjects
         #region Propiedades
 
 		/// <summary>
-		/// One property maps to three columns, chosen by the operation: CampoClave1 for select,
-		/// co_art for insert and Co_artOri for reading the old row.
+		/// One property maps to three columns, chosen by the operation: CampoClave1 for navigation,
+		/// co_art for select and Co_artOri for update.
 		/// </summary>
-		[DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 30, IsPk = true, CRUD = DatabaseTableATR.CRUDVersion.Select)]
-        [DatabaseColumnAttribute("co_art", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 30, IsPk = true, CRUD = DatabaseTableATR.CRUDVersion.Insert)]
-        [DatabaseColumnAttribute("Co_artOri", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 30, IsPk = true, CRUD = DatabaseTableATR.CRUDVersion.GetObjectOld)]
+		[DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.VarChar, Size = 30, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumnAttribute("co_art", DatabaseTableATR.ColumnDomain.VarChar, Size = 30, IsPk = true, CRUD = Buscar | BuscarRenglones)]
+        [DatabaseColumnAttribute("Co_artOri", DatabaseTableATR.ColumnDomain.VarChar, Size = 30, IsPk = true, CRUD = Actualizar)]
         public string PkCoArt
         {
             get { return _pkCoArt; }
@@ -69,7 +69,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-		[DatabaseColumnAttribute("co_tipoprecio", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 4, IsPk = true, CRUD = DatabaseTableATR.CRUDVersion.Insert)]
+		[DatabaseColumnAttribute("co_tipoprecio", DatabaseTableATR.ColumnDomain.VarChar, Size = 4, IsPk = true, CRUD = Buscar | BuscarRenglones)]
         public string PkCoTipoPrecio
         {
             get { return _pkCoTipoPrecio; }
@@ -82,7 +82,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-		[DatabaseColumnAttribute("co_alma", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 6, IsPk = true, CRUD = DatabaseTableATR.CRUDVersion.Insert)]
+		[DatabaseColumnAttribute("co_alma", DatabaseTableATR.ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Buscar | BuscarRenglones)]
         public string PkCoAlma
         {
             get { return _pkCoAlma; }
@@ -95,7 +95,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("desde", DatabaseTableATR.ColumnDomain.DATETIME, IsPk = true, CRUD = DatabaseTableATR.CRUDVersion.Insert)]
+        [DatabaseColumnAttribute("desde", DatabaseTableATR.ColumnDomain.DateTime, IsPk = true, CRUD = Buscar | BuscarRenglones)]
         public System.DateTime PkDesde
         {
             get { return _pkDesde; }
@@ -108,7 +108,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("hasta", DatabaseTableATR.ColumnDomain.DATETIME, IsPk = true, CRUD = DatabaseTableATR.CRUDVersion.Insert)]
+        [DatabaseColumnAttribute("hasta", DatabaseTableATR.ColumnDomain.DateTime, IsPk = true, CRUD = Buscar | BuscarRenglones)]
         public System.DateTime PkHasta
         {
             get { return _pkHasta; }
@@ -125,7 +125,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// PrecioOm is flagged as a key column, so a row's identity also depends on this flag, not
         /// only on article, price type, warehouse and date range.
         /// </summary>
-        [DatabaseColumnAttribute("precioOm", DatabaseTableATR.ColumnDomain.BIT, IsPk = true, CRUD = DatabaseTableATR.CRUDVersion.Insert)]
+        [DatabaseColumnAttribute("precioOm", DatabaseTableATR.ColumnDomain.Boolean, IsPk = true, CRUD = Buscar | BuscarRenglones)]
         public bool PrecioOm
         {
             get { return _precioOm; }

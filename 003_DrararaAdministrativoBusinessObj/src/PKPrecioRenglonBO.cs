@@ -4,7 +4,7 @@ using Drarara.Base.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -64,7 +64,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Proporciona acceso a la propiedad encargada de obtener o almacenar el valor de la columna (co_art)
         /// </summary>
-        [DatabaseColumn("co_artOri", ColumnDomain.Char, Size = 30, IsPk = true, CRUD = OnCRUD.Delete)]
+        [DatabaseColumn("co_artOri", ColumnDomain.Char, Size = 30, IsPk = true, CRUD = Eliminar)]
         public string PkCoArt
         {
             // Mapped only as co_artOri and only for delete, so this key is used just to pick the
@@ -81,7 +81,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Proporciona acceso a la propiedad encargada de obtener o almacenar el valor de la columna (co_tipoprecio)
         /// </summary>
-        [DatabaseColumn("co_tipoprecioOri", ColumnDomain.Char, Size = 4, IsPk = true, CRUD = OnCRUD.Delete)]
+        [DatabaseColumn("co_tipoprecioOri", ColumnDomain.Char, Size = 4, IsPk = true, CRUD = Eliminar)]
         public string PkCoTipoPrecio
         {
             // Up to 4 characters and used only when deleting.
@@ -97,7 +97,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Proporciona acceso a la propiedad encargada de obtener o almacenar el valor de la columna (co_alma_calculado)
         /// </summary>
-        [DatabaseColumn("co_alma_calculadoOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = OnCRUD.Delete)]
+        [DatabaseColumn("co_alma_calculadoOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Eliminar)]
         public string Calculado
         {
             // Warehouse code of up to 6 characters, used only when deleting.
@@ -113,7 +113,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Proporciona acceso a la propiedad encargada de obtener o almacenar el valor de la columna (desde)
         /// </summary>
-        [DatabaseColumn("desdeOri", ColumnDomain.SmallDateTime, IsPk = true, CRUD = OnCRUD.Delete)]
+        [DatabaseColumn("desdeOri", ColumnDomain.SmallDateTime, IsPk = true, CRUD = Eliminar)]
         public DateTime Desde
         {
             // Stored as SmallDateTime, which has a narrower range and only minute precision, so a
@@ -130,7 +130,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Proporciona acceso a la propiedad encargada de obtener o almacenar el valor de la columna (precioOm)
         /// </summary>
-        [DatabaseColumn("precioOmOri", ColumnDomain.Bit, IsPk = false, CRUD = OnCRUD.Delete)]
+        [DatabaseColumn("precioOmOri", ColumnDomain.Boolean, IsPk = false, CRUD = Eliminar)]
         public bool PrecioOm
         {
             // Marked IsPk = false but still used with the key columns on delete, so the row is

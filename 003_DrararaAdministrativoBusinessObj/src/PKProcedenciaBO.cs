@@ -6,7 +6,7 @@ using System.Data;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 #endregion
 
@@ -49,9 +49,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Obtiene o establece el nuevo codigo del objeto 
         /// </summary>
-        [DatabaseColumn("Cod_Proc", ColumnDomain.LetraNumero, 6, CRUD = 2, IsPk = true)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.LetraNumero, 6, CRUD = 32, IsPk = true)]
-        [DatabaseColumn("Cod_ProcOri", ColumnDomain.LetraNumero, 6, CRUD = 4, IsPk = true)]
+        [DatabaseColumn("Cod_Proc", ColumnDomain.Char, 6, CRUD = 2, IsPk = true)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, 6, CRUD = 32, IsPk = true)]
+        [DatabaseColumn("Cod_ProcOri", ColumnDomain.Char, 6, CRUD = 4, IsPk = true)]
         public string Pk_Cod_Proc
         {
             // This key is mapped three times with different CRUD values: as Cod_Proc, as the

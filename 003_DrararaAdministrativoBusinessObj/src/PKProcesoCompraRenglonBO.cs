@@ -2,7 +2,7 @@ using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -42,7 +42,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Se obtiene  o se establece Pk_Doc_Num, representa número del documento la base de datos 
         /// </summary>
-        [DatabaseColumn("Doc_NumOri", ColumnDomain.DescripcionLarga, IsPk = true, Size = 20, CRUD = CRUDEnum.UDC)]
+        [DatabaseColumn("Doc_NumOri", ColumnDomain.VarChar, IsPk = true, Size = 20, CRUD = Eliminar)]
         public string Pk_Doc_Num
         {
             get { return _pk_Doc_Num; }

@@ -1,8 +1,7 @@
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using ELL = Drarara.Administrativo.Objeto.Usuario;
 using Drarara.Base.ExcepcionWCF;
 using System.ServiceModel;
 
@@ -30,10 +29,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <see cref="IPKProcesoVentaBO"/>
         /// </returns>
         /// <remarks></remarks>
-        [DatabaseColumn("Doc_NumOri", ColumnDomain.Varchar, Size = 20, IsPk = true, CRUD = CRUD.Delete),
-            DatabaseColumn("Doc_Num", ColumnDomain.Varchar, Size = 20, IsPk = true, CRUD = CRUD.Create |
-                CRUD.CreateRead),
-            DatabaseColumn("CampoClave1", ColumnDomain.Varchar, Size = 20, IsPk = true, CRUD = CRUD.Read)]
+        [DatabaseColumn("Doc_NumOri", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Actualizar),
+            DatabaseColumn("Doc_Num", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Buscar | BuscarRenglones),
+            DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Navegar)]
         public string Pk_Doc_Num
         {
             get { return this._pk_Doc_Num; }

@@ -1,7 +1,6 @@
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using System;
-using ELL = Drarara.Administrativo.Objeto.Usuario;
 using Drarara.Base.ExcepcionWCF;
 
 namespace Drarara.Administrativo.BusinessObjects

@@ -1,6 +1,4 @@
-using Drarara.Administrativo.ObjetosComunes;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionADO;
 using Drarara.Base.DefinicionBO;
 using Drarara.Administrativo.DefinicionBO;
 

@@ -2,7 +2,7 @@ namespace Drarara.Administrativo.BusinessObjects
 {
     using Drarara.Base.BusinessObjects;
     using Drarara.Base.DefinicionBO;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
     using Drarara.Administrativo.DefinicionBO;
     using System;
     using System.Data;

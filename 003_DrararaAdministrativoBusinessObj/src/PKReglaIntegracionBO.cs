@@ -2,8 +2,9 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Drarara.Administrativo.DefinicionBO;
+using Drarara.Base.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.ExcepcionWCF;
 
 
@@ -54,9 +55,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// correspondiente al campo Pk_Co_Reg de 10 caracteres 
         /// de la tabla 'saReglaInt'
         /// </summary>
-        [DatabaseColumn("Co_Reg", portable: ColumnDomain.Texto, Size = 10, IsPk = true, CRUD = Crud.Read)]
-        [DatabaseColumn("CampoClave1", portable: ColumnDomain.MascaraCaracter, Size = 10, IsPk = true, CRUD = Crud.CreateRead)]
-        [DatabaseColumn("Co_RegOri", portable: ColumnDomain.Texto, Size = 10, IsPk = true, CRUD = Crud.Update)]
+        [DatabaseColumn("Co_Reg", dataType: ColumnDomain.VarChar, Size = 10, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumn("CampoClave1", dataType: ColumnDomain.Char, Size = 10, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumn("Co_RegOri", dataType: ColumnDomain.VarChar, Size = 10, IsPk = true, CRUD = Actualizar)]
         public string Pk_Co_Reg
         {
             get { return _pk_Co_Reg; }

@@ -2,7 +2,7 @@ using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -42,7 +42,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
         #region Propiedades
 
-        [DatabaseColumnAttribute("Num_ResInvOri", ColumnDomain.String, 20, IsPk = true, CRUD = CRUD.ONLY_DELETE)]
+        [DatabaseColumnAttribute("Num_ResInvOri", ColumnDomain.String, 20, IsPk = true, CRUD = Eliminar)]
         public string Pk_Num_ResInv
         {
             get

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using DefinicionBO = Drarara.Administrativo.DefinicionBO;
 
@@ -28,12 +28,11 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// The same key feeds three parameters. Co_Seg is used on create, CampoClave1 on create,
-        /// read and delete, and Co_SegOri carries it on update.
+        /// The same key feeds three parameters. Co_Seg is used on read, CampoClave1 on navigation, and Co_SegOri carries it on update.
         /// </summary>
-        [DatabaseColumn("Co_Seg", ColumnDomain.CaracterSimple, Size = 6, IsPk = true, CRUD = CRUD.Create)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.CaracterSimple, Size = 6, IsPk = true, CRUD = CRUD.CreateOrReadOrDelete)]
-        [DatabaseColumn("Co_SegOri", ColumnDomain.CaracterSimple, Size = 6, IsPk = true, CRUD = CRUD.Update)]
+        [DatabaseColumn("Co_Seg", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumn("Co_SegOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Actualizar)]
         public string PK_Co_Seg
         {
             get

@@ -4,10 +4,9 @@ using System.Linq;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Data;
 using System.Windows.Forms;
-using Drarara.Administrativo.Objeto.Usuario;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -39,9 +38,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Setters raise no change notification, unlike the order's properties.
         /// </summary>
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUDAction.Read)]
-        [DatabaseColumn("Co_Subl", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUDAction.Update)]
-        [DatabaseColumn("Co_SublOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUDAction.Where)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumn("Co_Subl", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumn("Co_SublOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Actualizar)]
         public string Pk_Co_Subl
         {
             get { return _pk_Co_Subl; }
@@ -54,9 +53,9 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("CampoClave2", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUDAction.Read)]
-        [DatabaseColumn("Co_Lin", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUDAction.Update)]
-        [DatabaseColumn("Co_LinOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUDAction.Where)]
+        [DatabaseColumn("CampoClave2", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumn("Co_Lin", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumn("Co_LinOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Actualizar)]
         public string Pk_Co_Lin
         {
             get { return _pk_Co_Lin; }

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -34,12 +34,12 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// CampoClave1 is used on create, read and delete. Co_Tab is used on create and delete.
+        /// CampoClave1 is used on navigation. Co_Tab is used on read and line search.
         /// Co_TabOri carries the old value on update. All allow 20 characters.
         /// </summary>
-        [DatabaseColumn("CampoClave1", ColumnDomain.CaracterSimple, Size = 20, IsPk = true, CRUD = CRUD.CreateOrReadOrDelete)]
-        [DatabaseColumn("Co_Tab", ColumnDomain.CaracterSimple, Size = 20, IsPk = true, CRUD = CRUD.Create | CRUD.Delete)]
-        [DatabaseColumn("Co_TabOri", ColumnDomain.CaracterSimple, Size = 20, IsPk = true, CRUD = CRUD.UpdateOld)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumn("Co_Tab", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Buscar | BuscarRenglones)]
+        [DatabaseColumn("Co_TabOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Actualizar)]
         public string Pk_Co_Tab
         {
             get

@@ -28,10 +28,10 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// Mapped only as the original value in the update's WHERE clause, so the table code is
+        /// Mapped only as the original value in the delete's WHERE clause, so the table code is
         /// matched by its previous value.
         /// </summary>
-        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_TabOri", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Base.DefinicionBO.DatabaseTableATR.CRUDAction.UpdateWhere)]
+        [Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_TabOri", Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Base.DefinicionBO.DatabaseTableATR.Eliminar)]
         public String Pk_Co_Tab
         {
             get { return _pk_co_tab; }

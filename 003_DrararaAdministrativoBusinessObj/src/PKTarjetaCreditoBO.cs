@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -35,12 +35,12 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// One key, three roles. CampoClave1 is used on create, read and delete. Co_TarOri is used
-        /// on update. Co_Tar is used on create.
+        /// One key, three roles. CampoClave1 is used on navigation. Co_TarOri is used
+        /// on update. Co_Tar is used on read.
         /// </summary>
-        [DatabaseColumn("CampoClave1", ColumnDomain.CaracterSimple, Size = 6, IsPk = true, CRUD = CRUD.CreateOrReadOrDelete)]
-        [DatabaseColumn("Co_TarOri", ColumnDomain.CaracterSimple, Size = 6, IsPk = true, CRUD = CRUD.Update)]
-        [DatabaseColumn("Co_Tar", ColumnDomain.CaracterSimple, Size = 6, IsPk = true, CRUD = CRUD.Create)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumn("Co_TarOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("Co_Tar", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Buscar)]
         public string Pk_Co_Tar
         {
             get

@@ -1,6 +1,6 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using System.Data;
 
@@ -61,12 +61,12 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The Fecha column is not marked as key, while FechaOri and CampoClave2 are, so the date
         /// being written can differ from the date used to locate the row.
         /// </summary>
-        [DatabaseColumn("FechaOri", ColumnDomain.IsDate, IsPk = true,
-        CRUD = CRUDConstants.ReadDeleteUpdateNoSpace)]
-        [DatabaseColumn("Fecha", ColumnDomain.IsDate,
-        CRUD = CRUDConstants.CreateReadUpdate)]
-        [DatabaseColumn("CampoClave2", ColumnDomain.IsDate, IsPk = true,
-        CRUD = CRUDConstants.ReadDeleteNoSpace)]
+        [DatabaseColumn("FechaOri", ColumnDomain.DateTime, IsPk = true,
+        CRUD = Actualizar)]
+        [DatabaseColumn("Fecha", ColumnDomain.DateTime,
+        CRUD = Buscar)]
+        [DatabaseColumn("CampoClave2", ColumnDomain.DateTime, IsPk = true,
+        CRUD = Navegar)]
         /// <summary>
         /// Proprietà relativa al codice nel database alla quale 
         /// fa il mapping l'oggetto
@@ -89,14 +89,14 @@ namespace Drarara.Administrativo.BusinessObjects
 
         /// <summary>
         /// Co_MoneOri locates the existing row and Co_Mone carries the new code; CampoClave1 pairs
-        /// with CampoClave2 for read and delete.
+        /// with CampoClave2 for navigation.
         /// </summary>
-        [DatabaseColumn("Co_MoneOri", ColumnDomain.IsString, Size = 6,
-            CRUD = CRUDConstants.ReadDeleteUpdateNoSpace, IsPk = true)]
-        [DatabaseColumn("Co_Mone", ColumnDomain.IsString, Size = 6,
-            CRUD = CRUDConstants.CreateReadUpdate, IsPk = true)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.IsString, Size = 6,
-        CRUD = CRUDConstants.ReadDeleteNoSpace, IsPk = true)]
+        [DatabaseColumn("Co_MoneOri", ColumnDomain.String, Size = 6,
+            CRUD = Actualizar, IsPk = true)]
+        [DatabaseColumn("Co_Mone", ColumnDomain.String, Size = 6,
+            CRUD = Buscar | BuscarRenglones, IsPk = true)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.String, Size = 6,
+        CRUD = Navegar, IsPk = true)]
         /// <summary>
         /// Proprietà relativa al codice nel database alla quale 
         /// fa il mapping l'oggetto

@@ -4,7 +4,7 @@ using Drarara.Base.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -48,9 +48,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Proporciona acceso a la propiedad encargada de obtener o almacenar el valor de la columna Co_Tipo
         /// que representa la información general del tipo de ajuste.
         /// </summary>
-        [DatabaseColumn("Co_TipoOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = OnCRUD.Update | OnCRUD.GetObjectOld)]
-        [DatabaseColumn("Co_Tipo", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = OnCRUD.Insert | OnCRUD.Select)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = OnCRUD.Filtro)]
+        [DatabaseColumn("Co_TipoOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("Co_Tipo", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Navegar)]
         public string Pk_Co_Tipo
         {
             get { return _pk_Co_Tipo; }

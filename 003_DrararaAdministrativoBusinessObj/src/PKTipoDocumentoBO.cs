@@ -5,7 +5,7 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -50,9 +50,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Tipo: Char  - Size: 10
         /// </summary>
 
-        [DatabaseColumn("CampoClave1", (ColumnDomain)DatabaseColumnAttribute.Dominio.Caracter, Size = 6, IsPk = true, CRUD = 32)]
-        [DatabaseColumn("Co_Tipo_DocOri", (ColumnDomain)DatabaseColumnAttribute.Dominio.Caracter, Size = 10, IsPk = true, CRUD = 4)]
-        [DatabaseColumn("Co_Tipo_Doc", (ColumnDomain)DatabaseColumnAttribute.Dominio.Caracter, Size = 10, IsPk = true, CRUD = 2)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = 32)]
+        [DatabaseColumn("Co_Tipo_DocOri", ColumnDomain.Char, Size = 10, IsPk = true, CRUD = 4)]
+        [DatabaseColumn("Co_Tipo_Doc", ColumnDomain.Char, Size = 10, IsPk = true, CRUD = 2)]
         public string Pk_Co_Tipo_Doc
         {
             // Mapped to three columns. CampoClave1 is declared with size 6, while Co_Tipo_Doc and

@@ -4,7 +4,7 @@ using Drarara.Base.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -51,9 +51,9 @@ namespace Drarara.Administrativo.BusinessObjects
     /// Proporciona acceso a la propiedad encargada de obtener o almacenar el valor de la columna Co_Imun
     /// que representa el codigo del tipo de impuesto municipal.
     /// </summary>
-    [DatabaseColumn("Co_Imun", ColumnDomain.Char, Size = 15, IsPk = true, CRUD = OnCRUD.Insert | OnCRUD.Select)]
-    [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 15, IsPk = true, CRUD = OnCRUD.Filtro)]
-    [DatabaseColumn("Co_ImunOri", ColumnDomain.Char, Size = 15, IsPk = true, CRUD = OnCRUD.Update | OnCRUD.GetObjectOld)]
+    [DatabaseColumn("Co_Imun", ColumnDomain.Char, Size = 15, IsPk = true, CRUD = Buscar)]
+    [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 15, IsPk = true, CRUD = Navegar)]
+    [DatabaseColumn("Co_ImunOri", ColumnDomain.Char, Size = 15, IsPk = true, CRUD = Actualizar)]
     public string Pk_Co_Imun
     {
         // Co_Imun is used for insert and select, Co_ImunOri for update and CampoClave1 for

@@ -1,6 +1,7 @@
 using System;
 
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using DatabaseTableATR = Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Data;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -34,9 +35,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The price code is mapped as the generic key parameter, the persisted key and the
         /// original key, all 6 characters long.
         /// </summary>
-        [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.String, Size = 6, IsPk = true, CRUD = DatabaseTableATR.DatabaseColumnAttribute.CrearParametros)]
-        [DatabaseColumnAttribute("Co_Precio", DatabaseTableATR.ColumnDomain.String, Size = 6, IsPk = true, CRUD = DatabaseTableATR.DatabaseColumnAttribute.Persistir)]
-        [DatabaseColumnAttribute("Co_PrecioOri", DatabaseTableATR.ColumnDomain.String, Size = 6, IsPk = true, CRUD = DatabaseTableATR.DatabaseColumnAttribute.GetObjectOld)]
+        [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.String, Size = 6, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumnAttribute("Co_Precio", DatabaseTableATR.ColumnDomain.String, Size = 6, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumnAttribute("Co_PrecioOri", DatabaseTableATR.ColumnDomain.String, Size = 6, IsPk = true, CRUD = Actualizar)]
         public string Pk_Co_Precio
         {
             get

@@ -1,7 +1,7 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using System.Data;
 using Drarara.Base.ExcepcionWCF;
@@ -60,16 +60,16 @@ namespace Drarara.Administrativo.BusinessObjects
 
 
         /// <summary>
-        /// The same value feeds three parameters: Tip_Pro for create and update, Tip_ProOri for
-        /// locating the row being updated or deleted, and CampoClave1 for read and delete.
+        /// The same value feeds three parameters: Tip_Pro for read, Tip_ProOri for locating the row
+        /// being updated, and CampoClave1 for navigation.
         /// </summary>
-        [DatabaseColumn("Tip_Pro", ColumnDomain.IsString, Size = 6,
-            CRUD = CRUDConstants.CreateReadUpdate, IsPk = true)]
-        [DatabaseColumn("Tip_ProOri", ColumnDomain.IsString, Size = 6,
-            CRUD = CRUDConstants.ReadDeleteUpdateNoSpace,
+        [DatabaseColumn("Tip_Pro", ColumnDomain.String, Size = 6,
+            CRUD = Buscar, IsPk = true)]
+        [DatabaseColumn("Tip_ProOri", ColumnDomain.String, Size = 6,
+            CRUD = Actualizar,
             IsPk = true)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.IsString, Size = 6,
-            CRUD = CRUDConstants.ReadDeleteNoSpace, IsPk = true)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.String, Size = 6,
+            CRUD = Navegar, IsPk = true)]
         /// <summary>
         /// Chiave primaria
         /// </summary>

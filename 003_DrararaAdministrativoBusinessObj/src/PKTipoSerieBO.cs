@@ -1,7 +1,7 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using System.Data;
 
@@ -46,15 +46,15 @@ namespace Drarara.Administrativo.BusinessObjects
             : base(objTipoSerieBO)
         { }
         /// <summary>
-        /// Unlike the other keys, the Ori column here is only marked for update, so deletes locate
-        /// the row through CampoClave1 alone.
+        /// As in the other keys, the Ori column is marked for update and CampoClave1 for
+        /// navigation.
         /// </summary>
-        [DatabaseColumn("Co_Tipo_Serie", ColumnDomain.IsString, Size = 6,
-            CRUD = CRUDConstants.CreateReadUpdate, IsPk = true)]
-        [DatabaseColumn("Co_Tipo_SerieOri", ColumnDomain.IsString, Size = 6,
-            CRUD = CRUDConstants.UpdateNoSpace, IsPk = true)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.IsString, Size = 6,
-            CRUD = CRUDConstants.ReadDeleteNoSpace, IsPk = true)]
+        [DatabaseColumn("Co_Tipo_Serie", ColumnDomain.String, Size = 6,
+            CRUD = Buscar | BuscarRenglones, IsPk = true)]
+        [DatabaseColumn("Co_Tipo_SerieOri", ColumnDomain.String, Size = 6,
+            CRUD = Actualizar, IsPk = true)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.String, Size = 6,
+            CRUD = Navegar, IsPk = true)]
         /// <summary>
         /// Chiave primaria
         /// </summary>

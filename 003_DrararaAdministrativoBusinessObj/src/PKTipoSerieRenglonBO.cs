@@ -1,7 +1,7 @@
 using System;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 
 using Drarara.Administrativo.DefinicionBO;
@@ -36,7 +36,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Mapped only as Co_Tipo_SerieOri, so the original value is what locates the line.
         /// </summary>
-        [DatabaseColumn("Co_Tipo_SerieOri", ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = 8)]
+        [DatabaseColumn("Co_Tipo_SerieOri", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 8)]
         public string Pk_Co_Tipo_Serie
         {
             get { return _pk_Co_Tipo_Serie; }

@@ -2,7 +2,7 @@ using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -30,9 +30,9 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
 
-        [DatabaseColumn("CampoClave1", ColumnDomain.String, IsPk = true, CRUD = CRUD.Read, Size = 6)]
-        [DatabaseColumn("Tip_Cli", ColumnDomain.String, IsPk = true, CRUD = CRUD.Create, Size = 6)]
-        [DatabaseColumn("Tip_CliOri", ColumnDomain.String, IsPk = true, CRUD = CRUD.Update, Size = 6)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.String, IsPk = true, CRUD = Navegar, Size = 6)]
+        [DatabaseColumn("Tip_Cli", ColumnDomain.String, IsPk = true, CRUD = Buscar, Size = 6)]
+        [DatabaseColumn("Tip_CliOri", ColumnDomain.String, IsPk = true, CRUD = Actualizar, Size = 6)]
         public string Pk_Tip_Cli
         {
             get { return _pk_Tip_Cli; }

@@ -2,7 +2,7 @@ using System;
 
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -38,12 +38,12 @@ namespace Drarara.Administrativo.BusinessObjects
 
         #region Propiedades
         /// <summary>
-        /// The same key is mapped three times: as the ordering column, as the original value for
+        /// The same key is mapped three times: as the navigation column, as the original value for
         /// UPDATE, and as the read column.
         /// </summary>
-        [DatabaseColumn("CampoClave1", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.STRING, Size = 6, IsPk = true, CRUD = TypeCrud.ORDERBY)]
-        [DatabaseColumn("codigoOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.STRING, Size = 6, IsPk = true, CRUD = TypeCrud.UPDATE)]
-        [DatabaseColumn("codigo", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.STRING, Size = 6, IsPk = true, CRUD = TypeCrud.READ)]
+        [DatabaseColumn("CampoClave1", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.String, Size = 6, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumn("codigoOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.String, Size = 6, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("codigo", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.String, Size = 6, IsPk = true, CRUD = Buscar)]
         public string PkCodigo
         {
             get

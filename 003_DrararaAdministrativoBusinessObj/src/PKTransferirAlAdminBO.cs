@@ -4,11 +4,10 @@ using System.Linq;
 using System.Data;
 
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.BusinessObjects.ConflictHelper;
 using Drarara.Base.ExcepcionWCF;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -32,11 +31,11 @@ namespace Drarara.Administrativo.BusinessObjects
         private int _pk_Inte_Num;
         /// <summary>
         /// The same value is bound as Inte_Num for select, Inte_NumOri for update and CampoClave1
-        /// for select.
+        /// for navigation.
         /// </summary>
-        [DatabaseColumnAttribute("Inte_Num", ColumnDomain.Int, IsPk = true, Size =8, CRUD = CRUDActions.Select)]
-        [DatabaseColumnAttribute("Inte_NumOri", ColumnDomain.Int, IsPk = true, Size = 8, CRUD = CRUDActions.Update)]
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.Int, IsPk = true, Size = 8, CRUD = CRUDActions.Select)]
+        [DatabaseColumnAttribute("Inte_Num", ColumnDomain.Integer, IsPk = true, Size =8, CRUD = Buscar)]
+        [DatabaseColumnAttribute("Inte_NumOri", ColumnDomain.Integer, IsPk = true, Size = 8, CRUD = Actualizar)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.Integer, IsPk = true, Size = 8, CRUD = Navegar)]
         public int Pk_Inte_Num
         {
             get { return _pk_Inte_Num; }

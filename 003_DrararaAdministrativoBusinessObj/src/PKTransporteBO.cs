@@ -3,7 +3,7 @@ using System.Data;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -16,7 +16,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
 	[Serializable()]
 	[Navegacion("Columna1", SqlDbType.VarChar, "co_tran")]
-	[DatabaseTable(TableName = "saTransporte")]
+	[DatabaseTable("saTransporte")]
 	public class PKTransporteBO : PKManejaConcurrenciaBO, IPKTransporteBO
 	{
 		/// <summary>
@@ -50,9 +50,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Co_Tran
         /// </summary>
-        [DatabaseColumn(ColumnName = "Co_Tran", Domain = ColumnDomain.CHAR, Size = 6, IsPk = true, CRUD = (int)(CRUD_ATR.INSERT))]
-        [DatabaseColumn(ColumnName = "Co_TranOri", Domain = ColumnDomain.CHAR, Size = 6, IsPk = true, CRUD = (int)(CRUD_ATR.UPDATE_WHERE))]
-        [DatabaseColumn(ColumnName = "CampoClave1", Domain = ColumnDomain.CHAR, Size = 6, IsPk = true, CRUD = (int)(CRUD_ATR.SELECT))]
+        [DatabaseColumn("Co_Tran", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Buscar)]
+        [DatabaseColumn("Co_TranOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Navegar)]
         public String Pk_Co_Tran
 		{
 			get { return pk_co_tran; }

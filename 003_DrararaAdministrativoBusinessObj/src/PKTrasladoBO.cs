@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 
@@ -27,12 +27,12 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// The old value goes in Tras_NumOri on update. CampoClave1 is used on create, read and
-        /// delete. Tras_Num is used on create and delete. All allow 20 characters.
+        /// The old value goes in Tras_NumOri on update. CampoClave1 is used on navigation. Tras_Num
+        /// is used on read and line search. All allow 20 characters.
         /// </summary>
-        [DatabaseColumn("Tras_NumOri", ColumnDomain.CaracterSimple, Size = 20, IsPk = true, CRUD = CRUD.UpdateOld)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.CaracterSimple, Size = 20, IsPk = true, CRUD = CRUD.CreateOrReadOrDelete)]
-        [DatabaseColumn("Tras_Num", ColumnDomain.CaracterSimple, Size = 20, IsPk = true, CRUD = CRUD.Create | CRUD.Delete)]
+        [DatabaseColumn("Tras_NumOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumn("Tras_Num", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Buscar | BuscarRenglones)]
         public string Pk_Tras_Num
         {
             get

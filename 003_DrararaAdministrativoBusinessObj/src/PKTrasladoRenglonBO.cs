@@ -1,7 +1,7 @@
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 using System;
 
 
@@ -35,7 +35,7 @@ namespace Drarara.Administrativo.BusinessObjects
         #endregion
 
         #region Atributos Públicos
-        [DatabaseColumn("Tras_NumOri", ColumnDomain.Varchar, Size = 20, IsPk = true, CRUD = CRUD.SoloMatchPk)]
+        [DatabaseColumn("Tras_NumOri", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Eliminar)]
         public string Pk_Tras_Num
         {
             get

@@ -4,7 +4,7 @@ using Drarara.Base.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -52,9 +52,9 @@ namespace Drarara.Administrativo.BusinessObjects
     /// Proporciona acceso a la propiedad encargada de obtener o almacenar el valor de la columna Co_Ubicacion
     /// que representa el codigo de la ubicacion fisica asignada a los empleados.
     /// </summary>
-    [DatabaseColumn("Co_Ubicacion", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = OnCRUD.Insert | OnCRUD.Select)]
-    [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = OnCRUD.Filtro)]
-    [DatabaseColumn("Co_UbicacionOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = OnCRUD.Update | OnCRUD.GetObjectOld)]
+    [DatabaseColumn("Co_Ubicacion", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Buscar)]
+    [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Navegar)]
+    [DatabaseColumn("Co_UbicacionOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Actualizar)]
     public string PkCoUbi
     {
         get { return _pkCoUbi; }

@@ -1,5 +1,4 @@
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Base.DefinicionBO.CacheData;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using DatabaseTableATR = Drarara.Base.DefinicionBO.DatabaseTableATR;
@@ -39,7 +38,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// PropertyChange del Campo (CODIGO DEL ARTICULO)
         /// </summary>
-		[DatabaseColumnAttribute("Co_ArtOri", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 30, IsPk = true, CRUD = DatabaseTableATR.CRUDVersion.Unique)]
+		[DatabaseColumnAttribute("Co_ArtOri", DatabaseTableATR.ColumnDomain.VarChar, Size = 30, IsPk = true, CRUD = Eliminar)]
         public string Pk_Co_Art
         {
             set
@@ -60,7 +59,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// PropertyChange del Campo (CODIGO DE LA UNIDAD CASTELLANO)
         /// </summary>
-		[DatabaseColumnAttribute("Co_UniOri", DatabaseTableATR.ColumnDomain.VARCHAR, Size = 6, IsPk = true, CRUD = DatabaseTableATR.CRUDVersion.Unique)]
+		[DatabaseColumnAttribute("Co_UniOri", DatabaseTableATR.ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Eliminar)]
         public string Co_Uni
         {
             set

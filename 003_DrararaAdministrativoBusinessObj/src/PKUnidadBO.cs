@@ -1,6 +1,6 @@
 using System;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
 
@@ -48,9 +48,9 @@ namespace Drarara.Administrativo.BusinessObjects
         ///  Función: get y set  Co_Uni
         ///  Representa la clave primaria
         /// </summary>
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.ID, Size = 6, IsPk = true, CRUD = PK_CRUD.N)]
-        [DatabaseColumnAttribute("Co_UniOri", ColumnDomain.ID, Size = 6, IsPk = true, CRUD = PK_CRUD.U)]
-        [DatabaseColumnAttribute("Co_Uni", ColumnDomain.ID, Size = 6, IsPk = true, CRUD = PK_CRUD.R)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Navegar)]
+        [DatabaseColumnAttribute("Co_UniOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumnAttribute("Co_Uni", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Buscar)]
         public string Pk_Co_Uni
         {
             // The same value feeds three column mappings: CampoClave1 for navigation, Co_UniOri

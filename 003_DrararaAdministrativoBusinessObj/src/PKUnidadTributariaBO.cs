@@ -1,11 +1,9 @@
 using System;
-using Drarara.Administrativo.ObjetosComunes;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionADO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using System.Data;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 
 namespace Drarara.Administrativo.BusinessObjects

@@ -1,5 +1,5 @@
 using System;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
@@ -42,7 +42,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Setter stores without raising change events; the key is not meant to be bound for
         /// editing.
         /// </summary>
-        [DatabaseColumn("cod_impuestoOri", ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = 8)]
+        [DatabaseColumn("cod_impuestoOri", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 8)]
 		public string Pk_Cod_Impuesto
 		{
 			get { return _pk_cod_impuesto; }
@@ -57,7 +57,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Unset, this key date is DateTime.MinValue, not today.
 		/// </summary>
-		[DatabaseColumn("fecha_regisOri", ColumnDomain.Fecha, IsPk = true, CRUD = 8)]
+		[DatabaseColumn("fecha_regisOri", ColumnDomain.DateTime, IsPk = true, CRUD = 8)]
 		public DateTime Pk_Fecha_Regis
 		{
 			get { return _pk_fecha_regis; }

@@ -1,7 +1,7 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using System.Data;
 
@@ -47,15 +47,15 @@ namespace Drarara.Administrativo.BusinessObjects
         { }
 
         /// <summary>
-        /// Co_Ven is written on create and update, Co_VenOri locates the existing row for update
-        /// and delete, and CampoClave1 serves read and delete; all three share size 6.
+        /// Co_Ven is sent on read, Co_VenOri locates the existing row for update, and CampoClave1
+        /// serves navigation; all three share size 6.
         /// </summary>
-        [DatabaseColumn("Co_Ven", ColumnDomain.IsString, Size = 6,
-            CRUD = CRUDConstants.CreateReadUpdate, IsPk = true)]
-        [DatabaseColumn("Co_VenOri", ColumnDomain.IsString, Size = 6,
-            CRUD = CRUDConstants.ReadDeleteUpdateNoSpace, IsPk = true)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.IsString, Size = 6,
-        CRUD = CRUDConstants.ReadDeleteNoSpace, IsPk = true)]
+        [DatabaseColumn("Co_Ven", ColumnDomain.String, Size = 6,
+            CRUD = Buscar, IsPk = true)]
+        [DatabaseColumn("Co_VenOri", ColumnDomain.String, Size = 6,
+            CRUD = Actualizar, IsPk = true)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.String, Size = 6,
+        CRUD = Navegar, IsPk = true)]
         /// <summary>
         /// Chiave primaria
         /// </summary>

@@ -1,10 +1,9 @@
 #region Using
 using System;
-using Drarara.Framework.Convertidor.Lib;
 using System.Data;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 #endregion
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -25,9 +24,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Código de la zona.
         /// </summary>
-        [DatabaseColumn("CampoClave1", ColumnDomain=ColumnDomain.String, Size=6, IsPk=true, CRUD= CRUD.C| CRUD.D | CRUD.U | CRUD.B)]
-        [DatabaseColumn("Co_ZonOri", ColumnDomain = ColumnDomain.String, Size = 6, IsPk = true, CRUD = CRUD.R | CRUD.D)]
-        [DatabaseColumn("Co_Zon", ColumnDomain = ColumnDomain.String, Size = 6, IsPk = true, CRUD = CRUD.R)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.String, Size=6, IsPk=true, CRUD= Navegar)]
+        [DatabaseColumn("Co_ZonOri", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumn("Co_Zon", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Buscar)]
         public string Pk_Co_Zon
         {
             get

@@ -4,9 +4,9 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.ComponentModel;
 using Drarara.Base.DefinicionBO;
 
@@ -18,7 +18,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// currency.
     /// </summary>
     [DatabaseTableAttribute("saPago")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.VL_Char, Size = 6, CRUD = 16)]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.Char, Size = 6, CRUD = 16)]
     [Serializable]
     public class PagoABO : TablaArboldeRenglonesBO<PagoDocRenglonABO, IPagoDocRenglonABO, PagoTPRenglonABO, IPagoTPRenglonABO>, IPagoABO, ISerializable
     {
@@ -145,8 +145,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Two column mappings on one property: the current key and, through GetObjectOld, the key
         /// before an edit, so a renamed payment number can still locate its stored row.
         /// </summary>
-        [DatabaseColumnAttribute("Cob_Num", ColumnDomain.VL_CharPk, Size = 20, IsPk = true, CRUD = 71)]
-        [DatabaseColumnAttribute("Cob_NumOri", ColumnDomain.VL_CharPk, Size = 20, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumnAttribute("Cob_Num", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = 71)]
+        [DatabaseColumnAttribute("Cob_NumOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = 12)]
         public string Pk_Cob_Num
         {
             get { return _pk_Cob_Num; }
@@ -176,7 +176,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
 
 
-        [DatabaseColumnAttribute("Recibo", ColumnDomain.VL_Char, Size = 15, Nullable = false)]
+        [DatabaseColumnAttribute("Recibo", ColumnDomain.Char, Size = 15, Nullable = false)]
         public string Recibo
         {
             get { return _recibo; }
@@ -188,7 +188,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Co_Prov", ColumnDomain.VL_Char, Size = 16, Nullable = false)]
+        [DatabaseColumnAttribute("Co_Prov", ColumnDomain.Char, Size = 16, Nullable = false)]
         public string Co_Prov
         {
             get { return _co_Prov; }
@@ -200,7 +200,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Co_Mone", ColumnDomain.VL_Char, Size = 6, Nullable = false)]
+        [DatabaseColumnAttribute("Co_Mone", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Co_Mone
         {
             get { return _co_Mone; }
@@ -225,7 +225,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Tasa", ColumnDomain.VL_Decimal, Nullable = false)]
+        [DatabaseColumnAttribute("Tasa", ColumnDomain.Decimal, Nullable = false)]
         public decimal Tasa
         {
             get { return _tasa; }
@@ -251,7 +251,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("DescProntoPago", ColumnDomain.VL_Decimal, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("DescProntoPago", ColumnDomain.Decimal, Nullable = false, CRUD = 2)]
         public decimal DescProntoPago
         {
             get { return _descProntoPago; }
@@ -275,7 +275,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("fecha", ColumnDomain.VL_DateTime, Nullable = false)]
+        [DatabaseColumnAttribute("fecha", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fecha
         {
             get { return _fec_Cob; }
@@ -287,7 +287,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Anulado", ColumnDomain.VL_Bit, Nullable = false)]
+        [DatabaseColumnAttribute("Anulado", ColumnDomain.Boolean, Nullable = false)]
         public bool Anulado
         {
             get { return _anulado; }
@@ -302,7 +302,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Monto", ColumnDomain.VL_Decimal, Nullable = false)]
+        [DatabaseColumnAttribute("Monto", ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto
         {
             get { return _monto; }
@@ -314,7 +314,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("FecCom", ColumnDomain.VL_DateTime, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("FecCom", ColumnDomain.DateTime, Nullable = false, CRUD = 2)]
         public DateTime FecCom
         {
             get { return _fecCom; }
@@ -326,7 +326,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Dis_Cen", ColumnDomain.VL_CharPk, Nullable = false)]
+        [DatabaseColumnAttribute("Dis_Cen", ColumnDomain.Char, Nullable = false)]
         public string Dis_Cen
         {
             get { return _dis_Cen; }
@@ -338,7 +338,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("NumCom", ColumnDomain.VL_Int, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("NumCom", ColumnDomain.Integer, Nullable = false, CRUD = 2)]
         public int NumCom
         {
             get { return _numCom; }
@@ -350,7 +350,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Descrip", ColumnDomain.VL_CharPk, Size = 60, Nullable = false)]
+        [DatabaseColumnAttribute("Descrip", ColumnDomain.Char, Size = 60, Nullable = false)]
         public string Descrip
         {
             get { return _descrip; }
@@ -362,7 +362,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Co_Tab", ColumnDomain.VL_Char, Size = 6, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("Co_Tab", ColumnDomain.Char, Size = 6, Nullable = false, CRUD = 2)]
         public string Co_Tab
         {
             get { return _co_Tab; }
@@ -374,7 +374,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Co_Cta_Ingr_Egr", ColumnDomain.VL_Char, Size = 6, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("Co_Cta_Ingr_Egr", ColumnDomain.Char, Size = 6, Nullable = false, CRUD = 2)]
         public string Co_Cta_Ingr_Egr
         {
             get { return _co_Cta_Ingr_Egr; }

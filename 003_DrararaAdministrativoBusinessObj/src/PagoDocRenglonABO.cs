@@ -4,7 +4,7 @@ using System.Linq;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -595,7 +595,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("rowguid_reng_ori", ColumnDomain.GUID, Nullable = true)]
+        [DatabaseColumnAttribute("rowguid_reng_ori", ColumnDomain.Guid, Nullable = true)]
         public Guid? Rowguid_Reng_Ori
         {
             get { return _rowguid_Reng_Ori; }
@@ -612,7 +612,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The column attribute carries no Nullable flag, unlike the origin GUIDs, and the field is
         /// always set by the parameterless constructor.
         /// </summary>
-        [DatabaseColumnAttribute("rowguid", ColumnDomain.GUID)]
+        [DatabaseColumnAttribute("rowguid", ColumnDomain.Guid)]
         public Guid RowGuId
         {
             get { return _rowguid; }
@@ -626,7 +626,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
 
-        [DatabaseColumnAttribute("reten_tercero_rowguid_ori", ColumnDomain.GUID, Nullable = true)]
+        [DatabaseColumnAttribute("reten_tercero_rowguid_ori", ColumnDomain.Guid, Nullable = true)]
         public Guid? Reten_Tercero_Rowguid_Ori
         {
             get { return _retenTerceroRowguidOri; }
@@ -790,7 +790,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Pro_Pago", ColumnDomain.Text, CRUD = 2)]
+        [DatabaseColumnAttribute("Pro_Pago", ColumnDomain.VarChar, CRUD = 2)]
         public string Pro_Pago
         {
             get

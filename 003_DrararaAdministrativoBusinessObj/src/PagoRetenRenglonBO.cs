@@ -9,12 +9,8 @@ using System.Data;
 using System.Data.SqlTypes;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Administrativo.Objeto.Usuario;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
-using DAFactory = Drarara.Administrativo.DaOl.NetSqlAzure.DAFactory;
-using ExcepcionBOA = Drarara.Base.DefinicionBO.ExcepcionBOA;
-using ResultadoOperacion = Drarara.Base.DefinicionBO.ResultadoOperacion;
 using Drarara.Base.ExcepcionWCF;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -67,8 +63,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// the old object goes to Rowguid_Reng_CobOri, which the update uses in its WHERE clause.
         /// This lets an update change the key itself.
         /// </summary>
-        [DatabaseColumn("Rowguid_Reng_Cob", ColumnDomain.Guid, Size = 20, IsPk = true, CRUD = CRUD.Select | CRUD.ObtenerObjetoOld | CRUD.Update)]
-        [DatabaseColumn("Rowguid_Reng_CobOri", ColumnDomain.Guid, GetObjectOld = true, Size = 20, IsPk = true, CRUD = CRUD.Update | CRUD.UpdateWhere )]
+        [DatabaseColumn("Rowguid_Reng_Cob", ColumnDomain.Guid, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Rowguid_Reng_CobOri", ColumnDomain.Guid, GetObjectOld = true, Size = 20, IsPk = true, CRUD = Actualizar | Eliminar )]
         public Guid Pk_Rowguid_Reng_Cob
         {
             get { return _pk_Rowguid_Reng_Cob; }
@@ -177,7 +173,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Only read and used for the old-object snapshot, so the update never writes this column.
         /// </summary>
-        [DatabaseColumn("automatica", ColumnDomain.Bit, Nullable = false, CRUD=CRUD.Select|CRUD.ObtenerObjetoOld)]
+        [DatabaseColumn("automatica", ColumnDomain.Boolean, Nullable = false, CRUD=Crear | Buscar)]
         public bool Automatica
         {
             get { return _automatica; }
@@ -255,7 +251,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Maps the same "Monto" column as Monto, but only when the old object is loaded. This
         /// keeps the stored amount apart from the edited one.
         /// </summary>
-        [DatabaseColumn("Monto", ColumnDomain.Decimal, Nullable = false, CRUD = CRUD.ObtenerObjetoOld)]
+        [DatabaseColumn("Monto", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal MontoOri
         {
             get { return _montoOri; }
@@ -273,7 +269,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Original-document fields are loaded only with the old object and raise no notifications.
         /// </summary>
-        [DatabaseColumn("Nro_Doc_Orig", ColumnDomain.VarChar, Nullable = true, CRUD = CRUD.ObtenerObjetoOld)]
+        [DatabaseColumn("Nro_Doc_Orig", ColumnDomain.VarChar, Nullable = true, CRUD = Buscar)]
         public string Nro_Doc_Orig
         {
             get { return _nro_Doc_Orig; }
@@ -286,7 +282,7 @@ namespace Drarara.Administrativo.BusinessObjects
              }
 
         }
-        [DatabaseColumn("Tipo_Doc_Orig", ColumnDomain.VarChar, Nullable = true, CRUD = CRUD.ObtenerObjetoOld)]
+        [DatabaseColumn("Tipo_Doc_Orig", ColumnDomain.VarChar, Nullable = true, CRUD = Buscar)]
         public string Tipo_Doc_Orig
         {
             get { return _tipo_Doc_Orig; }
@@ -299,7 +295,7 @@ namespace Drarara.Administrativo.BusinessObjects
              }
 
         }
-        [DatabaseColumn("Nro_Fact_Orig", ColumnDomain.VarChar, Nullable = true, CRUD = CRUD.ObtenerObjetoOld)]
+        [DatabaseColumn("Nro_Fact_Orig", ColumnDomain.VarChar, Nullable = true, CRUD = Buscar)]
         public string Nro_Fact_Orig
         {
             get { return _nro_Fact_Orig; }

@@ -3,11 +3,10 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.Procesos;
 
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Reflection;
 
 
@@ -103,8 +102,8 @@ namespace Drarara.Administrativo.BusinessObjects
 		///<remarks>
 		///Et código del pago que tiene este renglón
 		///</remarks>
-		[DatabaseColumnAttribute("Cob_Num", ColumnDomain.varchar, Size = 20, IsPk = true, CRUD = CRUD.EXISTS | CRUD.SELECT | CRUD.UPDATE ) ]
-		[DatabaseColumnAttribute("Cob_NumOri", ColumnDomain.varchar, Size = 20, IsPk = true, GetObjectOld = true, CRUD=CRUD.UPDATE | CRUD.DELETE )]
+		[DatabaseColumnAttribute("Cob_Num", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar ) ]
+		[DatabaseColumnAttribute("Cob_NumOri", ColumnDomain.VarChar, Size = 20, IsPk = true, GetObjectOld = true, CRUD=Actualizar | Eliminar )]
 
 		public string Pk_Cob_Num
 		{
@@ -142,7 +141,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		///TB tarjeta debito
 		///TD Transferencia
 		///</remarks>
-		[DatabaseColumnAttribute("Forma_Pag", ColumnDomain.varchar, Size=2, Nullable=false)]
+		[DatabaseColumnAttribute("Forma_Pag", ColumnDomain.VarChar, Size=2, Nullable=false)]
 		public string Forma_Pag
 		{
 			get{return _forma_Pag;}
@@ -182,7 +181,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		///Es la referencia al movimiento de cliente generado en la tabla saMovimientoCta, por el pago, 
 		///si esta habilitado saConfiguracion.Con_MovCxC
 		///</remarks>
-		[DatabaseColumnAttribute("Mov_Num_C", ColumnDomain.varchar, Size=20, Nullable=false)]
+		[DatabaseColumnAttribute("Mov_Num_C", ColumnDomain.VarChar, Size=20, Nullable=false)]
 		public string Mov_Num_C
 		{
 			get{return _mov_Num_C;}
@@ -206,7 +205,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		///Es la referencia al movimiento de bancos generado en la tabla saMovimientoBancos, por el pago, 
 		///si esta habilitado saConfiguracion.Con_MovBanco
 		///</remarks>
-		[DatabaseColumnAttribute("Mov_Num_B", ColumnDomain.varchar, Size=20, Nullable=false)]
+		[DatabaseColumnAttribute("Mov_Num_B", ColumnDomain.VarChar, Size=20, Nullable=false)]
 		public string Mov_Num_B
 		{
 			get{return _mov_Num_B;}
@@ -229,7 +228,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		///<remarks>
 		///Número de documento
 		///</remarks>
-		[DatabaseColumnAttribute("Num_Doc", ColumnDomain.@char, Size=20, Nullable=true)]
+		[DatabaseColumnAttribute("Num_Doc", ColumnDomain.Char, Size=20, Nullable=true)]
 		public string Num_Doc
 		{
 			get{return _num_Doc;}
@@ -252,7 +251,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		///<remarks>
 		///Indica si el cliente emite el cheque
 		///</remarks>
-		[DatabaseColumnAttribute("Devuelto", ColumnDomain.bit, Nullable=false)]
+		[DatabaseColumnAttribute("Devuelto", ColumnDomain.Boolean, Nullable=false)]
 		public bool Devuelto
 		{
 			get{return _devuelto;}
@@ -275,7 +274,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		///<remarks>
 		///Monto del pago en moneda local
 		///</remarks>
-		[DatabaseColumnAttribute("Mont_Doc", ColumnDomain.numeric, Nullable=false)]
+		[DatabaseColumnAttribute("Mont_Doc", ColumnDomain.Decimal, Nullable=false)]
 		public decimal Mont_Doc
 		{
 			get{return _mont_Doc;}
@@ -320,7 +319,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		///<remarks>
 		///Clave de la moneda con la que se registro el pago
 		///</remarks>
-		[DatabaseColumnAttribute("Co_Mone", ColumnDomain.varchar, Size=6, Nullable=false, CRUD= CRUD.SELECT)]
+		[DatabaseColumnAttribute("Co_Mone", ColumnDomain.VarChar, Size=6, Nullable=false, CRUD= Buscar)]
 		public string Co_Mone
 		{
 			get{return _co_Mone;}
@@ -343,7 +342,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		///<remarks>
 		///Clave de la cuenta citypa, forma pago ANTICIpo
 		///</remarks>
-		[DatabaseColumnAttribute("Cod_Cta", ColumnDomain.varchar, Size=6, Nullable=false)]
+		[DatabaseColumnAttribute("Cod_Cta", ColumnDomain.VarChar, Size=6, Nullable=false)]
 		public string Cod_Cta
 		{
 			get{return _cod_Cta;}
@@ -366,7 +365,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		///<remarks>
 		///Clave de la caja
 		///</remarks>
-		[DatabaseColumnAttribute("Cod_Caja", ColumnDomain.varchar, Size=6, Nullable=false)]
+		[DatabaseColumnAttribute("Cod_Caja", ColumnDomain.VarChar, Size=6, Nullable=false)]
 		public string Cod_Caja
 		{
 			get{return _cod_Caja;}
@@ -389,7 +388,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		///<remarks>
 		///Fecha del cheque
 		///</remarks>
-		[DatabaseColumnAttribute("fecha_che", ColumnDomain.datetime, Nullable=false)]
+		[DatabaseColumnAttribute("fecha_che", ColumnDomain.DateTime, Nullable=false)]
 		public DateTime Fecha_Che
 		{
 			get{return _fechaChe;}
@@ -413,7 +412,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		///<remarks>
 		///Clave del banco
 		///</remarks>
-		[DatabaseColumnAttribute("Co_Ban", ColumnDomain.varchar, Size=6, Nullable=false, CRUD = CRUD.SELECT)]
+		[DatabaseColumnAttribute("Co_Ban", ColumnDomain.VarChar, Size=6, Nullable=false, CRUD = Buscar)]
 		public string Co_Ban
 		{
 			get{return _co_Ban;}
@@ -435,7 +434,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// Read only from the database; used for optimistic concurrency on the cheque, and compared
 		/// by reference, so an equal but new array still raises the change notice.
 		/// </summary>
-		[DatabaseColumnAttribute("MarcaTiempoCheque", ColumnDomain.marcaTiempo, CRUD = CRUD.SELECT)]
+		[DatabaseColumnAttribute("MarcaTiempoCheque", ColumnDomain.TimeStamp, CRUD = Buscar)]
 		public byte[] MarcaTiempoCheque
 		{
 		    get { return _marcaTiempoCheque; }
@@ -472,7 +471,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumnAttribute("Tasa", ColumnDomain.numeric, Nullable = false, CRUD=CRUD.SELECT)]
+		[DatabaseColumnAttribute("Tasa", ColumnDomain.Decimal, Nullable = false, CRUD=Buscar)]
 		public decimal Tasa
 		{
 			get { return _tasa; }
@@ -485,7 +484,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumnAttribute("MovimientoBloqueado", ColumnDomain.bit, CRUD=CRUD.SELECT)]
+		[DatabaseColumnAttribute("MovimientoBloqueado", ColumnDomain.Boolean, CRUD=Buscar)]
 		public bool MovimientoBloqueado
 		{
 			get { return _movimientoBloqueado; }

@@ -5,19 +5,19 @@ using System.ServiceModel;
 
 using Drarara.Base.DefinicionBO;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.ExcepcionWCF;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
     /// <summary>
-    /// Entity for table SAPAIS. The class-level "Campo" column is marked CRUD NONE, so it is never
+    /// Entity for table SAPAIS. The class-level "Campo" column is marked ProximoCodigo, so it is never
     /// part of insert, read, update or delete.
     /// </summary>
     [Serializable()]
     [DatabaseTable("SAPAIS")]
-    [DatabaseColumn("Campo", ColumnDomain.STRING, Size = 6,CRUD=ColumnCRUD.NONE)]
+    [DatabaseColumn("Campo", ColumnDomain.String, Size = 6,CRUD=ProximoCodigo)]
     public class PaisBO : TablaBO, IPaisBO, IPKPaisBO
     {       
         #region Campos
@@ -55,8 +55,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Co_PaisOri carries the stored value (GetObjectOld) so that an update can change the key
         /// itself and a delete can find the row.
         /// </summary>
-        [DatabaseColumn("Co_Pais", ColumnDomain.STRING, Size = 6, IsPk = true, CRUD = ColumnCRUD.INSERT | ColumnCRUD.READ | ColumnCRUD.UPDATE)]
-        [DatabaseColumn("Co_PaisOri", ColumnDomain.STRING, Size = 6, IsPk = true,GetObjectOld=true, CRUD = ColumnCRUD.UPDATE | ColumnCRUD.DELETE)]
+        [DatabaseColumn("Co_Pais", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Co_PaisOri", ColumnDomain.String, Size = 6, IsPk = true,GetObjectOld=true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Pais
         {
             get { return _pk_Co_Pais; }
@@ -72,7 +72,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("pais_des", ColumnDomain.Descripcion, Size = 60,IsDescripcion=true, Nullable = true)]
+        [DatabaseColumn("pais_des", ColumnDomain.VarChar, Size = 60,IsDescripcion=true, Nullable = true)]
         public string Pais_Des
         {
             get { return _descPais; }
@@ -90,7 +90,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// co_mone is the only column here declared non-nullable, so an empty currency code is
         /// stored as an empty string, not as NULL.
         /// </summary>
-        [DatabaseColumn("co_mone", ColumnDomain.STRING, Size = 6, Nullable = false)]
+        [DatabaseColumn("co_mone", ColumnDomain.String, Size = 6, Nullable = false)]
         public string Co_Mone
         {
             get { return _co_Mone; }

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -11,7 +11,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable()]
     [DatabaseTable("saParametroConc")]
-    [DatabaseColumn("Campo1", ColumnDomain.Varchar, Size = 6, CRUD = 16)]
+    [DatabaseColumn("Campo1", ColumnDomain.VarChar, Size = 6, CRUD = 16)]
     public class ParametroConcBO : Drarara.Base.BusinessObjects.TablaBO, IParametroConcBO
     {
         #region Declaracion de variables locales
@@ -45,8 +45,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// while co_conf carries the current value under CRUD 7. This allows the key itself to be
         /// changed.
         /// </summary>
-        [DatabaseColumn("co_confOri", ColumnDomain.Varchar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = 12)]
-        [DatabaseColumn("co_conf", ColumnDomain.Varchar, Size = 6, IsPk = true, CRUD = 7)]
+        [DatabaseColumn("co_confOri", ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumn("co_conf", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 7)]
         public string CoConf
         {
             get
@@ -69,8 +69,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The bank code is part of the key together with the configuration code, with the same old
         /// and new column pair.
         /// </summary>
-        [DatabaseColumn("co_banOri", ColumnDomain.Varchar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = 12)]
-        [DatabaseColumn("co_ban", ColumnDomain.Varchar, Size = 6, IsPk = true, CRUD = 7)]
+        [DatabaseColumn("co_banOri", ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumn("co_ban", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 7)]
         public string CoBan
         {
             get
@@ -89,7 +89,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// The description is NVarchar, unlike the Varchar keys, and allows up to 60 characters.
         /// </summary>
-        [DatabaseColumn("des_conf", ColumnDomain.NVarchar, Size = 60)]
+        [DatabaseColumn("des_conf", ColumnDomain.VarChar, Size = 60)]
         public string DesConf
         {
             get
@@ -105,7 +105,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("opc_doc", ColumnDomain.Bit)]
+        [DatabaseColumn("opc_doc", ColumnDomain.Boolean)]
         public bool OpcDoc
         {
             get
@@ -125,7 +125,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Stored as an int column even though it is named like a setting; no range is enforced
         /// here.
         /// </summary>
-        [DatabaseColumn("conc_parcial", ColumnDomain.Int)]
+        [DatabaseColumn("conc_parcial", ColumnDomain.Integer)]
         public int ConcParcial
         {
             get
@@ -141,7 +141,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("cantidadDig", ColumnDomain.Int)]
+        [DatabaseColumn("cantidadDig", ColumnDomain.Integer)]
         public int CantidadDig
         {
             get
@@ -157,7 +157,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("opc_fec", ColumnDomain.Bit)]
+        [DatabaseColumn("opc_fec", ColumnDomain.Boolean)]
         public bool OpcFec
         {
             get
@@ -176,7 +176,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// No check keeps the lower margin under the upper margin; any int is accepted.
         /// </summary>
-        [DatabaseColumn("margenInf", ColumnDomain.Int)]
+        [DatabaseColumn("margenInf", ColumnDomain.Integer)]
         public int MargenInf
         {
             get
@@ -192,7 +192,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("margenSup", ColumnDomain.Int)]
+        [DatabaseColumn("margenSup", ColumnDomain.Integer)]
         public int MargenSup
         {
             get

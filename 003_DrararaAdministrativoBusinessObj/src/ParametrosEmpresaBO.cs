@@ -1,5 +1,5 @@
 using System;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.DefinicionBO;
 using Drarara.Administrativo.DefinicionBO;
 
@@ -10,7 +10,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("PAR_EMP")]
-    [DatabaseColumn("Campo", ColumnDomain.NCHAR, Size = 50, CRUD = DatabaseHelper.CRUD.DoNOTHING)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 50, CRUD = ProximoCodigo)]
     public class ParametrosEmpresaBO : Drarara.Base.BusinessObjects.ManejaConcurreciaBO, IParametrosEmpresaBO
     {
         # region "Propiedades de Clase"
@@ -90,7 +90,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
         //Despacho
         private Boolean v_redondeo;
-        [DatabaseColumn("v_redondeo", ColumnDomain.BIT, Nullable = false)]
+        [DatabaseColumn("v_redondeo", ColumnDomain.Boolean, Nullable = false)]
         public Boolean V_Redondeo
         {
             get
@@ -108,7 +108,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private int v_tipo_redondeo;
-        [DatabaseColumn("v_tipo_redondeo", ColumnDomain.INTEGER)]
+        [DatabaseColumn("v_tipo_redondeo", ColumnDomain.Integer)]
         public int V_Tipo_Redondeo
         {
             get
@@ -126,7 +126,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string v_valor_redondeo;
-        [DatabaseColumn("v_valor_redondeo", ColumnDomain.NVARCHAR, Size = 4)]
+        [DatabaseColumn("v_valor_redondeo", ColumnDomain.VarChar, Size = 4)]
         public string V_Valor_Redondeo
         {
             get
@@ -151,7 +151,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Activa el parámetro para poder reasignar la Cuenta Ingreso/Egreso en Ventas y Posventas
         /// </summary>
-        [DatabaseColumn("V_Concepto_Despacho", ColumnDomain.BIT)]
+        [DatabaseColumn("V_Concepto_Despacho", ColumnDomain.Boolean)]
         public Boolean V_Concepto_Despacho
         {
             get
@@ -168,7 +168,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("seriales_despacho", ColumnDomain.BIT)]
+        [DatabaseColumn("seriales_despacho", ColumnDomain.Boolean)]
         public Boolean V_Seriales_Despacho
         {
             get
@@ -187,7 +187,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("lotes_despacho", ColumnDomain.BIT)]
+        [DatabaseColumn("lotes_despacho", ColumnDomain.Boolean)]
         public Boolean V_Lotes_Despacho
         {
             get
@@ -208,7 +208,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Activa el parámetro para manejar la informacion de la direccion de entrega en Ventas y Posventas
         /// </summary>
-        [DatabaseColumn("v_manejo_direccion_entrega", ColumnDomain.BIT, Nullable = false)]
+        [DatabaseColumn("v_manejo_direccion_entrega", ColumnDomain.Boolean, Nullable = false)]
         public Boolean V_Manejo_Direccion_Entrega
         {
             get
@@ -225,7 +225,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("v_max_reng", ColumnDomain.INTEGER, Nullable = false)]
+        [DatabaseColumn("v_max_reng", ColumnDomain.Integer, Nullable = false)]
         public int V_Maxi_Reng
         {
             get
@@ -242,7 +242,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("v_max_reng_todos", ColumnDomain.BIT, Nullable = false)]
+        [DatabaseColumn("v_max_reng_todos", ColumnDomain.Boolean, Nullable = false)]
         public Boolean V_Maxi_Reng_Todos
         {
             get
@@ -260,7 +260,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         //Ventas      
-        [DatabaseColumn("v_tip_cli", ColumnDomain.NVARCHAR, Size = 6, Nullable = false)]
+        [DatabaseColumn("v_tip_cli", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string V_TipoCliente
         {
             get
@@ -276,7 +276,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("V_Co_Ven", ColumnDomain.NVARCHAR, Size = 6)]
+        [DatabaseColumn("V_Co_Ven", ColumnDomain.VarChar, Size = 6)]
         public string V_CoVendedor
         {
             get
@@ -292,7 +292,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("V_Cond_Pago", ColumnDomain.NVARCHAR, Size = 6)]
+        [DatabaseColumn("V_Cond_Pago", ColumnDomain.VarChar, Size = 6)]
         public string V_CondicionPago
         {
             get
@@ -308,7 +308,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("V_Cta_Ing_Egr", ColumnDomain.NCHAR, Size = 20)]
+        [DatabaseColumn("V_Cta_Ing_Egr", ColumnDomain.Char, Size = 20)]
         public string V_Cuenta_IngrEgre
         {
             get
@@ -324,7 +324,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("V_Co_Seg", ColumnDomain.NCHAR, Size = 6)]
+        [DatabaseColumn("V_Co_Seg", ColumnDomain.Char, Size = 6)]
         public string V_CodSegmento
         {
             get
@@ -340,7 +340,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("V_Co_Zon", ColumnDomain.NCHAR, Size = 6)]
+        [DatabaseColumn("V_Co_Zon", ColumnDomain.Char, Size = 6)]
         public string V_CodZona
         {
             get
@@ -359,7 +359,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// The column is declared nullable, while the property is a non-nullable char.
         /// </summary>
-        [DatabaseColumn("V_Tipo_Per", ColumnDomain.NVARCHAR, Size = 1, Nullable = true)]
+        [DatabaseColumn("V_Tipo_Per", ColumnDomain.Char, Size = 1, Nullable = true)]
         public char V_TipoPersona
         {
             get
@@ -378,7 +378,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("C_Tipo_Per", ColumnDomain.NVARCHAR, Size = 1, Nullable = true)]
+        [DatabaseColumn("C_Tipo_Per", ColumnDomain.Char, Size = 1, Nullable = true)]
         public char C_TipoPersona
         {
             get { return _c_TipoPer; }
@@ -391,7 +391,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("P_Desc_Art", ColumnDomain.BIT)]
+        [DatabaseColumn("P_Desc_Art", ColumnDomain.Boolean)]
         public Boolean P_Desc_Art
         {
             get
@@ -407,7 +407,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("P_Desc_Cat", ColumnDomain.BIT)]
+        [DatabaseColumn("P_Desc_Cat", ColumnDomain.Boolean)]
         public Boolean P_Desc_Cat
         {
             get
@@ -423,7 +423,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("P_Desc_Lin", ColumnDomain.BIT)]
+        [DatabaseColumn("P_Desc_Lin", ColumnDomain.Boolean)]
         public Boolean P_Desc_Lin
         {
             get
@@ -439,7 +439,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("P_Desc_Glo", ColumnDomain.BIT)]
+        [DatabaseColumn("P_Desc_Glo", ColumnDomain.Boolean)]
         public Boolean P_Desc_Glo
         {
             get
@@ -456,7 +456,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("c_margen_costo_precio", ColumnDomain.BIT)]
+        [DatabaseColumn("c_margen_costo_precio", ColumnDomain.Boolean)]
         public Boolean C_MargenCostoPrecio
         {
             get
@@ -726,14 +726,19 @@ namespace Drarara.Administrativo.BusinessObjects
 
         #endregion
 
+        private void OnPropertyChanged(string propiedad)
+        {
+            OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs(propiedad));
+        }
+
         #region "Propiedades Publicas"
 
         /// <summary>
         /// Descripción: PK COD-EMPRESA
         /// Precondiciones: No hay
         /// </summary>
-        [DatabaseColumn("Cod_Emp", ColumnDomain.NVARCHAR, Size = 20, IsPk = true, CRUD = DatabaseHelper.CRUD.DoINSERT | DatabaseHelper.CRUD.DoUPDATE | DatabaseHelper.CRUD.DoSELECT)]
-        [DatabaseColumn("Cod_EmpOri", ColumnDomain.NVARCHAR, Size = 20, IsPk = true, GetObjectOld = true, CRUD = DatabaseHelper.CRUD.DoSELECT)]
+        [DatabaseColumn("Cod_Emp", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Cod_EmpOri", ColumnDomain.VarChar, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Cod_Emp
         {
             get
@@ -757,7 +762,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: Tipo de proveedor
         /// Precondiciones: No hay
         /// </summary>
-        [DatabaseColumn("C_Tip_Pro", ColumnDomain.NVARCHAR, Nullable = true, Size = 6)]
+        [DatabaseColumn("C_Tip_Pro", ColumnDomain.VarChar, Nullable = true, Size = 6)]
         public string C_Tip_Pro
         {
             get
@@ -778,7 +783,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: Zona  de Compras
         /// Precondiciones: No hay
         /// </summary>
-        [DatabaseColumn("C_Co_Zon", ColumnDomain.NVARCHAR, Nullable = true, Size = 6)]
+        [DatabaseColumn("C_Co_Zon", ColumnDomain.VarChar, Nullable = true, Size = 6)]
         public string Co_Zon_Compras
         {
             get
@@ -799,7 +804,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: Segmento  de Compras
         /// Precondiciones: No hay
         /// </summary>
-        [DatabaseColumn("C_Co_Seg", ColumnDomain.NVARCHAR, Nullable = true, Size = 6)]
+        [DatabaseColumn("C_Co_Seg", ColumnDomain.VarChar, Nullable = true, Size = 6)]
         public string Co_Seg_Compras
         {
             get
@@ -819,7 +824,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: Cuenta Ingreso/Egreso de Compras
         /// Precondiciones: No hay
         /// </summary>
-        [DatabaseColumn("C_Cta_Ing_Egr", ColumnDomain.NVARCHAR, Nullable = true, Size = 20)]
+        [DatabaseColumn("C_Cta_Ing_Egr", ColumnDomain.VarChar, Nullable = true, Size = 20)]
         public string Co_Cta_Ing_Egr_Compras
         {
             get
@@ -858,7 +863,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: Condición de pago de Compras
         /// Precondiciones: No hay
         /// </summary>
-        [DatabaseColumn("C_Cond_Pago", ColumnDomain.NVARCHAR, Nullable = true, Size = 6)]
+        [DatabaseColumn("C_Cond_Pago", ColumnDomain.VarChar, Nullable = true, Size = 6)]
         public string Co_Cond_Pago_Compras
         {
             get
@@ -878,7 +883,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: empresa contable   
         /// Precondiciones: No hay
         /// </summary>
-        [DatabaseColumn("emp_cont", ColumnDomain.NCHAR, Nullable = true, Size = 250)]
+        [DatabaseColumn("emp_cont", ColumnDomain.Char, Nullable = true, Size = 250)]
         public string Emp_Imp
         {
             get
@@ -901,7 +906,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: empresa admin
         /// Precondiciones: No hay
         /// </summary>
-        [DatabaseColumn("emp_adm", ColumnDomain.NVARCHAR, Nullable = true, Size = 250)]
+        [DatabaseColumn("emp_adm", ColumnDomain.VarChar, Nullable = true, Size = 250)]
         public string Emp_Adm
         {
             get
@@ -1024,7 +1029,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: temp_char1  
         /// </summary>
         /// <remarks>No se utilizaria porque no llenamos datos  en el Formato de Payroll</remarks>
-        [DatabaseColumn("temp_char1", ColumnDomain.NVARCHAR, Nullable = true, Size = 20)]
+        [DatabaseColumn("temp_char1", ColumnDomain.VarChar, Nullable = true, Size = 20)]
         public string Temp_Char1
         {
             get
@@ -1047,7 +1052,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: temp_char2  
         /// </summary>
         /// <remarks>No se utilizaria porque no llenamos datos  en el Formato de Payroll</remarks>
-        [DatabaseColumn("temp_char2", ColumnDomain.NVARCHAR, Nullable = true, Size = 20)]
+        [DatabaseColumn("temp_char2", ColumnDomain.VarChar, Nullable = true, Size = 20)]
         public string Temp_Char2
         {
             get
@@ -1067,7 +1072,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: temp_char3  
         /// </summary>
-        [DatabaseColumn("temp_char3", ColumnDomain.NVARCHAR, Nullable = true, Size = 20)]
+        [DatabaseColumn("temp_char3", ColumnDomain.VarChar, Nullable = true, Size = 20)]
         public string Temp_Char3
         {
             get
@@ -1087,7 +1092,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: temp_char4  
         /// </summary>
-        [DatabaseColumn("temp_char4", ColumnDomain.NVARCHAR, Nullable = true, Size = 20)]
+        [DatabaseColumn("temp_char4", ColumnDomain.VarChar, Nullable = true, Size = 20)]
         public string Temp_Char4
         {
             get
@@ -1107,7 +1112,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: temp_char5  
         /// </summary>
-        [DatabaseColumn("temp_char5", ColumnDomain.NVARCHAR, Nullable = true, Size = 20)]
+        [DatabaseColumn("temp_char5", ColumnDomain.VarChar, Nullable = true, Size = 20)]
         public string Temp_Char5
         {
             get
@@ -1127,7 +1132,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: temp_char6  
         /// </summary>
-        [DatabaseColumn("temp_char6", ColumnDomain.NVARCHAR, Nullable = true, Size = 20)]
+        [DatabaseColumn("temp_char6", ColumnDomain.VarChar, Nullable = true, Size = 20)]
         public string Temp_Char6
         {
             get
@@ -1147,7 +1152,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: temp_char7  
         /// </summary>
-        [DatabaseColumn("temp_char7", ColumnDomain.NVARCHAR, Nullable = true, Size = 20)]
+        [DatabaseColumn("temp_char7", ColumnDomain.VarChar, Nullable = true, Size = 20)]
         public string Temp_Char7
         {
             get
@@ -1167,7 +1172,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: temp_char8  
         /// </summary>
-        [DatabaseColumn("temp_char8", ColumnDomain.NVARCHAR, Nullable = true, Size = 20)]
+        [DatabaseColumn("temp_char8", ColumnDomain.VarChar, Nullable = true, Size = 20)]
         public string Temp_Char8
         {
             get
@@ -1187,7 +1192,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: temp_num  
         /// </summary>
-        [DatabaseColumn("temp_num", ColumnDomain.INTEGER, Nullable = false)]
+        [DatabaseColumn("temp_num", ColumnDomain.Integer, Nullable = false)]
         public int Temp_Num
         {
             get
@@ -1207,7 +1212,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: temp_fech  
         /// </summary>
-        [DatabaseColumn("temp_fech", ColumnDomain.DATE, Nullable = false)]
+        [DatabaseColumn("temp_fech", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Temp_Fech
         {
             get
@@ -1228,7 +1233,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: Tempor1   
         /// </summary>
         /// <remarks>No se utilizaria porque no llenamos datos  en el Formato de Payroll</remarks>
-        [DatabaseColumn("tempor1", ColumnDomain.INTEGER)]
+        [DatabaseColumn("tempor1", ColumnDomain.Integer)]
         public int Tempor1
         {
             get
@@ -1249,7 +1254,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: logo
         /// </summary>
         /// <remarks>No se utilizaria porque la BD no es Sql server-Formato Payroll o Contable</remarks>
-        [DatabaseColumn("logo", ColumnDomain.LONGVARBINARY, Nullable = true)]
+        [DatabaseColumn("logo", ColumnDomain.ByteArray, Nullable = true)]
         public byte[] Logo
         {
             get
@@ -1272,7 +1277,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: fecha_res
         /// </summary>
         /// <remarks>No se utilizaria porque no llenamos fecha  en el Formato de Payroll</remarks>
-        [DatabaseColumn("fecha_res", ColumnDomain.DATE, Nullable = false)]
+        [DatabaseColumn("fecha_res", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fecha_Res
         {
             get
@@ -1313,7 +1318,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: El Stock de los artículos se puede dejar en negativo
         /// </summary>
-        [DatabaseColumn("i_stock_negativo", ColumnDomain.BIT)]
+        [DatabaseColumn("i_stock_negativo", ColumnDomain.Boolean)]
         public Boolean I_Stock_Negativo
         {
             get
@@ -1333,7 +1338,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: El Stock de los artículos se advierta si se deja en negativo
         /// </summary>
-        [DatabaseColumn("i_stock_negativo_advertencia", ColumnDomain.BIT)]
+        [DatabaseColumn("i_stock_negativo_advertencia", ColumnDomain.Boolean)]
         public Boolean I_Stock_Negativo_Advertencia
         {
             get
@@ -1353,7 +1358,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: Serial del articulo
         /// </summary>
-        [DatabaseColumn("i_seriales_articulo", ColumnDomain.BIT)]
+        [DatabaseColumn("i_seriales_articulo", ColumnDomain.Boolean)]
         public Boolean I_Seriales_Articulo
         {
             get
@@ -1373,7 +1378,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: Maneja los lotesde materiales vencidos
         /// </summary>
-        [DatabaseColumn("i_maneja_lotes_vencidos", ColumnDomain.BIT)]
+        [DatabaseColumn("i_maneja_lotes_vencidos", ColumnDomain.Boolean)]
         public Boolean I_Maneja_Lotes_Vencidos
         {
             get
@@ -1392,7 +1397,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: Maneja Licores
         /// </summary>
-        [DatabaseColumn("i_licores", ColumnDomain.BIT)]
+        [DatabaseColumn("i_licores", ColumnDomain.Boolean)]
         public Boolean I_Licores
         {
             get
@@ -1412,7 +1417,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: Precio1 incluye el impuestos
         /// </summary>
-        [DatabaseColumn("i_precio1_iva", ColumnDomain.BIT)]
+        [DatabaseColumn("i_precio1_iva", ColumnDomain.Boolean)]
         public Boolean I_Precio1_Iva
         {
             get
@@ -1432,7 +1437,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: Precio 2 incluye el impuestos
         /// </summary>
-        [DatabaseColumn("i_precio2_iva", ColumnDomain.BIT)]
+        [DatabaseColumn("i_precio2_iva", ColumnDomain.Boolean)]
         public Boolean I_Precio2_Iva
         {
             get
@@ -1452,7 +1457,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: Precio 3 incluye el impuestos
         /// </summary>
-        [DatabaseColumn("i_precio3_iva", ColumnDomain.BIT)]
+        [DatabaseColumn("i_precio3_iva", ColumnDomain.Boolean)]
         public Boolean I_Precio3_Iva
         {
             get
@@ -1472,7 +1477,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: Precio 4 incluye el impuestos
         /// </summary>
-        [DatabaseColumn("i_precio4_iva", ColumnDomain.BIT)]
+        [DatabaseColumn("i_precio4_iva", ColumnDomain.Boolean)]
         public Boolean I_Precio4_Iva
         {
             get
@@ -1492,7 +1497,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: Precio 5 incluye el impuestos
         /// </summary>
-        [DatabaseColumn("i_precio5_iva", ColumnDomain.BIT)]
+        [DatabaseColumn("i_precio5_iva", ColumnDomain.Boolean)]
         public Boolean I_Precio5_Iva
         {
             get
@@ -1512,7 +1517,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: decimales del stock
         /// </summary>
-        [DatabaseColumn("i_dec_stock", ColumnDomain.INTEGER, Nullable = false)]
+        [DatabaseColumn("i_dec_stock", ColumnDomain.Integer, Nullable = false)]
         public int I_Dec_Stock
         {
             get
@@ -1533,7 +1538,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: decimales del costo
         /// </summary>
-        [DatabaseColumn("i_dec_costo", ColumnDomain.INTEGER, Nullable = false)]
+        [DatabaseColumn("i_dec_costo", ColumnDomain.Integer, Nullable = false)]
         public int I_Dec_Costo
         {
             get
@@ -1553,7 +1558,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: decimales del precio
         /// </summary>
-        [DatabaseColumn("i_dec_precio", ColumnDomain.INTEGER, Nullable = false)]
+        [DatabaseColumn("i_dec_precio", ColumnDomain.Integer, Nullable = false)]
         public int I_Dec_Precio
         {
             get
@@ -1573,7 +1578,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: tipo de costo del inventario
         /// </summary>
-        [DatabaseColumn("i_tipo_cost_dev", ColumnDomain.INTEGER, Nullable = false)]
+        [DatabaseColumn("i_tipo_cost_dev", ColumnDomain.Integer, Nullable = false)]
         public int I_Tipo_Cost_Dev
         {
             get
@@ -1593,7 +1598,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: elemento a afectar del inventario, usado en la entrega de carga inicial
         /// </summary>
-        [DatabaseColumn("i_costo_inventario", ColumnDomain.INTEGER)]
+        [DatabaseColumn("i_costo_inventario", ColumnDomain.Integer)]
         public int I_Costo_Inventario
         {
             get {
@@ -1610,7 +1615,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: Tipo de inventario
         /// </summary>
-        [DatabaseColumn("i_tipo_inventario", ColumnDomain.INTEGER, Nullable = false)]
+        [DatabaseColumn("i_tipo_inventario", ColumnDomain.Integer, Nullable = false)]
         public int I_Tipo_Inventario
         {
             get
@@ -1630,7 +1635,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: Maneja tallas del articulos
         /// </summary>
-        [DatabaseColumn("i_talla_articulo", ColumnDomain.BIT)]
+        [DatabaseColumn("i_talla_articulo", ColumnDomain.Boolean)]
         public Boolean I_Talla_Articulo
         {
             get
@@ -1650,7 +1655,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: maneja lotes del articulos
         /// </summary>
-        [DatabaseColumn("i_lote_numero", ColumnDomain.BIT)]
+        [DatabaseColumn("i_lote_numero", ColumnDomain.Boolean)]
         public Boolean I_Lote_Numero
         {
             get
@@ -1670,7 +1675,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: maneja lotes x fecha
         /// </summary>
-        [DatabaseColumn("i_lote_fecha", ColumnDomain.BIT)]
+        [DatabaseColumn("i_lote_fecha", ColumnDomain.Boolean)]
         public Boolean I_Lote_Fecha
         {
             get
@@ -1690,7 +1695,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: permitir fecha menor a la ultima fecha de inventario en ventas y post-ventas
         /// </summary>
-        [DatabaseColumn("i_permitir_fec_menor_ult_inv", ColumnDomain.INTEGER)]
+        [DatabaseColumn("i_permitir_fec_menor_ult_inv", ColumnDomain.Boolean)]
         public Boolean I_permitir_fec_menor_ult_inv
         {
             get
@@ -1712,7 +1717,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: modelo del articulos 
         /// </summary>
-        [DatabaseColumn("g_mostrar_modelo", ColumnDomain.BIT)]
+        [DatabaseColumn("g_mostrar_modelo", ColumnDomain.Boolean)]
         public Boolean G_Mostrar_Modelo
         {
             get
@@ -1732,7 +1737,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: moneda principal
         /// </summary>
-        [DatabaseColumn("g_moneda", ColumnDomain.NVARCHAR, Size = 6)]
+        [DatabaseColumn("g_moneda", ColumnDomain.VarChar, Size = 6)]
         public string G_Moneda
         {
             get
@@ -1752,7 +1757,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: alerta factura
         /// </summary>
-        [DatabaseColumn("g_alerta_f", ColumnDomain.INTEGER)]
+        [DatabaseColumn("g_alerta_f", ColumnDomain.Integer)]
         public int G_Alerta_F
         {
             get
@@ -1772,7 +1777,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: Maneja Sucursales del artículos
         /// </summary>
-        [DatabaseColumn("v_maneja_sucursales", ColumnDomain.BIT)]
+        [DatabaseColumn("v_maneja_sucursales", ColumnDomain.Boolean)]
         public Boolean V_Maneja_Sucursales
         {
             get
@@ -1780,9 +1785,9 @@ namespace Drarara.Administrativo.BusinessObjects
                 // For these three licence types the getter always reports false, whatever is
                 // stored. The setter still stores and notifies, so the stored value comes back if
                 // the licence changes.
-                if ((Drarara.Base.BusinessObjects.DrararaBO.Instancia.TipoLicencia == AuxiliarDefinicionBOBase.TipoLicencia.DrararaproSerial)
-                   || (Drarara.Base.BusinessObjects.DrararaBO.Instancia.TipoLicencia == AuxiliarDefinicionBOBase.TipoLicencia.Demo)
-                   || (Drarara.Base.BusinessObjects.DrararaBO.Instancia.TipoLicencia == AuxiliarDefinicionBOBase.TipoLicencia.DrararaSolstic))
+                if ((Drarara.Base.BusinessObjects.DrararaBO.Instancia.TipoLicencia == AuxiliarDefinicionBOBase.TipoLicencia.Home)
+                   || (Drarara.Base.BusinessObjects.DrararaBO.Instancia.TipoLicencia == AuxiliarDefinicionBOBase.TipoLicencia.NoLicenciado)
+                   || (Drarara.Base.BusinessObjects.DrararaBO.Instancia.TipoLicencia == AuxiliarDefinicionBOBase.TipoLicencia.Lite))
                 {
                     return false;
                 }
@@ -1802,7 +1807,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: Moneda del artículo
         /// </summary>
-        [DatabaseColumn("i_moneda_articulo", ColumnDomain.NVARCHAR, Size = 6, Nullable = false)]
+        [DatabaseColumn("i_moneda_articulo", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string I_Moneda_Articulo
         {
             get
@@ -1822,16 +1827,16 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: Multiples monedas del articulos
         /// </summary>
-        [DatabaseColumn("i_multiple_moneda", ColumnDomain.BIT)]
+        [DatabaseColumn("i_multiple_moneda", ColumnDomain.Boolean)]
         public Boolean I_Multiple_Moneda
         {
             get
             {
                 // The same licence rule as V_Maneja_Sucursales: these three licence types always
                 // read false, while the stored field keeps the value that was set.
-                if ((Drarara.Base.BusinessObjects.DrararaBO.Instancia.TipoLicencia == AuxiliarDefinicionBOBase.TipoLicencia.DrararaproSerial)
-                    || (Drarara.Base.BusinessObjects.DrararaBO.Instancia.TipoLicencia == AuxiliarDefinicionBOBase.TipoLicencia.Demo)
-                    || (Drarara.Base.BusinessObjects.DrararaBO.Instancia.TipoLicencia == AuxiliarDefinicionBOBase.TipoLicencia.DrararaSolstic))
+                if ((Drarara.Base.BusinessObjects.DrararaBO.Instancia.TipoLicencia == AuxiliarDefinicionBOBase.TipoLicencia.Home)
+                    || (Drarara.Base.BusinessObjects.DrararaBO.Instancia.TipoLicencia == AuxiliarDefinicionBOBase.TipoLicencia.NoLicenciado)
+                    || (Drarara.Base.BusinessObjects.DrararaBO.Instancia.TipoLicencia == AuxiliarDefinicionBOBase.TipoLicencia.Lite))
                 {
                     return false;
                 }
@@ -1851,7 +1856,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: Redondeo para el costo en bs
         /// </summary>
-        [DatabaseColumn("c_redondeo", ColumnDomain.BIT)]
+        [DatabaseColumn("c_redondeo", ColumnDomain.Boolean)]
         public Boolean C_Redondeo
         {
             get
@@ -1871,7 +1876,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: Tipo de redondeo para el costo en bs
         /// </summary>
-        [DatabaseColumn("c_tipo_redondeo", ColumnDomain.INTEGER)]
+        [DatabaseColumn("c_tipo_redondeo", ColumnDomain.Integer)]
         public int C_Tipo_Redondeo
         {
             get
@@ -1891,7 +1896,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: Valor de redondeo para el costo en bs
         /// </summary>
-        [DatabaseColumn("c_valor_redondeo", ColumnDomain.NVARCHAR, Size = 4)]
+        [DatabaseColumn("c_valor_redondeo", ColumnDomain.VarChar, Size = 4)]
         public string C_Valor_Redondeo
         {
             get
@@ -2007,7 +2012,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: COMPRAS
         /// Cancelar Compras con Orden de Pago
         /// </summary>
-        [DatabaseColumn("Cb_Canc_Comp_Ord_Pag", ColumnDomain.BIT, CRUD = DatabaseHelper.CRUD.DoINSERT | DatabaseHelper.CRUD.DoUPDATE | DatabaseHelper.CRUD.DoSELECT)]
+        [DatabaseColumn("Cb_Canc_Comp_Ord_Pag", ColumnDomain.Boolean, CRUD = Crear | Buscar | Actualizar)]
         public Boolean Cb_Canc_Comp_Ord_Pag
         {
             get
@@ -2028,7 +2033,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: COMPRAS
         /// Manejar Impuesto de Transacciones Financieras
         /// </summary>
-        [DatabaseColumn("Cb_Manej_Imp_Tran", ColumnDomain.BIT, CRUD = DatabaseHelper.CRUD.DoINSERT | DatabaseHelper.CRUD.DoUPDATE | DatabaseHelper.CRUD.DoSELECT)]
+        [DatabaseColumn("Cb_Manej_Imp_Tran", ColumnDomain.Boolean, CRUD = Crear | Buscar | Actualizar)]
         public Boolean Cb_Manej_Imp_Tran
         {
             get
@@ -2049,7 +2054,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: COMPRAS
         /// Calcular Impuestos Transferencia Financieras
         /// </summary>
-        [DatabaseColumn("Cb_Calc_Itf", ColumnDomain.BIT, CRUD = DatabaseHelper.CRUD.DoINSERT | DatabaseHelper.CRUD.DoUPDATE | DatabaseHelper.CRUD.DoSELECT)]
+        [DatabaseColumn("Cb_Calc_Itf", ColumnDomain.Boolean, CRUD = Crear | Buscar | Actualizar)]
         public Boolean Cb_Calc_Itf
         {
             get
@@ -2070,7 +2075,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: COMPRAS
         /// cb_val_itf
         /// </summary>
-        [DatabaseColumn("Cb_Val_Itf", ColumnDomain.DECIMAL, CRUD = DatabaseHelper.CRUD.DoINSERT | DatabaseHelper.CRUD.DoUPDATE | DatabaseHelper.CRUD.DoSELECT)]
+        [DatabaseColumn("Cb_Val_Itf", ColumnDomain.Decimal, CRUD = Crear | Buscar | Actualizar)]
         public decimal Cb_Val_Itf
         {
             get
@@ -2092,7 +2097,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: COMPRAS
         /// COECIENTE 65
         /// </summary>
-        [DatabaseColumn("Cb_Impor_65", ColumnDomain.BIT, CRUD = DatabaseHelper.CRUD.DoINSERT | DatabaseHelper.CRUD.DoUPDATE | DatabaseHelper.CRUD.DoSELECT)]
+        [DatabaseColumn("Cb_Impor_65", ColumnDomain.Boolean, CRUD = Crear | Buscar | Actualizar)]
         public Boolean Cb_Impor_65
         {
             get
@@ -2113,7 +2118,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: COMPRAS
         /// Impresora Fiscal
         /// </summary>
-        [DatabaseColumn("Cb_Impre_Fis", ColumnDomain.BIT, CRUD = DatabaseHelper.CRUD.DoINSERT | DatabaseHelper.CRUD.DoUPDATE | DatabaseHelper.CRUD.DoSELECT)]
+        [DatabaseColumn("Cb_Impre_Fis", ColumnDomain.Boolean, CRUD = Crear | Buscar | Actualizar)]
         public Boolean Cb_Impre_Fis
         {
             get
@@ -2471,7 +2476,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: COMPRA
         /// Insertó el registro
         /// </summary>
-        [DatabaseColumn("co_us_in", ColumnDomain.NVARCHAR, Size = 6, CRUD = DatabaseHelper.CRUD.DoINSERT | DatabaseHelper.CRUD.DoUPDATE)]
+        [DatabaseColumn("co_us_in", ColumnDomain.VarChar, Size = 6, CRUD = Crear | Buscar)]
         public string Co_Us_In
         {
             get
@@ -2492,7 +2497,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: COMPRA
         /// Modifico el registro
         /// </summary>
-        [DatabaseColumn("co_us_mo", ColumnDomain.NVARCHAR, Size = 6, CRUD = DatabaseHelper.CRUD.DoUPDATE | DatabaseHelper.CRUD.DoSELECT)]
+        [DatabaseColumn("co_us_mo", ColumnDomain.VarChar, Size = 6, CRUD = Buscar | Actualizar)]
         public string Co_Us_Mo
         {
             get
@@ -2513,7 +2518,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: COMPRA
         /// Fecha en la que Insertó el Registro
         /// </summary>
-        [DatabaseColumn("fe_us_in", ColumnDomain.DATE)]
+        [DatabaseColumn("fe_us_in", ColumnDomain.DateTime)]
         public DateTime Fe_Us_In
         {
             get
@@ -2533,7 +2538,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Descripción: COMPRA
         /// Fecha en la que Modifico el Registro
         /// </summary>
-        [DatabaseColumn("fe_us_mo", ColumnDomain.DATE)]
+        [DatabaseColumn("fe_us_mo", ColumnDomain.DateTime)]
         public DateTime Fe_Us_Mo
         {
             get
@@ -2554,7 +2559,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: contabilidad
         /// </summary>
-        [DatabaseColumn("urlservidorweb_admin", ColumnDomain.NCHAR, Size = 128, Nullable = true)]
+        [DatabaseColumn("urlservidorweb_admin", ColumnDomain.Char, Size = 128, Nullable = true)]
         public string Urlservidorweb_Admin
         {
             get
@@ -2574,7 +2579,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: contabilidad
         /// </summary>
-        [DatabaseColumn("urlservidorweb_cont", ColumnDomain.NCHAR, Size = 128, Nullable = true)]
+        [DatabaseColumn("urlservidorweb_cont", ColumnDomain.Char, Size = 128, Nullable = true)]
         public string Urlservidorweb_Cont
         {
             get
@@ -2594,7 +2599,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: login
         /// </summary>
-        [DatabaseColumn("login_cont", ColumnDomain.NVARCHAR, Size = 32)]
+        [DatabaseColumn("login_cont", ColumnDomain.VarChar, Size = 32)]
         public string Login
         {
             get
@@ -2614,7 +2619,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: password
         /// </summary>
-        [DatabaseColumn("password_cont", ColumnDomain.NVARCHAR, Size = 32, Nullable = true)]
+        [DatabaseColumn("password_cont", ColumnDomain.VarChar, Size = 32, Nullable = true)]
         public string Password
         {
             get
@@ -2627,7 +2632,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 {
                     this.password = value;
                     // Si es un new le Actualiza la Confirmacion de la Password
-                    if (TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.New)
+                    if (TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.Nuevo)
                     {
                         this.confirm_password_contab = password;
                     }
@@ -2658,7 +2663,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: login admin
         /// </summary>
-        [DatabaseColumn("login_admin", ColumnDomain.NVARCHAR, Size = 32, Nullable = true)]
+        [DatabaseColumn("login_admin", ColumnDomain.VarChar, Size = 32, Nullable = true)]
         public string Login_Admin
         {
             get
@@ -2678,7 +2683,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: password admin
         /// </summary>
-        [DatabaseColumn("password_admin", ColumnDomain.NVARCHAR, Size = 32, Nullable = true)]
+        [DatabaseColumn("password_admin", ColumnDomain.VarChar, Size = 32, Nullable = true)]
         public string Password_Admin
         {
             get
@@ -2691,7 +2696,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 {
                     this.password_admin = value;
                     // Si es un new le Actualiza la Confirmacion de la Password
-                    if (this.TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.New)
+                    if (this.TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.Nuevo)
                     {
                         this.confirm_password_admin = password_admin;
                     }
@@ -2722,7 +2727,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: fecha_cont
         /// </summary>
-        [DatabaseColumn("fec_cont", ColumnDomain.DATE, Nullable = false)]
+        [DatabaseColumn("fec_cont", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fec_Cont
         {
             get
@@ -2742,7 +2747,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: co_cue_aju
         /// </summary>
-        [DatabaseColumn("co_cue_aju", ColumnDomain.NCHAR, Nullable = true, Size = 20)]
+        [DatabaseColumn("co_cue_aju", ColumnDomain.Char, Nullable = true, Size = 20)]
         public string Co_cue_aju
         {
             get
@@ -3004,7 +3009,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción: tipo_imp_prov_ext
         /// </summary>
-        [DatabaseColumn("tipo_imp_prov_ext", ColumnDomain.NCHAR, Nullable = true, Size = 8)]
+        [DatabaseColumn("tipo_imp_prov_ext", ColumnDomain.Char, Nullable = true, Size = 8)]
         public string Tipo_imp_prov_ext
         {
             get

@@ -8,9 +8,9 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -21,7 +21,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saPedidoVenta")]
-    [DatabaseColumn("Campo", ColumnDomain.Varchar, Size = 20, CRUD = CRUDAction.Consultar)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 20, CRUD = ProximoCodigo)]
     public class PedidoVentaBO : ProcesoVentaBO<PedidoVentaRenglonBO, IPedidoVentaRenglonBO>, IPedidoVentaBO, IPKPedidoVentaBO
     {
         #region Constructor PedidoVentaBO
@@ -61,7 +61,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Fec_Emis", ColumnDomain.Date, Nullable = false)]
+        [DatabaseColumn("Fec_Emis", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fec_Emis
         {
             get

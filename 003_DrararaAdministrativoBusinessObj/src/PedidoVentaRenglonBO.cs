@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -22,7 +22,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         public PedidoVentaRenglonBO()
         {
-            Contexto = AuxiliarDefinicionBO.IdPantalla.PEDIDOVENTA;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.PedidoVenta;
         }
 
         /// <summary>

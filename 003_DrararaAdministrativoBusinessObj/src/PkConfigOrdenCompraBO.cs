@@ -3,7 +3,7 @@ using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
 using System.Data;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -30,9 +30,9 @@ namespace Drarara.Administrativo.BusinessObjects
         ///<summary>
         ///Es la columna clave principal de la tabla saConfigOrdenCompra de tipo varchar con un tamaño de 8.
         ///</summary>
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.varchar, Size = 6, IsPk = true, CRUD = CRUD.INSERT)]
-		[DatabaseColumnAttribute("Co_ConfigOri", ColumnDomain.@char, Size = 8, IsPk = true, CRUD = CRUD.UPDATE)]
-        [DatabaseColumnAttribute("Co_Config", ColumnDomain.@char, Size = 8, IsPk = true, CRUD = CRUD.SELECT)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Navegar)]
+		[DatabaseColumnAttribute("Co_ConfigOri", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = Actualizar)]
+        [DatabaseColumnAttribute("Co_Config", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = Buscar)]
         public string Pk_Co_Config
         {
             get

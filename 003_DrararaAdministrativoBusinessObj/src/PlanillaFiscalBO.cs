@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -11,7 +11,7 @@ namespace Drarara.Administrativo.BusinessObjects
 	/// Objeto que representa una fila de la tabla PlanillaFiscal
 	/// </summary>
 	[Serializable]
-    [DatabaseColumn("Campo", ColumnDomain.LPKSTRING, Size = 10, CRUD = Permiso.NONE)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 10, CRUD = ProximoCodigo)]
 	[DatabaseTable("saPlanillaFiscal")]
 	public class PlanillaFiscalBO : TablaBO, IPlanillaFiscalBO
 	{
@@ -92,8 +92,8 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Propiedad Cod_Plan
 		/// </summary>
-		[DatabaseColumn("Cod_Plan", ColumnDomain.LPKSTRING, Size = 6, IsPk = true, CRUD = Permiso.BUSCAR | Permiso.CREAR | Permiso.EDITAR)]
-		[DatabaseColumn("Cod_PlanOri", ColumnDomain.LPKSTRING, Size = 6, IsPk = true, GetObjectOld = true, CRUD =  Permiso.EDITAR | Permiso.ELIMINAR)]
+		[DatabaseColumn("Cod_Plan", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+		[DatabaseColumn("Cod_PlanOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD =  Actualizar | Eliminar)]
 		public string Pk_Cod_Plan
 		{
 			get { return this._pk_cod_plan; }
@@ -113,7 +113,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Propiedad Des_Plan
 		/// </summary>
-		[DatabaseColumn("des_plan", ColumnDomain.STRING, Size = 60, Nullable = false, IsDescripcion = true)]
+		[DatabaseColumn("des_plan", ColumnDomain.String, Size = 60, Nullable = false, IsDescripcion = true)]
 		public string Des_Plan
 		{
 			get { return this._des_plan; }
@@ -131,7 +131,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Propiedad Tipo
 		/// </summary>
-		[DatabaseColumn("tipo", ColumnDomain.LPKSTRING,Size=4)]
+		[DatabaseColumn("tipo", ColumnDomain.Char,Size=4)]
 		public string Tipo
 		{
 			get { return this._tipo; }
@@ -148,7 +148,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Propiedad Ano
 		/// </summary>
-		[DatabaseColumn("ano", ColumnDomain.INTEGER)]
+		[DatabaseColumn("ano", ColumnDomain.Integer)]
 		public int Ano
 		{
 			get { return this._ano; }
@@ -165,7 +165,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Propiedad Mes
 		/// </summary>
-		[DatabaseColumn("mes", ColumnDomain.INTEGER)]
+		[DatabaseColumn("mes", ColumnDomain.Integer)]
 		public int Mes
 		{
 			get { return this._mes; }
@@ -184,7 +184,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Propiedad Fecha_Pago
 		/// </summary>
-		[DatabaseColumn("fecha_pago", ColumnDomain.DATETIME)]
+		[DatabaseColumn("fecha_pago", ColumnDomain.DateTime)]
 		public DateTime Fecha_Pago
 		{
 			get { return this._fecha_pago; }
@@ -201,7 +201,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Propiedad Numero_Plan
 		/// </summary>
-		[DatabaseColumn("numero_plan", ColumnDomain.STRING, Size = 30, Nullable = false, IsDescripcion = false)]
+		[DatabaseColumn("numero_plan", ColumnDomain.String, Size = 30, Nullable = false, IsDescripcion = false)]
 		public string Numero_Plan
 		{
 			get { return this._numero_plan; }
@@ -218,7 +218,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Propiedad Monto
 		/// </summary>
-		[DatabaseColumn("monto", ColumnDomain.MONEDA)]
+		[DatabaseColumn("monto", ColumnDomain.Decimal)]
 		public decimal Monto
 		{
 			get { return this._monto; }

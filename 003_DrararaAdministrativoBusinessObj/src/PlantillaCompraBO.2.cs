@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using Drarara.Administrativo.DefinicionBO;
 using System.Reflection;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DatosBD;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO.ProcesoAdministracionDefinicionesBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO.ProcesoVentasDefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO.ProcesoCompraDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -15,33 +11,10 @@ namespace Drarara.Administrativo.BusinessObjects
     /// <summary>
     /// Businesobjeto que representa la persistencia de la tabla de BD saPlantillaCompra 
     /// </summary>
-    [Serializable, DatabaseTable("saPlantillaCompra")]
-    public class PlantillaCompraBO<TRenglon> : Drarara.Base.BusinessObjects.TablaConRenglonesBO<TRenglon, IPlantillaCompraRenglonBO>, IPlantillaCompraBO
-        where TRenglon : IPlantillaCompraRenglonBO
+    public partial class PlantillaCompraBO
     {            
        # region Constructores
         
-        /// <summary>
-        /// Constructor que asigna los valores por defecto de la propiedad ocultas de generacion
-        /// </summary>
-        public PlantillaCompraBO()
-        {
-            // Every template header is tagged with the template screen context.
-            this.Contexto = IdPantalla.PlantillaCompra;
-        }
-    
-        /// <summary>
-        /// Constructor que busca la referencia de la cabecera por su clave primaria
-        /// </summary>
-        /// <param name="iPKBO">Clave primaria de la cabecera</param>
-        public PlantillaCompraBO(IPKPlantillaCompraBO iPKBO)
-            : this()
-        {
-            // Runs after the default constructor, so the context set there is kept while the key
-            // values are copied in.
-            this.ActualizarObjetoBaseDesdeObjeto<IPKPlantillaCompraBO>(iPKBO);           
-        }
-
         /// <summary>       
         /// Constructor que recibe si se asignan los valores por defecto
         /// </summary>

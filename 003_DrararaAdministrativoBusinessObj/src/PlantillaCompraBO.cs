@@ -1,14 +1,10 @@
 using System;
 using System.ServiceModel;
 using System.ComponentModel;
-using Drarara.Administrativo.Objeto.Usuario;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
-using DAFactory = Drarara.Administrativo.DaOl.NetSqlAzure.DAFactory;
-using ExcepcionBOA = Drarara.Base.DefinicionBO.ExcepcionBOA;
-using ResultadoOperacion = Drarara.Base.DefinicionBO.ResultadoOperacion;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -18,15 +14,15 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable()]
     [DatabaseTable("saPlantillaCompra")]
-    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 20, CRUD = CRUD.Insert)]
-    public class PlantillaCompraBO : ProcesoCompraBO<PlantillaCompraRenglonBO, IPlantillaCompraRenglonBO>, IPlantillaCompraBO
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 20, CRUD = ProximoCodigo)]
+    public partial class PlantillaCompraBO : ProcesoCompraBO<PlantillaCompraRenglonBO, IPlantillaCompraRenglonBO>, IPlantillaCompraBO
     {
         /// <summary>
         /// Sets the screen context, so every instance is tied to the purchase-template screen.
         /// </summary>
         public PlantillaCompraBO()
         {
-            this.Contexto = AuxiliarDefinicionBO.IdPantalla.Plantilla_Compras_145;
+            this.Contexto = AuxiliarDefinicionBO.IdPantalla.PlantillaCompra;
         }
 
         public PlantillaCompraBO(IPKPlantillaCompraBO objPk_PlantillaCompraBO)

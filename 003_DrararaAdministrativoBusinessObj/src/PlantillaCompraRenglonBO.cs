@@ -2,25 +2,16 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Administrativo.BusinessObjects;
-using Drarara.Base.BusObj;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO.ProcesoAdministracionDefinicionesBO;
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO.ProcesoVentasDefinicionBO;
+using static Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO;
 
 
 #region Extensiones
-using Drarara.Base.Extensiones.BaseBO;
-using Drarara.Base.Extensiones.RenglonesBO;
-using Drarara.Administrativo.Extensiones.ManejaLoteBO;
-using Drarara.Administrativo.Extensiones.ManejaCostosBO;
-using Drarara.Administrativo.Extensiones.ManejaStockBO;
 #endregion
 
-using Drarara.Administrativo.DefinicionBO.AuxiliarDefinicionBO.ProcesoCompraDefinicionBO;
 
 
 namespace Drarara.Administrativo.BusinessObjects

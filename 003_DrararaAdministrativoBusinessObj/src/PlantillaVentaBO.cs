@@ -1,8 +1,7 @@
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using System;
 using System.ComponentModel;
-using ELL = Drarara.Administrativo.Objeto.Usuario;
 using Drarara.Base.ExcepcionWCF;
 using System.ServiceModel;
 
@@ -14,7 +13,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// <remarks></remarks>
     [SerializableAttribute()]
     [DatabaseTable("saPlantillaVenta")]
-    [DatabaseColumn("Campo", ColumnDomain.Varchar, Size = 20, CRUD = CRUD.CreateReadUpdateDelete)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 20, CRUD = ProximoCodigo)]
     public class PlantillaVentaBO : ProcesoVentaBO<PlantillaVentaRenglonBO,IPlantillaVentaRenglonBO>,
         IPlantillaVentaBO
     {
@@ -26,7 +25,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // Tags the template with the sales-template screen context; the overload taking a key
             // does not set it, so only this constructor leaves Contexto set.
-            Contexto = AuxiliarDefinicionBO.IdPantalla.PlantillaDeVenta;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.PlantillaVenta;
         }
 
         /// <summary>
@@ -70,7 +69,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         /// <returns></returns>
         /// <remarks></remarks>
-        [DatabaseColumn("Fec_Emis", ColumnDomain.Date, Nullable = false)]
+        [DatabaseColumn("Fec_Emis", ColumnDomain.DateTime, Nullable = false)]
         public new DateTime Fec_Emis
         {
             get { return this._fechaEmis; }

@@ -7,7 +7,7 @@ using System.Security.Permissions;
 using System.Collections.Generic;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 
@@ -15,7 +15,7 @@ namespace Drarara.Administrativo.BusinessObjects
 {
     [Serializable()]
     [DatabaseTable("saArticulo")]
-    [DatabaseColumn("Campo",ColumnDomain.Cadena, CRUD=ColumnsDMLOperation.Update | ColumnsDMLOperation.Select)]
+    [DatabaseColumn("Campo",ColumnDomain.VarChar, CRUD=ProximoCodigo)]
     public class PrecioArticuloBO : TablaConRenglonesBO<PrecioArticuloRenglonFachadaBO, IPrecioArticuloRenglonFachadaBO>, IPrecioArticuloBO
     {
         #region Variables
@@ -51,8 +51,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// taken from the old object, to find the row on delete and update when the code itself
         /// changes.
         /// </summary>
-        [DatabaseColumn("Co_Art", ColumnDomain.Caracteter, Size = 20, IsPk = true, CRUD = ColumnsDMLOperation.Update | ColumnsDMLOperation.Insert | ColumnsDMLOperation.Select )]
-        [DatabaseColumn("Co_ArtOri", ColumnDomain.Caracteter, Size = 20, IsPk = true, GetObjectOld = true, CRUD = ColumnsDMLOperation.Delete | ColumnsDMLOperation.Update)]
+        [DatabaseColumn("Co_Art", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones )]
+        [DatabaseColumn("Co_ArtOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Art
         {
             get { return _pk_Co_Art; }
@@ -69,7 +69,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Art_Des", ColumnDomain.Cadena, Size = 120, IsDescripcion = true, Nullable = false)]
+        [DatabaseColumn("Art_Des", ColumnDomain.VarChar, Size = 120, IsDescripcion = true, Nullable = false)]
         public string Art_Des
         {
             get { return _art_Des; }

@@ -5,7 +5,7 @@ using System.Linq;
 
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 using Drarara.Base.BusinessObjects;
 
@@ -63,8 +63,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// GetObjectOld is true, so the "Ori" value comes from the old copy of the row, which lets
         /// key columns be changed on UPDATE.
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("RENG_NUM", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.INT, IsPk = true, CRUD = TypeCrud.CREATE | TypeCrud.UPDATE)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("RENG_NUMOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.INT, IsPk = true, GetObjectOld = true, CRUD = TypeCrud.UPDATE | TypeCrud.DELETE)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("RENG_NUM", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Integer, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("RENG_NUMOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public int Pk_Reng_Num
         {
             get
@@ -84,7 +84,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Moneto actual de precio.
         /// </summary>    
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("monto", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL, Nullable = false)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("monto", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto
         {
             get
@@ -106,7 +106,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Hasta: Fecha hasta el cual se ha establecido el precio
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("hasta", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.SMALLDATETIME)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("hasta", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.SmallDateTime)]
         public DateTime? Hasta
         {
             get
@@ -127,8 +127,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Código del artículo
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("co_art", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 30, IsPk = true, CRUD = TypeCrud.READ | TypeCrud.WHERE | TypeCrud.CREATE | TypeCrud.UPDATE)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("co_artOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 30, IsPk = true, GetObjectOld = true, CRUD = TypeCrud.UPDATE | TypeCrud.DELETE)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("co_art", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 30, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("co_artOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 30, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public String Pk_Co_Art
         {
             get
@@ -149,8 +149,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Código del tipo de precio.
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Precio", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.STRING, Size = 6, IsPk = true, CRUD = TypeCrud.READ | TypeCrud.WHERE | TypeCrud.CREATE | TypeCrud.UPDATE)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_PrecioOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.STRING, Size = 6, IsPk = true, GetObjectOld = true, CRUD = TypeCrud.UPDATE | TypeCrud.DELETE)]        
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Precio", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.String, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_PrecioOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.String, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]        
         public String Pk_Co_Precio
         {
             get
@@ -172,8 +172,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Código del Almacen
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Alma", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 6, IsPk = true, CRUD = TypeCrud.READ | TypeCrud.WHERE | TypeCrud.CREATE | TypeCrud.UPDATE)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_AlmaOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 6, IsPk = true, GetObjectOld = true, CRUD = TypeCrud.UPDATE | TypeCrud.DELETE)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Alma", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_AlmaOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public String Pk_Co_Alma
         {
             get
@@ -197,11 +197,11 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// Part of the key, but only read and used in WHERE. It is never inserted or updated
-        /// directly.
+        /// Part of the key; the Ori value is used in the WHERE of update and delete. It is never
+        /// inserted directly.
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Alma_CalculadoOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 6, IsPk = true, GetObjectOld = true, CRUD = TypeCrud.UPDATE | TypeCrud.DELETE)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Alma_Calculado", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.CHAR, Size = 6, CRUD = TypeCrud.WHERE | TypeCrud.READ, IsPk = true)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Alma_CalculadoOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Co_Alma_Calculado", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Char, Size = 6, CRUD = Crear | Buscar | Actualizar, IsPk = true)]
         public string Pk_Co_Alma_Calculado
         {
             get
@@ -224,8 +224,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Desde: A partir de esta fecha se tiene vigente el precio.
         /// </summary>        
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Desde", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.SMALLDATETIME, IsPk = true, CRUD = TypeCrud.READ | TypeCrud.CREATE | TypeCrud.UPDATE)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("DesdeOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.SMALLDATETIME, IsPk = true, GetObjectOld = true, CRUD = TypeCrud.UPDATE | TypeCrud.DELETE)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Desde", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.SmallDateTime, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("DesdeOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.SmallDateTime, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public DateTime Pk_Desde
         {
             get
@@ -247,8 +247,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Precio de la oferta: Indica si este tipo de  precio se utiliza al factor  precio oferta  establecido en   Nuevo/consultar/actualizar de Artículo. 
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("PrecioOm", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.BIT, IsPk = true, CRUD = TypeCrud.READ | TypeCrud.CREATE | TypeCrud.UPDATE)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("PrecioOmOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.BIT, IsPk = true, GetObjectOld = true, CRUD = TypeCrud.UPDATE | TypeCrud.DELETE)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("PrecioOm", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Boolean, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("PrecioOmOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Boolean, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public Boolean Pk_Precio_Om
         {
             get

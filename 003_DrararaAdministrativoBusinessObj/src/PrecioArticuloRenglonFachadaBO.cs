@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -55,7 +55,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Costo base
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Costo_Base", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL, Nullable = false, CRUD = Drarara.Base.DefinicionBO.DatabaseTableATR.TypeCrud.READ)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Costo_Base", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal, Nullable = false, CRUD = Drarara.Base.DefinicionBO.DatabaseTableATR.Buscar)]
         public decimal Costo_Base
         {
             get
@@ -76,7 +76,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         ///  Monto minimo opcional que se ha sugerido para el Tipo de Precio.
         /// </summary>        
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("monto_min", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL, Nullable = false, CRUD = Drarara.Base.DefinicionBO.DatabaseTableATR.TypeCrud.READ)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("monto_min", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal, Nullable = false, CRUD = Drarara.Base.DefinicionBO.DatabaseTableATR.Buscar)]
         public Decimal Monto_ReferenciaMin
         {
             get
@@ -97,7 +97,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         ///  Monto máximo opcional que se ha sugerido para el Tipo de Precio.
         /// </summary>        
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("monto_max", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL, Nullable = false, CRUD = Drarara.Base.DefinicionBO.DatabaseTableATR.TypeCrud.READ)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("monto_max", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal, Nullable = false, CRUD = Drarara.Base.DefinicionBO.DatabaseTableATR.Buscar)]
         public Decimal Monto_ReferenciaMax
         {
             get

@@ -1,6 +1,6 @@
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using System.Collections.Generic;
@@ -15,7 +15,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// Clase para el manejo de los precios
     /// </summary>
     [Serializable]
-    [DatabaseColumn("Campo1", ColumnDomain.Varchar, Size = 30, CRUD = CRUD.Noleer)]
+    [DatabaseColumn("Campo1", ColumnDomain.VarChar, Size = 30, CRUD = ProximoCodigo)]
     public class PrecioBO : TablaConRenglonesBO <PrecioRenglonBO,IPrecioRenglonBO>, IPrecioBO, ISerializable
     {
         #region Atributos
@@ -54,8 +54,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Codigo de articulo
         /// </summary>
-        [DatabaseColumn("co_artOri", ColumnDomain.Text, Size = 30, IsPk = true, GetObjectOld = true, CRUD = CRUD.SoloMatch)]
-        [DatabaseColumn("co_art", ColumnDomain.Text, Size = 30, IsPk = true, CRUD = CRUD.Lista)]
+        [DatabaseColumn("co_artOri", ColumnDomain.VarChar, Size = 30, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumn("co_art", ColumnDomain.VarChar, Size = 30, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
         public string PkCoArt
         {
             get
@@ -74,8 +74,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Codigo de tipo precio
         /// </summary>
-        [DatabaseColumn("co_tipoprecio", ColumnDomain.Varchar, Size = 4, IsPk = true, CRUD = CRUD.Lista)]
-        [DatabaseColumn("co_tipoprecioOri", ColumnDomain.Varchar, Size = 4, IsPk = true, GetObjectOld = true, CRUD = CRUD.SoloMatch)]
+        [DatabaseColumn("co_tipoprecio", ColumnDomain.VarChar, Size = 4, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
+        [DatabaseColumn("co_tipoprecioOri", ColumnDomain.VarChar, Size = 4, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string PkCoTipoPrecio
         {
             get
@@ -96,8 +96,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Codigo de almacen
         /// </summary>
-        [DatabaseColumn("co_almaOri", ColumnDomain.Text, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CRUD.SoloMatch)]
-        [DatabaseColumn("co_alma", ColumnDomain.Text, Size = 6, IsPk = true, CRUD = CRUD.Lista)]
+        [DatabaseColumn("co_almaOri", ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumn("co_alma", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
         public string PkCoAlma
         {
             get
@@ -116,8 +116,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Fecha desde
         /// </summary>
-        [DatabaseColumn("desdeOri", ColumnDomain.DateTime, IsPk = true, GetObjectOld = true, CRUD = CRUD.SoloMatch)]
-        [DatabaseColumn("desde", ColumnDomain.DateTime, IsPk = true, CRUD = CRUD.Lista)]
+        [DatabaseColumn("desdeOri", ColumnDomain.DateTime, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumn("desde", ColumnDomain.DateTime, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
         public DateTime PkDesde
         {
             get
@@ -136,8 +136,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Fecha hasta
         /// </summary>
-        [DatabaseColumn("hastaOri", ColumnDomain.DateTime, IsPk = true, GetObjectOld = true, CRUD = CRUD.SoloMatch)]
-        [DatabaseColumn("hasta", ColumnDomain.DateTime, IsPk = true, CRUD = CRUD.Lista)]
+        [DatabaseColumn("hastaOri", ColumnDomain.DateTime, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumn("hasta", ColumnDomain.DateTime, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
         public DateTime PkHasta
         {
             get
@@ -156,8 +156,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Indica si el precio aplica en los documentos Venta
         /// </summary>
-        [DatabaseColumn("precioOm", ColumnDomain.Bool, IsPk = true, CRUD = CRUD.Lista)]
-        [DatabaseColumn("precioOmOri", ColumnDomain.Bool, IsPk = true, GetObjectOld = true, CRUD = CRUD.SoloMatch)]
+        [DatabaseColumn("precioOm", ColumnDomain.Boolean, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
+        [DatabaseColumn("precioOmOri", ColumnDomain.Boolean, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public bool PrecioOm
         {
             get

@@ -1,11 +1,10 @@
 using System;
 
 using Drarara.Base.ExcepcionWCF;
-using Drarara.Base.BusinessObjects.ConflictHelper;
 
 using Drarara.Base.DefinicionBO;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {

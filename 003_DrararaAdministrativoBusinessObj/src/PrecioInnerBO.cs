@@ -3,7 +3,7 @@ using System.ComponentModel;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -80,8 +80,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// with GetObjectOld, takes the value from the object's previous state so an update can
         /// find the row even when the key itself changed.
         /// </summary>
-        [DatabaseColumn("co_art", ColumnDomain.String, IsPk = true, Size = 30, CRUD = CRUD.Select | CRUD.Create | CRUD.Update)]
-        [DatabaseColumn("co_artOri", ColumnDomain.String, IsPk = true, Size = 30, GetObjectOld = true, CRUD = CRUD.Update | CRUD.Where)]
+        [DatabaseColumn("co_art", ColumnDomain.String, IsPk = true, Size = 30, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("co_artOri", ColumnDomain.String, IsPk = true, Size = 30, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string PkCoArt
         {
             get
@@ -101,8 +101,8 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("co_tipoprecio", ColumnDomain.String, IsPk = true, Size = 4, CRUD = CRUD.Select | CRUD.Create | CRUD.Update)]
-        [DatabaseColumn("co_tipoprecioOri", ColumnDomain.String, IsPk = true, Size = 4, GetObjectOld = true, CRUD = CRUD.Update | CRUD.Where)]
+        [DatabaseColumn("co_tipoprecio", ColumnDomain.String, IsPk = true, Size = 4, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("co_tipoprecioOri", ColumnDomain.String, IsPk = true, Size = 4, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string PkCoTipoPrecio
         {
             get { return _pkCoTipoPrecio; }
@@ -118,8 +118,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Only the warehouse among the key parts is marked GetLast.
         /// </summary>
-        [DatabaseColumn("co_almaOri", ColumnDomain.Char, IsPk = true, Size = 6, GetObjectOld = true, CRUD = CRUD.Update | CRUD.Where)]
-        [DatabaseColumn("co_alma", ColumnDomain.Char, IsPk = true, Size = 6, CRUD = CRUD.Select | CRUD.Create | CRUD.Update | CRUD.GetLast)]
+        [DatabaseColumn("co_almaOri", ColumnDomain.Char, IsPk = true, Size = 6, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumn("co_alma", ColumnDomain.Char, IsPk = true, Size = 6, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
         public string PkCoAlma
         {
             get
@@ -134,8 +134,8 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
         
-        [DatabaseColumn("desdeOri", ColumnDomain.DateTime, IsPk = true, GetObjectOld = true, CRUD = CRUD.Update | CRUD.Where)]       
-        [DatabaseColumn("desde", ColumnDomain.DateTime, IsPk = true, CRUD = CRUD.Select | CRUD.Create | CRUD.Update)]
+        [DatabaseColumn("desdeOri", ColumnDomain.DateTime, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]       
+        [DatabaseColumn("desde", ColumnDomain.DateTime, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public DateTime PkDesde
         {
             get { return _pkDesde; }
@@ -179,8 +179,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// PrecioOm is part of the key, so the same item, type, warehouse and date can hold two
         /// rows, one per value of the flag.
         /// </summary>
-        [DatabaseColumn("precioOmOri", ColumnDomain.Bool, IsPk = true, GetObjectOld = true, CRUD = CRUD.Update | CRUD.Where)]
-        [DatabaseColumn("precioOm", ColumnDomain.Bool, IsPk = true, CRUD = CRUD.Select | CRUD.Create | CRUD.Update)]
+        [DatabaseColumn("precioOmOri", ColumnDomain.Boolean, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumn("precioOm", ColumnDomain.Boolean, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public bool PrecioOm
         {
             get { return _precioOm; }

@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using System.Linq;
 using System.Reflection;
 using System.ComponentModel;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.DefinicionBO;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
@@ -51,9 +51,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// read with GetObjectOld, so an update can find the row by its earlier key after the key
         /// has changed.
         /// </summary>
-        [DatabaseColumnAttribute("co_art", ColumnDomain.StringDomain, Size = 30, IsPk = true, CRUD = 7
+        [DatabaseColumnAttribute("co_art", ColumnDomain.String, Size = 30, IsPk = true, CRUD = 7
            )]
-        [DatabaseColumnAttribute("co_artOri", ColumnDomain.StringDomain, Size = 30, IsPk = true, GetObjectOld = true, CRUD = 12
+        [DatabaseColumnAttribute("co_artOri", ColumnDomain.String, Size = 30, IsPk = true, GetObjectOld = true, CRUD = 12
             )]
         public string PkCoArt
         {
@@ -77,8 +77,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// start date and the price flag, so two rows may share an item as long as one of these
         /// differs.
         /// </summary>
-        [DatabaseColumnAttribute("co_tipoprecioOri", ColumnDomain.StringDomain, Size = 4, IsPk = true, GetObjectOld = true, CRUD = 12)]
-        [DatabaseColumnAttribute("co_tipoprecio", ColumnDomain.StringDomain, Size = 4, IsPk = true, CRUD = 7)]
+        [DatabaseColumnAttribute("co_tipoprecioOri", ColumnDomain.String, Size = 4, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumnAttribute("co_tipoprecio", ColumnDomain.String, Size = 4, IsPk = true, CRUD = 7)]
         public string PkCoTipoPrecio
         {
             get { return _pkCoTipoPrecio; }
@@ -97,7 +97,7 @@ namespace Drarara.Administrativo.BusinessObjects
         #region Propiedades
 
         private string _tipoPrecio;
-        [DatabaseColumnAttribute("desc_fijo", ColumnDomain.TextDomain, Size = 60)]
+        [DatabaseColumnAttribute("desc_fijo", ColumnDomain.VarChar, Size = 60)]
         public string DescFijo
         {
             get { return _tipoPrecio; }
@@ -117,8 +117,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The calculated warehouse is part of the key, so it is mapped to both a live column and
         /// an "Ori" column like the other key fields.
         /// </summary>
-        [DatabaseColumnAttribute("co_alma_calculadoOri", ColumnDomain.StringDomain, Size = 6, IsPk = true, GetObjectOld = true, CRUD = 12)]
-        [DatabaseColumnAttribute("co_alma_calculado", ColumnDomain.StringDomain, Size = 6, IsPk = true, CRUD = 7)]
+        [DatabaseColumnAttribute("co_alma_calculadoOri", ColumnDomain.String, Size = 6, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumnAttribute("co_alma_calculado", ColumnDomain.String, Size = 6, IsPk = true, CRUD = 7)]
         public string Calculado
         {
             get { return _calculado; }
@@ -138,8 +138,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The start date is part of the key while the end date is not, so changing Desde moves the
         /// row to a new key and Hasta can be edited in place.
         /// </summary>
-        [DatabaseColumnAttribute("desdeOri", ColumnDomain.DateTimeDomain, IsPk = true, GetObjectOld = true, CRUD = 12)]
-        [DatabaseColumnAttribute("desde", ColumnDomain.DateTimeDomain, IsPk = true, CRUD = 7)]
+        [DatabaseColumnAttribute("desdeOri", ColumnDomain.DateTime, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumnAttribute("desde", ColumnDomain.DateTime, IsPk = true, CRUD = 7)]
         public DateTime Desde
         {
             get { return _desde; }
@@ -154,7 +154,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _codAlma;
-        [DatabaseColumnAttribute("co_alma", ColumnDomain.StringDomain, Size = 6)]
+        [DatabaseColumnAttribute("co_alma", ColumnDomain.String, Size = 6)]
         public string CodAlma
         {
             get { return _codAlma; }
@@ -169,7 +169,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private DateTime _hasta;
-        [DatabaseColumnAttribute("hasta", ColumnDomain.DateTimeDomain)]
+        [DatabaseColumnAttribute("hasta", ColumnDomain.DateTime)]
         public DateTime Hasta
         {
             get { return _hasta; }
@@ -187,7 +187,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// The amount column is not nullable; a new row stores 0 until a price is set.
         /// </summary>
-        [DatabaseColumnAttribute("monto", ColumnDomain.DecimalDomain, Nullable = false)]
+        [DatabaseColumnAttribute("monto", ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto
         {
             get { return _monto; }
@@ -205,8 +205,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Unlike the other key columns, this "Ori" mapping has GetObjectOld set to false.
         /// </summary>
-        [DatabaseColumnAttribute("precioOm", ColumnDomain.BooleanDomain, IsPk = true, CRUD = 7)]
-        [DatabaseColumnAttribute("precioOmOri", ColumnDomain.BooleanDomain, IsPk = true, GetObjectOld = false, CRUD = 12)]
+        [DatabaseColumnAttribute("precioOm", ColumnDomain.Boolean, IsPk = true, CRUD = 7)]
+        [DatabaseColumnAttribute("precioOmOri", ColumnDomain.Boolean, IsPk = true, GetObjectOld = false, CRUD = 12)]
         public bool PrecioOm
         {
             get { return _precioOm; }

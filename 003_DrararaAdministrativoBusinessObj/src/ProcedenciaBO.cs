@@ -2,7 +2,7 @@ namespace Drarara.Administrativo.BusinessObjects
 {
     using Drarara.Base.BusinessObjects;
     using Drarara.Base.DefinicionBO;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
     using Drarara.Administrativo.DefinicionBO;
     using System;
     using System.ComponentModel;
@@ -50,7 +50,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// The description is marked as the display column and may be null in the database.
         /// </summary>
-        [DatabaseColumn("des_proc", ColumnDomain.Text, Size=60, Nullable=true, IsDescripcion=true)]
+        [DatabaseColumn("des_proc", ColumnDomain.VarChar, Size=60, Nullable=true, IsDescripcion=true)]
         public string Des_Proc
         {
             get

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -281,8 +281,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The same property also maps to Doc_NumOri, marked GetObjectOld, which carries the
         /// previous key value.
         /// </summary>
-        [DatabaseColumnAttribute("Doc_Num", ColumnDomain.Title, Size=20, IsPk=true, CRUD=71)]
-        [DatabaseColumnAttribute("Doc_NumOri", ColumnDomain.Title, Size=20, IsPk=true, GetObjectOld=true, CRUD=12)]
+        [DatabaseColumnAttribute("Doc_Num", ColumnDomain.VarChar, Size=20, IsPk=true, CRUD=71)]
+        [DatabaseColumnAttribute("Doc_NumOri", ColumnDomain.VarChar, Size=20, IsPk=true, GetObjectOld=true, CRUD=12)]
         public string Pk_Doc_Num
         {
             get
@@ -302,7 +302,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Nro_Fact", ColumnDomain.Title, Nullable=false, Size=20)]
+        [DatabaseColumnAttribute("Nro_Fact", ColumnDomain.VarChar, Nullable=false, Size=20)]
         public string Nro_Fact
         {
             get
@@ -319,7 +319,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Descrip", ColumnDomain.LongText, Nullable=false, Size=60)]
+        [DatabaseColumnAttribute("Descrip", ColumnDomain.VarChar, Nullable=false, Size=60)]
         public string Descrip
         {
             get
@@ -336,7 +336,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Co_Prov", ColumnDomain.Title, Nullable=false, Size=16)]
+        [DatabaseColumnAttribute("Co_Prov", ColumnDomain.VarChar, Nullable=false, Size=16)]
         public string Co_Prov
         {
             get
@@ -353,7 +353,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Co_Mone", ColumnDomain.Title, Nullable=false, Size=6)]
+        [DatabaseColumnAttribute("Co_Mone", ColumnDomain.VarChar, Nullable=false, Size=6)]
         public string Co_Mone
         {
             get
@@ -370,7 +370,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Co_Cond", ColumnDomain.Title, Nullable=false, Size=6)]
+        [DatabaseColumnAttribute("Co_Cond", ColumnDomain.VarChar, Nullable=false, Size=6)]
         public string Co_Cond
         {
             get
@@ -387,7 +387,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("N_Control", ColumnDomain.Title, Nullable=false, Size=20)]
+        [DatabaseColumnAttribute("N_Control", ColumnDomain.VarChar, Nullable=false, Size=20)]
         public string N_Control
         {
             get
@@ -404,7 +404,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Porc_Desc_Glob", ColumnDomain.Title, Nullable=false, Size=15)]
+        [DatabaseColumnAttribute("Porc_Desc_Glob", ColumnDomain.VarChar, Nullable=false, Size=15)]
         public string Porc_Desc_Glob
         {
             get
@@ -445,7 +445,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Fec_Emis", ColumnDomain.Date, Nullable=false)]
+        [DatabaseColumnAttribute("Fec_Emis", ColumnDomain.DateTime, Nullable=false)]
         public DateTime Fec_Emis
         {
             get
@@ -462,7 +462,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Fec_Venc", ColumnDomain.Date, Nullable=false)]
+        [DatabaseColumnAttribute("Fec_Venc", ColumnDomain.DateTime, Nullable=false)]
         public DateTime Fec_Venc
         {
             get
@@ -496,7 +496,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Fec_Reg", ColumnDomain.Date, Nullable=false)]
+        [DatabaseColumnAttribute("Fec_Reg", ColumnDomain.DateTime, Nullable=false)]
         public DateTime Fec_Reg
         {
             get
@@ -530,7 +530,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Status", ColumnDomain.Title, Nullable=false, Size=1)]
+        [DatabaseColumnAttribute("Status", ColumnDomain.Char, Nullable=false, Size=1)]
         public char Status
         {
             get
@@ -547,7 +547,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Tasa", ColumnDomain.Currency, Nullable=false)]
+        [DatabaseColumnAttribute("Tasa", ColumnDomain.Decimal, Nullable=false)]
         public decimal Tasa
         {
             get
@@ -573,7 +573,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Porc_Reca", ColumnDomain.Title, Nullable=false, Size=15)]
+        [DatabaseColumnAttribute("Porc_Reca", ColumnDomain.VarChar, Nullable=false, Size=15)]
         public string Porc_Reca
         {
             get
@@ -596,7 +596,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Saldo", ColumnDomain.Currency, Nullable=false)]
+        [DatabaseColumnAttribute("Saldo", ColumnDomain.Decimal, Nullable=false)]
         public decimal Saldo
         {
             get
@@ -657,7 +657,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Total_Bruto", ColumnDomain.Currency, Nullable=false)]
+        [DatabaseColumnAttribute("Total_Bruto", ColumnDomain.Decimal, Nullable=false)]
         public decimal Total_Bruto
         {
             get
@@ -685,7 +685,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Total_Neto", ColumnDomain.Currency, Nullable=false)]
+        [DatabaseColumnAttribute("Total_Neto", ColumnDomain.Decimal, Nullable=false)]
         public decimal Total_Neto
         {
             get
@@ -699,7 +699,7 @@ namespace Drarara.Administrativo.BusinessObjects
                     // For an edited object whose TipoObjeto is PK, a new net clears Otros3 without
                     // notifying. While Otros3 is being set (_ActualizandoRedondeo), the incoming
                     // net is ignored and only Saldo follows it.
-                    if (base.Estado == AuxiliarDefinicionBOBase.Estado.Editado && base.TipoObjeto.Equals(AuxiliarDefinicionBOBase.TipoObjeto.PK) && !this._ActualizandoRedondeo)
+                    if (base.Estado == AuxiliarDefinicionBOBase.Estado.Modificado && base.TipoObjeto.Equals(AuxiliarDefinicionBOBase.TipoObjeto.Viejo) && !this._ActualizandoRedondeo)
                     {
                         this._otros3 = 0M;
                         this._totalNeto = value;
@@ -720,7 +720,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Monto_Desc_Glob", ColumnDomain.Currency, Nullable=false)]
+        [DatabaseColumnAttribute("Monto_Desc_Glob", ColumnDomain.Decimal, Nullable=false)]
         public decimal Monto_Desc_Glob
         {
             get
@@ -743,7 +743,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Monto_Reca", ColumnDomain.Currency, Nullable=false)]
+        [DatabaseColumnAttribute("Monto_Reca", ColumnDomain.Decimal, Nullable=false)]
         public decimal Monto_Reca
         {
             get
@@ -787,7 +787,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Otros1", ColumnDomain.Currency, Nullable=false)]
+        [DatabaseColumnAttribute("Otros1", ColumnDomain.Decimal, Nullable=false)]
         public decimal Otros1
         {
             get
@@ -831,7 +831,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Otros2", ColumnDomain.Currency, Nullable=false)]
+        [DatabaseColumnAttribute("Otros2", ColumnDomain.Decimal, Nullable=false)]
         public decimal Otros2
         {
             get
@@ -868,7 +868,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Otros3", ColumnDomain.Currency, Nullable=false)]
+        [DatabaseColumnAttribute("Otros3", ColumnDomain.Decimal, Nullable=false)]
         public decimal Otros3
         {
             get
@@ -953,7 +953,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Monto_Imp", ColumnDomain.Currency, Nullable=false)]
+        [DatabaseColumnAttribute("Monto_Imp", ColumnDomain.Decimal, Nullable=false)]
         public decimal Monto_Imp
         {
             get
@@ -974,7 +974,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Monto_Imp2", ColumnDomain.Currency, Nullable=false)]
+        [DatabaseColumnAttribute("Monto_Imp2", ColumnDomain.Decimal, Nullable=false)]
         public decimal Monto_Imp2
         {
             get
@@ -1007,7 +1007,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Monto_Imp3", ColumnDomain.Currency, Nullable=false)]
+        [DatabaseColumnAttribute("Monto_Imp3", ColumnDomain.Decimal, Nullable=false)]
         public decimal Monto_Imp3
         {
             get
@@ -1024,7 +1024,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Dir_Ent", ColumnDomain.Title, Nullable=false, Size=400)]
+        [DatabaseColumnAttribute("Dir_Ent", ColumnDomain.VarChar, Nullable=false, Size=400)]
         public string Dir_Ent
         {
             get
@@ -1041,7 +1041,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Comentario", ColumnDomain.Title, Nullable=false, Size=400)]
+        [DatabaseColumnAttribute("Comentario", ColumnDomain.VarChar, Nullable=false, Size=400)]
         public string Comentario
         {
             get
@@ -1075,7 +1075,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("SalesTax", ColumnDomain.Title, Nullable=false, Size=8)]
+        [DatabaseColumnAttribute("SalesTax", ColumnDomain.VarChar, Nullable=false, Size=8)]
         public string SalesTax
         {
             get
@@ -1092,7 +1092,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Dis_Cen", ColumnDomain.LongText, Nullable=true)]
+        [DatabaseColumnAttribute("Dis_Cen", ColumnDomain.VarChar, Nullable=true)]
         public string Dis_Cen
         {
             get
@@ -1109,7 +1109,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Feccom", ColumnDomain.Date, Nullable=true, CRUD=2)]
+        [DatabaseColumnAttribute("Feccom", ColumnDomain.DateTime, Nullable=true, CRUD=2)]
         public DateTime FecCom
         {
             get
@@ -1461,7 +1461,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("porc_esp", ColumnDomain.Currency, Nullable=true, CRUD=2)]
+        [DatabaseColumnAttribute("porc_esp", ColumnDomain.Decimal, Nullable=true, CRUD=2)]
         public decimal porc_esp
         {
             get
@@ -1545,14 +1545,14 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             // Removing a line only marks the header as edited; totals were already adjusted in
             // EliminarListaRenglones.
-            base.Estado = AuxiliarDefinicionBOBase.Estado.Editado;
+            base.Estado = AuxiliarDefinicionBOBase.Estado.Modificado;
         }
 
         public void AgregarEventoActualizarPk()
         {
             base.Renglones.Lista.ForEach(delegate(TObjRgli renglon)
             {
-                ((TObjRgli)renglon).EventoActualizarPk += this.ProcesoCompraBO_EventoActualizarPk;
+                this.EventCambioPK += ((TObjRgli)renglon).ActualizarPKs;
             });
         }
 
@@ -1717,7 +1717,7 @@ namespace Drarara.Administrativo.BusinessObjects
             this._ActualizandandoRecaGlobal = false;
         }
 
-        [DatabaseColumnAttribute("n_control", ColumnDomain.Title, Nullable=true, CRUD=2, Size=20)]
+        [DatabaseColumnAttribute("n_control", ColumnDomain.VarChar, Nullable=true, CRUD=2, Size=20)]
         public string N_Control_NCR
         {
             get
@@ -1734,7 +1734,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("nro_doc", ColumnDomain.Title, Nullable=true, CRUD=2, Size=20)]
+        [DatabaseColumnAttribute("nro_doc", ColumnDomain.VarChar, Nullable=true, CRUD=2, Size=20)]
         public string Nro_Doc
         {
             get

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -253,8 +253,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad PK compuesta que viene del las tablas Doc_Compras y Doc_Compra_Entrega
         /// </summary>
-        [DatabaseColumnAttribute("Doc_NumOri", ColumnDomain.StringCode, Size=20, IsPk = true, GetObjectOld = (true), CRUD = 12)]
-        [DatabaseColumnAttribute("Doc_Num", ColumnDomain.StringCode, Size = 20, IsPk = true, CRUD = 7)]
+        [DatabaseColumnAttribute("Doc_NumOri", ColumnDomain.Char, Size=20, IsPk = true, GetObjectOld = (true), CRUD = 12)]
+        [DatabaseColumnAttribute("Doc_Num", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = 7)]
         public string Pk_Doc_Num
         {
             get { return _pk_Doc_Num; }
@@ -273,7 +273,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Co_Art", ColumnDomain.StringCode, Size = 30, Nullable = false)]
+        [DatabaseColumnAttribute("Co_Art", ColumnDomain.Char, Size = 30, Nullable = false)]
         public string Co_Art
         {
             get { return this._co_Art; }
@@ -289,7 +289,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Des_Art", ColumnDomain.StringDescription, Size = 120, Nullable = false)]
+        [DatabaseColumnAttribute("Des_Art", ColumnDomain.String, Size = 120, Nullable = false)]
         public string Des_Art
         {
             get { return _des_Art; }
@@ -306,14 +306,14 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private string _art_Des;
-        [DatabaseColumnAttribute("Art_Des", ColumnDomain.StringDescription, CRUD = 2, Nullable = true)]
+        [DatabaseColumnAttribute("Art_Des", ColumnDomain.String, CRUD = 2, Nullable = true)]
         public string Art_Des
         {
             get { return _art_Des; }
             set { _art_Des = value; }
         }
 
-        [DatabaseColumnAttribute("Modelo", ColumnDomain.StringDescription, Size = 20, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("Modelo", ColumnDomain.String, Size = 20, Nullable = false, CRUD = 2)]
         public string Modelo
         {
             get { return _modelo; }
@@ -341,7 +341,7 @@ namespace Drarara.Administrativo.BusinessObjects
             set { _codCostoHistoricoSalida = value; }
         }
 
-        [DatabaseColumnAttribute("Co_Alma", ColumnDomain.StringCode, Size = 6, Nullable = false)]
+        [DatabaseColumnAttribute("Co_Alma", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Co_Alma
         {
             get { return this._co_Alma; }
@@ -373,7 +373,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Tipo_Imp_Art", ColumnDomain.StringCode, Size = 1, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("Tipo_Imp_Art", ColumnDomain.Char, Size = 1, Nullable = false, CRUD = 2)]
         public char Tipo_Imp_Art
         {
             get { return _tipo_Imp_Art; }
@@ -389,7 +389,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Co_Uni", ColumnDomain.StringCode, Size = 6, Nullable = false)]
+        [DatabaseColumnAttribute("Co_Uni", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Co_Uni
         {
             get { return this._co_Uni; }
@@ -405,7 +405,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("SCo_Uni", ColumnDomain.StringCode, Size = 6, Nullable = false)]
+        [DatabaseColumnAttribute("SCo_Uni", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Sco_Uni
         {
             get { return this._scoUni; }
@@ -424,7 +424,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
 
 
-        [DatabaseColumnAttribute("Tipo_Imp", ColumnDomain.StringCode, Size = 1, Nullable = false)]
+        [DatabaseColumnAttribute("Tipo_Imp", ColumnDomain.Char, Size = 1, Nullable = false)]
         public char Tipo_Imp
         {
             get { return _tipo_Imp; }
@@ -441,7 +441,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Tipo_Imp2", ColumnDomain.StringCode, Size = 1, Nullable = true)]
+        [DatabaseColumnAttribute("Tipo_Imp2", ColumnDomain.Char, Size = 1, Nullable = true)]
         public Char? Tipo_Imp2
         {
             get { return _tipoImp2; }
@@ -457,7 +457,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Tipo_Imp3", ColumnDomain.StringCode, Size = 1, Nullable = true)]
+        [DatabaseColumnAttribute("Tipo_Imp3", ColumnDomain.Char, Size = 1, Nullable = true)]
         public Char? Tipo_Imp3
         {
             get { return _tipoImp3; }
@@ -855,7 +855,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Porc_Desc", ColumnDomain.StringCode, Size=15, Nullable = false)]
+        [DatabaseColumnAttribute("Porc_Desc", ColumnDomain.Char, Size=15, Nullable = false)]
         public string Porc_Desc
         {
             get { return this._porc_Desc; }
@@ -920,7 +920,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Tipo_Doc", ColumnDomain.StringCode, Size = 4, Nullable = false)]
+        [DatabaseColumnAttribute("Tipo_Doc", ColumnDomain.Char, Size = 4, Nullable = false)]
         public string Tipo_Doc
         {
             get { return _tipo_Doc; }
@@ -936,7 +936,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Rowguid_Doc", ColumnDomain.UniqueIdentifier, Nullable = false)]
+        [DatabaseColumnAttribute("Rowguid_Doc", ColumnDomain.Guid, Nullable = false)]
         public Guid Rowguid_Doc
         {
             get { return _rowguid_Doc; }
@@ -953,7 +953,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Rowguid_Articulo", ColumnDomain.UniqueIdentifier, Nullable=false, CRUD = 2)]
+        [DatabaseColumnAttribute("Rowguid_Articulo", ColumnDomain.Guid, Nullable=false, CRUD = 2)]
         public Guid RowGuid_Articulo
         {
             get { return _rowguid_Articulo; }
@@ -970,7 +970,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Num_Doc", ColumnDomain.StringCode, Size = 20, Nullable = true)]
+        [DatabaseColumnAttribute("Num_Doc", ColumnDomain.Char, Size = 20, Nullable = true)]
         public string Num_Doc
         {
             get { return _num_Doc; }
@@ -1036,7 +1036,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Comentario", ColumnDomain.StringDescription, Size=520, Nullable=false)]
+        [DatabaseColumnAttribute("Comentario", ColumnDomain.String, Size=520, Nullable=false)]
         public string Comentario
         {
             get { return _comentario; }
@@ -1069,7 +1069,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Dis_Cen", ColumnDomain.StringDescription, Nullable = true)]
+        [DatabaseColumnAttribute("Dis_Cen", ColumnDomain.String, Nullable = true)]
         public string Dis_Cen
         {
             get { return _dis_cen; }
@@ -1453,7 +1453,7 @@ namespace Drarara.Administrativo.BusinessObjects
             set { _tipoTrans = value; }
         }
 
-        [DatabaseColumnAttribute("co_tipo", ColumnDomain.StringCode, Nullable = false, CRUD=2)]
+        [DatabaseColumnAttribute("co_tipo", ColumnDomain.Char, Nullable = false, CRUD=2)]
         public string Co_Tipo
         {
             get { return _coTipo; }
@@ -1508,6 +1508,11 @@ namespace Drarara.Administrativo.BusinessObjects
                 _coProveedorArticuloRetencion = value;
             }
         }
+
+        /// <summary>
+        /// Tipo de renglón; no se guarda. Los renglones Lineas quedan fuera del reparto de los montos globales.
+        /// </summary>
+        public AuxiliarDefinicionBO.TipoLineaFactura TipoLineaFactura { get; set; }
 
         #endregion Propiedades
 

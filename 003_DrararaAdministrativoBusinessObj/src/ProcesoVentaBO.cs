@@ -6,12 +6,9 @@ using System.Data.Common;
 using System.Runtime.Serialization;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Base.Exceptions.ExcepcionWCF;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using System.ComponentModel;
-using Drarara.Administrativo.Objeto;
-using Drarara.Administrativo.BusinessObjects.Utilitarios;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -358,7 +355,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Fec_Emis", ColumnDomain.Date, Nullable = false)]
+        [DatabaseColumnAttribute("Fec_Emis", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fec_Emis
         {
             get { return _fechaEmis; }
@@ -372,7 +369,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Fec_Reg", ColumnDomain.Date, Nullable = false)]
+        [DatabaseColumnAttribute("Fec_Reg", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fecha_Reg
         {
             get { return _fechaReg; }
@@ -387,7 +384,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
         }
 
-        [DatabaseColumnAttribute("Fec_Venc", ColumnDomain.Date, Nullable = false)]
+        [DatabaseColumnAttribute("Fec_Venc", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fecha_Venc
         {
             get { return _fechaVenc; }
@@ -501,7 +498,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Tasa", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumnAttribute("Tasa", ColumnDomain.Decimal, Nullable = false)]
         public decimal Tasa
         {
             get { return _tasa; }
@@ -558,7 +555,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Monto_Desc_Glob", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumnAttribute("Monto_Desc_Glob", ColumnDomain.Decimal, Nullable = false)]
         public Decimal Monto_Desc
         {
             get { return _montoDescuento; }
@@ -584,7 +581,7 @@ namespace Drarara.Administrativo.BusinessObjects
         protected override void ArmarEventosAlEliminarListaRenglones(TObjRgli renglon)
         {
             // Removing a line puts the document into the changed state.
-            Estado = AuxiliarDefinicionBO.Estado.Cambio;
+            Estado = AuxiliarDefinicionBO.Estado.Modificado;
         }
 
         /// <summary>
@@ -653,7 +650,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Monto_Reca", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumnAttribute("Monto_Reca", ColumnDomain.Decimal, Nullable = false)]
         public Decimal Monto_Recargo
         {
             get { return _montoRecargo; }
@@ -688,7 +685,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Saldo", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumnAttribute("Saldo", ColumnDomain.Decimal, Nullable = false)]
         public Decimal Saldo
         {
             get { return _saldo; }
@@ -713,7 +710,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Total_Bruto", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumnAttribute("Total_Bruto", ColumnDomain.Decimal, Nullable = false)]
         public Decimal Subtotal
         {
             get { return _subTotal; }
@@ -745,7 +742,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Monto_Imp", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumnAttribute("Monto_Imp", ColumnDomain.Decimal, Nullable = false)]
         public Decimal Impuesto
         {
             get { return _impuesto; }
@@ -770,7 +767,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Monto_Imp3", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumnAttribute("Monto_Imp3", ColumnDomain.Decimal, Nullable = false)]
         public Decimal Impuesto3
         {
             get { return _impuesto3; }
@@ -803,7 +800,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Otros1", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumnAttribute("Otros1", ColumnDomain.Decimal, Nullable = false)]
         public Decimal Otros_1
         {
             get { return _otrs_1; }
@@ -835,7 +832,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Otros2", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumnAttribute("Otros2", ColumnDomain.Decimal, Nullable = false)]
         public Decimal Otros_2
         {
             get { return _otrs_2; }
@@ -865,7 +862,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Otros3", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumnAttribute("Otros3", ColumnDomain.Decimal, Nullable = false)]
         public Decimal Otros_3
         {
             get { return _otrs_3; }
@@ -899,7 +896,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Monto_Imp2", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumnAttribute("Monto_Imp2", ColumnDomain.Decimal, Nullable = false)]
         public Decimal Otros_Licor
         {
             get { return _otrs_licor; }
@@ -913,7 +910,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Total_Neto", ColumnDomain.Numeric, Nullable = false)]
+        [DatabaseColumnAttribute("Total_Neto", ColumnDomain.Decimal, Nullable = false)]
         public Decimal Total_Neto
         {
             get { return _totalNeto; }
@@ -925,7 +922,7 @@ namespace Drarara.Administrativo.BusinessObjects
                     // from Otros_3, any rounding amount held in Otros_3 is dropped, because it was
                     // based on the old total. The field is written directly, so no share-out
                     // across the lines runs.
-                    if (Estado.Equals(AuxiliarDefinicionBOBase.Estado.Cambio) && TipoObjeto == AuxiliarDefinicionBO.TipoObjeto.EntidadComplejo && !_ActualizandoRedondeo)
+                    if (Estado.Equals(AuxiliarDefinicionBOBase.Estado.Modificado) && TipoObjeto == AuxiliarDefinicionBO.TipoObjeto.Viejo && !_ActualizandoRedondeo)
                     {
                         _otrs_3 = new decimal(0);
                         _totalNeto = value;
@@ -1081,7 +1078,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Numcom", ColumnDomain.Int, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("Numcom", ColumnDomain.Integer, Nullable = false, CRUD = 2)]
         public int NumCom
         {
             get { return _numCom; }
@@ -1095,7 +1092,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("FecCom", ColumnDomain.Date, Nullable = true, CRUD = 2)]
+        [DatabaseColumnAttribute("FecCom", ColumnDomain.DateTime, Nullable = true, CRUD = 2)]
         public DateTime FecCom
         {
             get { return _fecCom; }
@@ -1123,7 +1120,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Plaz_pag", ColumnDomain.Int, CRUD = 2, Nullable = true)]
+        [DatabaseColumnAttribute("Plaz_pag", ColumnDomain.Integer, CRUD = 2, Nullable = true)]
         public Int32 Cl_DiasCredito
         {
             get { return _CLdiasCredito; }
@@ -1162,7 +1159,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Desc_Glob", ColumnDomain.Numeric, CRUD = 2, Nullable = true)]
+        [DatabaseColumnAttribute("Desc_Glob", ColumnDomain.Decimal, CRUD = 2, Nullable = true)]
         public Decimal Cl_PorcDescuento
         {
             get { return _CLdescuento; }
@@ -1309,16 +1306,16 @@ namespace Drarara.Administrativo.BusinessObjects
 
         /// <summary>
         /// False only when the document is not an entity being edited and no line has a nonzero
-        /// Cantidad or Cantidad_2. In every other case it is true.
+        /// Total_Art or Stotal_Art. In every other case it is true.
         /// </summary>
         public bool IgnorarCalculos
         {
             get
             {
-                if (!(Estado.Equals(AuxiliarDefinicionBO.Estado.Cambio) && TipoObjeto.Equals(AuxiliarDefinicionBO.TipoObjeto.EntidadSimple))
-                   && !(Estado.Equals(AuxiliarDefinicionBO.Estado.Cambio) && TipoObjeto.Equals(AuxiliarDefinicionBO.TipoObjeto.EntidadComplejo))
-                   && !(this.Renglones.Lista.Exists(delegate(TObjRgli p) { return p.Cantidad != 0; }))
-                   && !(this.Renglones.Lista.Exists(delegate(TObjRgli p) { return p.Cantidad_2 != 0; })))
+                if (!(Estado.Equals(AuxiliarDefinicionBO.Estado.Modificado) && TipoObjeto.Equals(AuxiliarDefinicionBO.TipoObjeto.PadrePorCampo))
+                   && !(Estado.Equals(AuxiliarDefinicionBO.Estado.Modificado) && TipoObjeto.Equals(AuxiliarDefinicionBO.TipoObjeto.Viejo))
+                   && !(this.Renglones.Lista.Exists(delegate(TObjRgli p) { return p.Total_Art != 0; }))
+                   && !(this.Renglones.Lista.Exists(delegate(TObjRgli p) { return p.Stotal_Art != 0; })))
                     return (false);
                 else return (true);
             }
@@ -1563,6 +1560,32 @@ namespace Drarara.Administrativo.BusinessObjects
         {
             Renglones.Lista.ForEach(AgregarEventoActualizarPkRenglon);
         }
+
+        /// <summary>
+        /// A key change of the header (EventCambioPK) reaches the line through ActualizarPKs.
+        /// </summary>
+        private void AgregarEventoActualizarPkRenglon(TObjRgli renglon)
+        {
+            EventCambioPK += renglon.ActualizarPKs;
+        }
+
+        /// <summary>
+        /// The global amounts are shared out only over lines that are not of type Lineas.
+        /// </summary>
+        private bool EsRenglonParaDescuentoGlobal(TObjRgli renglon)
+        {
+            return renglon.TipoLineaFactura != AuxiliarDefinicionBO.TipoLineaFactura.Lineas;
+        }
+
+        private bool EsRenglonParaRecargoGlobal(TObjRgli renglon) { return EsRenglonParaDescuentoGlobal(renglon); }
+
+        private bool EsRenglonParaOtros1(TObjRgli renglon) { return EsRenglonParaDescuentoGlobal(renglon); }
+
+        private bool EsRenglonParaOtros2(TObjRgli renglon) { return EsRenglonParaDescuentoGlobal(renglon); }
+
+        private bool EsRenglonParaOtros3(TObjRgli renglon) { return EsRenglonParaDescuentoGlobal(renglon); }
+
+        private bool EsRenglonParaSubTotal(TObjRgli renglon) { return EsRenglonParaDescuentoGlobal(renglon); }
 
         /// <summary>
         /// Turns a percentage discount into an amount over the current subtotal, rounded to 2

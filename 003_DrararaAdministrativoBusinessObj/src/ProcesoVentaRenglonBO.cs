@@ -1,12 +1,8 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.Exceptions;
-using Drarara.Base.DefinicionBO.RulesWarnings;
-using Drarara.Administrativo.Objeto.Usuario;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.BusinessObjects.Exceptions;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -230,8 +226,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Tipo de retencion sobre renglon
         /// </summary>
-        [DatabaseColumn("Doc_Num", ColumnDomain.Varchar, IsPk = true, Size = 20, CRUD = 7)]
-        [DatabaseColumn("Doc_NumOri", ColumnDomain.Varchar, IsPk = true, CRUD = 12, Size = 20, GetObjectOld = true)]
+        [DatabaseColumn("Doc_Num", ColumnDomain.VarChar, IsPk = true, Size = 20, CRUD = 7)]
+        [DatabaseColumn("Doc_NumOri", ColumnDomain.VarChar, IsPk = true, CRUD = 12, Size = 20, GetObjectOld = true)]
         public string Pk_Doc_Num
         {
             get { return _pk_numero; }
@@ -248,7 +244,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Art", ColumnDomain.Varchar, Size = 30, Nullable = false)]
+        [DatabaseColumn("Co_Art", ColumnDomain.VarChar, Size = 30, Nullable = false)]
         public string Co_Art
         {
             get { return _co_art; }
@@ -265,7 +261,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Des_Art", ColumnDomain.Text, Size = 120, Nullable = true)]
+        [DatabaseColumn("Des_Art", ColumnDomain.VarChar, Size = 120, Nullable = true)]
         public string Des_Art
         {
             get { return _des_art; }
@@ -282,7 +278,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Uni", ColumnDomain.Varchar, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Uni", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Co_Uni
         {
             get { return _co_uni; }
@@ -299,7 +295,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Sco_Uni", ColumnDomain.Varchar, Size = 6, Nullable = true)]
+        [DatabaseColumn("Sco_Uni", ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public string Sco_Uni
         {
             get { return _sco_uni; }
@@ -316,7 +312,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Alma", ColumnDomain.Varchar, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Alma", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Co_Alma
         {
             get { return _co_alma; }
@@ -339,7 +335,7 @@ namespace Drarara.Administrativo.BusinessObjects
             set { _costUnit = value; }
         }
 
-        [DatabaseColumn("Co_Precio", ColumnDomain.Varchar, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Precio", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Co_Precio
         {
             get { return _co_precio; }
@@ -356,7 +352,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tipo_Imp", ColumnDomain.Varchar, Size = 1, Nullable = false)]
+        [DatabaseColumn("Tipo_Imp", ColumnDomain.Char, Size = 1, Nullable = false)]
         public char Tipo_Impuesto
         {
             get { return _tipoImpuesto; }
@@ -373,7 +369,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tipo_Imp_Art", ColumnDomain.Varchar, CRUD = 2, Size = 1, Nullable = false)]
+        [DatabaseColumn("Tipo_Imp_Art", ColumnDomain.Char, CRUD = 2, Size = 1, Nullable = false)]
         public char Tipo_Impuesto_Art
         {
             get { return _tipo_Imp_Art; }
@@ -390,7 +386,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tipo_Imp2", ColumnDomain.Varchar, Size = 1, Nullable = true)]
+        [DatabaseColumn("Tipo_Imp2", ColumnDomain.Char, Size = 1, Nullable = true)]
         public char Tipo_Impuesto2
         {
             get { return _tipoImpuesto2; }
@@ -407,7 +403,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tipo_Imp3", ColumnDomain.Varchar, Size = 1, Nullable = true)]
+        [DatabaseColumn("Tipo_Imp3", ColumnDomain.Char, Size = 1, Nullable = true)]
         public char Tipo_Impuesto3
         {
             get { return _tipoImpuesto3; }
@@ -424,7 +420,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Total_Art", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Total_Art", ColumnDomain.Decimal, Nullable = false)]
         public decimal Total_Art
         {
             get { return _total_art; }
@@ -474,7 +470,7 @@ namespace Drarara.Administrativo.BusinessObjects
             set { _manejaLoteVenc = value; }
         }
 
-        [DatabaseColumn("Stotal_Art", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Stotal_Art", ColumnDomain.Decimal, Nullable = false)]
         public decimal Stotal_Art
         {
             get { return _stotal_art; }
@@ -491,7 +487,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Prec_Vta", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Prec_Vta", ColumnDomain.Decimal, Nullable = false)]
         public decimal Precio_Venta
         {
             get { return _precioVenta; }
@@ -512,7 +508,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Porc_Desc", ColumnDomain.Varchar, Size = 15, Nullable = true)]
+        [DatabaseColumn("Porc_Desc", ColumnDomain.VarChar, Size = 15, Nullable = true)]
         public string Porc_Descuento
         {
             get { return _porcDescuento; }
@@ -534,7 +530,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Monto_Desc", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Monto_Desc", ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto_Descuento
         {
             get { return _montoDesc; }
@@ -565,7 +561,7 @@ namespace Drarara.Administrativo.BusinessObjects
             set { }
         }
 
-        [DatabaseColumn("Porc_Imp", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Porc_Imp", ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc_Impuesto
         {
             get { return _porcImpuesto; }
@@ -588,7 +584,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Porc_Imp2", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Porc_Imp2", ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc_Impuesto2
         {
             get { return _porcImpuesto2; }
@@ -605,7 +601,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Porc_Imp3", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Porc_Imp3", ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc_Impuesto3
         {
             get { return _porcImpuesto3; }
@@ -622,7 +618,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Reng_Neto", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Reng_Neto", ColumnDomain.Decimal, Nullable = false)]
         public decimal Total_NetoReng
         {
             get { return _totalNetoReng; }
@@ -645,7 +641,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Pendiente", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Pendiente", ColumnDomain.Decimal, Nullable = false)]
         public decimal Pendiente
         {
             get { return _pendiente; }
@@ -662,7 +658,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Pendiente2", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Pendiente2", ColumnDomain.Decimal, Nullable = false)]
         public decimal Pendiente2
         {
             get { return _pendiente2; }
@@ -691,7 +687,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tipo_Doc", ColumnDomain.Varchar, Size = 4, Nullable = false)]
+        [DatabaseColumn("Tipo_Doc", ColumnDomain.VarChar, Size = 4, Nullable = false)]
         public string Tipo_Doc
         {
             get { return _tipoDocImport; }
@@ -726,7 +722,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Num_Doc", ColumnDomain.Varchar, Size = 20, Nullable = true)]
+        [DatabaseColumn("Num_Doc", ColumnDomain.VarChar, Size = 20, Nullable = true)]
         public string Num_DocImport
         {
             get { return _numDocImport; }
@@ -754,7 +750,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Monto_Imp", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Monto_Imp", ColumnDomain.Decimal, Nullable = false)]
         public decimal Impuesto
         {
             get { return _impuesto; }
@@ -801,7 +797,7 @@ namespace Drarara.Administrativo.BusinessObjects
             set { }
         }
 
-        [DatabaseColumn("Total_Dev", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Total_Dev", ColumnDomain.Decimal, Nullable = false)]
         public decimal Total_Devuelto
         {
             get { return _totalDevuelto; }
@@ -818,7 +814,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Monto_Dev", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Monto_Dev", ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto_Devuelto
         {
             get { return _montoDevuelto; }
@@ -837,7 +833,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Variable privada que se mapea por los otros cargos aplicados al documento
         /// </summary>
-        [DatabaseColumn("Otros", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Otros", ColumnDomain.Decimal, Nullable = false)]
         public decimal Otros
         {
             get { return _otros; }
@@ -854,7 +850,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Monto_Imp2", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Monto_Imp2", ColumnDomain.Decimal, Nullable = false)]
         public decimal Impuesto2
         {
             get { return _impuesto2; }
@@ -884,7 +880,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Monto_Imp3", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Monto_Imp3", ColumnDomain.Decimal, Nullable = false)]
         public decimal Impuesto3
         {
             get { return _impuesto3; }
@@ -907,7 +903,7 @@ namespace Drarara.Administrativo.BusinessObjects
             set { }
         }
 
-        [DatabaseColumn("Comentario", ColumnDomain.Text, Nullable = true)]
+        [DatabaseColumn("Comentario", ColumnDomain.VarChar, Nullable = true)]
         public string Comentario
         {
             get { return _comentario; }
@@ -924,7 +920,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Dis_Cen", ColumnDomain.Text, Nullable = true)]
+        [DatabaseColumn("Dis_Cen", ColumnDomain.VarChar, Nullable = true)]
         public string Dis_Cen
         {
             get { return _dis_cen; }
@@ -947,7 +943,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Varible privada que permite mapear la descripcion del articulo
         /// </summary>
-        [DatabaseColumn("Art_Des", ColumnDomain.Text, CRUD = 2, Nullable = true)]
+        [DatabaseColumn("Art_Des", ColumnDomain.VarChar, CRUD = 2, Nullable = true)]
         public string Art_Des
         {
             get { return _artDes; }
@@ -960,7 +956,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Varible privada que permite obtener o cambiar el modelo del articulo y que se mapea con la BD
         /// </summary>
-        [DatabaseColumn("Modelo", ColumnDomain.Text, CRUD = 2, Nullable = true)]
+        [DatabaseColumn("Modelo", ColumnDomain.VarChar, CRUD = 2, Nullable = true)]
         public string Modelo
         {
             get { return _modelo; }
@@ -986,7 +982,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Variable privada que permite obtener y definir la categoria del articulo y que se mapea con la BD
         /// </summary>
-        [DatabaseColumn("Co_Cat", ColumnDomain.Text, CRUD = 2, Nullable = true)]
+        [DatabaseColumn("Co_Cat", ColumnDomain.VarChar, CRUD = 2, Nullable = true)]
         public string ArtCategoria
         {
             get { return _artCategoria; }
@@ -999,7 +995,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Variable privada que permite obtener o cambiar la linea del articulo y que se mapea con la BD
         /// </summary>
-        [DatabaseColumn("Co_Lin", ColumnDomain.Text, CRUD = 2, Nullable = true)]
+        [DatabaseColumn("Co_Lin", ColumnDomain.VarChar, CRUD = 2, Nullable = true)]
         public string ArtLinea
         {
             get { return _artLinea; }
@@ -1072,7 +1068,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tasa", ColumnDomain.Money, CRUD = 2, Nullable = false)]
+        [DatabaseColumn("Tasa", ColumnDomain.Decimal, CRUD = 2, Nullable = false)]
         public decimal Tasa
         {
             get { return _tasa; }
@@ -1103,7 +1099,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad para manejo de Monto Descuento Global
         /// </summary>
-        [DatabaseColumn("Monto_Desc_Glob", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Monto_Desc_Glob", ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto_Desc_Glob
         {
             get { return _monto_Desc_Glob; }
@@ -1121,7 +1117,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad para manejo de Monto Recargo Global
         /// </summary>
-        [DatabaseColumn("Monto_Reca_Glob", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Monto_Reca_Glob", ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto_Reca_Glob
         {
             get { return _monto_Reca_Glob; }
@@ -1139,7 +1135,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad para manejo de Otros 1 Global
         /// </summary>
-        [DatabaseColumn("Otros1_Glob", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Otros1_Glob", ColumnDomain.Decimal, Nullable = false)]
         public decimal Otros1_Glob
         {
             get { return _otros1_glob; }
@@ -1158,7 +1154,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad para manejo de Otros2 Global
         /// </summary>
-        [DatabaseColumn("Otros2_glob", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Otros2_glob", ColumnDomain.Decimal, Nullable = false)]
         public decimal Otros2_glob
         {
             get { return _otros2_glob; }
@@ -1177,7 +1173,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad para manejo de Otros3Global
         /// </summary>
-        [DatabaseColumn("Otros3_glob", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Otros3_glob", ColumnDomain.Decimal, Nullable = false)]
         public decimal Otros3_glob
         {
             get { return _otros3_glob; }
@@ -1196,7 +1192,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad para manejo de Monto Impuesto Afecto Global
         /// </summary>
-        [DatabaseColumn("Monto_imp_afec_glob", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Monto_imp_afec_glob", ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto_imp_afec_glob
         {
             get { return _monto_imp_afec_glob; }
@@ -1218,7 +1214,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad para manejo de Monto Impuesto2 Afecto Global
         /// </summary>
-        [DatabaseColumn("Monto_imp2_afec_glob", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Monto_imp2_afec_glob", ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto_imp2_afec_glob
         {
             get { return _monto_imp2_afec_glob; }
@@ -1235,7 +1231,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Propiedad para manejo de Monto Impuesto3 Afecto Global
         /// </summary>
-        [DatabaseColumn("Monto_imp3_afec_glob", ColumnDomain.Money, Nullable = false)]
+        [DatabaseColumn("Monto_imp3_afec_glob", ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto_imp3_afec_glob
         {
             get { return _monto_imp3_afec_glob; }
@@ -1273,7 +1269,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Variable privada que permite obtener o cambiar en el tipo de renglon y que se mapea con la BD
         /// </summary>
-        [DatabaseColumn("co_tipo", ColumnDomain.Varchar, CRUD = 2, Nullable = false)]
+        [DatabaseColumn("co_tipo", ColumnDomain.VarChar, CRUD = 2, Nullable = false)]
         public string Co_Tipo
         {
             get { return _coTipo; }
@@ -1291,6 +1287,11 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _tipoTrans; }
             set { _tipoTrans = value; }
         }
+
+        /// <summary>
+        /// Tipo de renglón; no se guarda. Los renglones Lineas quedan fuera del reparto de los montos globales.
+        /// </summary>
+        public AuxiliarDefinicionBO.TipoLineaFactura TipoLineaFactura { get; set; }
 
         #endregion
 

@@ -2,10 +2,7 @@ using System;
 using System.ComponentModel;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.Objeto.Usuario;
-using Drarara.Administrativo.BusinessObjects.Reader;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Administrativo.BusinessObjects.Scheme;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -113,8 +110,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Ord_NumOri carries the old key value, which is used to locate the row when the key
         /// itself is edited.
         /// </summary>
-        [DatabaseColumn("Ord_Num", ColumnDomain.Code, Size = 20, IsPk = true, CRUD = CRUD.CMR)]
-        [DatabaseColumn("Ord_NumOri", ColumnDomain.Code, Size = 20, GetObjectOld = true, IsPk = true, CRUD = CRUD.UDR)]
+        [DatabaseColumn("Ord_Num", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Ord_NumOri", ColumnDomain.Char, Size = 20, GetObjectOld = true, IsPk = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Ord_Num
         {
             get { return _pk_Ord_Num; }
@@ -129,7 +126,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Status", ColumnDomain.Code, Size = 1)]
+        [DatabaseColumn("Status", ColumnDomain.Char, Size = 1)]
         public char Status
         {
             get { return _status; }
@@ -143,7 +140,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Fecha", ColumnDomain.Fecha)]
+        [DatabaseColumn("Fecha", ColumnDomain.DateTime)]
         public DateTime Fecha
         {
             get { return _fecha; }
@@ -157,7 +154,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }        
 
-        [DatabaseColumn("Cod_Ben", ColumnDomain.Code, Size = 10)]
+        [DatabaseColumn("Cod_Ben", ColumnDomain.Char, Size = 10)]
         public string Cod_Ben
         {
             get { return _cod_Ben; }
@@ -171,7 +168,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Descrip", ColumnDomain.CadenaUpperTrim, Size = 50)]
+        [DatabaseColumn("Descrip", ColumnDomain.VarChar, Size = 50)]
         public string Descrip
         {
             get { return _descrip; }
@@ -185,7 +182,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Forma_Pag", ColumnDomain.Code, Size = 2)]
+        [DatabaseColumn("Forma_Pag", ColumnDomain.Char, Size = 2)]
         public string Forma_Pag
         {
             get { return _forma_Pag; }
@@ -202,7 +199,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Fec_Pag is the payment date. It starts as today, like Fecha and FecCom.
         /// </summary>
-        [DatabaseColumn("Fec_Pag", ColumnDomain.Fecha, Size = 10)]
+        [DatabaseColumn("Fec_Pag", ColumnDomain.DateTime, Size = 10)]
         public DateTime Fec_Pag
         {
             get { return _fec_Pag; }
@@ -217,7 +214,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Cod_Cta", ColumnDomain.Code, Size = 6)]
+        [DatabaseColumn("Cod_Cta", ColumnDomain.Char, Size = 6)]
         public string Cod_Cta
         {
             get { return _cod_Cta; }
@@ -231,7 +228,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Cheq", ColumnDomain.Code, Size = 20)]
+        [DatabaseColumn("Co_Cheq", ColumnDomain.Char, Size = 20)]
         public string Cheque
         {
             get { return _cheque; }
@@ -245,7 +242,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Cod_Caja", ColumnDomain.Code, Size = 6)]
+        [DatabaseColumn("Cod_Caja", ColumnDomain.Char, Size = 6)]
         public string Cod_Caja
         {
             get { return _cod_Caja; }
@@ -259,7 +256,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Mov_Num_B", ColumnDomain.Code, Size = 20)]
+        [DatabaseColumn("Mov_Num_B", ColumnDomain.Char, Size = 20)]
         public string Mov_Num_B
         {
             get { return _mov_Num_B; }
@@ -273,7 +270,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Mov_Num_C", ColumnDomain.Code, Size = 20)]
+        [DatabaseColumn("Mov_Num_C", ColumnDomain.Char, Size = 20)]
         public string Mov_Num_C
         {
             get { return _mov_Num_C; }
@@ -290,7 +287,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// The column is Feccom, while the field is named _fecCon.
         /// </summary>
-        [DatabaseColumn("Feccom", ColumnDomain.Fecha, Size = 10)]
+        [DatabaseColumn("Feccom", ColumnDomain.DateTime, Size = 10)]
         public DateTime FecCom
         {
             get { return _fecCon; }
@@ -304,7 +301,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Dis_Cen", ColumnDomain.Texto)]
+        [DatabaseColumn("Dis_Cen", ColumnDomain.VarChar)]
         public string Dis_Cen
         {
             get { return _dis_Cen; }
@@ -318,7 +315,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("NumCom", ColumnDomain.Entero, Size = 10)]
+        [DatabaseColumn("NumCom", ColumnDomain.Integer, Size = 10)]
         public Int32 NumCom
         {
             get { return _numCom; }
@@ -332,7 +329,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tasa", ColumnDomain.Numerico)]
+        [DatabaseColumn("Tasa", ColumnDomain.Decimal)]
         public decimal Tasa
         {
             get { return _tasa; }
@@ -346,7 +343,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Mone", ColumnDomain.Code, Size = 6)]
+        [DatabaseColumn("Co_Mone", ColumnDomain.Char, Size = 6)]
         public string Moneda
         {
             get { return _moneda; }
@@ -360,7 +357,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Anulada", ColumnDomain.Bit, Size = 10)]
+        [DatabaseColumn("Anulada", ColumnDomain.Boolean, Size = 10)]
         public bool Anulada
         {
             get { return _anulada; }
@@ -374,7 +371,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Sino_Reten", ColumnDomain.Bit, Size = 10)]
+        [DatabaseColumn("Sino_Reten", ColumnDomain.Boolean, Size = 10)]
         public bool SiNo_Reten
         {
             get { return _siNo_Reten; }
@@ -388,7 +385,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Pagar", ColumnDomain.Entero, Size = 10)]
+        [DatabaseColumn("Pagar", ColumnDomain.Integer, Size = 10)]
         public Int32 Pagar
         {
             get { return _pagar; }
@@ -402,7 +399,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Origen", ColumnDomain.Code, Size = 3)]
+        [DatabaseColumn("Origen", ColumnDomain.Char, Size = 3)]
         public string Origen
         {
             get { return _origen; }
@@ -416,7 +413,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Origen_D", ColumnDomain.Code, Size = 20)]
+        [DatabaseColumn("Origen_D", ColumnDomain.Char, Size = 20)]
         public string Origen_D
         {
             get { return _origen_D; }
@@ -510,9 +507,9 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// CRUD = CRUD.MR marks sumaMonto the same way as Cta and the timestamp.
+        /// CRUD = Buscar | Actualizar marks sumaMonto the same way as Cta and the timestamp.
         /// </summary>
-        [DatabaseColumn("sumaMonto", ColumnDomain.Numerico, CRUD = CRUD.MR)]
+        [DatabaseColumn("sumaMonto", ColumnDomain.Decimal, CRUD = Buscar | Actualizar)]
         public decimal sumaMonto
         {
             get { return _sumaMonto; }
@@ -529,7 +526,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
 
 
-        [DatabaseColumn("Cta", ColumnDomain.Code, Size = 6, CRUD = CRUD.MR)]
+        [DatabaseColumn("Cta", ColumnDomain.Char, Size = 6, CRUD = Buscar | Actualizar)]
         public string Cta
         {
             get { return _cta; }
@@ -564,7 +561,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// This is the row-version stamp. Its setter raises no PropertyChanged, so assigning it
         /// never signals a change to listeners.
         /// </summary>
-        [DatabaseColumn("validador", ColumnDomain.TimeStamp, Nullable = false, CRUD = CRUD.MR)]
+        [DatabaseColumn("validador", ColumnDomain.TimeStamp, Nullable = false, CRUD = Buscar | Actualizar)]
         public byte[] MarcaTiempo
         {
             get { return _marcaTiempo; }

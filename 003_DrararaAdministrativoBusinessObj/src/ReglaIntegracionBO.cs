@@ -7,13 +7,10 @@ using System.CodeDom.Compiler;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Dynamic;
-using Drarara.Administrativo.Objeto.Usuario;
-using Drarara.Administrativo.Objeto.Usuario.Funciones;
-using Drarara.Administrativo.Objeto.Usuario.Funciones.Contabilizacion;
 
 using Drarara.Base.DefinicionBO;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.ExcepcionWCF;
 
@@ -27,7 +24,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable()]
     [DatabaseTable("saReglaInt")]
-    [DatabaseColumn("Campo", ColumnDomain.STRING, Size = 10,CRUD=ColumnCRUD.NONE)]
+    [DatabaseColumn("Campo", ColumnDomain.String, Size = 10,CRUD=ProximoCodigo)]
     public class ReglaIntegracionBO : TablaBO, IReglaIntegracionBO, IPKReglaIntegracionBO
     {
 
@@ -87,8 +84,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Co_Reg is the current key, and CO_RegOri supplies the stored original (GetObjectOld) for
         /// update and delete, which lets the rule code be renamed.
         /// </summary>
-        [DatabaseColumn("Co_Reg", ColumnDomain.STRING, Size = 10, IsPk = true, CRUD = ColumnCRUD.INSERT | ColumnCRUD.READ | ColumnCRUD.UPDATE)]
-        [DatabaseColumn("CO_RegOri", ColumnDomain.STRING, Size = 10, IsPk = true, GetObjectOld = true, CRUD = ColumnCRUD.UPDATE | ColumnCRUD.DELETE)]
+        [DatabaseColumn("Co_Reg", ColumnDomain.String, Size = 10, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("CO_RegOri", ColumnDomain.String, Size = 10, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Reg
         {
             get { return _pk_co_reg; }
@@ -102,7 +99,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("des_reg", ColumnDomain.Descripcion, Size = 60, IsDescripcion = true, Nullable = true)]
+        [DatabaseColumn("des_reg", ColumnDomain.VarChar, Size = 60, IsDescripcion = true, Nullable = true)]
         public string Des_Reg
         {
             get { return _des_reg; }
@@ -116,7 +113,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("tipo", ColumnDomain.STRING, Size = 4, Nullable = true)]
+        [DatabaseColumn("tipo", ColumnDomain.String, Size = 4, Nullable = true)]
         public string Tipo
         {
             get { return _tipo; }
@@ -130,7 +127,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Inactivo", ColumnDomain.BOOLEAN, Nullable = false)]
+        [DatabaseColumn("Inactivo", ColumnDomain.Boolean, Nullable = false)]
         public bool Inactiva
         {
             get { return _inactiva; }
@@ -144,7 +141,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
        
-        [DatabaseColumn("debehaber", ColumnDomain.INT, Nullable = false)]
+        [DatabaseColumn("debehaber", ColumnDomain.Integer, Nullable = false)]
         public int Debehaber
         {
             get { return _debehaber; }
@@ -162,7 +159,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Code fragments are limited to 4000 characters in the mapping. Edited templates longer
         /// than that do not fit the declared size.
         /// </summary>
-        [DatabaseColumn("aplica", ColumnDomain.Descripcion, Size = 4000, Nullable = true)]
+        [DatabaseColumn("aplica", ColumnDomain.VarChar, Size = 4000, Nullable = true)]
         public string Aplica
         {
             get { return _aplica; }
@@ -176,7 +173,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("monto", ColumnDomain.Descripcion, Size = 4000, Nullable = true)]
+        [DatabaseColumn("monto", ColumnDomain.VarChar, Size = 4000, Nullable = true)]
         public string Monto
         {
             get { return _monto; }
@@ -190,7 +187,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("gasto", ColumnDomain.Descripcion, Size = 4000, Nullable = true)]
+        [DatabaseColumn("gasto", ColumnDomain.VarChar, Size = 4000, Nullable = true)]
         public string Gasto
         {
             get { return _gasto; }
@@ -204,7 +201,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("distri", ColumnDomain.Descripcion, Size = 4000, Nullable = true)]
+        [DatabaseColumn("distri", ColumnDomain.VarChar, Size = 4000, Nullable = true)]
         public string Distri
         {
             get { return _distri; }
@@ -218,7 +215,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("descrip", ColumnDomain.Descripcion, Size = 4000, Nullable = true)]
+        [DatabaseColumn("descrip", ColumnDomain.VarChar, Size = 4000, Nullable = true)]
         public string Descrip
         {
             get { return _descrip; }
@@ -232,7 +229,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("cuenta", ColumnDomain.Descripcion, Size = 4000, Nullable = true)]
+        [DatabaseColumn("cuenta", ColumnDomain.VarChar, Size = 4000, Nullable = true)]
         public string Cuenta
         {
             get { return _cuenta; }
@@ -246,7 +243,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("encabezado", ColumnDomain.Descripcion, Size = 4000, Nullable = true)]
+        [DatabaseColumn("encabezado", ColumnDomain.VarChar, Size = 4000, Nullable = true)]
         public string Encabezado
         {
             get { return _encabezado; }
@@ -264,7 +261,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Version raises no change event, unlike the other properties, so assigning it alone does
         /// not notify listeners.
         /// </summary>
-        [DatabaseColumn("version", ColumnDomain.STRING,Size=4,Nullable=true)]
+        [DatabaseColumn("version", ColumnDomain.String,Size=4,Nullable=true)]
         public string Version
         {
             get { return _version; }

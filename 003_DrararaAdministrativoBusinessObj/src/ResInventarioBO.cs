@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Administrativo.BusinessObjects.Reader;
-using Drarara.Administrativo.BusinessObjects.Scheme;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Runtime.Serialization;
 using System;
 using System.ComponentModel;
@@ -19,7 +17,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saResInventario")]
-    [DatabaseColumn("Campo", ColumnDomain.Code, Size = 20, CRUD = 16)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 20, CRUD = 16)]
     public class ResInventarioBO : TablaConRenglonesBO<ResInventarioRenglonBO, IResInventarioRenglonBO>, IResInventarioBO, ISerializable
     {
         #region ATRIBUTOS
@@ -73,8 +71,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The same property maps to two columns. Num_ResInv carries the current key, and
         /// Num_ResInvOri carries the old key value for updates and deletes.
         /// </summary>
-        [DatabaseColumn("Num_ResInv", ColumnDomain.Code, Size = 20, IsPk = true, CRUD = CRUD.CMR)]
-        [DatabaseColumn("Num_ResInvOri", ColumnDomain.Code, Size = 20, IsPk = true, GetObjectOld = true, CRUD = CRUD.UDR)]
+        [DatabaseColumn("Num_ResInv", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
+        [DatabaseColumn("Num_ResInvOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Num_ResInv
         {
             get
@@ -97,7 +95,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
 
 
-        [DatabaseColumn("Des_ResInv", ColumnDomain.CadenaUpperTrim, Size = 60, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("Des_ResInv", ColumnDomain.VarChar, Size = 60, Nullable = true, IsDescripcion = true)]
         public string Des_ResInv
         {
             get
@@ -116,7 +114,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         
-        [DatabaseColumn("Co_Alma", ColumnDomain.Code, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Alma", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Co_Alma
         {
             get
@@ -135,7 +133,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
 
-        [DatabaseColumn("Fecha", ColumnDomain.Fecha, Nullable = false)]
+        [DatabaseColumn("Fecha", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fecha
         {
             get
@@ -153,7 +151,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
 
-        [DatabaseColumn("Co_InvFisico", ColumnDomain.Code, Size = 20, Nullable = false)]
+        [DatabaseColumn("Co_InvFisico", ColumnDomain.Char, Size = 20, Nullable = false)]
         public string Co_InvFisico
         {
             get
@@ -171,7 +169,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Mone", ColumnDomain.Code, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Mone", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Co_Mone
         {
             get
@@ -189,7 +187,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Tasa", ColumnDomain.Numerico)]
+        [DatabaseColumn("Tasa", ColumnDomain.Decimal)]
         public decimal Tasa
         {
             get
@@ -220,7 +218,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Procesado", ColumnDomain.Boolean, CRUD = CRUD.MR)]
+        [DatabaseColumn("Procesado", ColumnDomain.Boolean, CRUD = Buscar | Actualizar)]
         public bool Procesado
         {
             get
@@ -238,7 +236,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Inicio", ColumnDomain.Fecha, CRUD = CRUD.MR)]
+        [DatabaseColumn("Inicio", ColumnDomain.DateTime, CRUD = Buscar | Actualizar)]
         public DateTime Inicio
         {
             get

@@ -5,8 +5,7 @@ using System.Runtime.Serialization;
 using System.Reflection;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Base.BusinessObjects.BaseObjectATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.DefinicionBO;
 using Drarara.Base.ExcepcionWCF;
 
@@ -81,8 +80,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Num_ResInvOri carries the key from the previous object state so a changed key can still
         /// locate the stored row.
         /// </summary>
-        [DatabaseColumn("Num_ResInv", ColumnDomain.CodigosConsecutivosPKClaveMediana, Size = 20, IsPk = true, CRUD = CRUD.Filtro | CRUD.ValorPropiedad)]
-        [DatabaseColumn("Num_ResInvOri", ColumnDomain.CodigosConsecutivosPKClaveMediana, Size = 20, IsPk = true, GetObjectOld = true, CRUD = CRUD.ValorFiltro | CRUD.ObjetoAnt)]
+        [DatabaseColumn("Num_ResInv", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
+        [DatabaseColumn("Num_ResInvOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Num_ResInv
         {
             get { return _pk_num_resinv; }
@@ -100,7 +99,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Art", ColumnDomain.CodigosConsecutivosPKClaveMediana, Size = 30, Nullable = false)]
+        [DatabaseColumn("Co_Art", ColumnDomain.Char, Size = 30, Nullable = false)]
         public string Co_Art
         {
             get { return _co_art; }
@@ -114,7 +113,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Stotal_art", ColumnDomain.ValoresNumericosAdministrativoSistemaLocal, Nullable = false)]
+        [DatabaseColumn("Stotal_art", ColumnDomain.Decimal, Nullable = false)]
         public decimal STotal_Art
         {
             get { return _stotal_art; }
@@ -128,7 +127,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Stotal_art_teo", ColumnDomain.ValoresNumericosAdministrativoSistemaLocal, Nullable = false)]
+        [DatabaseColumn("Stotal_art_teo", ColumnDomain.Decimal, Nullable = false)]
         public decimal STotal_Art_Teo
         {
             get { return _stotal_art_teo; }
@@ -142,7 +141,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Total_art", ColumnDomain.ValoresNumericosAdministrativoSistemaLocal, Nullable = false)]
+        [DatabaseColumn("Total_art", ColumnDomain.Decimal, Nullable = false)]
         public decimal Total_Art
         {
             get { return _total_art; }
@@ -156,7 +155,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Total_art_teo", ColumnDomain.ValoresNumericosAdministrativoSistemaLocal, Nullable = false)]
+        [DatabaseColumn("Total_art_teo", ColumnDomain.Decimal, Nullable = false)]
         public decimal Total_Art_Teo
         {
             get { return _total_art_teo; }
@@ -170,7 +169,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Uni", ColumnDomain.CodigosConsecutivosPKClaveMediana, Size = 6, Nullable = false)]
+        [DatabaseColumn("Co_Uni", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string Co_Uni
         {
             get { return _co_uni; }
@@ -188,7 +187,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The notification name "Sco_Uni" differs in case from the property name SCo_Uni, so
         /// binding listening for "SCo_Uni" will not see it.
         /// </summary>
-        [DatabaseColumn("Sco_Uni", ColumnDomain.CodigosConsecutivosPKClaveMediana, Size = 6, Nullable = false)]
+        [DatabaseColumn("Sco_Uni", ColumnDomain.Char, Size = 6, Nullable = false)]
         public string SCo_Uni
         {
             get { return _sco_uni; }
@@ -202,7 +201,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Cost_Unit", ColumnDomain.ValoresNumericosAdministrativoSistemaLocal, Nullable = false)]
+        [DatabaseColumn("Cost_Unit", ColumnDomain.Decimal, Nullable = false)]
         public decimal Cost_Unit
         {
             get { return _cost_unit; }
@@ -235,14 +234,14 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Art_Des", ColumnDomain.CodigosConsecutivosPKClaveMediana, Size = 60, CRUD = CRUD.ValorSalida)]
+        [DatabaseColumn("Art_Des", ColumnDomain.Char, Size = 60, CRUD = Buscar)]
         public string Art_Des { get; set; }
 
         /// <summary>
         /// Output-only column; its setter raises no notification and does not recompute Cost_Unit,
         /// so Cost_Unit_Om shifts when Tasa changes.
         /// </summary>
-        [DatabaseColumn("Tasa", ColumnDomain.ValoresNumericosAdministrativoSistemaLocal, Nullable = false, CRUD = CRUD.ValorSalida)]
+        [DatabaseColumn("Tasa", ColumnDomain.Decimal, Nullable = false, CRUD = Buscar)]
         public decimal Tasa
         {
             get { return _tasa; }
@@ -293,7 +292,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
         #endregion
 
-        [DatabaseColumn("RowGuid_Articulo", ColumnDomain.IdentificadorUnicoRenglonPersistido, Nullable = false, CRUD = CRUD.ValorSalida)]
+        [DatabaseColumn("RowGuid_Articulo", ColumnDomain.Guid, Nullable = false, CRUD = Buscar)]
         public Guid RowGuid_Articulo
         {
             get { return _rowguidArticulo; }

@@ -4,7 +4,7 @@ using Drarara.Base.DefinicionBO;
 using Drarara.Administrativo.DefinicionBO;
 using System.Linq;
 using System.ComponentModel;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Data;
 
 
@@ -345,7 +345,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		}
 
 		private string _desArt = null;
-		[DatabaseColumnAttribute("des_art", ColumnDomain.Text, Size = 120, Nullable = true, CRUD = 2)]
+		[DatabaseColumnAttribute("des_art", ColumnDomain.VarChar, Size = 120, Nullable = true, CRUD = 2)]
 		public string Des_Art
 		{
 			get { return _desArt; }
@@ -363,7 +363,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// not the property name.
 		/// </summary>
 		private string _nroDocGenerado;
-		[DatabaseColumnAttribute("Nro_Doc_Orig", ColumnDomain.Text, Size = 20, Nullable = true, CRUD = 2)]
+		[DatabaseColumnAttribute("Nro_Doc_Orig", ColumnDomain.VarChar, Size = 20, Nullable = true, CRUD = 2)]
 		public string NroDocGenerado
 		{
 			get { return _nroDocGenerado; }
@@ -518,7 +518,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// withholdings.
 		/// </summary>
 		private bool _esRetencionTerceros = false;
-		[DatabaseColumnAttribute("reten_tercero", ColumnDomain.Booleano, Nullable = false)]
+		[DatabaseColumnAttribute("reten_tercero", ColumnDomain.Boolean, Nullable = false)]
 		public bool EsRetencionTerceros
 		{
 			get { return _esRetencionTerceros; }

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.DefinicionBO;
 
 #endregion
@@ -17,7 +17,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// Clase que permite guardar los datos de la tabla saSegmento
     /// </summary>
     [DatabaseTable("saSegmento")]
-    [DatabaseColumn("Campo", ColumnDomain.LetraNumero, 6, CRUD = 16)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, 6, CRUD = 16)]
     [Serializable]
     public class SegmentoBO : TablaBO, ISegmentoBO, IManejoInfContableBO
     {
@@ -67,9 +67,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// update that changes the segment code.
         /// </summary>
         [DatabaseColumn("Co_Seg"
-        , ColumnDomain.LetraNumero, 8, IsPk = true, CRUD = 7)]
+        , ColumnDomain.Char, 8, IsPk = true, CRUD = 7)]
         [DatabaseColumn("Co_SegOri"
-        , ColumnDomain.LetraNumero, 8, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        , ColumnDomain.Char, 8, IsPk = true, GetObjectOld = true, CRUD = 12)]
         public string PK_Co_Seg
         {
             get
@@ -86,7 +86,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("seg_des", ColumnDomain.Texto, Size = 60, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("seg_des", ColumnDomain.VarChar, Size = 60, Nullable = true, IsDescripcion = true)]
         public string Seg_Des
         {
             get
@@ -103,7 +103,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("c_cuenta", ColumnDomain.Texto, Size = 60, Nullable = true)]
+        [DatabaseColumn("c_cuenta", ColumnDomain.VarChar, Size = 60, Nullable = true)]
         public string C_Cuenta
         {
             get
@@ -120,7 +120,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("p_cuenta", ColumnDomain.Texto, Size = 60, Nullable = true)]
+        [DatabaseColumn("p_cuenta", ColumnDomain.VarChar, Size = 60, Nullable = true)]
         public string P_Cuenta
         {
             get
@@ -139,7 +139,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// No size is given, unlike the other text columns.
         /// </summary>
-        [DatabaseColumn("dis_cen", ColumnDomain.Texto, Nullable = true)]
+        [DatabaseColumn("dis_cen", ColumnDomain.VarChar, Nullable = true)]
         public string Dis_Cen
         {
             get

@@ -8,7 +8,7 @@ using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -61,7 +61,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Obtiene o establece PK_Tipo_Doc 
         /// </summary>
-        [DatabaseColumn("Tipo_Doc", ColumnDomain.Char, Size = 4, CRUD = CRUDEnum.R_)]
+        [DatabaseColumn("Tipo_Doc", ColumnDomain.Char, Size = 4, CRUD = Buscar)]
         public string Pk_Tipo_Doc
         {
             get
@@ -96,7 +96,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Obtiene o establece Num_doc 
         /// </summary>
-        [DatabaseColumn("Num_Doc", ColumnDomain.Guid, CRUD = CRUDEnum.R_)]
+        [DatabaseColumn("Num_Doc", ColumnDomain.Guid, CRUD = Buscar)]
         public Guid Num_Doc
         {
             get

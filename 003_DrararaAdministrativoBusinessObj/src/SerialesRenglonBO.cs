@@ -1,8 +1,7 @@
 using System;
 using System.Linq;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Base.DefinicionBO.DatabaseTableATR.Domain;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 using System.Reflection;
 using System.Runtime.Serialization;
@@ -54,7 +53,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
          #region PUBLIC PROPERTIES
 
-        [DatabaseColumnAttribute("Co_Art", ColumnDomain.StringMedium, Size = 30)]
+        [DatabaseColumnAttribute("Co_Art", ColumnDomain.String, Size = 30)]
         public string Co_Art
         {
             get
@@ -79,7 +78,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Co_Alma", ColumnDomain.StringMedium, Size = 6)]
+        [DatabaseColumnAttribute("Co_Alma", ColumnDomain.String, Size = 6)]
         public string Co_Alma
         {
             get
@@ -101,7 +100,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Serial", ColumnDomain.StringMedium, Size = 40)]
+        [DatabaseColumnAttribute("Serial", ColumnDomain.String, Size = 40)]
         public string Serial
         {
             get
@@ -127,7 +126,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Unlike the item, warehouse and serial setters, the four document setters raise both
         /// notifications even when the new value equals the old one.
         /// </summary>
-        [DatabaseColumnAttribute("Doc_Num_E", ColumnDomain.Identity)]
+        [DatabaseColumnAttribute("Doc_Num_E", ColumnDomain.Guid)]
         public Guid Doc_Num_E
         {
             get
@@ -145,7 +144,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Doc_Tip_E", ColumnDomain.StringMedium, Size = 4)]
+        [DatabaseColumnAttribute("Doc_Tip_E", ColumnDomain.String, Size = 4)]
         public string Doc_Tip_E
         {
             get
@@ -163,7 +162,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Doc_Num_S", ColumnDomain.Identity)]
+        [DatabaseColumnAttribute("Doc_Num_S", ColumnDomain.Guid)]
         public Guid Doc_Num_S
         {
             get
@@ -181,7 +180,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Doc_Tip_S", ColumnDomain.StringMedium, Size = 4)]
+        [DatabaseColumnAttribute("Doc_Tip_S", ColumnDomain.String, Size = 4)]
         public string Doc_Tip_S
         {
             get

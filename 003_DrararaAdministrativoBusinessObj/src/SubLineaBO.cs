@@ -2,7 +2,7 @@ namespace Drarara.Administrativo.BusinessObjects
 {
     using Drarara.Base.BusinessObjects;
     using Drarara.Base.DefinicionBO;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
     using Drarara.Administrativo.DefinicionBO;
     using System;
     using System.ComponentModel;
@@ -77,7 +77,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("subl_des", ColumnDomain.Text, Size=60, Nullable=false, IsDescripcion=true)]
+        [DatabaseColumn("subl_des", ColumnDomain.VarChar, Size=60, Nullable=false, IsDescripcion=true)]
         public string Subl_Des
         {
             get
@@ -130,7 +130,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("movil", ColumnDomain.Bool, Nullable=false)]
+        [DatabaseColumn("movil", ColumnDomain.Boolean, Nullable=false)]
         public bool Movil
         {
             get
@@ -150,7 +150,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Marked non-nullable, so the constructor gives it an empty string instead of null.
         /// </summary>
-        [DatabaseColumn("i_subl_des", ColumnDomain.Text, Size=60, Nullable=false)]
+        [DatabaseColumn("i_subl_des", ColumnDomain.VarChar, Size=60, Nullable=false)]
         public string I_Subl_Des
         {
             get

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -13,8 +13,8 @@ namespace Drarara.Administrativo.BusinessObjects
    /// Visit for template and write your code
    /// </summary>
    [System.Serializable()]
-   [DatabaseTable(TableName = "saSucursal")]
-   [DatabaseColumn(ColumnName = "Campo", Domain = ColumnDomain.CHAR, Size = 6, CRUD = (int)CRUD_ATR.INSERT_UPDATE_SELECT)]
+   [DatabaseTable("saSucursal")]
+   [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = ProximoCodigo)]
 	public class SucursalBO : TablaBO, ISucursalBO
 	{
 		#region Definicion de Campos Privados
@@ -53,8 +53,8 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Pk_Co_Sucur
 		/// </summary>
-		[DatabaseColumn(ColumnName = "Co_Sucur", Domain = ColumnDomain.CHAR, Size = 6, IsPk = true, CRUD = (int)CRUD_ATR.INSERT_SELECT_UPOK)]
-		[DatabaseColumn(ColumnName = "Co_SucurOri", Domain = ColumnDomain.CHAR, Size = 6, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD_ATR.UPDATE_WHERE_CHANGE)]
+		[DatabaseColumn("Co_Sucur", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+		[DatabaseColumn("Co_SucurOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
 		public string Pk_Co_Sucur
 		{
 			get
@@ -74,7 +74,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// <summary>
 		/// Sucur_Des
 		/// </summary>
-		[DatabaseColumn(ColumnName = "Sucur_Des", Domain = ColumnDomain.VARCHAR, Size = 120, Nullable = false, IsDescripcion = true)]
+		[DatabaseColumn("Sucur_Des", ColumnDomain.VarChar, Size = 120, Nullable = false, IsDescripcion = true)]
 		public string Sucur_Des
 		{
 			get

@@ -3,17 +3,15 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Administrativo.DefinicionBO.Exceptions;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Objeto.Usuario.BusinessObjects;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {    
     /// <summary>
     /// Withholding table header, serialized together with its current and deleted rows.
     /// </summary>
-    [DatabaseColumn("Campo1", ColumnDomain.Alfanumerico, Size = 20, CRUD = 16)]
+    [DatabaseColumn("Campo1", ColumnDomain.Char, Size = 20, CRUD = 16)]
     [DatabaseTable("saTabuladorIslr")]
     [Serializable]
     public class TabuladorIslrBO : TablaConRenglonesBO<TabuladorIslrRenglonBO, ITabuladorIslrRenglonBO>, ITabuladorIslrBO, ISerializable
@@ -46,8 +44,8 @@ namespace Drarara.Administrativo.BusinessObjects
         #region Properties 
 
         /// <summary>Llave primaria</summary>
-        [DatabaseColumn("Co_TabOri", ColumnDomain.Alfanumerico, Size = 20, IsPk = true, CRUD = CrudDatabase.SoloWhere, GetObjectOld = true)]
-        [DatabaseColumn("Co_Tab", ColumnDomain.Alfanumerico, Size = 20, IsPk = true, CRUD = 71)]
+        [DatabaseColumn("Co_TabOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = Actualizar | Eliminar, GetObjectOld = true)]
+        [DatabaseColumn("Co_Tab", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = 71)]
         public String Pk_Co_Tab
         {
             get { return _pk_co_tab; }
@@ -66,7 +64,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>Descripción del tabulador</summary>
-        [DatabaseColumn("tab_des", ColumnDomain.TextoLargo, Size = 60, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumn("tab_des", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true)]
         public String Tab_Des
         {
             get { return _tab_des; }
@@ -80,7 +78,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("tipo_per", ColumnDomain.Alfanumerico, Size = 4, Nullable = false)]     
+        [DatabaseColumn("tipo_per", ColumnDomain.Char, Size = 4, Nullable = false)]     
         public String Tipo_Per
         {
             get { return _tipo_per; }

@@ -6,7 +6,7 @@ using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -67,8 +67,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Unlike VendedorBO, the Ori column is not read from the old object here (GetObjectOld is
         /// false).
         /// </summary>
-        [DatabaseColumn("Co_Tab", ColumnDomain.Texto, Size = 20, IsPk = true, CRUD = 7)]
-        [DatabaseColumn("Co_TabOri", ColumnDomain.Texto, Size = 20, IsPk = true, GetObjectOld = false, CRUD = 12)]        
+        [DatabaseColumn("Co_Tab", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = 7)]
+        [DatabaseColumn("Co_TabOri", ColumnDomain.VarChar, Size = 20, IsPk = true, GetObjectOld = false, CRUD = 12)]        
         public string Pk_Co_Tab
         {
             get { return _pk_co_tab; }
@@ -89,7 +89,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Co_Islr", ColumnDomain.Texto, Size =6, Nullable = false)]
+        [DatabaseColumn("Co_Islr", ColumnDomain.VarChar, Size =6, Nullable = false)]
         public string Co_Islr
         {
             get { return _co_islr; }
@@ -110,7 +110,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Read-only description flagged with its own CRUD value; it may be null, unlike Co_Islr.
         /// </summary>
-        [DatabaseColumn("Islr_Des", ColumnDomain.Ninguno,Size=60,Nullable=true, CRUD = 2)]
+        [DatabaseColumn("Islr_Des", ColumnDomain.VarChar,Size=60,Nullable=true, CRUD = 2)]
         public string Islr_Des
         {
             get { return _desConcepIslr; }
@@ -128,7 +128,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Porc_Ret", ColumnDomain.Monto, Nullable = false)]
+        [DatabaseColumn("Porc_Ret", ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc_Ret
         {
             get { return _porc_ret; }
@@ -146,7 +146,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Porc_Imp", ColumnDomain.Monto, Nullable = false)]
+        [DatabaseColumn("Porc_Imp", ColumnDomain.Decimal, Nullable = false)]
         public decimal Porc_Imp
         {
             get { return _porc_imp; }
@@ -164,7 +164,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Sustraen", ColumnDomain.Monto, Nullable = false)]
+        [DatabaseColumn("Sustraen", ColumnDomain.Decimal, Nullable = false)]
         public decimal Sustraen
         {
             get { return _sustraen; }

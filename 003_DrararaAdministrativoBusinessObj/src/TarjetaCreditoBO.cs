@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -11,7 +11,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saTarjetaCredito")]
-    [DatabaseColumn("Campo", ColumnDomain.CaracterSimple, Size = 6, CRUD = CRUD.Read)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = ProximoCodigo)]
     public class TarjetaCreditoBO : TablaBO, ITarjetaCreditoBO
     {
         #region Datos
@@ -44,10 +44,10 @@ namespace Drarara.Administrativo.BusinessObjects
 
         /// <summary>
         /// Co_TarOri takes the key's old value through GetObjectOld, so an update can match the row
-        /// by its previous code. Co_Tar is used for delete and update.
+        /// by its previous code. Co_Tar is used for insert, read and update.
         /// </summary>
-        [DatabaseColumn("Co_TarOri", ColumnDomain.CaracterSimple, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CRUD.Update | CRUD.UpdateOld)]
-        [DatabaseColumn("Co_Tar", ColumnDomain.CaracterSimple, Size = 6, IsPk = true, CRUD = CRUD.DeleteOrUpdate)]
+        [DatabaseColumn("Co_TarOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumn("Co_Tar", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public string Pk_Co_Tar
         {
             get
@@ -68,7 +68,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The description column is nullable and flagged as the descriptive field. Telephone is
         /// marked non-nullable.
         /// </summary>
-        [DatabaseColumn("des_tar", ColumnDomain.CaracterMedio, Size = 60, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("des_tar", ColumnDomain.Char, Size = 60, Nullable = true, IsDescripcion = true)]
         public string Des_Tar
         {
             get
@@ -88,7 +88,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Marked non-nullable, yet a default-constructed object leaves it null.
         /// </summary>
-        [DatabaseColumn("telefono", ColumnDomain.CaracterMedio, Size = 60, Nullable = false)]
+        [DatabaseColumn("telefono", ColumnDomain.Char, Size = 60, Nullable = false)]
         public string Telefono
         {
             get

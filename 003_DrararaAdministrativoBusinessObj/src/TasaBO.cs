@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using System.ComponentModel;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Runtime.Serialization;
 using System.Reflection;
 using Drarara.Base.DefinicionBO;
@@ -11,8 +11,8 @@ using Drarara.Base.DefinicionBO;
 namespace Drarara.Administrativo.BusinessObjects
 {
     [DatabaseTable("saTasa")]
-    [DatabaseColumn("Campo1", ColumnDomain.Texto, Size = 6, CRUD = 16)]
-    [DatabaseColumn("Campo2", ColumnDomain.Fecha, CRUD = 16)]
+    [DatabaseColumn("Campo1", ColumnDomain.VarChar, Size = 6, CRUD = 16)]
+    [DatabaseColumn("Campo2", ColumnDomain.DateTime, CRUD = 16)]
     [Serializable]
     public class TasaBO : TablaConRenglonesBO<TasaRenglonBO,ITasaRenglonBO>, ITasaBO
     {
@@ -44,8 +44,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Moneda del pais (Origen).
         /// </summary>
-        [DatabaseColumn("Co_MoneOri", ColumnDomain.Texto, Size = 6, IsPk = true, GetObjectOld = true, CRUD = 12)]
-        [DatabaseColumn("Co_Mone", ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = 71)]
+        [DatabaseColumn("Co_MoneOri", ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumn("Co_Mone", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 71)]
         public string Pk_Co_Mone
         {
             get
@@ -68,8 +68,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Fecha de la tasa.
         /// </summary>
-        [DatabaseColumn("FechaOri", ColumnDomain.Fecha, IsPk = true, GetObjectOld = false, CRUD = 12)]
-        [DatabaseColumn("Fecha", ColumnDomain.Fecha, CRUD = 7)]
+        [DatabaseColumn("FechaOri", ColumnDomain.DateTime, IsPk = true, GetObjectOld = false, CRUD = 12)]
+        [DatabaseColumn("Fecha", ColumnDomain.DateTime, CRUD = 7)]
         public DateTime Pk_Fecha
         {
             get

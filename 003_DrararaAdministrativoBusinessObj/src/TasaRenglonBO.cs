@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -57,8 +57,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// column, holding the value before the change, for another, so an update can locate the
         /// row by its old key.
         /// </summary>
-        [DatabaseColumn("Co_Mone", ColumnDomain.Codigo, IsPk = true, Size = 6, CRUD = 7)]
-        [DatabaseColumn("Co_MoneOri", ColumnDomain.Codigo, IsPk = true, Size = 6, CRUD = 12, GetObjectOld = false)]
+        [DatabaseColumn("Co_Mone", ColumnDomain.Char, IsPk = true, Size = 6, CRUD = 7)]
+        [DatabaseColumn("Co_MoneOri", ColumnDomain.Char, IsPk = true, Size = 6, CRUD = 12, GetObjectOld = false)]
         public string Pk_Co_Mone
         {
             get
@@ -82,8 +82,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Like the currency code, the date is part of a composite key with both an original and a
         /// current column; a rate row is identified by currency and date together.
         /// </summary>
-        [DatabaseColumn("FechaOri", ColumnDomain.Fecha, IsPk = true, CRUD = 12, GetObjectOld = false)]
-        [DatabaseColumn("Fecha", ColumnDomain.Fecha, IsPk = true, CRUD = 7)]
+        [DatabaseColumn("FechaOri", ColumnDomain.DateTime, IsPk = true, CRUD = 12, GetObjectOld = false)]
+        [DatabaseColumn("Fecha", ColumnDomain.DateTime, IsPk = true, CRUD = 7)]
         public DateTime Pk_Fecha
         {
             get
@@ -104,7 +104,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Tasa_C and Tasa_V are declared non-nullable, so the constructor starts both at zero.
         /// </summary>
-        [DatabaseColumn("Tasa_C", ColumnDomain.Entero, Nullable = false)]
+        [DatabaseColumn("Tasa_C", ColumnDomain.Decimal, Nullable = false)]
         public decimal Tasa_C
         {
             get { return _tasa_C; }
@@ -119,7 +119,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Tasa_V", ColumnDomain.Entero, Nullable = false)]
+        [DatabaseColumn("Tasa_V", ColumnDomain.Decimal, Nullable = false)]
         public decimal Tasa_V
         {
             get { return _tasa_V; }

@@ -4,16 +4,16 @@ namespace Drarara.Administrativo.BusinessObjects
     using System.ComponentModel;
     using Drarara.Base.DefinicionBO;
     using Drarara.Administrativo.DefinicionBO;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
     using Drarara.Base.BusinessObjects;
 
     /// <summary>
-    /// Maps to table saTipoAjuste. The "Campo" column is declared with CRUD.NONE and is never read
+    /// Maps to table saTipoAjuste. The "Campo" column is declared with CRUD = ProximoCodigo and is never read
     /// or written.
     /// </summary>
     [Serializable]
     [DatabaseTableAttribute("saTipoAjuste")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.String, 6, CRUD = CRUD.NONE)]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.String, 6, CRUD = ProximoCodigo)]
     public class TipoAjusteBO : TablaBO, ITipoAjusteBO, IPKTipoAjusteBO
     {
         #region Atributos
@@ -50,8 +50,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Código del Ajuste
         /// </summary>
-        [DatabaseColumnAttribute("Co_TipoOri", ColumnDomain.String, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CRUD.ONLY_UPDATE | CRUD.ONLY_DELETE)]
-        [DatabaseColumnAttribute("Co_Tipo", ColumnDomain.String, Size = 6, IsPk = true, CRUD = CRUD.ALL)]
+        [DatabaseColumnAttribute("Co_TipoOri", ColumnDomain.String, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumnAttribute("Co_Tipo", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public string Pk_Co_Tipo
         {
             get
@@ -74,7 +74,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción del Ajuste
         /// </summary>
-        [DatabaseColumnAttribute("Des_Tipo", ColumnDomain.Varchar, Size = 60, IsDescripcion = true, Nullable = true)]
+        [DatabaseColumnAttribute("Des_Tipo", ColumnDomain.VarChar, Size = 60, IsDescripcion = true, Nullable = true)]
         public string Des_Tipo
         {
             get

@@ -1,7 +1,7 @@
 using System;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -11,7 +11,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable()]
     [DatabaseTableAttribute("saTipoDocumento")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.StringMedium, Size = 10, CRUD = SQLCRUD.GetObjects)]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.String, Size = 10, CRUD = ProximoCodigo)]
     public class TipoDocumentoBO
         : TablaBO,
         ITipoDocumentoBO
@@ -101,8 +101,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The key is inserted as Co_Tipo_Doc, while update and delete match on the old value
         /// through Co_Tipo_DocOri. A changed code therefore still finds its original row.
         /// </summary>
-        [DatabaseColumnAttribute("Co_Tipo_Doc", ColumnDomain.StringMedium, Size = 10, IsPk = true, CRUD = SQLCRUD.Insert)]
-        [DatabaseColumnAttribute("Co_Tipo_DocOri", ColumnDomain.StringMedium, Size = 10, IsPk = true, GetObjectOld = true, CRUD = SQLCRUD.Delete | SQLCRUD.Update)]
+        [DatabaseColumnAttribute("Co_Tipo_Doc", ColumnDomain.String, Size = 10, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumnAttribute("Co_Tipo_DocOri", ColumnDomain.String, Size = 10, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string Pk_Co_Tipo_Doc
         {
             get
@@ -123,7 +123,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Flagged as the descriptive column and not nullable, so it must be set before saving; the
         /// empty default is a string, not null.
         /// </summary>
-        [DatabaseColumnAttribute("descrip", ColumnDomain.StringLarge, Size = 60, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumnAttribute("descrip", ColumnDomain.String, Size = 60, Nullable = false, IsDescripcion = true)]
         public string Descripcion
         {
             get
@@ -143,7 +143,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// The column holds 2 characters, which matches the length of the "CR" default.
         /// </summary>
-        [DatabaseColumnAttribute("tipo_mov", ColumnDomain.StringMedium, Size = 2)]
+        [DatabaseColumnAttribute("tipo_mov", ColumnDomain.String, Size = 2)]
         public string Tipo_Mov
         {
             get
@@ -164,7 +164,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Stored as a one-character string column although the property is a char, so any value
         /// must be a single character.
         /// </summary>
-        [DatabaseColumnAttribute("tipo_imp", ColumnDomain.StringMedium, Size = 1, Nullable = false)]
+        [DatabaseColumnAttribute("tipo_imp", ColumnDomain.Char, Size = 1, Nullable = false)]
         public char Tipo_imp
         {
             get { return _tipo_imp; }

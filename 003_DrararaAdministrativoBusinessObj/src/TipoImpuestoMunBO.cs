@@ -1,8 +1,7 @@
 using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Administrativo.DefinicionBO.Exceptions;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.ComponentModel;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -12,8 +11,8 @@ namespace Drarara.Administrativo.BusinessObjects
     /// Campo2 are declared at class level.
     /// </summary>
     [Serializable]
-    [DatabaseColumn("Campo1", ColumnDomain.Alfanumerico, Size = 15, CRUD = 16)]
-    [DatabaseColumn("Campo2", ColumnDomain.Alfanumerico, Size = 15, CRUD = 16)]
+    [DatabaseColumn("Campo1", ColumnDomain.Char, Size = 15, CRUD = 16)]
+    [DatabaseColumn("Campo2", ColumnDomain.Char, Size = 15, CRUD = 16)]
     [DatabaseTable("saTipoImpMun")]    
     public class TipoImpuestoMunBO : TablaBO, ITipoImpuestoMunBO
     {
@@ -43,11 +42,11 @@ namespace Drarara.Administrativo.BusinessObjects
         #region Properties 
 
         /// <summary>
-        /// The Ori column keeps the previous code for the WHERE clause, and co_imun is written only
-        /// on insert.
+        /// The Ori column keeps the previous code for the WHERE clause, and co_imun is written on
+        /// insert and update.
         /// </summary>
-        [DatabaseColumn("co_imunOri", ColumnDomain.Alfanumerico, Size = 15, IsPk = true, CRUD = CrudDatabase.SoloWhere, GetObjectOld = true)]
-        [DatabaseColumn("co_imun", ColumnDomain.Alfanumerico, Size = 15, IsPk = true, CRUD = CrudDatabase.SoloInsert)]
+        [DatabaseColumn("co_imunOri", ColumnDomain.Char, Size = 15, IsPk = true, CRUD = Actualizar | Eliminar, GetObjectOld = true)]
+        [DatabaseColumn("co_imun", ColumnDomain.Char, Size = 15, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public string Pk_Co_Imun
         {
             get { return _pk_Co_Imun; }
@@ -61,7 +60,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
         
-        [DatabaseColumn("imp_des", ColumnDomain.TextoLargo, Size = 60, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumn("imp_des", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true)]
         public string Desc_Imp
         {
             get { return _desc_Imp; }

@@ -1,7 +1,7 @@
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System;
 using System.ComponentModel;
 
@@ -44,7 +44,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Nullable in the table, but the default constructor sets it to empty so bound text never
         /// shows null.
         /// </summary>
-        [DatabaseColumn("Des_Precio", ColumnDomain.Desc, Size = 60, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("Des_Precio", ColumnDomain.VarChar, Size = 60, Nullable = true, IsDescripcion = true)]
         public string Des_Precio
         {
             get { return _des_Precio; }
@@ -59,7 +59,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private bool _incluye_Imp;
-        [DatabaseColumn("Incluye_imp", ColumnDomain.Bool)]
+        [DatabaseColumn("Incluye_imp", ColumnDomain.Boolean)]
         public bool Incluye_Imp
         {
             get { return _incluye_Imp; }

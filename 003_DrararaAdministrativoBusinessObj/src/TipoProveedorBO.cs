@@ -5,15 +5,15 @@ namespace Drarara.Administrativo.BusinessObjects
     using Drarara.Base.BusinessObjects;
     using System.ComponentModel;
     using Drarara.Base.DefinicionBO;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
     /// <summary>
-    /// Maps to table saTipoProveedor. The class-level "Campo" column has CRUD.NONE, so it takes
+    /// Maps to table saTipoProveedor. The class-level "Campo" column has CRUD = ProximoCodigo, so it takes
     /// part in no select, insert, update or delete.
     /// </summary>
     [Serializable]
     [DatabaseTableAttribute("saTipoProveedor")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.String, 6, CRUD = CRUD.NONE)]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.String, 6, CRUD = ProximoCodigo)]
     public class TipoProveedorBO : TablaBO, ITipoProveedorBO, IPKTipoProveedorBO
     {
         private string _pk_tip_pro;
@@ -40,8 +40,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Código del tipo de proveedor
         /// </summary>
-        [DatabaseColumnAttribute("Tip_ProOri", ColumnDomain.String, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CRUD.ONLY_UPDATE | CRUD.ONLY_DELETE)]
-        [DatabaseColumnAttribute("Tip_Pro", ColumnDomain.String, Size = 6, IsPk = true, CRUD = CRUD.ALL)]
+        [DatabaseColumnAttribute("Tip_ProOri", ColumnDomain.String, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumnAttribute("Tip_Pro", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public string PK_Tip_Pro
         {
             get
@@ -63,7 +63,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Descripción del tipo de proveedor
         /// </summary>
-        [DatabaseColumnAttribute("des_tipo", ColumnDomain.Varchar, Size = 60, IsDescripcion = true, Nullable = true)]
+        [DatabaseColumnAttribute("des_tipo", ColumnDomain.VarChar, Size = 60, IsDescripcion = true, Nullable = true)]
         public string Des_Tipo
         {
             get

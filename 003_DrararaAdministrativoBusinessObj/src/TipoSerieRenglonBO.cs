@@ -6,11 +6,10 @@ using System.Linq;
 using Serialization = System.Runtime.Serialization;
 
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.BusinessObjects.ConflictHelper;
 using Drarara.Base.ExcepcionWCF;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -70,12 +69,12 @@ namespace Drarara.Administrativo.BusinessObjects
 
         private String _pk_Co_Tipo_Serie;
         /// <summary>
-        /// Mapped twice: the Co_Tipo_Serie column for insert, select and delete, and
+        /// Mapped twice: the Co_Tipo_Serie column for insert, select and update, and
         /// Co_Tipo_SerieOri, read from the old copy of the object, for delete and update so that a
         /// key change can still find the stored row.
         /// </summary>
-        [DatabaseColumnAttribute("Co_Tipo_Serie", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUDActions.Insert | CRUDActions.Select | CRUDActions.Delete)]
-        [DatabaseColumnAttribute("Co_Tipo_SerieOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CRUDActions.Delete | CRUDActions.Update)]
+        [DatabaseColumnAttribute("Co_Tipo_Serie", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumnAttribute("Co_Tipo_SerieOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public String Pk_Co_Tipo_Serie
         {
             get { return _pk_Co_Tipo_Serie; }
@@ -129,7 +128,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// value, and the _A fields are their text parts; nothing in this class checks their order.
         /// </summary>
         private long _desde_N;
-        [DatabaseColumnAttribute("Desde_N", ColumnDomain.LongNumber)]
+        [DatabaseColumnAttribute("Desde_N", ColumnDomain.BigInteger)]
         public long Desde_N
         {
             get { return _desde_N; }
@@ -161,7 +160,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private long _hasta_N;
-        [DatabaseColumnAttribute("Hasta_N", ColumnDomain.LongNumber)]
+        [DatabaseColumnAttribute("Hasta_N", ColumnDomain.BigInteger)]
         public long Hasta_N
         {
             get { return _hasta_N; }
@@ -193,7 +192,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         private long _prox_N;
-        [DatabaseColumnAttribute("Prox_N", ColumnDomain.LongNumber)]
+        [DatabaseColumnAttribute("Prox_N", ColumnDomain.BigInteger)]
         public long Prox_N
         {
             get { return _prox_N; }

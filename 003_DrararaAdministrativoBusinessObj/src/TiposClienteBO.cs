@@ -2,7 +2,7 @@ using System;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 namespace Drarara.Administrativo.BusinessObjects
 {
     /// <summary>
@@ -65,7 +65,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}	
 		}
 
-		[DatabaseColumn("des_tipo", ColumnDomain.VarcharUnicode, Size=(60), Nullable=false, IsDescripcion=true)]
+		[DatabaseColumn("des_tipo", ColumnDomain.VarChar, Size=(60), Nullable=false, IsDescripcion=true)]
 		public string Des_Tipo
 		{
 			get { return _des_Tipo; }

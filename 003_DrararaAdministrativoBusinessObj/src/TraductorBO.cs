@@ -1,7 +1,7 @@
 using System;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.DefinicionBO;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -12,7 +12,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable()]
     [DatabaseTableAttribute("MpTraDat")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.StringMedium, Size = 6, CRUD = SQLCRUD.GetObjects)]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.String, Size = 6, CRUD = ProximoCodigo)]
     public class TraductorBO
         : TablaBO, ITraductorBO
     {
@@ -47,8 +47,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// "codigoOri", which the GetObjectOld flag takes from the old state of the object, so
         /// renaming the key updates the existing row.
         /// </summary>
-        [DatabaseColumnAttribute("codigo", ColumnDomain.StringMedium, Size = 6, IsPk = true, CRUD = SQLCRUD.Insert)]
-        [DatabaseColumnAttribute("codigoOri", ColumnDomain.StringMedium, Size = 6, IsPk = true, GetObjectOld = true, CRUD = SQLCRUD.Delete | SQLCRUD.Update)]
+        [DatabaseColumnAttribute("codigo", ColumnDomain.String, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumnAttribute("codigoOri", ColumnDomain.String, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string PkCodigo
         {
             get { return _codigo; }
@@ -61,7 +61,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("descripcion", ColumnDomain.StringLarge, Size = 60)]
+        [DatabaseColumnAttribute("descripcion", ColumnDomain.String, Size = 60)]
         public string Descripcion
         {
             get { return _descripcion; }
@@ -74,7 +74,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("interpretador", ColumnDomain.StringLarge, Size = 60)]
+        [DatabaseColumnAttribute("interpretador", ColumnDomain.String, Size = 60)]
         public string Interpretador
         {
             get { return _interpretador; }

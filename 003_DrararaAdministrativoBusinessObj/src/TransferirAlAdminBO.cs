@@ -2,8 +2,7 @@ using System;
 using System.Linq;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Administrativo.Objeto.Usuario;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.ExcepcionWCF;
 using Drarara.Base.BusinessObjects;
 
@@ -11,7 +10,7 @@ namespace Drarara.Administrativo.BusinessObjects
 {
     [Serializable()]
     [DatabaseTable("INTEGR")]
-    [DatabaseColumn("Campo", ColumnDomain.Int, Size = 8)]
+    [DatabaseColumn("Campo", ColumnDomain.Integer, Size = 8)]
     public partial class TransferirAlAdminBO : TablaBO, ITransferirAlAdminBO, IPKTransferirAlAdminBO
     {       
         #region Campos
@@ -73,8 +72,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente (PK) a la columna Inte_Num de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("Inte_Num", ColumnDomain.Int, Size = 8, IsPk = true, CRUD = OnCRUD.All)]
-        [DatabaseColumn("Inte_NumOri", ColumnDomain.Int, Size = 8, IsPk = true, GetObjectOld = true, CRUD = OnCRUD.Update | OnCRUD.GetObjectOld)]
+        [DatabaseColumn("Inte_Num", ColumnDomain.Integer, Size = 8, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
+        [DatabaseColumn("Inte_NumOri", ColumnDomain.Integer, Size = 8, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public int Pk_Inte_Num
         {
             get { return pk_inte_num; }
@@ -93,7 +92,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente a la columna Co_BenSocial de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("Co_BenSocial", ColumnDomain.Int, Nullable = true,  CRUD = OnCRUD.All)]
+        [DatabaseColumn("Co_BenSocial", ColumnDomain.Integer, Nullable = true,  CRUD = Crear | Buscar | Actualizar)]
         public int Co_BenSocial
         {
             get { return co_benSocial; }
@@ -109,7 +108,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente a la columna des_inte de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("des_inte", ColumnDomain.Varchar, Size = 60, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumn("des_inte", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true)]
         public string Des_Inte
         {
             get { return des_inte; }
@@ -143,7 +142,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente a la columna Orde_Num de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("Orde_Num", ColumnDomain.Int, Nullable = false)]
+        [DatabaseColumn("Orde_Num", ColumnDomain.Integer, Nullable = false)]
         public int Orde_Num
         {
             get { return orde_num; }
@@ -160,7 +159,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente a la columna Tipo_Transf de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("Tipo_Transf", ColumnDomain.Int, Nullable = false)]
+        [DatabaseColumn("Tipo_Transf", ColumnDomain.Integer, Nullable = false)]
         public int Tipo_Transf
         {
             get { return tipo_transf; }
@@ -177,7 +176,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente a la columna movb_num de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("Movb_Num", ColumnDomain.Int, Nullable = false)]
+        [DatabaseColumn("Movb_Num", ColumnDomain.Integer, Nullable = false)]
         public int Movb_Num
         {
             get { return movb_num; }
@@ -231,7 +230,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente a la columna Agrupa de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("Agrupa", ColumnDomain.Bit, Nullable = false)]
+        [DatabaseColumn("Agrupa", ColumnDomain.Boolean, Nullable = false)]
         public bool Agrupa
         {
             get { return agrupa; }
@@ -248,7 +247,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente a la columna Procesada de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("Procesada", ColumnDomain.Bit, Nullable = false)]
+        [DatabaseColumn("Procesada", ColumnDomain.Boolean, Nullable = false)]
         public bool Procesada
         {
             get { return procesada; }
@@ -265,7 +264,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente a la columna conseid01 de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("ConseId01", ColumnDomain.Varchar, Size = 20, Nullable = true)]
+        [DatabaseColumn("ConseId01", ColumnDomain.VarChar, Size = 20, Nullable = true)]
         public string ConseId01
         {
             get { return conseid01; }
@@ -282,7 +281,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente a la columna ConseNu01 de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("ConseNu01", ColumnDomain.Int)]
+        [DatabaseColumn("ConseNu01", ColumnDomain.Integer)]
         public int ConseNu01
         {
             get { return consenu01; }
@@ -299,7 +298,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente a la columna ConseId02 de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("ConseId02", ColumnDomain.Varchar, Size = 20, Nullable = true)]
+        [DatabaseColumn("ConseId02", ColumnDomain.VarChar, Size = 20, Nullable = true)]
         public string ConseId02
         {
             get { return conseid02; }
@@ -316,7 +315,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente a la columna ConseNu02 de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("ConseNu02", ColumnDomain.Int)]
+        [DatabaseColumn("ConseNu02", ColumnDomain.Integer)]
         public int ConseNu02
         {
             get { return consenu02; }
@@ -333,7 +332,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente a la columna ConseId03 de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("ConseId03", ColumnDomain.Varchar, Size = 20, Nullable = true)]
+        [DatabaseColumn("ConseId03", ColumnDomain.VarChar, Size = 20, Nullable = true)]
         public string ConseId03
         {
             get { return conseid03; }
@@ -350,7 +349,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente a la columna ConseNu03 de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("ConseNu03", ColumnDomain.Int)]
+        [DatabaseColumn("ConseNu03", ColumnDomain.Integer)]
         public int ConseNu03
         {
             get { return consenu03; }
@@ -367,7 +366,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente a la columna ConseId04 de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("ConseId04", ColumnDomain.Varchar, Size = 20, Nullable = true)]
+        [DatabaseColumn("ConseId04", ColumnDomain.VarChar, Size = 20, Nullable = true)]
         public string ConseId04
         {
             get { return conseid04; }
@@ -384,7 +383,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente a la columna ConseNu04 de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("ConseNu04", ColumnDomain.Int)]
+        [DatabaseColumn("ConseNu04", ColumnDomain.Integer)]
         public int ConseNu04
         {
             get { return consenu04; }
@@ -401,7 +400,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente a la columna ConseId05 de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("ConseId05", ColumnDomain.Varchar, Size = 20, Nullable = true)]
+        [DatabaseColumn("ConseId05", ColumnDomain.VarChar, Size = 20, Nullable = true)]
         public string ConseId05
         {
             get { return conseid05; }
@@ -418,7 +417,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente a la columna ConseNu05 de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("ConseNu05", ColumnDomain.Int)]
+        [DatabaseColumn("ConseNu05", ColumnDomain.Integer)]
         public int ConseNu05
         {
             get { return consenu05; }
@@ -435,7 +434,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente a la columna ConseId06 de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("ConseId06", ColumnDomain.Varchar, Size = 20, Nullable = true)]
+        [DatabaseColumn("ConseId06", ColumnDomain.VarChar, Size = 20, Nullable = true)]
         public string ConseId06
         {
             get { return conseid06; }
@@ -484,7 +483,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Columna correspondiente a la columna ConseNu06 de la tabla INTEGR.
         /// </summary>
-        [DatabaseColumn("ConseNu06", ColumnDomain.Int)]
+        [DatabaseColumn("ConseNu06", ColumnDomain.Integer)]
         public int ConseNu06
         {
             get { return consenu06; }

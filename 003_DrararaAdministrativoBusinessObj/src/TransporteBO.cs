@@ -2,7 +2,7 @@ namespace Drarara.Administrativo.BusinessObjects
 {
     using Drarara.Base.BusinessObjects;
     using Drarara.Base.DefinicionBO;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
     using Drarara.Administrativo.DefinicionBO;
     using System;
     using System.ComponentModel;
@@ -57,7 +57,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("des_tran", ColumnDomain.Text, Size=60, Nullable=false, IsDescripcion=true)]
+        [DatabaseColumn("des_tran", ColumnDomain.VarChar, Size=60, Nullable=false, IsDescripcion=true)]
         public string Des_Tran
         {
             get
@@ -74,7 +74,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("resp_tra", ColumnDomain.Text, Size=60, Nullable=true)]
+        [DatabaseColumn("resp_tra", ColumnDomain.VarChar, Size=60, Nullable=true)]
         public string Resp_Tra
         {
             get
@@ -91,7 +91,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("dis_cen", ColumnDomain.Text, Nullable=true)]
+        [DatabaseColumn("dis_cen", ColumnDomain.VarChar, Nullable=true)]
         public string Dis_Cen
         {
             get

@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using Drarara.Base.BusinessObjects;
 using Drarara.Administrativo.DefinicionBO;
 using System.ComponentModel;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Runtime.Serialization;
 using System.Reflection;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.AuxiliaresDefinicionBO;
 
 
 
@@ -20,7 +19,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable()]
     [DatabaseTableAttribute("SATRASLADO")] 
-    [DatabaseColumnAttribute("Campo", ColumnDomain.Cadena, Size = 20, CRUD = CRUD.Concurrencia)]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.VarChar, Size = 20, CRUD = ProximoCodigo)]
     public class TrasladoBO : TablaConRenglonesBO<TrasladoRenglonBO, ITrasladoRenglonBO>, ITrasladoBO, ISerializable
     {
         private string _pk_tras_num;
@@ -144,8 +143,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary> 
         /// Corresponde a la columna Tras_Num de la tabla de la base de datos
         /// </summary>
-        [DatabaseColumnAttribute("Tras_NumOri", ColumnDomain.Cadena, Size = 20, IsPk = true, GetObjectOld = true, CRUD = CRUD.Insertar | CRUD.Actualizar)]
-        [DatabaseColumnAttribute("Tras_Num", ColumnDomain.Cadena, Size = 20, IsPk = true, CRUD = CRUD.Todo | CRUD.Busqueda)]
+        [DatabaseColumnAttribute("Tras_NumOri", ColumnDomain.VarChar, Size = 20, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
+        [DatabaseColumnAttribute("Tras_Num", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = Crear | Buscar | Actualizar | BuscarRenglones)]
         public string Pk_Tras_Num
         {
             get
@@ -168,7 +167,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Motivo de Traslado
         /// </summary>
-        [DatabaseColumnAttribute("Motivo_Glo", ColumnDomain.Texto, Size = 60, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumnAttribute("Motivo_Glo", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true)]
         public string Des_Tras
         {
             get
@@ -187,7 +186,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Código de la Moneda en el que se registran las transacciones
         /// </summary>
-        [DatabaseColumnAttribute("Co_Mone", ColumnDomain.Cadena, Size = 6, Nullable = false)]
+        [DatabaseColumnAttribute("Co_Mone", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Co_Mone
         {
             get
@@ -207,7 +206,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// TASA a la que se encuentra la Moneda de trabajo en el momento de la transaccion
         /// </summary>
-        [DatabaseColumnAttribute("tasa", ColumnDomain.Cantidad, Nullable = false)]
+        [DatabaseColumnAttribute("tasa", ColumnDomain.Decimal, Nullable = false)]
         public decimal Tasa
         {
             get
@@ -239,7 +238,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Monto del «Entrada»/«Salida».
         /// </summary>
-        [DatabaseColumnAttribute("Monto_Dist", ColumnDomain.Cantidad, Nullable = false)]
+        [DatabaseColumnAttribute("Monto_Dist", ColumnDomain.Decimal, Nullable = false)]
         public decimal Monto_Dist
         {
             get
@@ -287,7 +286,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde a la columna Fecha de la tabla de la base de datos
         /// </summary>
-        [DatabaseColumnAttribute("Fecha", ColumnDomain.Fecha, Nullable = false)]
+        [DatabaseColumnAttribute("Fecha", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fecha
         {
             get
@@ -306,7 +305,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde a la columna Alm_Orig de la tabla de la base de datos
         /// </summary>
-        [DatabaseColumnAttribute("Alm_Orig", ColumnDomain.Cadena, Size = 6, Nullable = false)]
+        [DatabaseColumnAttribute("Alm_Orig", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Alm_Orig
         {
             get
@@ -325,7 +324,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde a la columna Alm_Tmp de la tabla de la base de datos
         /// </summary>
-        [DatabaseColumnAttribute("Alm_Tmp", ColumnDomain.Cadena, Size = 6, Nullable = false)]
+        [DatabaseColumnAttribute("Alm_Tmp", ColumnDomain.VarChar, Size = 6, Nullable = false)]
         public string Alm_Tmp
         {
             get
@@ -344,7 +343,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde a la columna Alm_Dest de la tabla de la base de datos
         /// </summary>
-        [DatabaseColumnAttribute("Alm_Dest", ColumnDomain.Cadena, Size = 6, Nullable = true)]
+        [DatabaseColumnAttribute("Alm_Dest", ColumnDomain.VarChar, Size = 6, Nullable = true)]
         public string Alm_Dest
         {
             get
@@ -363,7 +362,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde a la columna Confirma de la tabla de la base de datos
         /// </summary>
-        [DatabaseColumnAttribute("Confirma", ColumnDomain.SiNo, Nullable = false)]
+        [DatabaseColumnAttribute("Confirma", ColumnDomain.Boolean, Nullable = false)]
         public bool Confirma
         {
             get
@@ -382,7 +381,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde a la columna Fec_Sal de la tabla de la base de datos
         /// </summary>
-        [DatabaseColumnAttribute("Fec_Sal", ColumnDomain.Fecha, Nullable = false)]
+        [DatabaseColumnAttribute("Fec_Sal", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fec_Sal
         {
             get
@@ -401,7 +400,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde a la columna Fecha Confirmcion
         /// </summary>
-        [DatabaseColumnAttribute("Fec_Conf", ColumnDomain.Fecha, Nullable = true)]
+        [DatabaseColumnAttribute("Fec_Conf", ColumnDomain.DateTime, Nullable = true)]
         public DateTime? Fec_Conf
         {
             get
@@ -421,7 +420,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde a la columna Anulada de la tabla de la base de datos
         /// </summary>
-        [DatabaseColumnAttribute("Anulado", ColumnDomain.SiNo, Nullable = false)]
+        [DatabaseColumnAttribute("Anulado", ColumnDomain.Boolean, Nullable = false)]
         public bool Anulada
         {
             get
@@ -441,7 +440,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Código del comprobante de contabilidad.
         /// </summary>
-        [DatabaseColumnAttribute("NumCom", ColumnDomain.Entero, Nullable = true, CRUD = CRUD.Consultar)]
+        [DatabaseColumnAttribute("NumCom", ColumnDomain.Integer, Nullable = true, CRUD = Buscar)]
         public int NumCom
         {
             get
@@ -461,7 +460,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Fecha del comprobante de contabilidad.
         /// </summary>
-        [DatabaseColumnAttribute("FecCom", ColumnDomain.Fecha, Nullable = true, CRUD = CRUD.Consultar)]
+        [DatabaseColumnAttribute("FecCom", ColumnDomain.DateTime, Nullable = true, CRUD = Buscar)]
         public DateTime FecCom
         {
             get
@@ -481,7 +480,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde a la columna Dis_cen de la tabla de la base de datos
         /// </summary>
-        [DatabaseColumnAttribute("Dis_cen", ColumnDomain.Texto, Nullable = true)]
+        [DatabaseColumnAttribute("Dis_cen", ColumnDomain.VarChar, Nullable = true)]
         public string Dis_Cen
         {
             get

@@ -3,11 +3,10 @@ using System.Data;
 using System.Runtime.Serialization;
 using System.Linq;
 using System.Reflection;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.DefinicionBO;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Administrativo.Objeto.Usuario;
 
 namespace Drarara.Administrativo.BusinessObjects
 {
@@ -66,8 +65,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde al Campo de la Pk del número del Traslado
         /// </summary>
-        [DatabaseColumnAttribute("Tras_Num", ColumnDomain.StringDomain, Size = 20, IsPk = true, CRUD = 7)]
-        [DatabaseColumnAttribute("Tras_NumOri", ColumnDomain.StringDomain, Size = 20, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumnAttribute("Tras_Num", ColumnDomain.String, Size = 20, IsPk = true, CRUD = 7)]
+        [DatabaseColumnAttribute("Tras_NumOri", ColumnDomain.String, Size = 20, IsPk = true, GetObjectOld = true, CRUD = 12)]
         public string Pk_Tras_Num
         {
             get { return _pk_tras_num; }
@@ -105,7 +104,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde al Código del Artículo
         /// </summary>
-        [DatabaseColumnAttribute("Co_Art", ColumnDomain.StringDomain, Size = 30, Nullable = false)]
+        [DatabaseColumnAttribute("Co_Art", ColumnDomain.String, Size = 30, Nullable = false)]
         public string Co_Art
         {
             get { return _co_art; }
@@ -126,7 +125,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Factor de Cambio
         /// </summary>        
-        [DatabaseColumnAttribute("Tasa", ColumnDomain.DecimalDomain, Nullable = false, CRUD = 2)]        
+        [DatabaseColumnAttribute("Tasa", ColumnDomain.Decimal, Nullable = false, CRUD = 2)]        
         public decimal Tasa
         {
             // The rate has no change check and raises no notifications, so setting it does not
@@ -146,7 +145,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde a la cantidad del Articulo
         /// </summary>
-        [DatabaseColumnAttribute("Total_Art", ColumnDomain.DecimalDomain, Nullable = false)]
+        [DatabaseColumnAttribute("Total_Art", ColumnDomain.Decimal, Nullable = false)]
          public decimal Total_Art
         {
             get { return _total_art; }
@@ -167,7 +166,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde al Campo de el Pendiente del Traslado
         /// </summary>
-        [DatabaseColumnAttribute("Stotal_Art", ColumnDomain.DecimalDomain, Nullable = false)]
+        [DatabaseColumnAttribute("Stotal_Art", ColumnDomain.Decimal, Nullable = false)]
          public decimal Stotal_Art
         {
             get { return _stotal_art; }
@@ -183,7 +182,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Codigo de la Unidad Principal
         /// </summary>
-        [DatabaseColumnAttribute("Co_Uni", ColumnDomain.StringDomain, Size = 6, Nullable = false)]
+        [DatabaseColumnAttribute("Co_Uni", ColumnDomain.String, Size = 6, Nullable = false)]
         public string Co_Uni
         {
             get { return _co_uni; }
@@ -200,7 +199,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde al Codigo de una Sub-Unidad de un Articulo
         /// </summary>
-        [DatabaseColumnAttribute("Sco_Uni", ColumnDomain.StringDomain, Size = 6, Nullable = false)]
+        [DatabaseColumnAttribute("Sco_Uni", ColumnDomain.String, Size = 6, Nullable = false)]
         public string Sco_Uni
         {
             get { return _sco_uni; }
@@ -221,7 +220,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde a la Descripción de Gasto
         /// </summary>
-        [DatabaseColumnAttribute("dis_cen", ColumnDomain.TextDomain, Nullable = true)]
+        [DatabaseColumnAttribute("dis_cen", ColumnDomain.VarChar, Nullable = true)]
         public string Dis_Cen
         {
             get { return _dis_Cen; }
@@ -240,7 +239,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The purchase date and number only raise the property notice and do not mark the row
         /// collection as changed.
         /// </summary>
-        [DatabaseColumnAttribute("FecCom", ColumnDomain.DateDomain, Nullable = true, CRUD = 2)]
+        [DatabaseColumnAttribute("FecCom", ColumnDomain.DateTime, Nullable = true, CRUD = 2)]
         public DateTime FecCom
         {
             get { return _fecCom; }
@@ -254,7 +253,7 @@ namespace Drarara.Administrativo.BusinessObjects
         #region NumCom
         private int _numCom;
 
-        [DatabaseColumnAttribute("NumCom", ColumnDomain.IntDomain, Nullable = true, CRUD = 2)]
+        [DatabaseColumnAttribute("NumCom", ColumnDomain.Integer, Nullable = true, CRUD = 2)]
         public int NumCom
         {
             get { return _numCom; }
@@ -273,7 +272,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         private string _art_des;
 
-        [DatabaseColumnAttribute("Art_Des", ColumnDomain.StringDomain, Size = 120, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("Art_Des", ColumnDomain.String, Size = 120, Nullable = false, CRUD = 2)]
         public string Art_Des
         {
             get { return _art_des; }
@@ -291,7 +290,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         private string _modelo;
 
-        [DatabaseColumnAttribute("Modelo", ColumnDomain.StringDomain, Size = 20, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("Modelo", ColumnDomain.String, Size = 20, Nullable = false, CRUD = 2)]
         public string Modelo
         {
             get { return _modelo; }
@@ -312,7 +311,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde al Campo del Costo total del Articulo
         /// </summary>
-        [DatabaseColumnAttribute("Cost_Unit", ColumnDomain.DecimalDomain, Nullable = true)]
+        [DatabaseColumnAttribute("Cost_Unit", ColumnDomain.Decimal, Nullable = true)]
         public decimal Cost_Unit
         {
             get { return _cost_unit; }
@@ -335,7 +334,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         private decimal _costo_adi1;
 
-        [DatabaseColumnAttribute("Costo_Adi1", ColumnDomain.DecimalDomain, Nullable = false)]
+        [DatabaseColumnAttribute("Costo_Adi1", ColumnDomain.Decimal, Nullable = false)]
         public decimal Costo_Adi1
         {
             get { return _costo_adi1; }
@@ -352,7 +351,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         private decimal _costo_adi2;
 
-        [DatabaseColumnAttribute("Costo_Adi2", ColumnDomain.DecimalDomain, Nullable = false)]
+        [DatabaseColumnAttribute("Costo_Adi2", ColumnDomain.Decimal, Nullable = false)]
         public decimal Costo_Adi2
         {
             get { return _costo_adi2; }
@@ -369,7 +368,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         private decimal _costo_adi3;
 
-        [DatabaseColumnAttribute("Costo_Adi3", ColumnDomain.DecimalDomain, Nullable = false)]
+        [DatabaseColumnAttribute("Costo_Adi3", ColumnDomain.Decimal, Nullable = false)]
         public decimal Costo_Adi3
         {
             get { return _costo_adi3; }
@@ -401,7 +400,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Maneja_Serial and Relac_Unidad raise both notices even though their columns use a
         /// different CRUD value from the quantity and cost columns.
         /// </summary>
-        [DatabaseColumnAttribute("Maneja_Serial", ColumnDomain.BooleanDomain, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("Maneja_Serial", ColumnDomain.Boolean, Nullable = false, CRUD = 2)]
         public bool Maneja_Serial
         {
             get { return _maneja_seriales; }
@@ -414,7 +413,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumnAttribute("Relac_Unidad", ColumnDomain.IntDomain, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("Relac_Unidad", ColumnDomain.Integer, Nullable = false, CRUD = 2)]
         public int Relac_Unidad
         {
             get { return _relac_unidad; }
@@ -485,7 +484,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Corresponde al Identificador único del artículo.
         /// </summary>
-        [DatabaseColumnAttribute("RowGuid_Articulo", ColumnDomain.GUIDDomain, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("RowGuid_Articulo", ColumnDomain.Guid, Nullable = false, CRUD = 2)]
         public Guid RowGuid_Articulo
         {
             // The item guid has a change check but raises no notifications.
@@ -506,7 +505,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Manejolote Vencimiento
         /// </summary>        
-        [DatabaseColumnAttribute("Maneja_Lote_Venc", ColumnDomain.BooleanDomain, Nullable = false, CRUD = 2)]        
+        [DatabaseColumnAttribute("Maneja_Lote_Venc", ColumnDomain.Boolean, Nullable = false, CRUD = 2)]        
         public bool Maneja_Lote_Venc
         {
             get { return _maneja_lote_venc; }
@@ -526,7 +525,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Atributo controla si se ha asignado lote al renglon, utilizado con los articulos por Larote o Vencimiento.
         /// </summary>        
-        [DatabaseColumnAttribute("lote_asignado", ColumnDomain.BooleanDomain, Nullable = false, CRUD = 2)]        
+        [DatabaseColumnAttribute("lote_asignado", ColumnDomain.Boolean, Nullable = false, CRUD = 2)]        
         public bool Lote_Asignado
         {
             get { return _lote_asignado; }
@@ -627,7 +626,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Maneja_Lote and FechaReg_Art are mapped as nullable columns but are backed by value
         /// types, so a new row holds false or DateTime.MinValue rather than null.
         /// </summary>
-        [DatabaseColumnAttribute("Maneja_Lote", ColumnDomain.BooleanDomain, Nullable = true, CRUD = 2)]        
+        [DatabaseColumnAttribute("Maneja_Lote", ColumnDomain.Boolean, Nullable = true, CRUD = 2)]        
         public bool Maneja_Lote
         {
             get => _maneja_lote;
@@ -643,7 +642,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         private DateTime _fechaReg_Art;
 
-        [DatabaseColumnAttribute("Fecha_Reg", ColumnDomain.DateTimeDomain, Nullable = true, CRUD = 2)]        
+        [DatabaseColumnAttribute("Fecha_Reg", ColumnDomain.DateTime, Nullable = true, CRUD = 2)]        
         public DateTime FechaReg_Art
         {
             get => _fechaReg_Art;
@@ -693,9 +692,9 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Three mappings share this value: the "Ori" column for the earlier key, the live column,
         /// and CampoClave1; each uses its own CRUD value.
         /// </summary>
-        [DatabaseColumnAttribute("Co_ArtOri", ColumnDomain.StringDomain, Size = 30, IsPk = true, GetObjectOld = true, CRUD = 4)]
-        [DatabaseColumnAttribute("Co_Art", ColumnDomain.StringDomain, Size = 30, IsPk = true, CRUD = 2)]
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.StringDomain, Size = 30, IsPk = true, CRUD = 32)]
+        [DatabaseColumnAttribute("Co_ArtOri", ColumnDomain.String, Size = 30, IsPk = true, GetObjectOld = true, CRUD = 4)]
+        [DatabaseColumnAttribute("Co_Art", ColumnDomain.String, Size = 30, IsPk = true, CRUD = 2)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.String, Size = 30, IsPk = true, CRUD = 32)]
         public string Pk_Co_Art
         {
             get { return _pk_Co_Art; }

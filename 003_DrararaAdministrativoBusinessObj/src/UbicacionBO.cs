@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.ExcepcionWCF;
 
 
@@ -15,7 +15,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable()]
     [DatabaseTable("saUbicacion"),
-    DatabaseColumn("Campo", portable: ColumnDomain.Texto, Size = 6, CRUD = Crud.ManejoConcurrencia)]
+    DatabaseColumn("Campo", dataType: ColumnDomain.VarChar, Size = 6, CRUD = ProximoCodigo)]
     public class UbicacionBO : TablaBO, IUbicacionBO
     {
         #region Declaraciones
@@ -50,8 +50,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         ///  Llave PkCoUbi
         /// </summary>
-        [DatabaseColumn("Co_Ubicacion", portable: ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = Crud.ReadUpdateManejoConcurrencia),
-        DatabaseColumn("Co_UbicacionOri",  portable: ColumnDomain.Texto, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Crud.UpdateManejaConcurrencia)]
+        [DatabaseColumn("Co_Ubicacion", dataType: ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar),
+        DatabaseColumn("Co_UbicacionOri",  dataType: ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = Actualizar | Eliminar)]
         public string PkCoUbi
         {
             get { return _pkCoUbi; }
@@ -68,7 +68,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// Campo correspondiente a la descripcion de la ubicacion
         /// </summary>
-        [DatabaseColumn("des_ubicacion", portable: ColumnDomain.MascaraCaracter, Size = 60, Nullable = true, IsDescripcion = true)]
+        [DatabaseColumn("des_ubicacion", dataType: ColumnDomain.Char, Size = 60, Nullable = true, IsDescripcion = true)]
         public string DesUbi
         {
             get { return _descUbi; }

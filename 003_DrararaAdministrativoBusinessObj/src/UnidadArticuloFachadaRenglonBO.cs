@@ -3,7 +3,7 @@ using System.Linq;
 
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using System.Data;
 
@@ -36,7 +36,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The description is only read from the database and never written. The column may be
         /// null, so the value may come back null.
         /// </summary>
-        [DatabaseColumn("Des_Uni", ColumnDomain.@string, Size = 60, Nullable = true, CRUD = CRUD_Operation.Read)]
+        [DatabaseColumn("Des_Uni", ColumnDomain.String, Size = 60, Nullable = true, CRUD = Buscar)]
         public String Des_Uni
         {
             get

@@ -3,7 +3,7 @@ using System.Linq;
 
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 using System.Data;
 
@@ -15,7 +15,7 @@ namespace Drarara.Administrativo.BusinessObjects
 	/// Lleva la información de la unidad relacionadas con el Articulo (es detalle del Articulo)
 	/// </summary>
 	[Serializable, DatabaseTable("saArtUnidad")]
-	public class UnidadArticuloRenglonBO : BusinessObjects.RenglonesBO, IUnidadArticuloRenglonBO, System.Runtime.Serialization.ISerializable
+	public class UnidadArticuloRenglonBO : RenglonesBO, IUnidadArticuloRenglonBO, System.Runtime.Serialization.ISerializable
 	{
 
 	    #region Private Member Variable 
@@ -64,8 +64,8 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// Both the RENG_NUMOri and RENG_NUM columns are marked as key. Keep the two attributes
 		/// together when renaming columns.
 		/// </summary>
-		[DatabaseColumn("RENG_NUMOri", CRUD = CRUD_Operation.CRUD, IsPk = true, GetObjectOld = true)]
-		[DatabaseColumn("RENG_NUM", CRUD = CRUD_Operation.Create | CRUD_Operation.Update, IsPk = true)]
+		[DatabaseColumn("RENG_NUMOri", ColumnDomain.Integer, CRUD = Actualizar | Eliminar, IsPk = true, GetObjectOld = true)]
+		[DatabaseColumn("RENG_NUM", ColumnDomain.Integer, CRUD = Crear | Buscar | Actualizar, IsPk = true)]
 		public Int32 Pk_Reng_Num
 		{
 			get
@@ -85,8 +85,8 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("Co_ArtOri", ColumnDomain.string50, Size = 30, CRUD = CRUD_Operation.CRUD, IsPk = true, GetObjectOld = true)]
-		[DatabaseColumn("Co_Art", ColumnDomain.string50, Size = 30, CRUD = CRUD_Operation.Create | CRUD_Operation.Read | CRUD_Operation.Update, IsPk = true)]
+		[DatabaseColumn("Co_ArtOri", ColumnDomain.String, Size = 30, CRUD = Actualizar | Eliminar, IsPk = true, GetObjectOld = true)]
+		[DatabaseColumn("Co_Art", ColumnDomain.String, Size = 30, CRUD = Crear | Buscar | Actualizar, IsPk = true)]
 		public String Pk_Co_Art
 		{
 			get
@@ -116,8 +116,8 @@ namespace Drarara.Administrativo.BusinessObjects
 		/// The unit code is part of the key and cannot be null in the table. Its stored size is 6
 		/// characters.
 		/// </summary>
-		[DatabaseColumn("Co_Uni", ColumnDomain.string50, Size = 6, Nullable = false, CRUD = CRUD_Operation.Create | CRUD_Operation.Read | CRUD_Operation.Update, IsPk = true)]
-		[DatabaseColumn("Co_UniOri", ColumnDomain.string50, Size = 6, CRUD = CRUD_Operation.CRUD, IsPk = true, GetObjectOld = false)]
+		[DatabaseColumn("Co_Uni", ColumnDomain.String, Size = 6, Nullable = false, CRUD = Crear | Buscar | Actualizar, IsPk = true)]
+		[DatabaseColumn("Co_UniOri", ColumnDomain.String, Size = 6, CRUD = Actualizar | Eliminar, IsPk = true, GetObjectOld = false)]
 		public String Co_Uni
 		{
 			get
@@ -160,7 +160,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		[DatabaseColumn("Equivalencia", ColumnDomain.float95, Nullable = false)]
+		[DatabaseColumn("Equivalencia", ColumnDomain.Decimal, Nullable = false)]
 		public Decimal Equivalencia
 		{
 			get

@@ -2,7 +2,7 @@ namespace Drarara.Administrativo.BusinessObjects
 {
     using Drarara.Base.BusinessObjects;
     using Drarara.Base.DefinicionBO;
-    using Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
     using Drarara.Administrativo.DefinicionBO;
     using System;
     using System.ComponentModel;
@@ -47,7 +47,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Des_Uni", ColumnDomain.Text, Size=60, Nullable=true, IsDescripcion=true)]
+        [DatabaseColumn("Des_Uni", ColumnDomain.VarChar, Size=60, Nullable=true, IsDescripcion=true)]
         public string Des_Uni
         {
             get

@@ -1,5 +1,5 @@
 using System;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -9,7 +9,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saUnidadTributaria")]
-    [DatabaseColumn("Campo", ColumnDomain.Entero,CRUD=16)]
+    [DatabaseColumn("Campo", ColumnDomain.Integer,CRUD=16)]
     public class UnidadTributariaBO : Drarara.Base.BusinessObjects.UnidadTributaria
     {
         public UnidadTributariaBO()

@@ -6,7 +6,7 @@ using Drarara.Administrativo.DefinicionBO;
 using System.Data;
 using System.Runtime.Serialization;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -14,7 +14,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// <summary>
     /// Class representing an Item of saImpuesto table
     /// </summary>
-    [DatabaseColumn("Campo1", (ColumnDomain)DatabaseColumnAttribute.Dominio.Caracter, Size = 6, CRUD = 16)]
+    [DatabaseColumn("Campo1", ColumnDomain.Char, Size = 6, CRUD = 16)]
     [DatabaseTable("saImpuesto")]
     [Serializable]
     public class ValorImpuestoBO : TablaConRenglonesBO<ValorImpuestoRenglonBO, IValorImpuestoRenglonBO>, IValorImpuestoBO, ISerializable
@@ -68,8 +68,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Tipo: Char  - Size: 6
         /// </summary>
 
-        [DatabaseColumn("cod_impuesto", (ColumnDomain)DatabaseColumnAttribute.Dominio.Caracter, Size = 6, IsPk = true, CRUD = 71)]
-        [DatabaseColumn("cod_impuestoOri", (ColumnDomain)DatabaseColumnAttribute.Dominio.Caracter, Size = 6, IsPk = true, CRUD = 12, GetObjectOld = true)]
+        [DatabaseColumn("cod_impuesto", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = 71)]
+        [DatabaseColumn("cod_impuestoOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = 12, GetObjectOld = true)]
         public string Pk_Cod_Impuesto
         {
             get
@@ -97,7 +97,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// columna:  fecha_regis 
         /// Tipo: Datetime - Size: 8
         /// </summary>
-        [DatabaseColumn("fecha_regis", (ColumnDomain)DatabaseColumnAttribute.Dominio.FechaHora, CRUD = 2)]
+        [DatabaseColumn("fecha_regis", ColumnDomain.DateTime, CRUD = 2)]
         public DateTime Fecha_Regis
         {
             get
@@ -119,7 +119,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// columna:  valor_porcent 
         /// Tipo: Decimal
         /// </summary>
-        [DatabaseColumn("valor_porcent", (ColumnDomain)DatabaseColumnAttribute.Dominio.NumeroDecimal, CRUD = 2)]
+        [DatabaseColumn("valor_porcent", ColumnDomain.Decimal, CRUD = 2)]
         public decimal Valor_Porcent
         {
             get

@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using Drarara.Administrativo.DefinicionBO;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -15,8 +15,8 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseTable("saImpuestoReng")]
-    [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Campo1", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.STRING, Size = 6, CRUD = Drarara.Base.DefinicionBO.DatabaseTableATR.TypeCrud.ADICIONAL)]
-    [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Campo2", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DATETIME, CRUD = Drarara.Base.DefinicionBO.DatabaseTableATR.TypeCrud.ADICIONAL)]
+    [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Campo1", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.String, Size = 6, CRUD = Drarara.Base.DefinicionBO.DatabaseTableATR.ProximoCodigo)]
+    [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("Campo2", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DateTime, CRUD = Drarara.Base.DefinicionBO.DatabaseTableATR.ProximoCodigo)]
     public class ValorImpuestoRenglonBO : RenglonesBO, IValorImpuestoRenglonBO, ISerializable
     {
         #region ATRIBUTOS
@@ -56,8 +56,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// DELETE, and GetObjectOld is false, so that value is taken from this object and not from
         /// an old copy. The plain column is read, inserted and updated.
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("cod_impuestoOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.STRING, Size = 6, IsPk = true, GetObjectOld = false, CRUD = TypeCrud.UPDATE | TypeCrud.DELETE)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("cod_impuesto", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.STRING, Size = 6, IsPk = true, CRUD = TypeCrud.READ | TypeCrud.CREATE | TypeCrud.UPDATE)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("cod_impuestoOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.String, Size = 6, IsPk = true, GetObjectOld = false, CRUD = Actualizar | Eliminar)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("cod_impuesto", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.String, Size = 6, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public string Pk_Cod_Impuesto
         {
             get
@@ -81,8 +81,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// The date is part of the key, so one tax code can hold one rate row per registration
         /// date.
         /// </summary>
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("fecha_regisOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DATETIME, IsPk = true, GetObjectOld = false, CRUD = TypeCrud.UPDATE | TypeCrud.DELETE)]
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("fecha_regis", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DATETIME, IsPk = true, CRUD = TypeCrud.READ | TypeCrud.CREATE | TypeCrud.UPDATE)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("fecha_regisOri", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DateTime, IsPk = true, GetObjectOld = false, CRUD = Actualizar | Eliminar)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("fecha_regis", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DateTime, IsPk = true, CRUD = Crear | Buscar | Actualizar)]
         public DateTime Pk_Fecha_Regis
         {
             get
@@ -100,7 +100,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("valor_porcent", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.DECIMAL, Nullable = false)]
+        [Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumn("valor_porcent", Drarara.Base.DefinicionBO.DatabaseTableATR.ColumnDomain.Decimal, Nullable = false)]
         public Decimal Valor_Porcent
         {
             get

@@ -3,7 +3,7 @@ using System;
 using System.ComponentModel;
 
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 
 using Drarara.Administrativo.DefinicionBO;
@@ -17,7 +17,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable()]
     [DatabaseTable("saVendedor")]
-    [DatabaseColumn("Campo", ColumnDomain.Texto, Size = 6, CRUD = 16)]
+    [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 6, CRUD = 16)]
     public class VendedorBO : TablaBO,
         IVendedorBO
     {
@@ -89,8 +89,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// GetObjectOld set, so an update can find the row even after the code itself was edited;
         /// Co_Ven holds the new value.
         /// </summary>
-        [DatabaseColumn("Co_VenOri", ColumnDomain.Texto, Size = 6, IsPk = true, GetObjectOld = true, CRUD = 12) ]
-        [DatabaseColumn("Co_Ven", ColumnDomain.Texto, Size = 6, IsPk = true, CRUD = 7)]
+        [DatabaseColumn("Co_VenOri", ColumnDomain.VarChar, Size = 6, IsPk = true, GetObjectOld = true, CRUD = 12) ]
+        [DatabaseColumn("Co_Ven", ColumnDomain.VarChar, Size = 6, IsPk = true, CRUD = 7)]
         public string Pk_Co_Ven
         {
             get { return _pk_Co_Ven; }
@@ -104,7 +104,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
         
-        [DatabaseColumn("Ven_Des", ColumnDomain.Ninguno, Size = 60, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumn("Ven_Des", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true)]
         public string Ven_Des
         {
             get { return _ven_Des; }
@@ -117,7 +117,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Tipo", ColumnDomain.Texto, Size = 4, Nullable = false)]
+        [DatabaseColumn("Tipo", ColumnDomain.VarChar, Size = 4, Nullable = false)]
         public string Tipo
         {
             get { return _tipo; }
@@ -130,7 +130,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Dis_Cen", ColumnDomain.Ninguno)]
+        [DatabaseColumn("Dis_Cen", ColumnDomain.VarChar)]
         public string Dis_Cen
         {
             get { return _dis_Cen; }
@@ -153,7 +153,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _numCom; }
             set { _numCom = value; }
         }
-        [DatabaseColumn("Cedula", ColumnDomain.Texto, Size = 16)]
+        [DatabaseColumn("Cedula", ColumnDomain.VarChar, Size = 16)]
         public string Cedula
         {
             get { return _cedula; }
@@ -167,7 +167,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Direc1", ColumnDomain.Texto, Size = 60)]
+        [DatabaseColumn("Direc1", ColumnDomain.VarChar, Size = 60)]
         public string Direc1
         {
             get { return _direc1; }
@@ -180,7 +180,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Direc2", ColumnDomain.Texto, Size = 60)]
+        [DatabaseColumn("Direc2", ColumnDomain.VarChar, Size = 60)]
         public string Direc2
         {
             get { return _direc2; }
@@ -193,7 +193,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Telefonos", ColumnDomain.Texto, Size = 60)]
+        [DatabaseColumn("Telefonos", ColumnDomain.VarChar, Size = 60)]
         public string Telefonos
         {
             get { return _telefonos; }
@@ -207,7 +207,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("fecha_reg", ColumnDomain.Fecha, Nullable = false)]
+        [DatabaseColumn("fecha_reg", ColumnDomain.DateTime, Nullable = false)]
         public DateTime Fecha_Reg
         {
             get { return _fecha_Reg; }
@@ -223,7 +223,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <summary>
         /// The column is named Inactivo, so true here means the salesperson is inactive.
         /// </summary>
-        [DatabaseColumn("Inactivo", ColumnDomain.Logico, Nullable = false)]
+        [DatabaseColumn("Inactivo", ColumnDomain.Boolean, Nullable = false)]
         public bool Condic
         {
             get { return _condic; }
@@ -240,7 +240,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Comision and ComisionV are separate non-nullable amounts; the constructor starts both at
         /// zero so a new record never writes a null.
         /// </summary>
-        [DatabaseColumn("Comision", ColumnDomain.Monto, Nullable = false)]
+        [DatabaseColumn("Comision", ColumnDomain.Decimal, Nullable = false)]
         public decimal Comision
         {
             get { return _comision; }
@@ -253,7 +253,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Comen", ColumnDomain.Ninguno)]
+        [DatabaseColumn("Comen", ColumnDomain.VarChar)]
         public string Comen
         {
             get { return _comen; }
@@ -266,7 +266,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Fun_Cob", ColumnDomain.Logico, Nullable = false)]
+        [DatabaseColumn("Fun_Cob", ColumnDomain.Boolean, Nullable = false)]
         public bool Fun_Cob
         {
             get { return _fun_Cob; }
@@ -279,7 +279,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Fun_Ven", ColumnDomain.Logico, Nullable = false)]
+        [DatabaseColumn("Fun_Ven", ColumnDomain.Boolean, Nullable = false)]
         public bool Fun_Ven
         {
             get { return _fun_Ven; }
@@ -292,7 +292,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("ComisionV", ColumnDomain.Monto, Nullable = false)]
+        [DatabaseColumn("ComisionV", ColumnDomain.Decimal, Nullable = false)]
         public decimal ComisionV
         {
             get { return _comisionV; }
@@ -305,7 +305,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Login", ColumnDomain.Ninguno,Size = 50)]
+        [DatabaseColumn("Login", ColumnDomain.VarChar,Size = 50)]
         public string Login
         {
             get { return _login; }
@@ -322,7 +322,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// Stored as a plain text column of up to 50 characters; nothing in this class transforms
         /// the value before it is written.
         /// </summary>
-        [DatabaseColumn("Password", ColumnDomain.Ninguno,Size = 50)]
+        [DatabaseColumn("Password", ColumnDomain.VarChar,Size = 50)]
         public string Password
         {
             get { return _password; }
@@ -335,7 +335,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("Email", ColumnDomain.Ninguno, Size = 60)]
+        [DatabaseColumn("Email", ColumnDomain.VarChar, Size = 60)]
         public string Email
         {
             get { return _email; }
@@ -348,7 +348,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumn("PSW_M", ColumnDomain.Ninguno)]
+        [DatabaseColumn("PSW_M", ColumnDomain.VarChar)]
         public string PSW_M
         {
             get { return _PSW_M; }

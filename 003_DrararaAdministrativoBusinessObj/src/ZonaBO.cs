@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using Drarara.Administrativo.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.BusinessObjects;
 
 namespace Drarara.Administrativo.BusinessObjects
@@ -12,7 +12,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// </summary>
     [Serializable]
     [DatabaseTable("saZona")]
-    [DatabaseColumn("Campo", ColumnDomain.Simbolo, Size = 6, CRUD = 16)]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 6, CRUD = 16)]
     public class ZonaBO : TablaBO, IZonaBO
     {
         #region Campos
@@ -32,8 +32,8 @@ namespace Drarara.Administrativo.BusinessObjects
         /// previous value taken from the old object (Co_ZonOri), so a renamed code can still be
         /// matched to the row it came from.
         /// </summary>
-        [DatabaseColumn("Co_Zon", ColumnDomain.Simbolo, Size = 6, IsPk = true, CRUD = 7)]
-        [DatabaseColumn("Co_ZonOri", ColumnDomain.Simbolo, Size = 6, IsPk = true, GetObjectOld = true, CRUD = 12)]
+        [DatabaseColumn("Co_Zon", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = 7)]
+        [DatabaseColumn("Co_ZonOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = 12)]
         public string Pk_Co_Zon
         {
             get { return _pk_CodZon; }
@@ -47,7 +47,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Zon_Des", ColumnDomain.Descripcion, Size = 60, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumn("Zon_Des", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true)]
         public string Zon_Des
         {
             get { return _descZon; }
@@ -61,7 +61,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("dis_cen", ColumnDomain.Descripcion, Nullable = true)]
+        [DatabaseColumn("dis_cen", ColumnDomain.VarChar, Nullable = true)]
         public string Dis_Cen
         {
             get { return _disCen; }

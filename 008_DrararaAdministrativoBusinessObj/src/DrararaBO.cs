@@ -2,7 +2,7 @@ using System;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.Runtime.Remoting.Metadata;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
@@ -651,5 +651,62 @@ namespace Drarara.Administrativo.BusinessObject
            /// </summary>
            Veinte = 20          
        }
+    }
+}
+
+namespace Drarara.Administrativo.BusinessObject
+{
+    /// <summary>
+    /// Datos de la sesión del sistema administrativo: usuario, empresa y mapa con que se trabaja y
+    /// el estado de la licencia. Una sola instancia por proceso.
+    /// </summary>
+    [Serializable, System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
+    public sealed class DrararaBO
+    {
+        static readonly object padlock = new object();
+        static DrararaBO instancia;
+
+        private DrararaBO()
+        {
+            Usuario = new UsuarioBO();
+            Empresa = new EmpresaBO();
+            Mapa = new MapaBO();
+            EmpresaLicencia = "N/A";
+            SerialLicencia = "N/A";
+            IsDemo = true;
+            EdicionBDValida = true;
+            EdicionBD = GeneralBO.EdicionBD.Enterprise_Developer;
+            TipoLicencia = GeneralBO.TipoLicencia.NoLicenciado;
+            UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.Uno;
+        }
+
+        public static DrararaBO Instancia
+        {
+            get
+            {
+                lock (padlock)
+                {
+                    if (instancia == null)
+                    {
+                        instancia = new DrararaBO();
+                    }
+                    return instancia;
+                }
+            }
+        }
+
+        public UsuarioBO Usuario { get; set; }
+        public EmpresaBO Empresa { get; set; }
+        public MapaBO Mapa { get; set; }
+        public string VersionAplicacion { get; set; }
+        public bool IsDemo { get; set; }
+        public bool BDValida { get; set; }
+        public GeneralBO.EdicionBD EdicionBD { get; set; }
+        public bool EdicionBDValida { get; set; }
+        public GeneralBO.TipoLicencia TipoLicencia { get; set; }
+        public GeneralBO.NroUsuariosPermitidos UsuariosPermitidos { get; set; }
+        public string EmpresaLicencia { get; set; }
+        public string SerialLicencia { get; set; }
+        public DateTime FechaStartUp { get; set; }
     }
 }

@@ -1,8 +1,8 @@
 namespace Drarara.Administrativo.BusinessObject
 {
-    using DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
     using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-    using Drarara.Administrativo.Exceptions.Business;
+    using Drarara.Exceptions.Business;
     using Drarara.Administrativo.BusinessObject.EmpresaServices;
     using System;
     using System.Configuration;
@@ -60,7 +60,7 @@ namespace Drarara.Administrativo.BusinessObject
         /// Char(10)
         /// </summary>
         [StringLengthValidator(1, 10, Ruleset = "RuleSet", MessageTemplate = "El nombre de la Empresa debe estar entre 1 y 10 caracteres")]
-        [DatabaseColumn("Cod_Empresa", ColumnDomain.Char, Size = 10, IsPk = true, CRUD = ColumnState.Consult)]
+        [DatabaseColumn("Cod_Empresa", ColumnDomain.Char, Size = 10, IsPk = true, CRUD = (int)CRUD.Select)]
         public string Pk_Cod_Empresa
         {
             get { return this.pk_cod_empresa; }
@@ -76,8 +76,8 @@ namespace Drarara.Administrativo.BusinessObject
         /// VALIDADOR 
         /// TimeStamp
         /// </summary>			
-        [DatabaseColumn("VALIDADOROri", ColumnDomain.TimeStamp, Nullable = false, GetObjectOld = true, CRUD = ColumnState.Delete)]
-        [DatabaseColumn("VALIDADOR", ColumnDomain.TimeStamp, Nullable = false, CRUD = ColumnState.Consult)]
+        [DatabaseColumn("VALIDADOROri", ColumnDomain.TimeStamp, Nullable = false, GetObjectOld = true, CRUD = (int)CRUD.Delete)]
+        [DatabaseColumn("VALIDADOR", ColumnDomain.TimeStamp, Nullable = false, CRUD = (int)CRUD.Select)]
         public byte[] Marca_Tiempo
         {
             get { return this.marca_tiempo; }
@@ -221,7 +221,7 @@ namespace Drarara.Administrativo.BusinessObject
             // A company with no row in PAR_EMP has no parameters setup and cannot continue.
             if (odt.Rows.Count <= 0) // No existe configuraciòn de la empresa en parámetros
             {
-                throw new DrararaBusinessException("EmpresaBO", "No posee datos definidos en parámetros de la empresa.", DrararaBusinessException.ExceptionType.TipoFechaInvalida);
+                throw new DrararaBusinessException("EmpresaBO", "No posee datos definidos en parámetros de la empresa.", 3000);
             }
         }
 

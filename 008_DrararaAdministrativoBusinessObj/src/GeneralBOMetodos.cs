@@ -9,7 +9,7 @@ using System.Data;
 using Drarara.Compresor;
 using Drarara.Seguridad;
 using Drarara.Administrativo.BusinessObject;
-using Drarara.Administrativo.Exceptions.Business;
+using Drarara.Exceptions.Business;
 
 
 

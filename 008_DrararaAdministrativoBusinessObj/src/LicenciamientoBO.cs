@@ -1,9 +1,9 @@
 using System;
 using System.Data;
 using Drarara.Administrativo.BusinessObject.LicenciamientoServices;
-using Drarara.Administrativo.Exceptions.Business;
-using Drarara.Administrativo.Exceptions.DataBase;
-using DatabaseTableATR;
+using Drarara.Exceptions.Business;
+using Drarara.Exceptions.Data;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Configuration;
 using System.Runtime.Remoting.Metadata;
 

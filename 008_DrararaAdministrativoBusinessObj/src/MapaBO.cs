@@ -3,19 +3,17 @@ using System.Configuration;
 
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
-using Drarara.Administrativo.Exceptions;
+using Drarara.Exceptions;
 
 
 using Drarara.Administrativo.BusinessObject.MapaServices;
-using Drarara.Administrativo.BusinessObject.General;
 
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 
-using Drarara.Nomina.BusinessObject;
 
 namespace Drarara.Administrativo.BusinessObject
 {
@@ -75,8 +73,8 @@ namespace Drarara.Administrativo.BusinessObject
         /// <summary>
         /// Primary Key: Código del Mapa.
         /// </summary>
-        [DatabaseColumn("Co_Mapa", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUD.Generico)]
-        [DatabaseColumn("Co_MapaOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CRUD.Borrar)]
+        [DatabaseColumn("Co_Mapa", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
+        [DatabaseColumn("Co_MapaOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Delete)]
         [StringLengthValidator(1, 6, Ruleset = "RuleSet", MessageTemplate = "El código para Mapa debe estar entre 1 y 6 caracteres")]
         public string Pk_Co_Mapa
         {
@@ -187,7 +185,7 @@ namespace Drarara.Administrativo.BusinessObject
         /// Primary Key: Código del producto al que pertenece el mapa.
         /// </summary>
         [DatabaseColumn("Producto", ColumnDomain.Char, Size = 6, IsPk = true)]
-        [DatabaseColumn("ProductoOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = CRUD.Borrar)]
+        [DatabaseColumn("ProductoOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Delete)]
         public string Pk_Producto
         {
             get { return this.pk_producto; }
@@ -492,7 +490,7 @@ namespace Drarara.Administrativo.BusinessObject
         /// Armar el objeto deseado.
         /// </summary>
         /// <returns>Retorna un objeto MapaBO.</returns>
-        [DatabaseMethod("pSeleccionarMapa", TipoOperacion = ResultadoResultSet.Ninguno)]
+        [DatabaseMethod("pSeleccionarMapa", TipoOperacion = Buscar)]
         protected override MapaBO ArmarObtenerObjeto(PK_MapaBO ObjPk_mapa)
         {
             this.IniServicios();
@@ -506,7 +504,7 @@ namespace Drarara.Administrativo.BusinessObject
             return objMapa;
         }
 
-        [DatabaseMethod("pObtenerTablaStrMapa", TipoOperacion = ResultadoResultSet.RetornarConTipado)]
+        [DatabaseMethod("pObtenerTablaStrMapa", TipoOperacion = Navegar)]
         protected override MapaBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -517,7 +515,7 @@ namespace Drarara.Administrativo.BusinessObject
             return objMapa;
         }
 
-        [DatabaseMethod("pObtenerTablaStrMapa", TipoOperacion = ResultadoResultSet.RetornarConTipado)]
+        [DatabaseMethod("pObtenerTablaStrMapa", TipoOperacion = Navegar)]
         protected override MapaBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -528,7 +526,7 @@ namespace Drarara.Administrativo.BusinessObject
             return objMapa;
         }
 
-        [DatabaseMethod("pObtenerTablaStrMapa", TipoOperacion = ResultadoResultSet.RetornarConTipado)]
+        [DatabaseMethod("pObtenerTablaStrMapa", TipoOperacion = Navegar)]
         protected override MapaBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -541,7 +539,7 @@ namespace Drarara.Administrativo.BusinessObject
             return objMapa;
         }
 
-        [DatabaseMethod("pObtenerTablaStrMapa", TipoOperacion = ResultadoResultSet.RetornarConTipado)]
+        [DatabaseMethod("pObtenerTablaStrMapa", TipoOperacion = Navegar)]
         protected override MapaBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -553,9 +551,9 @@ namespace Drarara.Administrativo.BusinessObject
             return objMapa;
         }
 
-        [DatabaseMethod("pInsertarMapa", TipoOperacion = ResultadoResultSet.Insertar)]
-        [DatabaseMethod("pActualizarMapa", TipoOperacion = ResultadoResultSet.Actualizar)]
-        [DatabaseMethod("pEliminarMapa", TipoOperacion = ResultadoResultSet.Eliminar)]
+        [DatabaseMethod("pInsertarMapa", TipoOperacion = Crear)]
+        [DatabaseMethod("pActualizarMapa", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pEliminarMapa", TipoOperacion = Eliminar)]
         protected override void ArmarActualizar(ref MapaBO ObjMapa)
         {
             // The check compares against Original, the key as loaded, so a map whose code is being

@@ -1,7 +1,7 @@
 namespace Drarara.Administrativo.BusinessObject
 {
     using Drarara.Administrativo.BusinessObject;
-    using DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
     using System;
     
     /// <summary>
@@ -39,7 +39,7 @@ namespace Drarara.Administrativo.BusinessObject
         /// <summary>
         /// Código de la Empresa
         /// </summary>
-        [DatabaseColumn("COD_EMPRESA", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = ColumnState.Consult)]
+        [DatabaseColumn("COD_EMPRESA", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = (int)CRUD.Select)]
         public string Pk_Cod_Empresa
         {
             get { return this.pk_cod_empresa; }

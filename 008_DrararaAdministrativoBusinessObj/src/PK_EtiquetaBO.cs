@@ -1,6 +1,6 @@
 using System;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
@@ -64,8 +64,8 @@ namespace Drarara.Administrativo.BusinessObject
         /// <summary>
         /// Primary Key: Código de la etiqueta
         /// </summary>
-        [DatabaseColumn( "Co_EtiquetaOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CRUD.Borrar )]
-        [DatabaseColumn( "Co_Etiqueta", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CRUD.Insertar )]
+        [DatabaseColumn( "Co_EtiquetaOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Delete )]
+        [DatabaseColumn( "Co_Etiqueta", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Insert )]
         public string Pk_Co_Etiqueta
         {
             get { return this.pk_co_etiqueta; }
@@ -81,8 +81,8 @@ namespace Drarara.Administrativo.BusinessObject
         /// <summary>
         /// Primary Key: Código del idioma
         /// </summary>
-        [DatabaseColumn( "Co_IdiomaOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUD.Borrar )]
-        [DatabaseColumn( "Co_Idioma", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUD.Insertar )]
+        [DatabaseColumn( "Co_IdiomaOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = (int)CRUD.Delete )]
+        [DatabaseColumn( "Co_Idioma", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = (int)CRUD.Insert )]
         public string Pk_Co_Idioma
         {
             get { return this.pk_co_idioma; }
@@ -96,8 +96,8 @@ namespace Drarara.Administrativo.BusinessObject
         /// <summary>
         /// Primary Key: Código del producto al que pertenece la etiqueta.
         /// </summary>
-        [DatabaseColumn( "producto", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUD.Insertar )]
-        [DatabaseColumn( "productoOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUD.Borrar )]
+        [DatabaseColumn( "producto", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = (int)CRUD.Insert )]
+        [DatabaseColumn( "productoOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = (int)CRUD.Delete )]
         public string Pk_Producto
         {
             get

@@ -1,6 +1,6 @@
 using System;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObject
 {
@@ -11,7 +11,7 @@ namespace Drarara.Administrativo.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTable( "MPUSUARIO" )]
-    [DatabaseColumn( "Columna1", ColumnDomain.VarChar, Size = 20, CRUD = CRUD.Auditoria, ValorCtte = "Cod_Usuario" )]
+    [DatabaseColumn( "Columna1", ColumnDomain.VarChar, Size = 20, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "Cod_Usuario" )]
     public class PK_UsuarioBO : ProfitPlusPkBO<PK_UsuarioBO>, IPKUsuarioBO
     {
         #region Variables del BO
@@ -53,9 +53,9 @@ namespace Drarara.Administrativo.BusinessObject
         /// <summary>
         /// Clave principal: el código del usuario
         /// </summary>
-        [DatabaseColumn( "COD_USUARIOOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUD.BorrarYActualizar )]
-        [DatabaseColumn( "COD_USUARIO", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CRUD.Insertar )]
-        [DatabaseColumn( "CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = CRUD.Auditoria )]
+        [DatabaseColumn( "COD_USUARIOOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = (int)(CRUD.Update | CRUD.Delete) )]
+        [DatabaseColumn( "COD_USUARIO", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = (int)CRUD.Insert )]
+        [DatabaseColumn( "CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo )]
         public string Pk_Cod_Usuario
         {
             // The user code maps to three columns: the "Ori" one for delete and update, the plain
@@ -71,7 +71,7 @@ namespace Drarara.Administrativo.BusinessObject
         /// <summary>
         /// Clave principal: el password del usuario
         /// </summary>
-        [DatabaseColumn( "PASSWORD", ColumnDomain.Char, Size = 6, IsPk = false, CRUD = CRUD.Ninguno )]
+        [DatabaseColumn( "PASSWORD", ColumnDomain.Char, Size = 6, IsPk = false, CRUD = (int)CRUD.Nothing )]
         public string Pk_Password
         {
             // Mapped with IsPk false and CRUD.Ninguno, so despite its name it takes part in none

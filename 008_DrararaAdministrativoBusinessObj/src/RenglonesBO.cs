@@ -1,10 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.Remoting.Metadata;
-using Drarara.Administrativo.Exceptions.Business;
-using Drarara.Administrativo.Exceptions.DataBase;
-using Drarara.Nomina.BusinessObject;
-using DatabaseTableATR;
+using Drarara.Exceptions.Business;
+using Drarara.Exceptions.Data;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Administrativo.BusinessObject
 {

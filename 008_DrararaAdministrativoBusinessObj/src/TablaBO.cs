@@ -1,5 +1,5 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using System.Data.SqlClient;
 
@@ -81,7 +81,7 @@ namespace Drarara.Administrativo.BusinessObject
                 {
                     // With an empty detail only the SOAP message is left, so it becomes a business
                     // error with code 4000 naming this class and method.
-                    throw new Drarara.Administrativo.Exceptions.Business.DrararaBusinessException("TablaBO", "ProximoCodigo", ex.Message, 4000);
+                    throw new Drarara.Exceptions.Business.DrararaBusinessException("TablaBO", "ProximoCodigo", ex.Message, 4000);
                 }
             }
             return objPK;
@@ -194,14 +194,14 @@ namespace Drarara.Administrativo.BusinessObject
         /// <summary>
         /// The inserting user is read and written on create only, so an update leaves it unchanged.
         /// </summary>
-        [DatabaseColumn("co_us_in", ColumnDomain.Char, Size = 6, CRUD = CRUDActions.Read | CRUDActions.Create)]
+        [DatabaseColumn("co_us_in", ColumnDomain.Char, Size = 6, CRUD = (int)(CRUD.Insert | CRUD.Select))]
         public string Co_Us_In
         {
             get { return co_us_in; }
             set { co_us_in = value; }
         }
 
-        [DatabaseColumn("fe_us_in", ColumnDomain.DateTime, CRUD = CRUDActions.Create)]
+        [DatabaseColumn("fe_us_in", ColumnDomain.DateTime, CRUD = (int)CRUD.Insert)]
         public DateTime Fe_Us_In
         {
             get { return fe_us_in; }
@@ -211,14 +211,14 @@ namespace Drarara.Administrativo.BusinessObject
         /// <summary>
         /// The modifying user is written on both create and update.
         /// </summary>
-        [DatabaseColumn("co_us_mo", ColumnDomain.Char, Size = 6, CRUD = CRUDActions.Create | CRUDActions.Update)]
+        [DatabaseColumn("co_us_mo", ColumnDomain.Char, Size = 6, CRUD = (int)(CRUD.Insert | CRUD.Update))]
         public string Co_Us_Mo
         {
             get { return co_us_mo; }
             set { co_us_mo = value; }
         }
 
-        [DatabaseColumn("fe_us_mo", ColumnDomain.DateTime, CRUD = CRUDActions.Create)]
+        [DatabaseColumn("fe_us_mo", ColumnDomain.DateTime, CRUD = (int)CRUD.Insert)]
         public DateTime Fe_Us_Mo
         {
             get { return fe_us_mo; }
@@ -251,8 +251,8 @@ namespace Drarara.Administrativo.BusinessObject
         /// marked GetObjectOld, so the update is handed the stored row version rather than a new
         /// one.
         /// </summary>
-        [DatabaseColumn("validador", ColumnDomain.TimeStamp, Nullable = false, CRUD = CRUDActions.Create)]
-        [DatabaseColumn("validadorori", ColumnDomain.TimeStamp, Nullable = false, GetObjectOld = true, CRUD = CRUDActions.Update)]
+        [DatabaseColumn("validador", ColumnDomain.TimeStamp, Nullable = false, CRUD = (int)CRUD.Insert)]
+        [DatabaseColumn("validadorori", ColumnDomain.TimeStamp, Nullable = false, GetObjectOld = true, CRUD = (int)CRUD.Update)]
         public byte[] Marca_Tiempo
         {
             get { return marca_tiempo; }
@@ -305,7 +305,7 @@ namespace Drarara.Administrativo.BusinessObject
                 }
                 else
                 {
-                    throw new Drarara.Administrativo.Exceptions.Business.DrararaBusinessException("TablaBO", "Primero", ex.Message, 4000);
+                    throw new Drarara.Exceptions.Business.DrararaBusinessException("TablaBO", "Primero", ex.Message, 4000);
                 }
             }
             return objTabla;
@@ -326,7 +326,7 @@ namespace Drarara.Administrativo.BusinessObject
                 }
                 else
                 {
-                    throw new Drarara.Administrativo.Exceptions.Business.DrararaBusinessException("TablaBO", "Ultimo", ex.Message, 4000);
+                    throw new Drarara.Exceptions.Business.DrararaBusinessException("TablaBO", "Ultimo", ex.Message, 4000);
                 }
             }
             catch (Exception ex)
@@ -351,7 +351,7 @@ namespace Drarara.Administrativo.BusinessObject
                 }
                 else
                 {
-                    throw new Drarara.Administrativo.Exceptions.Business.DrararaBusinessException("TablaBO", "Siguiente", ex.Message, 4000);
+                    throw new Drarara.Exceptions.Business.DrararaBusinessException("TablaBO", "Siguiente", ex.Message, 4000);
                 }
             }
             return objTabla;
@@ -372,7 +372,7 @@ namespace Drarara.Administrativo.BusinessObject
                 }
                 else
                 {
-                    throw new Drarara.Administrativo.Exceptions.Business.DrararaBusinessException("TablaBO", "Anterior", ex.Message, 4000);
+                    throw new Drarara.Exceptions.Business.DrararaBusinessException("TablaBO", "Anterior", ex.Message, 4000);
                 }
             }
             return objTabla;

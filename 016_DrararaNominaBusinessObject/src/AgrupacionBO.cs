@@ -9,7 +9,7 @@ using Drarara.BusinessObject;
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Objeto.Usuario;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 
 using Drarara.Nomina.BusinessObject.AgrupacionServices;
@@ -25,7 +25,7 @@ namespace Drarara.Nomina.BusinessObject
     [Serializable]
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
     [DatabaseTableAttribute("SNTIPO")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.Char, Size = 8, ValorCtte = "co_tipo", CRUD = (Crud)32)]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.Char, Size = 8, ValorCtte = "co_tipo", CRUD = 32)]
     public class AgrupacionBO : TablaBO<PK_AgrupacionBO, AgrupacionBO>, IPKAgrupacionBO
     {
         /// <summary>
@@ -48,8 +48,8 @@ namespace Drarara.Nomina.BusinessObject
         /// Co_Tipo carries the current code. Co_TipoOri is taken from the old object, so an update
         /// that changes the code can still locate the stored row.
         /// </summary>
-        [DatabaseColumnAttribute("Co_Tipo", ColumnDomain.Char, IsPk = true, CRUD = (Crud)7, Size = 8)]
-        [DatabaseColumnAttribute("Co_TipoOri", ColumnDomain.Char, IsPk = true, CRUD = (Crud)4, Size = 8, GetObjectOld = true)]
+        [DatabaseColumnAttribute("Co_Tipo", ColumnDomain.Char, IsPk = true, CRUD = 7, Size = 8)]
+        [DatabaseColumnAttribute("Co_TipoOri", ColumnDomain.Char, IsPk = true, CRUD = 4, Size = 8, GetObjectOld = true)]
         [PantalladeBusqueda.IfCombo(0, "Código Agrupación")]
         public string Pk_Co_Tipo
         {
@@ -111,7 +111,7 @@ namespace Drarara.Nomina.BusinessObject
             
         }
 
-        [DatabaseMethodAttribute("pSeleccionarTipo", TipoOperacion = MetodoAccesoDatos.Select)]
+        [DatabaseMethodAttribute("pSeleccionarTipo", TipoOperacion = Buscar)]
         protected override AgrupacionBO ArmarObtenerObjeto(PK_AgrupacionBO agrupacion)
         {
             this.IniServicios();
@@ -123,7 +123,7 @@ namespace Drarara.Nomina.BusinessObject
             return clsTipoBO;
         }
 
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = MetodoAccesoDatos.View)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override AgrupacionBO ArmarPrimero(GeneralBO.ContextoMenu contextoMenu)
         {
 
@@ -132,7 +132,7 @@ namespace Drarara.Nomina.BusinessObject
             return clsTipoBO;
         }
 
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = MetodoAccesoDatos.View)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override AgrupacionBO ArmarUltimo(GeneralBO.ContextoMenu contextoMenu)
         {
 
@@ -140,7 +140,7 @@ namespace Drarara.Nomina.BusinessObject
             AgrupacionBO clsTipoBO = objGeneralBOMetodos.Deserializar<AgrupacionBO>(_objServiciosAgrupacion.ObtenerUltimo());
             return clsTipoBO;
         }
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = MetodoAccesoDatos.View)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override AgrupacionBO ArmarSiguiente(GeneralBO.ContextoMenu contextoMenu)
         {
 
@@ -152,7 +152,7 @@ namespace Drarara.Nomina.BusinessObject
             return clsTipoBO;
         }
 
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = MetodoAccesoDatos.View)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override AgrupacionBO ArmarAnterior(GeneralBO.ContextoMenu contextoMenu)
         {
             this.IniServicios();
@@ -160,9 +160,9 @@ namespace Drarara.Nomina.BusinessObject
             AgrupacionBO clsTipoBO = objGeneralBOMetodos.Deserializar<AgrupacionBO>(_objServiciosAgrupacion.ObtenerAnterior(objPkDepartamento.ConvertirAXml()));
             return clsTipoBO;
         }
-        [DatabaseMethodAttribute("pActualizarTipo", TipoOperacion = MetodoAccesoDatos.Update)]
-        [DatabaseMethodAttribute("pInsertarTipo", TipoOperacion = MetodoAccesoDatos.Insert)]
-        [DatabaseMethodAttribute("pEliminarTipo", TipoOperacion = MetodoAccesoDatos.Delete)]
+        [DatabaseMethodAttribute("pActualizarTipo", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethodAttribute("pInsertarTipo", TipoOperacion = Crear)]
+        [DatabaseMethodAttribute("pEliminarTipo", TipoOperacion = Eliminar)]
         protected override void ArmarActualizar(ref AgrupacionBO objAgrupacionBO)
         {
             this.IniServicios();
@@ -174,7 +174,7 @@ namespace Drarara.Nomina.BusinessObject
 
         }
         
-        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = MetodoAccesoDatos.ExecuteScalar)]
+        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string prefijo)
         {
             IniServicios();

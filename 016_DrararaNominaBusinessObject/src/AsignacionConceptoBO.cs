@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Data.SqlClient;
 using Drarara.Nomina.BusinessObject.AsignacionConceptoServices;
 
-using PantalladeBusqueda;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 
 

@@ -1,11 +1,9 @@
 using System;
 using System.ComponentModel;
-using DatabaseTableATR;
-using GeneralBOAtributos;
-using PantalladeBusqueda;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
 using System.Windows.Forms;
 using System.Configuration;
-using Drarara.Compresor.Frecuentes;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Metadata;
 using System.Xml.Schema;
@@ -20,7 +18,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTable("SNBENSOCIAL")] // GENERADO
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 12, CRUD = CRUD.Select, ValorCtte = "co_bensocial")]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 12, CRUD = (int)CRUD.Select, ValorCtte = "co_bensocial")]
     [SoapType(XmlNamespace = "http://ProfitPlus/")]
     public class BeneficioSocialBO : TablaBO<PK_BeneficioSocialBO, BeneficioSocialBO>, IPKBeneficioSocialBO
     {
@@ -79,8 +77,8 @@ namespace Drarara.Nomina.BusinessObject
         /// Insert writes Co_BenSocial. Update and delete send Co_BenSocialOri, taken from the old
         /// object (GetObjectOld).
         /// </summary>
-        [DatabaseColumn("Co_BenSocial", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CRUD.Insert)]
-        [DatabaseColumn("Co_BenSocialOri", ColumnDomain.Char, Size = 12, IsPk = true, GetObjectOld = true, CRUD = CRUD.UpdateDelete)]
+        [DatabaseColumn("Co_BenSocial", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Insert)]
+        [DatabaseColumn("Co_BenSocialOri", ColumnDomain.Char, Size = 12, IsPk = true, GetObjectOld = true, CRUD = (int)(CRUD.Update | CRUD.Delete))]
         [IfCombo(0, "Código Beneficio Social")]
         public string Pk_Co_BenSocial
         {
@@ -459,7 +457,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Sends the key as XML. The reply becomes a new object, and this instance stays unchanged.
         /// </summary>
-        [DatabaseMethod("pSeleccionarBeneficioSocial", TipoOperacion = TipoOperacion.ObjetoDesdeTabla)]
+        [DatabaseMethod("pSeleccionarBeneficioSocial", TipoOperacion = Buscar)]
         protected override BeneficioSocialBO ArmarObtenerObjeto(PK_BeneficioSocialBO objPk_BeneficioSocial)
         {
             IniServicios();
@@ -470,7 +468,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperacion.ObtenerPrimero)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override BeneficioSocialBO ArmarPrimero(GeneralBO.ContextoMenu contextoMenu)
         {
             IniServicios();
@@ -481,7 +479,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperacion.ObtenerUltimo)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override BeneficioSocialBO ArmarUltimo(GeneralBO.ContextoMenu contextoMenu)
         {
             IniServicios();
@@ -491,7 +489,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperacion.ObtenerSiguiente)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override BeneficioSocialBO ArmarSiguiente(GeneralBO.ContextoMenu contextoMenu)
         {
             IniServicios();
@@ -504,7 +502,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperacion.ObtenerAnterior)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override BeneficioSocialBO ArmarAnterior(GeneralBO.ContextoMenu contextoMenu)
         {
             IniServicios();
@@ -519,9 +517,9 @@ namespace Drarara.Nomina.BusinessObject
         /// One call serves insert, update and delete. The reply is copied back before
         /// ReiniciarObjetoViejo, so the reset snapshot includes what the service returned.
         /// </summary>
-        [DatabaseMethod("pEliminarBeneficioSocial", TipoOperacion = TipoOperacion.Delete)]
-        [DatabaseMethod("pActualizarBeneficioSocial", TipoOperacion = TipoOperacion.Update)]
-        [DatabaseMethod("pInsertarBeneficioSocial", TipoOperacion = TipoOperacion.Insert)]
+        [DatabaseMethod("pEliminarBeneficioSocial", TipoOperacion = Eliminar)]
+        [DatabaseMethod("pActualizarBeneficioSocial", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pInsertarBeneficioSocial", TipoOperacion = Crear)]
         protected override void ArmarActualizar(ref BeneficioSocialBO objBeneficioSocialBO)
         {
             IniServicios();
@@ -530,7 +528,7 @@ namespace Drarara.Nomina.BusinessObject
             objBeneficioSocialBO.ReiniciarObjetoViejo();
         }
 
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = TipoOperacion.ObtenerProximoCodigo)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string prefijo)
         {
             IniServicios();

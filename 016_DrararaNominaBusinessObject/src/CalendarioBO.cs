@@ -4,7 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Configuration;
 using System.Runtime.Remoting.Metadata;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 #endregion
 
 namespace Drarara.Nomina.BusinessObject
@@ -872,7 +872,7 @@ namespace Drarara.Nomina.BusinessObject
             // non-numeric value throws FormatException.
             this._objServiciosCalendario.Timeout = Convert.ToInt32(ConfigurationManager.AppSettings.Get("TiempoEspera"));
         }
-        [DatabaseMethodAttribute("pSeleccionarCalendario", TipoOperacion = OperationDB.SeleccioneUno)]
+        [DatabaseMethodAttribute("pSeleccionarCalendario", TipoOperacion = Buscar)]
         protected override CalendarioBO ArmarObtenerObjeto(PK_CalendarioBO objPk_Calendario)
         {
             // The key is sent as XML, and the XML reply is deserialized into a new instance. This
@@ -884,7 +884,7 @@ namespace Drarara.Nomina.BusinessObject
 
             return objCalendarioBO;
         }
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = OperationDB.VarChar)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override CalendarioBO ArmarPrimero(GeneralBO.ContextoMenu contextoMenu)
         {
             // No key is sent, and the context menu argument is not used. The service alone decides
@@ -895,7 +895,7 @@ namespace Drarara.Nomina.BusinessObject
 
             return objCalendarioBO;
         }
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = OperationDB.VarChar)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override CalendarioBO ArmarUltimo(GeneralBO.ContextoMenu contextoMenu)
         {
             // Like ArmarPrimero, no key is sent and contextoMenu is ignored.
@@ -905,7 +905,7 @@ namespace Drarara.Nomina.BusinessObject
 
             return objCalendarioBO;
         }
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = OperationDB.VarChar)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override CalendarioBO ArmarSiguiente(GeneralBO.ContextoMenu contextoMenu)
         {
             this.IniServicios();
@@ -919,7 +919,7 @@ namespace Drarara.Nomina.BusinessObject
 
             return objCalendarioBO;
         }
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = OperationDB.VarChar)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override CalendarioBO ArmarAnterior(GeneralBO.ContextoMenu contextoMenu) {
             this.IniServicios();
             // As in ArmarSiguiente, the key comes from Original, so edits to the code do not
@@ -936,9 +936,9 @@ namespace Drarara.Nomina.BusinessObject
         /// Inserta, actualiza o elimina los registros de la tabla de calendarios.
         /// </summary>
         /// <param name="objCalendarioBO">Objeto de la Entidad CalendarioBO</param>
-        [DatabaseMethodAttribute("pEliminarCalendario", TipoOperacion = OperationDB.Delete)]
-        [DatabaseMethodAttribute("pInsertarCalendario", TipoOperacion = OperationDB.WithoutReturn)]
-        [DatabaseMethodAttribute("pActualizarCalendario", TipoOperacion = OperationDB.Update)]
+        [DatabaseMethodAttribute("pEliminarCalendario", TipoOperacion = Eliminar)]
+        [DatabaseMethodAttribute("pInsertarCalendario", TipoOperacion = Crear)]
+        [DatabaseMethodAttribute("pActualizarCalendario", TipoOperacion = DatabaseTableATR.Actualizar)]
         protected override void ArmarActualizar(ref CalendarioBO objCalendarioBO)
         {
             // Insert, update and delete all go through this single Actualizar call. The whole
@@ -955,7 +955,7 @@ namespace Drarara.Nomina.BusinessObject
             // is reset from the updated values.
             objCalendarioBO.ReiniciarObjetoViejo();
         }
-        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = OperationDB.Prefix)]
+        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string prefijo)
         {
             // The prefix is passed through unchanged, and the service decides the next code. Only

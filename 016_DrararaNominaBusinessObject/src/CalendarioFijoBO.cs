@@ -1,4 +1,5 @@
 using System;
+using static Drarara.Nomina.BusinessObject.GeneralBO;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -18,7 +19,7 @@ namespace Drarara.Nomina.BusinessObject
 {
     [Serializable]
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
-    [DatabaseTableATR.DatabaseColumn("Campo", DatabaseTableATR.ColumnDomain.Char, Size = 8, CRUD = DatabaseTableATR.CRUD.Insert, ValorCtte = "co_calen")]
+    [DatabaseTableATR.DatabaseColumn("Campo", DatabaseTableATR.ColumnDomain.Char, Size = 8, CRUD = (int)DatabaseTableATR.CRUD.Insert, ValorCtte = "co_calen")]
     public class CalendarioFijoBO : BaseCalendarioLaboralBO<PK_CalendarioFijoBO, CalendarioFijoBO, PK_FechaCalendarioFijoBO, FechaCalendarioFijoBO, LaboralRecurrenteBO>, IPKCalendarioFijoBO
     {
         #region Campos
@@ -43,7 +44,7 @@ namespace Drarara.Nomina.BusinessObject
 
         #region Propiedades
 
-        [DatabaseTableATR.DatabaseColumn("Co_Feriado", DatabaseTableATR.ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = DatabaseTableATR.CRUD.Select)]
+        [DatabaseTableATR.DatabaseColumn("Co_Feriado", DatabaseTableATR.ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = (int)DatabaseTableATR.CRUD.Select)]
         public string Pk_Co_Feriado
         {
             get { return _pk_CodFeriado; }
@@ -81,8 +82,8 @@ namespace Drarara.Nomina.BusinessObject
             this._objServicioCalendarioFijo.Timeout = Convert.ToInt32(ConfigurationManager.AppSettings.Get("TiempoEspera"));            
         }
 
-        [DatabaseTableATR.DatabaseMethod("pSeleccionarCalendarioFijo", TipoOperacion = DatabaseTableATR.TipoMetodo.Select)]
-        [DatabaseTableATR.DatabaseMethod("pSeleccionarFechaCalendarioFijo", TipoOperacion = DatabaseTableATR.TipoMetodo.MultiReader)]
+        [DatabaseTableATR.DatabaseMethod("pSeleccionarCalendarioFijo", TipoOperacion = DatabaseTableATR.Buscar)]
+        [DatabaseTableATR.DatabaseMethod("pSeleccionarFechaCalendarioFijo", TipoOperacion = DatabaseTableATR.Buscar)]
         protected override CalendarioFijoBO ArmarObtenerObjeto(PK_CalendarioFijoBO objPk_CalendarioFijoBO)
         {
             IniServicios();
@@ -94,8 +95,8 @@ namespace Drarara.Nomina.BusinessObject
             return calendarioFijoBO;
         }
 
-        [DatabaseTableATR.DatabaseMethod("pInsertarCalendarioFijo", TipoOperacion = DatabaseTableATR.TipoMetodo.Insert)]
-        [DatabaseTableATR.DatabaseMethod("pActualizarCalendarioFijo", TipoOperacion = DatabaseTableATR.TipoMetodo.Update)]
+        [DatabaseTableATR.DatabaseMethod("pInsertarCalendarioFijo", TipoOperacion = DatabaseTableATR.Crear)]
+        [DatabaseTableATR.DatabaseMethod("pActualizarCalendarioFijo", TipoOperacion = DatabaseTableATR.Actualizar)]
         protected override void ArmarActualizar(ref CalendarioFijoBO objCalendarioFijoBO)
         {
             IniServicios();

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Reflection;
 using System.Xml.Serialization;
 using System.Runtime.Remoting.Metadata;
@@ -11,7 +11,6 @@ using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using System.Windows.Forms;
 using System.Configuration;
 using System.Linq;
-using DatabaseAccessLayer;
 using Drarara.Administrativo.BusinessObject;
 
 namespace Drarara.Nomina.BusinessObject
@@ -55,8 +54,8 @@ namespace Drarara.Nomina.BusinessObject
         /// The department is a key under two columns. Co_DepartOri is only read, while Co_Depart is
         /// also written on insert and update.
         /// </summary>
-        [DatabaseColumn("Co_DepartOri", ColumnDomain.VarChar, IsPk = true, CRUD = SqlCommandAdmitted.Trae)]
-        [DatabaseColumn("Co_Depart", ColumnDomain.VarChar, IsPk = true, CRUD = SqlCommandAdmitted.Trae | SqlCommandAdmitted.Actualiza | SqlCommandAdmitted.Inserta)]
+        [DatabaseColumn("Co_DepartOri", ColumnDomain.VarChar, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Co_Depart", ColumnDomain.VarChar, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public string Pk_Co_Departamento
         {
             get
@@ -75,7 +74,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("fecha_desde", ColumnDomain.SmallDateTime, IsPk = true, Nullable = false, CRUD = SqlCommandAdmitted.Actualiza | SqlCommandAdmitted.Inserta | SqlCommandAdmitted.Trae)]
+        [DatabaseColumn("fecha_desde", ColumnDomain.SmallDateTime, IsPk = true, Nullable = false, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public DateTime Fecha_Desde
         {
             get
@@ -95,7 +94,7 @@ namespace Drarara.Nomina.BusinessObject
                 /// <summary>
         ///Contiene la fecha en que se aplicar ala el calendario
         /// </summary>
-        [DatabaseColumn("fecha_hasta", ColumnDomain.SmallDateTime, IsPk = true, Nullable = false, CRUD = SqlCommandAdmitted.Actualiza | SqlCommandAdmitted.Inserta | SqlCommandAdmitted.Trae)]
+        [DatabaseColumn("fecha_hasta", ColumnDomain.SmallDateTime, IsPk = true, Nullable = false, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public DateTime Fecha_Hasta
         {
             get
@@ -116,7 +115,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Codigo del Calendario de Feriados
         /// </summary>
-        [DatabaseColumn("Co_Feriado", ColumnDomain.Char, Size = 12, Nullable = true, CRUD = SqlCommandAdmitted.Trae | SqlCommandAdmitted.Actualiza)]
+        [DatabaseColumn("Co_Feriado", ColumnDomain.Char, Size = 12, Nullable = true, CRUD = (int)(CRUD.Select | CRUD.Update))]
         public string Co_Calen_Feriado
         {
             // Co_Feriado is read and updated but not written on insert.
@@ -136,10 +135,10 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         /// <summary>
-        /// Filled through BuscarRelaciones2, which is the pSeleccionarTrabajadoresCalendario
+        /// Filled through Personalizado2, which is the pSeleccionarTrabajadoresCalendario
         /// procedure. The setter raises no change notification.
         /// </summary>
-        [DatabaseList("Trabajadores", SqlCommandOperation.BuscarRelaciones2)]
+        [DatabaseList("Trabajadores", SqlCommandOperation.Personalizado2)]
         public List<CalendarioTrabajadorBO> Trabajadores
         {
             get
@@ -286,9 +285,9 @@ namespace Drarara.Nomina.BusinessObject
 
         #region Operaciones CRUD
 
-        [DatabaseMethod("pSeleccionarFechaCalendarioRotativo", TipoOperacion = OperacionDB.BuscarRelaciones)]
-        [DatabaseMethod("pSeleccionarTrabajadoresCalendario", TipoOperacion = OperacionDB.BuscarRelaciones2)]
-        [DatabaseMethod("pSeleccionarCalendarioRotativo", TipoOperacion = OperacionDB.Buscar)]
+        [DatabaseMethod("pSeleccionarFechaCalendarioRotativo", TipoOperacion = BuscarRenglones)]
+        [DatabaseMethod("pSeleccionarTrabajadoresCalendario", TipoOperacion = (int)SqlCommandOperation.Personalizado2)]
+        [DatabaseMethod("pSeleccionarCalendarioRotativo", TipoOperacion = Buscar)]
         protected override CalendarioRotativoBO ArmarObtenerObjeto(PK_CalendarioRotativoBO objPk_CalendarioRotativoBO)
         {
             IniServicios();
@@ -313,8 +312,8 @@ namespace Drarara.Nomina.BusinessObject
             return objCalendarioRotativoBO != null ? objCalendarioRotativoBO.Lista_Fechas : null;
         }
 
-        [DatabaseMethod("pActualizarCalendarioRotativo", TipoOperacion = OperacionDB.Actualizar)]
-        [DatabaseMethod("pInsertarCalendarioRotativo", TipoOperacion = OperacionDB.Insertar)]
+        [DatabaseMethod("pActualizarCalendarioRotativo", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pInsertarCalendarioRotativo", TipoOperacion = Crear)]
         protected override void ArmarActualizar(ref CalendarioRotativoBO objCalendarioRotativoBO)
         {
             IniServicios();

@@ -1,6 +1,6 @@
 using System.Linq;
 using System.Runtime.Remoting.Metadata;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Nomina.BusinessObject.CalendarioTrabajadorServices;
 
 namespace Drarara.Nomina.BusinessObject
@@ -78,7 +78,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="objPk_CalendarioTrabajadorBO"></param>
         /// <returns></returns>
-        [DatabaseMethod("pSeleccionarFechaCalendarioRotativo", TipoOperacion = Operacion.Seleccionar)]
+        [DatabaseMethod("pSeleccionarFechaCalendarioRotativo", TipoOperacion = Buscar)]
         protected override CalendarioTrabajadorBO ArmarObtenerObjeto(PK_CalendarioTrabajadorBO objPk_CalendarioTrabajadorBO)
         {
             IniServicios();

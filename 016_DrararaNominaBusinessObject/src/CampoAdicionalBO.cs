@@ -1,12 +1,10 @@
 using System;
 using System.ComponentModel;
-using DatabaseTableATR;
-using GeneralBOAtributos;
-using PantalladeBusqueda;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
 using System.Windows.Forms;
 using Drarara.Nomina.BusinessObject.CampoAdicionalServices;
 using System.Configuration;
-using Drarara.Compresor.Frecuentes;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Metadata;
 using System.Xml.Schema;
@@ -18,7 +16,7 @@ namespace Drarara.Nomina.BusinessObject
     /// read and write shown here goes through the CampoAdicional web service.
     /// </summary>
     [Serializable]
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 8, CRUD = CRUD.Select, ValorCtte = "co_campadi")]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 8, CRUD = (int)CRUD.Select, ValorCtte = "co_campadi")]
     [DatabaseTable("SNCAMPADI")] // GENERADO
     [SoapType(XmlNamespace = "http://ProfitPlus/")]
     public class CampoAdicionalBO : TablaBO<PK_CampoAdicionalBO, CampoAdicionalBO>, IPKCampoAdicionalBO
@@ -65,8 +63,8 @@ namespace Drarara.Nomina.BusinessObject
         /// Insert writes Co_Campadi. Update and delete send Co_CampadiOri, which is taken from the
         /// old object (GetObjectOld).
         /// </summary>
-        [DatabaseColumn("Co_Campadi", ColumnDomain.Char, Size = 8, IdLabel = "PCADI101", IsPk = true,CRUD = CRUD.Insert)]
-        [DatabaseColumn("Co_CampadiOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = CRUD.UpdateDelete)]
+        [DatabaseColumn("Co_Campadi", ColumnDomain.Char, Size = 8, IdLabel = "PCADI101", IsPk = true,CRUD = (int)CRUD.Insert)]
+        [DatabaseColumn("Co_CampadiOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)(CRUD.Update | CRUD.Delete))]
         [IfCombo(0, "Código Campo Adicional", "PCAMPOAD101")]
         public string Pk_Co_Campadi
         {
@@ -87,8 +85,8 @@ namespace Drarara.Nomina.BusinessObject
         /// Second part of the key, mapped like Pk_Co_Campadi: Co_Grupadi on insert, and
         /// Co_GrupadiOri from the old object on update and delete.
         /// </summary>
-        [DatabaseColumn("Co_Grupadi", ColumnDomain.Char, Size = 8, IsPk = true, IdLabel = "PCADI104", ObjetoForeign = typeof(CampoAdicionalBO), CRUD = CRUD.Insert)]
-        [DatabaseColumn("Co_GrupadiOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = CRUD.UpdateDelete)]
+        [DatabaseColumn("Co_Grupadi", ColumnDomain.Char, Size = 8, IsPk = true, IdLabel = "PCADI104", ObjetoForeign = typeof(CampoAdicionalBO), CRUD = (int)CRUD.Insert)]
+        [DatabaseColumn("Co_GrupadiOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)(CRUD.Update | CRUD.Delete))]
         [IfCombo(1, "Grupo Adicional", typeof(GrupoCampoBO), "PCAMPOAD101")]
         public string Pk_Co_Grupadi
         {
@@ -213,7 +211,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Sends the key as XML and deserializes the reply into a new object. This instance is not
         /// filled.
         /// </summary>
-        [DatabaseMethod("pSeleccionarCampoAdicional", TipoOperacion = TipoOperacion.ObjetoDesdeTabla)]
+        [DatabaseMethod("pSeleccionarCampoAdicional", TipoOperacion = Buscar)]
         protected override CampoAdicionalBO ArmarObtenerObjeto(PK_CampoAdicionalBO objPk_CampoAdicional)
         {
             IniServicios();
@@ -225,7 +223,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// First and last send no key to the service.
         /// </summary>
-        [DatabaseMethod("pObtenerTablaStrStr",TipoOperacion = TipoOperacion.ObtenerPrimero)]
+        [DatabaseMethod("pObtenerTablaStrStr",TipoOperacion = Navegar)]
         protected override CampoAdicionalBO ArmarPrimero(GeneralBO.ContextoMenu contextoMenu)
         {
             IniServicios();
@@ -234,7 +232,7 @@ namespace Drarara.Nomina.BusinessObject
             return foundCampoAdicional;
         }
 
-        [DatabaseMethod("pObtenerTablaStrStr", TipoOperacion = TipoOperacion.ObtenerUltimo)]
+        [DatabaseMethod("pObtenerTablaStrStr", TipoOperacion = Navegar)]
         protected override CampoAdicionalBO ArmarUltimo(GeneralBO.ContextoMenu contextoMenu)
 
         {
@@ -244,7 +242,7 @@ namespace Drarara.Nomina.BusinessObject
             return foundCampoAdicional;
         }
 
-        [DatabaseMethod("pObtenerTablaStrStr", TipoOperacion = TipoOperacion.ObtenerSiguiente)]
+        [DatabaseMethod("pObtenerTablaStrStr", TipoOperacion = Navegar)]
         protected override CampoAdicionalBO ArmarSiguiente(GeneralBO.ContextoMenu contextoMenu)
         {
             IniServicios();
@@ -257,7 +255,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
 
-        [DatabaseMethod("pObtenerTablaStrStr", TipoOperacion = TipoOperacion.ObtenerAnterior)]
+        [DatabaseMethod("pObtenerTablaStrStr", TipoOperacion = Navegar)]
         protected override CampoAdicionalBO ArmarAnterior(GeneralBO.ContextoMenu contextoMenu)
         {
             IniServicios();
@@ -270,9 +268,9 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// One method serves insert, update and delete, and the same XML call covers all three.
         /// </summary>
-        [DatabaseMethod("pEliminarCampoAdicional", TipoOperacion = TipoOperacion.Delete)]
-        [DatabaseMethod("pActualizarCampoAdicional", TipoOperacion = TipoOperacion.Update)]
-        [DatabaseMethod("pInsertarCampoAdicional", TipoOperacion = TipoOperacion.Insert)]
+        [DatabaseMethod("pEliminarCampoAdicional", TipoOperacion = Eliminar)]
+        [DatabaseMethod("pActualizarCampoAdicional", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pInsertarCampoAdicional", TipoOperacion = Crear)]
         protected override void ArmarActualizar(ref CampoAdicionalBO objCampoAdicionalBO)
         {
             IniServicios();
@@ -283,7 +281,7 @@ namespace Drarara.Nomina.BusinessObject
             objCampoAdicionalBO.ReiniciarObjetoViejo();
         }
 
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = TipoOperacion.ObtenerProximoCodigo)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string prefijo)
         {
             IniServicios();

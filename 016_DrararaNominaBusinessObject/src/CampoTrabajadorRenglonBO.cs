@@ -7,7 +7,7 @@ using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Nomina.Exceptions;
 
 namespace Drarara.Nomina.BusinessObject
@@ -37,8 +37,8 @@ namespace Drarara.Nomina.BusinessObject
         /// Each key is mapped twice: the read-only "Ori" column carries the key value as it was
         /// loaded, so an update can locate the row even after Co_Var itself has been changed.
         /// </summary>
-        [DatabaseColumn("Co_VarOri", ColumnDomain.Char, Size = 12, IsPk = true, GetObjectOld = false, CRUD = CRUD_Enum.CRUD_ReadOnly)]
-        [DatabaseColumn("Co_Var", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CRUD_Enum.CRUD_ReadUpdate)]
+        [DatabaseColumn("Co_VarOri", ColumnDomain.Char, Size = 12, IsPk = true, GetObjectOld = false, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Co_Var", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Select | CRUD.Update))]
         public string Pk_Co_Var
         {
             get { return _pk_CodVar; }
@@ -55,8 +55,8 @@ namespace Drarara.Nomina.BusinessObject
         /// Same pairing as Pk_Co_Var: Cod_EmpOri keeps the loaded employee code for locating the
         /// row, while Cod_Emp receives the new value.
         /// </summary>
-        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = CRUD_Enum.CRUD_ReadUpdate)]
-        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, GetObjectOld = false, CRUD = CRUD_Enum.CRUD_ReadOnly)]
+        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)(CRUD.Select | CRUD.Update))]
+        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, GetObjectOld = false, CRUD = (int)CRUD.Select)]
         public string Pk_Cod_Emp
         {
             get { return _pk_CodEmp; }
@@ -73,7 +73,7 @@ namespace Drarara.Nomina.BusinessObject
         /// The description is required at 60 characters, which is longer than the 12-character
         /// field key it describes.
         /// </summary>
-        [DatabaseColumn("Des_Var", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true, CRUD = CRUD_Enum.CRUD_CanNotReadUpdate)]
+        [DatabaseColumn("Des_Var", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true, CRUD = (int)(CRUD.Insert | CRUD.Select))]
         public string Des_Var
         {
             get { return _descVar; }
@@ -91,7 +91,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Audit fields raise no PropertyChanged, unlike the key and description properties, so
         /// setting them does not notify bound controls.
         /// </summary>
-        [DatabaseColumn("CO_US_IN", ColumnDomain.Char, Size = 6, CRUD = CRUD_Enum.CRUD_ReadInsert)]
+        [DatabaseColumn("CO_US_IN", ColumnDomain.Char, Size = 6, CRUD = (int)(CRUD.Insert | CRUD.Select))]
         public string Co_Us_In
         {
             get { return codUsuIng; }
@@ -103,7 +103,7 @@ namespace Drarara.Nomina.BusinessObject
                 }
             }
         }
-        [DatabaseColumn("CO_US_MO", ColumnDomain.Char, Size = 6, CRUD = CRUD_Enum.CRUD_CanNotReadIinsert)]
+        [DatabaseColumn("CO_US_MO", ColumnDomain.Char, Size = 6, CRUD = (int)(CRUD.Select | CRUD.Update))]
         public string Co_Us_Mo
         {
             get { return _codUsuMod; }
@@ -115,7 +115,7 @@ namespace Drarara.Nomina.BusinessObject
                 }
             }
         }
-        [DatabaseColumn("FE_US_IN", ColumnDomain.DateTime, CRUD = CRUD_Enum.CRUD_CanNotRedUpdate)]
+        [DatabaseColumn("FE_US_IN", ColumnDomain.DateTime, CRUD = (int)(CRUD.Insert | CRUD.Select))]
         public DateTime Fe_Us_In
         {
             get { return _feUsuIng; }
@@ -127,7 +127,7 @@ namespace Drarara.Nomina.BusinessObject
                 }
             }
         }
-        [DatabaseColumn("FE_US_MO", ColumnDomain.DateTime, CRUD = CRUD_Enum.CRUD_CanNotRedUpdate)]
+        [DatabaseColumn("FE_US_MO", ColumnDomain.DateTime, CRUD = (int)(CRUD.Insert | CRUD.Select))]
         public DateTime Fe_Us_Mo
         {
             get { return _feUsuMod; }
@@ -151,7 +151,7 @@ namespace Drarara.Nomina.BusinessObject
             // each single quote is doubled to keep it inside the string literal; a null code is
             // sent as an empty string.
             StringBuilder sql      = new StringBuilder("EXEC pSeleccionarCamposDispXTrabajador @sCod_Emp = '" + (codEmp ?? string.Empty).Replace("'", "''") +"'");
-            GenericoBO s           = new GenericoBO(sql: sql.ToString(), isList: false);
+            GenericoBO s           = new GenericoBO(sql.ToString(), false);
             System.Data.DataSet ds = s.ObtenerDataset();
             return ds;
         }
@@ -160,8 +160,8 @@ namespace Drarara.Nomina.BusinessObject
         /// Actualizar Tabla Referente dependiendo de las columnas Actualizables
         /// </summary>
         /// <returns></returns>
-        [DatabaseMethod("pInsertarCampoTrabajador", TipoOperacion = TipoOperacion.CrudCreate)]
-        [DatabaseMethod("pEliminarCampoTrabajador", TipoOperacion = TipoOperacion.CrudDelete)]
+        [DatabaseMethod("pInsertarCampoTrabajador", TipoOperacion = Crear)]
+        [DatabaseMethod("pEliminarCampoTrabajador", TipoOperacion = Eliminar)]
         protected void ArmarActualizar()
         {
 

@@ -1,6 +1,6 @@
 using System;
 using System.Web.Services;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Nomina.BusinessObject.CampoValoresServices;
 using System.Runtime.Remoting.Metadata;
 using System.Runtime.CompilerServices;

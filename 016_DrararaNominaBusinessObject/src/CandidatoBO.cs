@@ -2,10 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Configuration;
 using System.Runtime.Remoting.Metadata;
-using DatabaseTableATR;
-using PantalladeBusqueda;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
 using Drarara.Nomina.BusinessObject.CandidatoServices;
-using DrararaTokenBOXml = Drarara.Nomina.BusinessObject.CandidatoServices.DrararaTokenBOXml;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -15,7 +14,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable]
     [SoapType(XmlNamespace = "http://ProfitPlus/")]
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 8, CRUD = CRUD.Navigate, ValorCtte = "co_candi")]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 8, CRUD = DatabaseTableATR.Navegar, ValorCtte = "co_candi")]
     [DatabaseTable("SNCANDI")]
     public class CandidatoBO : TablaBO<PK_CandidatoBO, CandidatoBO>, IPKCandidatoBO
     {
@@ -78,8 +77,8 @@ namespace Drarara.Nomina.BusinessObject
         /// GetObjectOld. Co_Candi is used on create, read and edit.
         /// </summary>
         [DatabaseColumn("Co_CandiOri", ColumnDomain.Char, IsPk = true, Size = 8, GetObjectOld = true,
-            CRUD = CRUD.Edit)]
-        [DatabaseColumn("Co_Candi", ColumnDomain.Char, IsPk = true, Size = 8, CRUD = CRUD.Create | CRUD.Read | CRUD.Edit)]
+            CRUD = (int)CRUD.Update)]
+        [DatabaseColumn("Co_Candi", ColumnDomain.Char, IsPk = true, Size = 8, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         [IfCombo(0, "Código Candidato")]
         public string Pk_Co_Candi
         {
@@ -129,7 +128,7 @@ namespace Drarara.Nomina.BusinessObject
         /// browse.
         /// </summary>
         [IfCombo(1, "Nombre Completo")]
-        [DatabaseColumn("nombre_completo", ColumnDomain.VarChar, Size = 95, IsDescripcion = true, CRUD = CRUD.Read)]
+        [DatabaseColumn("nombre_completo", ColumnDomain.VarChar, Size = 95, IsDescripcion = true, CRUD = (int)CRUD.Select)]
         public string NombreCompleto
         {
             get
@@ -653,7 +652,7 @@ namespace Drarara.Nomina.BusinessObject
             _objServiciosCandidato.Timeout = Convert.ToInt32(ConfigurationManager.AppSettings.Get("TiempoEspera"));
         }
 
-        [DatabaseMethod("pSeleccionarCandidato", TipoOperacion = TipoOperacionBD.Obtener)]
+        [DatabaseMethod("pSeleccionarCandidato", TipoOperacion = Buscar)]
         protected override CandidatoBO ArmarObtenerObjeto(PK_CandidatoBO objPk_Candidato)
         {
             IniServicios();
@@ -664,7 +663,7 @@ namespace Drarara.Nomina.BusinessObject
             return objCandidatoBO;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperacionBD.Navegar)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override CandidatoBO ArmarPrimero(GeneralBO.ContextoMenu contextoMenu)
         {
             IniServicios();
@@ -674,7 +673,7 @@ namespace Drarara.Nomina.BusinessObject
             return objCandidatoBO;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperacionBD.Navegar)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override CandidatoBO ArmarUltimo(GeneralBO.ContextoMenu contextoMenu)
         {
             IniServicios();
@@ -682,7 +681,7 @@ namespace Drarara.Nomina.BusinessObject
             return objCandidatoBO;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperacionBD.Navegar)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override CandidatoBO ArmarSiguiente(GeneralBO.ContextoMenu contextoMenu)
         {
             IniServicios();
@@ -694,7 +693,7 @@ namespace Drarara.Nomina.BusinessObject
             return objCandidatoBO;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperacionBD.Navegar)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override CandidatoBO ArmarAnterior(GeneralBO.ContextoMenu contextoMenu)
         {
             IniServicios();
@@ -704,9 +703,9 @@ namespace Drarara.Nomina.BusinessObject
             return objCandidatoBO;
         }
 
-        [DatabaseMethod("pInsertarCandidato", TipoOperacion = TipoOperacionBD.Insertar)]
-        [DatabaseMethod("pActualizarCandidato", TipoOperacion = TipoOperacionBD.Actualizar)]
-        [DatabaseMethod("pEliminarCandidato", TipoOperacion = TipoOperacionBD.Borrar)]
+        [DatabaseMethod("pInsertarCandidato", TipoOperacion = Crear)]
+        [DatabaseMethod("pActualizarCandidato", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pEliminarCandidato", TipoOperacion = Eliminar)]
         protected override void ArmarActualizar(ref CandidatoBO objCandidatoBO)
         {
             // Runs before IniServicios and before the remote call, so a rejected save never builds
@@ -727,7 +726,7 @@ namespace Drarara.Nomina.BusinessObject
         /// The next code comes straight from the service for the given prefix. No formatting or
         /// length check happens here, although the key column is 8 characters.
         /// </summary>
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = TipoOperacionBD.ObtenerProximo)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string prefijo)
         {
             IniServicios();
@@ -744,7 +743,7 @@ namespace Drarara.Nomina.BusinessObject
             // save goes ahead without a date check. Equal dates are rejected: a birth date of
             // 2000-05-10 with entry 2000-05-10 throws, while entry 2000-05-11 passes.
             if (Fecha_Ingreso <= FechaNacimiento)
-                throw new Exceptions.Business.DrararaBusinessException("CandidatoValFecha", "La fecha de ingreso debe ser mayor a la fecha de nacimiento.", 7100);
+                throw new Drarara.Exceptions.Business.DrararaBusinessException("CandidatoValFecha", "La fecha de ingreso debe ser mayor a la fecha de nacimiento.", 7100);
         }
     }
 }

@@ -4,11 +4,10 @@ using System.Data;
 using System.Runtime.Remoting.Metadata;
 using System.Xml;
 using CargoBOServices = Drarara.Nomina.BusinessObject.CargoServices.Cargo;
-using DatabaseColumnAttribute = DatabaseTableATR.DatabaseColumnAttribute;
-using DatabaseTableAttribute = DatabaseTableATR.DatabaseTableAttribute;
-using DatabaseMethodAttribute = DatabaseTableATR.DatabaseMethodAttribute;
-using IfCombo = PantalladeBusqueda.IfCombo;
-using Drarara.Utilitarios;
+using DatabaseColumnAttribute = Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute;
+using DatabaseTableAttribute = Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseTableAttribute;
+using DatabaseMethodAttribute = Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseMethodAttribute;
+using IfCombo = Drarara.Nomina.BusinessObject.PantalladeBusqueda.IfCombo;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -18,10 +17,10 @@ namespace Drarara.Nomina.BusinessObject
     /// proxy that IniServicios rebuilds each time.
     /// </summary>
     [System.Serializable]
-    [DatabaseColumn("Campo", DatabaseTableATR.ColumnDomain.Char, Size = 8, CRUD = (int)DatabaseATR.eOperation.Permanecer, ValorCtte = "co_cargo")]
+    [DatabaseColumn("Campo", DatabaseTableATR.ColumnDomain.Char, Size = 8, CRUD = DatabaseTableATR.Navegar, ValorCtte = "co_cargo")]
     [DatabaseTable("SNCARGO")]
     [SoapType(XmlNamespace = "http://ProfitPlus/")]
-    public class CargoBO : GeneralBO.TablaBO<PK_CargoBO, CargoBO>, IPKCargoBO
+    public class CargoBO : TablaBO<PK_CargoBO, CargoBO>, IPKCargoBO
     {
         /// <summary>
         /// The proxy is excluded from serialization, so a copied or deserialized instance starts
@@ -63,9 +62,9 @@ namespace Drarara.Nomina.BusinessObject
         /// GetObjectOld. Co_Cargo serves insert, update and select. An update therefore carries
         /// both the previous and the current code, each Char of size 8.
         /// </summary>
-        [DatabaseColumn("Co_CargoOri", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)DatabaseATR.eOperation.Update)]
+        [DatabaseColumn("Co_CargoOri", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)DatabaseTableATR.CRUD.Update)]
         [IfCombo(0, "Código Cargo")]
-        [DatabaseColumn("Co_Cargo", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(DatabaseATR.eOperation.Insert | DatabaseATR.eOperation.Update | DatabaseATR.eOperation.Select))]
+        [DatabaseColumn("Co_Cargo", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(DatabaseTableATR.CRUD.Insert | DatabaseTableATR.CRUD.Select | DatabaseTableATR.CRUD.Update))]
         public string Pk_Co_Cargo
         {
             get { return _pk_CodCargo; }
@@ -332,7 +331,7 @@ namespace Drarara.Nomina.BusinessObject
         {
             base.IniServicios();
             _objServiciosCargo = new CargoBOServices();
-            objDrararaTokenBOXml = new DrararaTokenBOXml(new Seguridad.DrararaTokenBO(DrararaBO.Instancia));
+            objDrararaTokenBOXml = new DrararaTokenBOXml(new DrararaTokenBO(DrararaBO.Instancia));
             _objServiciosCargo.DrararaTokenBOXmlValue = objDrararaTokenBOXml;
             // The proxy Timeout is in milliseconds, so TiempoEspera = 30000 gives 30 seconds. A
             // missing key converts to 0. A non-numeric value throws FormatException before any
@@ -343,54 +342,54 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Cargar cargo.
         /// </summary>
-        [DatabaseMethod("pSeleccionarCargo", TipoOperacion = DatabaseATR.eOperation.Select)]
+        [DatabaseMethod("pSeleccionarCargo", TipoOperacion = DatabaseTableATR.Buscar)]
         protected override CargoBO ArmarObtenerObjeto(PK_CargoBO objPk_Cargo)
         {
             // The result is a new CargoBO deserialized from the reply. This instance's fields are
             // left as they were.
             IniServicios();
-            XmlDocument xmlCargo = _objServiciosCargo.ObtenerObjeto(objPk_Cargo.ConvertirAXml());
+            string xmlCargo = _objServiciosCargo.ObtenerObjeto(objPk_Cargo.ConvertirAXml());
             CargoBO objCargoBO = objGeneralBOMetodos.Deserializar<CargoBO>(xmlCargo);
             return objCargoBO;
 
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseATR.eOperation.Select2)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override CargoBO ArmarPrimero(GeneralBO.ContextoMenu contextoMenu)
         {
             // First and last need no key; the service picks the record. All four navigation
             // methods share the pObtenerTablaStr binding.
-            IniServicios(); XmlDocument xmlCargo = _objServiciosCargo.ObtenerPrimero();   
+            IniServicios(); string xmlCargo = _objServiciosCargo.ObtenerPrimero();   
             CargoBO objCargoBO = objGeneralBOMetodos.Deserializar<CargoBO>(xmlCargo);
             return objCargoBO;
         }
 
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseATR.eOperation.Select2)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override CargoBO ArmarUltimo(GeneralBO.ContextoMenu contextoMenu)
         {
-            IniServicios();   XmlDocument xmlCargo = _objServiciosCargo.ObtenerUltimo();
+            IniServicios();   string xmlCargo = _objServiciosCargo.ObtenerUltimo();
             CargoBO objCargoBO = objGeneralBOMetodos.Deserializar<CargoBO>(xmlCargo);
             return objCargoBO;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseATR.eOperation.Select2)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override CargoBO ArmarSiguiente(GeneralBO.ContextoMenu contextoMenu)
         {
             IniServicios();
             // The starting key is taken from Original, not from the current Pk_Co_Cargo value.
             PK_CargoBO objPk_CargoBO = new PK_CargoBO(Original);
-            XmlDocument xmlCargo = _objServiciosCargo.ObtenerSiguiente(objPk_CargoBO.ConvertirAXml());
+            string xmlCargo = _objServiciosCargo.ObtenerSiguiente(objPk_CargoBO.ConvertirAXml());
             CargoBO objCargoBO = objGeneralBOMetodos.Deserializar<CargoBO>(xmlCargo);
             return objCargoBO;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseATR.eOperation.Select2)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override CargoBO ArmarAnterior(GeneralBO.ContextoMenu contextoMenu)
         {
             IniServicios();
             PK_CargoBO objPk_CargoBO = new PK_CargoBO(Original);
-            XmlDocument xmlCargo = _objServiciosCargo.ObtenerAnterior(objPk_CargoBO.ConvertirAXml());
+            string xmlCargo = _objServiciosCargo.ObtenerAnterior(objPk_CargoBO.ConvertirAXml());
             CargoBO objCargoBO = objGeneralBOMetodos.Deserializar<CargoBO>(xmlCargo);
             return objCargoBO;
         }
@@ -399,13 +398,13 @@ namespace Drarara.Nomina.BusinessObject
         /// One method backs add, update and delete. Each has its own stored procedure, but the
         /// service call here is the same Actualizar for all three.
         /// </summary>
-        [DatabaseMethod("pInsertarCargo", TipoOperacion = DatabaseATR.eOperation.Add)]
-        [DatabaseMethod("pActualizarCargo", TipoOperacion = DatabaseATR.eOperation.Update)]
-        [DatabaseMethod("pEliminarCargo", TipoOperacion = DatabaseATR.eOperation.Delete)]
+        [DatabaseMethod("pInsertarCargo", TipoOperacion = DatabaseTableATR.Crear)]
+        [DatabaseMethod("pActualizarCargo", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pEliminarCargo", TipoOperacion = DatabaseTableATR.Eliminar)]
         protected override void ArmarActualizar(ref CargoBO objCargoBO)
         {
             IniServicios();
-            XmlDocument xmlObjetoBase = _objServiciosCargo.Actualizar(objCargoBO.ConvertirAXml());
+            string xmlObjetoBase = _objServiciosCargo.Actualizar(objCargoBO.ConvertirAXml());
             DataBaseBO objDatabaseBO = objGeneralBOMetodos.Deserializar<DataBaseBO>(xmlObjetoBase);
             // The server's reply is copied into the object passed by ref. The caller's own
             // instance, not a new one, ends up holding the saved values.
@@ -419,7 +418,7 @@ namespace Drarara.Nomina.BusinessObject
         /// The next code comes from the service. The prefix is passed through unchanged, and this
         /// method does not hold or reserve the returned code.
         /// </summary>
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseATR.eOperation.Select3)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string prefijo)
         {
             IniServicios();

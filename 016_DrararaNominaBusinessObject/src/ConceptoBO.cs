@@ -4,9 +4,8 @@ using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Runtime.Remoting.Metadata;
-using DatabaseTableATR;
-using ServiciosBO.Base;
-using GeneralBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.GeneralBO;
 using Drarara.Nomina.Objeto.Usuario;
 
 
@@ -18,7 +17,7 @@ namespace Drarara.Nomina.BusinessObject
     /// Maneja las propiedades y las funciones básicas del objeto de Concepto.
     /// </overview>
     [SoapType(XmlNamespace = "http://ProfitPlus/")]
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 12, CRUD = Permiso.ObtenerProximoNumero, ValorCtte = "co_conce")]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 12, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_conce")]
     [DatabaseTable("SNCONCEP")]
     [Serializable]
     public class ConceptoBO : TablaBO<PK_ConceptoBO, ConceptoBO>, IPKConceptoBO, IConceptoBO
@@ -409,6 +408,116 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
+        [DatabaseColumn("otros6", ColumnDomain.Boolean, Nullable = false)]
+        public bool Otros6
+        {
+            get { return objetoConcepto.Otros6; }
+            set
+            {
+                objetoConcepto.Otros6 = value;
+                this.OnPropertyChanged(new PropertyChangedEventArgs("Otros6"));
+            }
+        }
+
+        [DatabaseColumn("otros7", ColumnDomain.Boolean, Nullable = false)]
+        public bool Otros7
+        {
+            get { return objetoConcepto.Otros7; }
+            set
+            {
+                objetoConcepto.Otros7 = value;
+                this.OnPropertyChanged(new PropertyChangedEventArgs("Otros7"));
+            }
+        }
+
+        [DatabaseColumn("otros8", ColumnDomain.Boolean, Nullable = false)]
+        public bool Otros8
+        {
+            get { return objetoConcepto.Otros8; }
+            set
+            {
+                objetoConcepto.Otros8 = value;
+                this.OnPropertyChanged(new PropertyChangedEventArgs("Otros8"));
+            }
+        }
+
+        [DatabaseColumn("otros9", ColumnDomain.Boolean, Nullable = false)]
+        public bool Otros9
+        {
+            get { return objetoConcepto.Otros9; }
+            set
+            {
+                objetoConcepto.Otros9 = value;
+                this.OnPropertyChanged(new PropertyChangedEventArgs("Otros9"));
+            }
+        }
+
+        [DatabaseColumn("otros10", ColumnDomain.Boolean, Nullable = false)]
+        public bool Otros10
+        {
+            get { return objetoConcepto.Otros10; }
+            set
+            {
+                objetoConcepto.Otros10 = value;
+                this.OnPropertyChanged(new PropertyChangedEventArgs("Otros10"));
+            }
+        }
+
+        [DatabaseColumn("otros11", ColumnDomain.Boolean, Nullable = false)]
+        public bool Otros11
+        {
+            get { return objetoConcepto.Otros11; }
+            set
+            {
+                objetoConcepto.Otros11 = value;
+                this.OnPropertyChanged(new PropertyChangedEventArgs("Otros11"));
+            }
+        }
+
+        [DatabaseColumn("otros12", ColumnDomain.Boolean, Nullable = false)]
+        public bool Otros12
+        {
+            get { return objetoConcepto.Otros12; }
+            set
+            {
+                objetoConcepto.Otros12 = value;
+                this.OnPropertyChanged(new PropertyChangedEventArgs("Otros12"));
+            }
+        }
+
+        [DatabaseColumn("otros13", ColumnDomain.Boolean, Nullable = false)]
+        public bool Otros13
+        {
+            get { return objetoConcepto.Otros13; }
+            set
+            {
+                objetoConcepto.Otros13 = value;
+                this.OnPropertyChanged(new PropertyChangedEventArgs("Otros13"));
+            }
+        }
+
+        [DatabaseColumn("otros14", ColumnDomain.Boolean, Nullable = false)]
+        public bool Otros14
+        {
+            get { return objetoConcepto.Otros14; }
+            set
+            {
+                objetoConcepto.Otros14 = value;
+                this.OnPropertyChanged(new PropertyChangedEventArgs("Otros14"));
+            }
+        }
+
+        [DatabaseColumn("otros15", ColumnDomain.Boolean, Nullable = false)]
+        public bool Otros15
+        {
+            get { return objetoConcepto.Otros15; }
+            set
+            {
+                objetoConcepto.Otros15 = value;
+                this.OnPropertyChanged(new PropertyChangedEventArgs("Otros15"));
+            }
+        }
+
 
 
 
@@ -689,8 +798,8 @@ namespace Drarara.Nomina.BusinessObject
         /// <para>Obtiene o establece el objeto clave del ConceptoBO</para>
         /// <para>Pk_Co_Conce</para>
         /// </value>
-        [DatabaseColumn("Co_ConceOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = Permiso.Actualizar)]
-        [DatabaseColumn("Co_Conce", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = Permiso.Insertar | Permiso.ObtenerObjeto | Permiso.Actualizar)]
+        [DatabaseColumn("Co_ConceOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Update)]
+        [DatabaseColumn("Co_Conce", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         [PantalladeBusqueda.IfCombo(0, "Código Concepto")]
         public string Pk_Co_Conce
         {
@@ -750,7 +859,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="ObjPk_Concepto">Dato clave que identifica objeto</param>
         /// <returns>Retorna un objeto tipo BO</returns>
-        [DatabaseMethod("pSeleccionarConcepto", TipoOperacion = Base.TipoOperacion.OBTENEROBJETO)]
+        [DatabaseMethod("pSeleccionarConcepto", TipoOperacion = Buscar)]
         protected override ConceptoBO ArmarObtenerObjeto(PK_ConceptoBO ObjPk_Concepto)
         {
             // IniServicios runs on every call. The client field is NonSerialized and is null in a
@@ -764,7 +873,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Obtiene el primero elemento de la tabla de la clase que esta heredando de TablaBO.
         /// </summary>
         /// <returns>Retorna el primer objeto tipo TablaBO</returns>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Base.TipoOperacion.OBTENERLISTASTRING)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override ConceptoBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -776,7 +885,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Obtiene el ultimo elemento de la tabla de la clase que esta heredando de TablaBO.
         /// </summary>
         /// <returns>Retorna el ultimo objeto tipo TablaBO</returns>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Base.TipoOperacion.OBTENERLISTASTRING)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override ConceptoBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -789,7 +898,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Obtiene el siguiente elemento de la tabla de la clase que esta heredando de TablaBO.
         /// </summary>
         /// <returns>Retorna el siguiente objeto dependiendo del objeto seleccionado tipo TablaBO</returns>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Base.TipoOperacion.OBTENERLISTASTRING)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override ConceptoBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -804,7 +913,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Obtiene el anterior elemento de la tabla de la clase que esta heredando de TablaBO.
         /// </summary>
         /// <returns>Retorna el anterior objeto dependiendo del objeto seleccionado tipo TablaBO</returns>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Base.TipoOperacion.OBTENERLISTASTRING)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override ConceptoBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -817,9 +926,9 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// añade, actualiza, elimina un elemento de la base de datos
         /// </summary>
-        [DatabaseMethod("pEliminarConcepto", TipoOperacion = Base.TipoOperacion.ELIMINAR)]
-        [DatabaseMethod("pInsertarConcepto", TipoOperacion = Base.TipoOperacion.ADICIONAR)]
-        [DatabaseMethod("pActualizarConcepto", TipoOperacion = Base.TipoOperacion.ACTUALIZAR)]
+        [DatabaseMethod("pEliminarConcepto", TipoOperacion = Eliminar)]
+        [DatabaseMethod("pInsertarConcepto", TipoOperacion = Crear)]
+        [DatabaseMethod("pActualizarConcepto", TipoOperacion = DatabaseTableATR.Actualizar)]
 
         protected override void ArmarActualizar(ref ConceptoBO ObjConceptoBO)
         {
@@ -836,7 +945,7 @@ namespace Drarara.Nomina.BusinessObject
             ObjConceptoBO.ActualizarObjetoBaseDesdeObjeto<DataBaseBO>(objDataBaseBO, true);
             ObjConceptoBO.ReiniciarObjetoViejo();
         }
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = Base.TipoOperacion.OBTENERPROXIMONUMERO)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             IniServicios();

@@ -3,7 +3,7 @@ using System.Text;
 using Drarara.Nomina.Exceptions;
 using System.ComponentModel;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Nomina.Objeto.Usuario;
 using System.Data.Common;
 using System.Data;
@@ -23,8 +23,8 @@ namespace Drarara.Nomina.BusinessObject
     public class ConceptoTrabajadorBO : BaseBO
     {
         private string pk_co_conce;
-        [DatabaseColumn("Co_Conce", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = EnumCRUD.Insert | EnumCRUD.Get)]
-        [DatabaseColumn("Co_ConceOri", ColumnDomain.Char, Size = 12, IsPk = true, GetObjectOld = false, CRUD = EnumCRUD.Delete)]
+        [DatabaseColumn("Co_Conce", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select))]
+        [DatabaseColumn("Co_ConceOri", ColumnDomain.Char, Size = 12, IsPk = true, GetObjectOld = false, CRUD = (int)CRUD.Delete)]
         public string Pk_Co_Conce
         {
             get { return pk_co_conce; }
@@ -32,8 +32,8 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private string pk_cod_emp;
-        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = EnumCRUD.Insert | EnumCRUD.Get)]
-        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, GetObjectOld = false, CRUD = EnumCRUD.Delete)]
+        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select))]
+        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, GetObjectOld = false, CRUD = (int)CRUD.Delete)]
         public string Pk_Cod_Emp
         {
             get { return pk_cod_emp; }
@@ -41,7 +41,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private string des_conce;
-        [DatabaseColumn("Des_Conce", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true, CRUD = EnumCRUD.Get)]
+        [DatabaseColumn("Des_Conce", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true, CRUD = (int)CRUD.Select)]
         public string Des_Conce
         {
             get { return des_conce; }
@@ -64,8 +64,8 @@ namespace Drarara.Nomina.BusinessObject
 
         }
 
-        [DatabaseMethod("pEliminarConceptoEmpleado", TipoOperacion = EnumTipoOperacion.ELIMINAR)]
-        [DatabaseMethod("pInsertarConceptoEmpleado", TipoOperacion = EnumTipoOperacion.INSERTAR)]
+        [DatabaseMethod("pEliminarConceptoEmpleado", TipoOperacion = Eliminar)]
+        [DatabaseMethod("pInsertarConceptoEmpleado", TipoOperacion = Crear)]
         protected void ArmarActualizar()
         {
         }

@@ -1,6 +1,6 @@
 using System;
 using Drarara.Nomina.BusinessObject.ConfigurarCampoServices;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Data;
 using Drarara.BusinessObject;
 using System.Configuration;
@@ -14,7 +14,7 @@ namespace Drarara.Nomina.BusinessObject
     [Serializable()]
     [DatabaseTableAttribute("SNCONFVA")]
     [DatabaseColumn("Campo", ColumnDomain.Char, Size = 8,
-     CRUD = (int)eCRUD.IsExcel,
+     CRUD = DatabaseTableATR.Navegar,
      ValorCtte = "co_confva")]
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
     public class ConfigurarCampoBO : TablaConRenglonesBO<PK_ConfigurarCampoBO, ConfigurarCampoBO, PK_ConfigurarCampoRenglonBO, ConfigurarCampoRenglonBO>, IPKConfigurarCampoBO
@@ -57,8 +57,8 @@ namespace Drarara.Nomina.BusinessObject
         /// into the WHERE clause, so renaming the code still updates the original record. The
         /// current value is also marked for the cache.
         /// </summary>
-        [DatabaseColumnAttribute("Co_ConfVa", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)eCRUD.Insert | (int)eCRUD.Update | (int)eCRUD.Select | (int)eCRUD.IsCache)]
-        [DatabaseColumnAttribute("Co_ConfVaOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)eCRUD.Where)]
+        [DatabaseColumnAttribute("Co_ConfVa", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
+        [DatabaseColumnAttribute("Co_ConfVaOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Update)]
         [PantalladeBusqueda.IfCombo(0, "Código Configuracion del Campo")]
         public string Pk_Co_ConfVa
         {
@@ -284,8 +284,8 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="ObjPk_ConfigurarCampo">Clave primaria del objeto a traer.</param>
         /// <returns>El objeto seleccionado.</returns>
-        [DatabaseMethodAttribute("pSeleccionarConfigurarCampo", TipoOperacion = (int)eTipoOperacion.pSeleccionar)]
-        [DatabaseMethodAttribute("pSeleccionarRenglonesConfigurarCampo", TipoOperacion = (int)eTipoOperacion.pObtenerRenglon)]
+        [DatabaseMethodAttribute("pSeleccionarConfigurarCampo", TipoOperacion = Buscar)]
+        [DatabaseMethodAttribute("pSeleccionarRenglonesConfigurarCampo", TipoOperacion = BuscarRenglones)]
         protected override ConfigurarCampoBO ArmarObtenerObjeto(PK_ConfigurarCampoBO ObjPk_ConfigurarCampo)
         {
             IniServicios();
@@ -303,8 +303,8 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="iContextoMenu">El contexto del menu.</param>
         /// <returns>Objeto de tipo BO.</returns>
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)eTipoOperacion.pObtDatosGenericoTipoStr)]
-        [DatabaseMethodAttribute("pSeleccionarRenglonesConfigurarCampo", TipoOperacion = (int)eTipoOperacion.pObtenerRenglon)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
+        [DatabaseMethodAttribute("pSeleccionarRenglonesConfigurarCampo", TipoOperacion = BuscarRenglones)]
         protected override ConfigurarCampoBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -320,8 +320,8 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="iContextoMenu">El contexto del menu.</param>
         /// <returns>Objeto de tipo BO.</returns>
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)eTipoOperacion.pObtDatosGenericoTipoStr)]
-        [DatabaseMethodAttribute("pSeleccionarRenglonesConfigurarCampo", TipoOperacion = (int)eTipoOperacion.pObtenerRenglon)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
+        [DatabaseMethodAttribute("pSeleccionarRenglonesConfigurarCampo", TipoOperacion = BuscarRenglones)]
         protected override ConfigurarCampoBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -335,8 +335,8 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="iContextoMenu">El contexto del menu.</param>
         /// <returns>Objeto de tipo BO.</returns>
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)eTipoOperacion.pObtDatosGenericoTipoStr)]
-        [DatabaseMethodAttribute("pSeleccionarRenglonesConfigurarCampo", TipoOperacion = (int)eTipoOperacion.pObtenerRenglon)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
+        [DatabaseMethodAttribute("pSeleccionarRenglonesConfigurarCampo", TipoOperacion = BuscarRenglones)]
         protected override ConfigurarCampoBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -354,8 +354,8 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="iContextoMenu">El contexto del menu.</param>
         /// <returns>Objeto de tipo BO.</returns>
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)eTipoOperacion.pObtDatosGenericoTipoStr)]
-        [DatabaseMethodAttribute("pSeleccionarRenglonesConfigurarCampo", TipoOperacion = (int)eTipoOperacion.pObtenerRenglon)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
+        [DatabaseMethodAttribute("pSeleccionarRenglonesConfigurarCampo", TipoOperacion = BuscarRenglones)]
         protected override ConfigurarCampoBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -371,9 +371,9 @@ namespace Drarara.Nomina.BusinessObject
         /// Método encargado de actualizar la información de un registro en base de datos.
         /// </summary>
         /// <param name="objConfigurarCampoBO">El objeto que se desea actualizar.</param>
-        [DatabaseMethodAttribute("pInsertarConfigurarCampo", TipoOperacion = (int)eTipoOperacion.pInsertar)]
-        [DatabaseMethodAttribute("pEliminarConfigurarCampo", TipoOperacion = (int)eTipoOperacion.pEliminar)]
-        [DatabaseMethodAttribute("pActualizarConfigurarCampo", TipoOperacion = (int)eTipoOperacion.pActualizar)]
+        [DatabaseMethodAttribute("pInsertarConfigurarCampo", TipoOperacion = Crear)]
+        [DatabaseMethodAttribute("pEliminarConfigurarCampo", TipoOperacion = Eliminar)]
+        [DatabaseMethodAttribute("pActualizarConfigurarCampo", TipoOperacion = DatabaseTableATR.Actualizar)]
         protected override void ArmarActualizar(ref ConfigurarCampoBO objConfigurarCampoBO)
         {
             // Rows are validated before the service is built or called, so a row that fails stops
@@ -398,7 +398,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="sPrefijo">Prefijo para la consulta de próximo código.</param>
         /// <returns>El próximo código del objeto.</returns>
-        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = (int)eTipoOperacion.pObtenerProximoNumero)]
+        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             IniServicios();

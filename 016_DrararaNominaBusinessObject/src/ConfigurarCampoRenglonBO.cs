@@ -1,10 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data.SqlClient;
-using DatabaseTableATR;
-using DataAcessObject.Poolero;
-using Microsoft.Practices.EnterpriseLibrary.Validation.PolicyInjection;
-using Drarara.Nomina.Services.Objeto;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -108,9 +105,9 @@ namespace Drarara.Nomina.BusinessObject
         }
 
 
-        [DatabaseMethod("pInsertarRenglonesConfigurarCampo", TipoOperacion = MetaClase.INSERTAR)]
-        [DatabaseMethod("pActualizarRenglonesConfigurarCampo", TipoOperacion = MetaClase.ACTUALIZAR)]
-        [DatabaseMethod("pEliminarRenglonesConfigurarCampo", TipoOperacion = MetaClase.ELIMINAR)]
+        [DatabaseMethod("pInsertarRenglonesConfigurarCampo", TipoOperacion = Crear)]
+        [DatabaseMethod("pActualizarRenglonesConfigurarCampo", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pEliminarRenglonesConfigurarCampo", TipoOperacion = Eliminar)]
         protected override void ArmarActualizar(ref ConfigurarCampoRenglonBO objPrestamoDetalladoBO)
         {
             throw new Exception("The method or operation is not implemented.");

@@ -6,7 +6,7 @@ using Microsoft.Win32;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Exceptions;
@@ -146,7 +146,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="objPk_Consecutivo">El Objeto de Negocio PkConsecutivoBO con los datoa cargados previamente</param>
         /// <returns>Retorna el Objeto de Negocio ConsecutivoBO con los datos TRAIDOS desde la Base de Datos.</returns>
-        [DatabaseMethod("pSeleccionarConsecutivo", TipoOperacion = GeneralBO.ObjetoBase.Operacion.Seleccionar)]
+        [DatabaseMethod("pSeleccionarConsecutivo", TipoOperacion = Buscar)]
         protected override ConsecutivoBO ArmarObtenerObjeto(PK_ConsecutivoBO objPk_Consecutivo)
         {
             // The key goes out as XML and the reply is deserialized into a new ConsecutivoBO; this
@@ -164,7 +164,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Metodo encargado de Armar el Objeto de datos para Actualizar un Consecutivo
         /// </summary>
         /// <param name="objConsecutivoBO">La Clase del Objeto de Datos Publica convertida en XML a Enviar como parametro.</param>
-        [DatabaseMethod("pActualizarConsecutivo", TipoOperacion = GeneralBO.ObjetoBase.Operacion.Actualizar)]
+        [DatabaseMethod("pActualizarConsecutivo", TipoOperacion = DatabaseTableATR.Actualizar)]
         protected override void ArmarActualizar(ref ConsecutivoBO objConsecutivoBO)
         {
             IniServicios();
@@ -188,8 +188,8 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad para el manejo del Campo en la base de datos.
         /// </summary>        
-        [DatabaseColumn("CampoOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = CrudType.Update)]
-        [DatabaseColumn("Campo", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = CrudType.Select | CrudType.Update)]             
+        [DatabaseColumn("CampoOri", ColumnDomain.Char, Size = 20, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Update)]
+        [DatabaseColumn("Campo", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = (int)(CRUD.Select | CRUD.Update))]             
         [StringLengthValidator(1, 20, Ruleset = "RuleSet", MessageTemplate = "El código para Consecutivos debe estar entre 1 y 20 caracteres")]
         public string Pk_Campo
         {
@@ -214,7 +214,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad para el manejo del Usuario que Ingreso el Consecutivo en la base de datos.
         /// </summary>        
-        [DatabaseColumn("co_us_in", ColumnDomain.Char, Size = 6, CRUD = CrudType.Create | CrudType.Select)]
+        [DatabaseColumn("co_us_in", ColumnDomain.Char, Size = 6, CRUD = (int)(CRUD.Insert | CRUD.Select))]
         public string Co_Us_In
         {
             // Sent only on create and read back on select. No change notification is raised.
@@ -225,7 +225,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad para el manejo del Usuario que Modifico el Consecutivo en la base de datos.
         /// </summary>        
-        [DatabaseColumn("co_us_mo", ColumnDomain.Char, Size = 6, CRUD = CrudType.Update | CrudType.Select)]
+        [DatabaseColumn("co_us_mo", ColumnDomain.Char, Size = 6, CRUD = (int)(CRUD.Select | CRUD.Update))]
         public string Co_Us_Mo
         {
             // Sent only on update and read back on select.
@@ -236,7 +236,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad para el manejo de la Fecha en que se Ingreso el Consecutivo en la base de datos.
         /// </summary>        
-        [DatabaseColumn("fe_us_in", ColumnDomain.DateTime, CRUD = CrudType.Select)]
+        [DatabaseColumn("fe_us_in", ColumnDomain.DateTime, CRUD = (int)CRUD.Select)]
         public DateTime Fe_Us_In
         {
             // Mapped for select only, so this value is never sent; the stored date comes back from
@@ -248,7 +248,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad para el manejo de la Fecha en que se Modifico el Consecutivo en la base de datos.
         /// </summary>        
-        [DatabaseColumn("fe_us_mo", ColumnDomain.DateTime, CRUD = CrudType.Select)]
+        [DatabaseColumn("fe_us_mo", ColumnDomain.DateTime, CRUD = (int)CRUD.Select)]
         public DateTime Fe_Us_Mo
         {
             get { return fe_us_mo; }
@@ -258,8 +258,8 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad para el manejo de la Marca de Tiempo en la base de datos.
         /// </summary>        
-        [DatabaseColumn("validadorori", ColumnDomain.TimeStamp, Nullable = false, GetObjectOld = true, CRUD = CrudType.Update)]
-        [DatabaseColumn("validador", ColumnDomain.TimeStamp, Nullable = false, CRUD = CrudType.Select)]
+        [DatabaseColumn("validadorori", ColumnDomain.TimeStamp, Nullable = false, GetObjectOld = true, CRUD = (int)CRUD.Update)]
+        [DatabaseColumn("validador", ColumnDomain.TimeStamp, Nullable = false, CRUD = (int)CRUD.Select)]
         public byte[] Marca_Tiempo
         {
             // Read as validador and sent back as validadorori on update, taken from the old-object

@@ -4,7 +4,7 @@ using System.Configuration;
 using System.Web;
 using System.Web.Security;
 using Drarara.Nomina.BusinessObject;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Xml.XPath;
 using System.Xml.Serialization;
 using System.Net.Mime;
@@ -64,7 +64,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Campo numero de la contabilizacion
         /// </summary>
-        [PantalladeBusqueda.IfCombo(ProfitPlusPkBO.Tools.Enums.HorizontalPosition.Izquierda, "Número Contabilización")]
+        [PantalladeBusqueda.IfCombo(0, "Número Contabilización")]
         [DatabaseColumnAttribute("Cont_NumOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = 4)]
         [DatabaseColumnAttribute("Cont_Num", ColumnDomain.Integer, IsPk = true, CRUD = 7)]
         public int Pk_Cont_Num
@@ -83,7 +83,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Campo descripcion de la contabilizacion
         /// </summary>
-        [PantalladeBusqueda.IfCombo(ProfitPlusPkBO.Tools.Enums.HorizontalPosition.Centro, "Descripción")]
+        [PantalladeBusqueda.IfCombo(1, "Descripción")]
         [DatabaseColumnAttribute("des_cont", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true)]
         public string Des_Cont
         {
@@ -532,7 +532,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="ObjPk_Contabilizacion">Clave primaria de una contabilizacion</param>
         /// <returns>Objeto que contiene la contabilizacion o nulo</returns>
-        [DatabaseMethodAttribute("pSeleccionarContabilizacion", TipoOperacion = TipoOperacion.Seleccionar)]
+        [DatabaseMethodAttribute("pSeleccionarContabilizacion", TipoOperacion = Buscar)]
         protected override ContabilizacionBO ArmarObtenerObjeto(PK_ContabilizacionBO ObjPk_Contabilizacion)
         {
             // A new proxy and token for each lookup; nothing is reused between calls.
@@ -548,7 +548,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Método que obtiene la primera entidad de la contabilizacion
         /// </summary>
         /// <returns>Objeto que contiene la primera contabilizacion</returns>
-        [DatabaseMethodAttribute("pObtenerTablaInt", TipoOperacion = TipoOperacion.Siguiente)]
+        [DatabaseMethodAttribute("pObtenerTablaInt", TipoOperacion = Navegar)]
         protected override ContabilizacionBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -562,7 +562,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Método que obtiene la última entidad de la contabilizacion
         /// </summary>
         /// <returns>Objeto que contiene la última contabilizacion</returns>
-        [DatabaseMethodAttribute("pObtenerTablaInt", TipoOperacion = TipoOperacion.Siguiente)]
+        [DatabaseMethodAttribute("pObtenerTablaInt", TipoOperacion = Navegar)]
         protected override ContabilizacionBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -576,7 +576,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Método que obtiene la siguiente entidad de la contabilizacion
         /// </summary>
         /// <returns>Objeto que contiene la siguiente contabilizacion</returns>
-        [DatabaseMethodAttribute("pObtenerTablaInt", TipoOperacion = TipoOperacion.Siguiente)]
+        [DatabaseMethodAttribute("pObtenerTablaInt", TipoOperacion = Navegar)]
         protected override ContabilizacionBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -594,7 +594,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Método que obtiene la entidad anterior de la contabilizacion
         /// </summary>
         /// <returns>Objeto que contiene la contabilizacion anterior</returns>
-        [DatabaseMethodAttribute("pObtenerTablaInt", TipoOperacion = TipoOperacion.Siguiente)]
+        [DatabaseMethodAttribute("pObtenerTablaInt", TipoOperacion = Navegar)]
         protected override ContabilizacionBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -612,10 +612,10 @@ namespace Drarara.Nomina.BusinessObject
         /// Método para actualizar, eliminar y crear una entidad de la contabilizacion
         /// </summary>
         /// <param name="ObjContabilizacionBO">Contabilizacion a eliminar, actualizar o crear</param>
-        [DatabaseMethodAttribute("pInsertarContabilizacion", TipoOperacion = TipoOperacion.Insertar)]
-        [DatabaseMethodAttribute("pActualizarContabilizacion", TipoOperacion = TipoOperacion.Actualizar)]
-        [DatabaseMethodAttribute("pEliminarContabilizacion", TipoOperacion = TipoOperacion.Borrar)]
-        [DatabaseMethodAttribute("pObtenerProximoConsecutivo", TipoOperacion = TipoOperacion.ProximoCodigo)]
+        [DatabaseMethodAttribute("pInsertarContabilizacion", TipoOperacion = Crear)]
+        [DatabaseMethodAttribute("pActualizarContabilizacion", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethodAttribute("pEliminarContabilizacion", TipoOperacion = Eliminar)]
+        [DatabaseMethodAttribute("pObtenerProximoConsecutivo", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         protected override void ArmarActualizar(ref ContabilizacionBO ObjContabilizacionBO)
         {
             IniServicios();

@@ -852,7 +852,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="ObjPk_Contrato"></param>
         /// <returns></returns>
-        [DatabaseTableATR.DatabaseMethod("pSeleccionarContrato", TipoOperacion = TiposdeOperaciondelSistema.seleccionarobjeto)]
+        [DatabaseTableATR.DatabaseMethod("pSeleccionarContrato", TipoOperacion = DatabaseTableATR.Buscar)]
         protected override ContratoBO ArmarObtenerObjeto(PK_ContratoBO ObjPk_Contrato)
         {
             this.IniServicios();
@@ -865,7 +865,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Manda a llamar metodo con la peticion para traer Primero
         /// </summary>
         /// <returns></returns>
-        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = TiposdeOperaciondelSistema.seleccionartabla)]
+        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override ContratoBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -878,7 +878,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Manda a llamar metodo con la peticion para traer Ultimo
         /// </summary>
         /// <returns></returns>
-        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = TiposdeOperaciondelSistema.seleccionartabla)]
+        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override ContratoBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -891,7 +891,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Manda a llamar metodo con la peticion para traer Siguiente
         /// </summary>
         /// <returns></returns>
-        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = TiposdeOperaciondelSistema.seleccionartabla)]
+        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override ContratoBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -906,7 +906,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Manda a llamar metodo con la peticion para traer Anterior
         /// </summary>
         /// <returns></returns>
-        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = TiposdeOperaciondelSistema.seleccionartabla)]
+        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override ContratoBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -920,9 +920,9 @@ namespace Drarara.Nomina.BusinessObject
         /// Manda a llamar metodo con la peticion para realizar la Insercion del Objeto
         /// </summary>
         /// <param name="ObjContratoBO"></param>
-        [DatabaseTableATR.DatabaseMethod("pInsertarContrato", TipoOperacion = TiposdeOperaciondelSistema.insertar)]
-        [DatabaseTableATR.DatabaseMethod("pEliminarContrato", TipoOperacion = TiposdeOperaciondelSistema.eliminar)]
-        [DatabaseTableATR.DatabaseMethod("pActualizarContrato", TipoOperacion = TiposdeOperaciondelSistema.actualizar)]
+        [DatabaseTableATR.DatabaseMethod("pInsertarContrato", TipoOperacion = DatabaseTableATR.Crear)]
+        [DatabaseTableATR.DatabaseMethod("pEliminarContrato", TipoOperacion = DatabaseTableATR.Eliminar)]
+        [DatabaseTableATR.DatabaseMethod("pActualizarContrato", TipoOperacion = DatabaseTableATR.Actualizar)]
         protected override void ArmarActualizar(ref ContratoBO ObjContratoBO)
         {
             this.IniServicios();
@@ -937,7 +937,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Manda a llamar metodo con la peticion para obtener el proximo nro.
         /// </summary>
-        [DatabaseTableATR.DatabaseMethod("pObtenerProximoNumero", TipoOperacion = TiposdeOperaciondelSistema.proximoNro)]
+        [DatabaseTableATR.DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             this.IniServicios();

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
-using DatabaseTableATR;
-using Drarara.Seguridad.BusinessObject;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Data;
 using Drarara.Administrativo.BusinessObject;
 
@@ -44,8 +43,8 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>        
         /// <returns>El valor actual de la propiedad Pk_Co_Cont ó actualiza el valor del 
         /// campo</returns>  
-        [DatabaseColumnAttribute("Co_Cont", DatabaseTableATR.ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUDEnum.Insert | CRUDEnum.Update))]
-        [DatabaseColumnAttribute("Co_ContOri", DatabaseTableATR.ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUDEnum.Original, GetObjectOld = false)]
+        [DatabaseColumnAttribute("Co_Cont", DatabaseTableATR.ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Update))]
+        [DatabaseColumnAttribute("Co_ContOri", DatabaseTableATR.ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Update, GetObjectOld = false)]
         public string Pk_Co_Cont
         {
             // Co_Cont is used for Insert and Update. Co_ContOri carries the previous value for the
@@ -71,8 +70,8 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>        
         /// <returns>El valor actual de la propiedad Pk_Co_Gru ó actualiza el valor del 
         /// campo</returns>  
-        [DatabaseColumnAttribute("Co_Gru", DatabaseTableATR.ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUDEnum.Insert | CRUDEnum.Update))]
-        [DatabaseColumnAttribute("Co_GruOri", DatabaseTableATR.ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUDEnum.Original, GetObjectOld = false)]
+        [DatabaseColumnAttribute("Co_Gru", DatabaseTableATR.ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Update))]
+        [DatabaseColumnAttribute("Co_GruOri", DatabaseTableATR.ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Update, GetObjectOld = false)]
         public string Pk_Co_Gru
         {
             // Same column pattern as Pk_Co_Cont: Char of 12, with an Ori column for the previous
@@ -98,7 +97,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <returns>El valor actual de la propiedad Des_Gru ó actualiza el valor del 
         /// campo</returns>  
         [DatabaseColumnAttribute("Des_Gru", DatabaseTableATR.ColumnDomain.VarChar,
-            Size = 60, Nullable = false, IsDescripcion = true, CRUD = (int)CRUDEnum.Update)]
+            Size = 60, Nullable = false, IsDescripcion = true, CRUD = (int)CRUD.Update)]
         public string Des_Gru
         {
             get
@@ -131,8 +130,8 @@ namespace Drarara.Nomina.BusinessObject
             return ds;
         }
 
-        [DatabaseMethodAttribute("pEliminarContratoGrupo", TipoOperacion = (int)(SqlCommandOperation.DeleteList))]
-        [DatabaseMethodAttribute("pInsertarContratoGrupo", TipoOperacion = (int)(SqlCommandOperation.InsertList))]
+        [DatabaseMethodAttribute("pEliminarContratoGrupo", TipoOperacion = Eliminar)]
+        [DatabaseMethodAttribute("pInsertarContratoGrupo", TipoOperacion = Crear)]
         protected void ArmarActualizar()
         {
 

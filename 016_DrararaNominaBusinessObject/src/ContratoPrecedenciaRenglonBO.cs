@@ -1,6 +1,7 @@
 using System;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Drarara.Nomina.BusinessObject;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -37,7 +38,7 @@ namespace Drarara.Nomina.BusinessObject
         private string campo8;
         #endregion
         #region Accessors
-        [Storages.Database.Attributes.DatabaseColumnAttribute("Co_Cont", Storages.Database.Attributes.ColumnDomain.Char, Size = 12, IsPk = true, CRUD = 7)]
+        [DatabaseColumnAttribute("Co_Cont", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = 7)]
         public string Pk_Co_Cont
         {
             // Key changes raise the row-level "Renglones" notice first, only when a handler is
@@ -55,8 +56,8 @@ namespace Drarara.Nomina.BusinessObject
         /// Also mapped as Co_Cont_PrecOri with GetObjectOld set, as Marca_Tiempo is with
         /// VALIDADOROri. Pk_Co_Cont has no such second mapping.
         /// </summary>
-        [Storages.Database.Attributes.DatabaseColumnAttribute("Co_Cont_Prec", Storages.Database.Attributes.ColumnDomain.Char, Size = 12, IsPk = true, CRUD = 7)]
-        [Storages.Database.Attributes.DatabaseColumnAttribute("Co_Cont_PrecOri", Storages.Database.Attributes.ColumnDomain.Char, Size = 12, IsPk = true, GetObjectOld = true, CRUD = 4)]
+        [DatabaseColumnAttribute("Co_Cont_Prec", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = 7)]
+        [DatabaseColumnAttribute("Co_Cont_PrecOri", ColumnDomain.Char, Size = 12, IsPk = true, GetObjectOld = true, CRUD = 4)]
         public string Pk_Co_Cont_Prec
         {
             set
@@ -71,7 +72,7 @@ namespace Drarara.Nomina.BusinessObject
             }
             get { return pk_co_cont_prec; }
         }
-        [Storages.Database.Attributes.DatabaseColumnAttribute("Des_Cont", Storages.Database.Attributes.ColumnDomain.VarChar, Size = 60, CRUD = 2)]
+        [DatabaseColumnAttribute("Des_Cont", ColumnDomain.VarChar, Size = 60, CRUD = 2)]
         public string Des_Cont
         {
             // Unlike the key and flag setters, this raises no "Renglones" notice, so editing only
@@ -86,7 +87,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// The only mapped column here without a CRUD setting.
         /// </summary>
-        [Storages.Database.Attributes.DatabaseColumnAttribute("tipo", Storages.Database.Attributes.ColumnDomain.Boolean, Nullable = false)]
+        [DatabaseColumnAttribute("tipo", ColumnDomain.Boolean, Nullable = false)]
         public bool Tipo
         { 
             set 
@@ -101,7 +102,7 @@ namespace Drarara.Nomina.BusinessObject
             } 
             get { return tipo; }
         }
-        [Storages.Database.Attributes.DatabaseColumnAttribute("advertir", Storages.Database.Attributes.ColumnDomain.Boolean, Nullable = false, CRUD= 2)]
+        [DatabaseColumnAttribute("advertir", ColumnDomain.Boolean, Nullable = false, CRUD= 2)]
         public bool Advertir
         {
             set 
@@ -119,7 +120,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// The same rules apply to Campo1 through Campo8.
         /// </summary>
-        [Storages.Database.Attributes.DatabaseColumnAttribute("campo1", Storages.Database.Attributes.ColumnDomain.VarChar, Size = 60, Nullable = true)]
+        [DatabaseColumnAttribute("campo1", ColumnDomain.VarChar, Size = 60, Nullable = true)]
         [StringLengthValidator(60, Ruleset = "RuleSet", MessageTemplate = "El campo no debe pasar de 60 caracteres")]
         public string Campo1
         {
@@ -135,7 +136,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         [StringLengthValidator(60, Ruleset = "RuleSet", MessageTemplate = "El campo no debe pasar de 60 caracteres")]
-        [Storages.Database.Attributes.DatabaseColumnAttribute("campo2", Storages.Database.Attributes.ColumnDomain.VarChar, Size = 60, Nullable = true)]
+        [DatabaseColumnAttribute("campo2", ColumnDomain.VarChar, Size = 60, Nullable = true)]
         public string Campo2
         {
             set { 
@@ -146,7 +147,7 @@ namespace Drarara.Nomina.BusinessObject
             get { return campo2; }
         }
 
-        [Storages.Database.Attributes.DatabaseColumnAttribute("campo3", Storages.Database.Attributes.ColumnDomain.VarChar, Size = 60, Nullable = true)]
+        [DatabaseColumnAttribute("campo3", ColumnDomain.VarChar, Size = 60, Nullable = true)]
         [StringLengthValidator(60, Ruleset = "RuleSet", MessageTemplate = "El campo no debe pasar de 60 caracteres")]
         public string Campo3
         {
@@ -159,7 +160,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         [StringLengthValidator(60, Ruleset = "RuleSet", MessageTemplate = "El campo no debe pasar de 60 caracteres")]
-        [Storages.Database.Attributes.DatabaseColumnAttribute("campo4", Storages.Database.Attributes.ColumnDomain.VarChar, Size = 60, Nullable = true)]
+        [DatabaseColumnAttribute("campo4", ColumnDomain.VarChar, Size = 60, Nullable = true)]
         public string Campo4
         {
             set { 
@@ -171,7 +172,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         [StringLengthValidator(60, Ruleset = "RuleSet", MessageTemplate = "El campo no debe pasar de 60 caracteres")]
-        [Storages.Database.Attributes.DatabaseColumnAttribute("campo5", Storages.Database.Attributes.ColumnDomain.VarChar, Size = 60, Nullable = true)]
+        [DatabaseColumnAttribute("campo5", ColumnDomain.VarChar, Size = 60, Nullable = true)]
         public string Campo5
         {
             set { 
@@ -182,7 +183,7 @@ namespace Drarara.Nomina.BusinessObject
             get { return campo5; }
         }
 
-        [Storages.Database.Attributes.DatabaseColumnAttribute("campo6", Storages.Database.Attributes.ColumnDomain.VarChar, Size = 60, Nullable = true)]
+        [DatabaseColumnAttribute("campo6", ColumnDomain.VarChar, Size = 60, Nullable = true)]
         [StringLengthValidator(60, Ruleset = "RuleSet", MessageTemplate = "El campo no debe pasar de 60 caracteres")]
         public string Campo6
         {
@@ -195,7 +196,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         [StringLengthValidator(60, Ruleset = "RuleSet", MessageTemplate = "El campo no debe pasar de 60 caracteres")]
-        [Storages.Database.Attributes.DatabaseColumnAttribute("campo7", Storages.Database.Attributes.ColumnDomain.VarChar, Size = 60, Nullable = true)]
+        [DatabaseColumnAttribute("campo7", ColumnDomain.VarChar, Size = 60, Nullable = true)]
         public string Campo7
         {
             set { 
@@ -206,7 +207,7 @@ namespace Drarara.Nomina.BusinessObject
             get { return campo7; }
         }
 
-        [Storages.Database.Attributes.DatabaseColumnAttribute("campo8", Storages.Database.Attributes.ColumnDomain.VarChar, Size = 60, Nullable = true)]
+        [DatabaseColumnAttribute("campo8", ColumnDomain.VarChar, Size = 60, Nullable = true)]
         [StringLengthValidator(60, Ruleset = "RuleSet", MessageTemplate = "El campo no debe pasar de 60 caracteres")]
         public string Campo8
         {
@@ -222,8 +223,8 @@ namespace Drarara.Nomina.BusinessObject
         /// Mapped twice, once as VALIDADOR and once as VALIDADOROri with GetObjectOld. This
         /// property raises no change notification.
         /// </summary>
-        [Storages.Database.Attributes.DatabaseColumnAttribute("VALIDADOR", Storages.Database.Attributes.ColumnDomain.TimeStamp, Nullable = false, CRUD = 2)]
-        [Storages.Database.Attributes.DatabaseColumnAttribute("VALIDADOROri", Storages.Database.Attributes.ColumnDomain.TimeStamp, Nullable = false, GetObjectOld = true, CRUD = 4)]
+        [DatabaseColumnAttribute("VALIDADOR", ColumnDomain.TimeStamp, Nullable = false, CRUD = 2)]
+        [DatabaseColumnAttribute("VALIDADOROri", ColumnDomain.TimeStamp, Nullable = false, GetObjectOld = true, CRUD = 4)]
         public byte[] Marca_Tiempo
         {
             set

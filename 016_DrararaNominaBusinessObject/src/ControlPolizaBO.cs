@@ -1,6 +1,6 @@
 using System;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 using Drarara.Nomina.BusinessObject.ControlPolizaServices;
 
@@ -14,7 +14,7 @@ namespace Drarara.Nomina.BusinessObject
     [Serializable]
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
     [DatabaseTableAttribute("SNCONTR_POL")]
-    [DatabaseColumn("Campo", ColumnDomain.Integer, CRUD = CRUDOperation.ObtenerConsecutivo, ValorCtte = "num_contrpol")]
+    [DatabaseColumn("Campo", ColumnDomain.Integer, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "num_contrpol")]
     public class ControlPolizaBO : TablaConRenglonesBO<PK_ControlPolizaBO, ControlPolizaBO, PK_ControlPolizaRenglonBO, ControlPolizaRenglonBO>, IPKControlPolizaBO
     {
         #region Attributes
@@ -57,8 +57,8 @@ namespace Drarara.Nomina.BusinessObject
         /// Shown first (index 0) in the search combo, with Des_Poliza second.
         /// </summary>
         [PantalladeBusqueda.IfCombo((short)0, "Número Control de Póliza")]
-        [DatabaseColumn("Num_ContrpolOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = CRUDOperation.Filtrar)]
-        [DatabaseColumn("Num_Contrpol", ColumnDomain.Integer, IsPk = true, CRUD = (CRUDOperation.Filtrar | CRUDOperation.Modificar | CRUDOperation.Obtener | CRUDOperation.Eliminar))]
+        [DatabaseColumn("Num_ContrpolOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Num_Contrpol", ColumnDomain.Integer, IsPk = true, CRUD = (int)(CRUD.Select | CRUD.Update | CRUD.Delete))]
         public int Pk_Num_Contrpol
         {
             get
@@ -315,8 +315,8 @@ namespace Drarara.Nomina.BusinessObject
             this.objServiciosControlPoliza.Timeout = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings.Get("TiempoEspera"));
         }
 
-        [DatabaseMethod("pSeleccionarControlPoliza", TipoOperacion = TipoOperacion.Seleccionar)]
-        [DatabaseMethod("pSeleccionarRenglonesControlPoliza", TipoOperacion = TipoOperacion.SeleccionarRenglones)]
+        [DatabaseMethod("pSeleccionarControlPoliza", TipoOperacion = Buscar)]
+        [DatabaseMethod("pSeleccionarRenglonesControlPoliza", TipoOperacion = BuscarRenglones)]
         protected override ControlPolizaBO ArmarObtenerObjeto(PK_ControlPolizaBO ObjPk_ControlPoliza)
         {
             IniServicios();
@@ -330,8 +330,8 @@ namespace Drarara.Nomina.BusinessObject
             return objControlPolizaBO;
         }
 
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = TipoOperacion.ObtenerPrimero)]
-        [DatabaseMethod("pSeleccionarRenglonesControlPoliza", TipoOperacion = TipoOperacion.SeleccionarRenglones)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Navegar)]
+        [DatabaseMethod("pSeleccionarRenglonesControlPoliza", TipoOperacion = BuscarRenglones)]
         protected override ControlPolizaBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -344,8 +344,8 @@ namespace Drarara.Nomina.BusinessObject
             return objControlPolizaBO;
         }
 
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = TipoOperacion.ObtenerPrimero)]
-        [DatabaseMethod("pSeleccionarRenglonesControlPoliza", TipoOperacion = TipoOperacion.SeleccionarRenglones)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Navegar)]
+        [DatabaseMethod("pSeleccionarRenglonesControlPoliza", TipoOperacion = BuscarRenglones)]
         protected override ControlPolizaBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -358,8 +358,8 @@ namespace Drarara.Nomina.BusinessObject
             return objControlPolizaBO;
         }
 
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = TipoOperacion.ObtenerPrimero)]
-        [DatabaseMethod("pSeleccionarRenglonesControlPoliza", TipoOperacion = TipoOperacion.SeleccionarRenglones)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Navegar)]
+        [DatabaseMethod("pSeleccionarRenglonesControlPoliza", TipoOperacion = BuscarRenglones)]
         protected override ControlPolizaBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -373,8 +373,8 @@ namespace Drarara.Nomina.BusinessObject
             return objRetorno;
         }
 
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = TipoOperacion.ObtenerPrimero)]
-        [DatabaseMethod("pSeleccionarRenglonesControlPoliza", TipoOperacion = TipoOperacion.SeleccionarRenglones)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Navegar)]
+        [DatabaseMethod("pSeleccionarRenglonesControlPoliza", TipoOperacion = BuscarRenglones)]
         protected override ControlPolizaBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -387,10 +387,10 @@ namespace Drarara.Nomina.BusinessObject
             return objRetorno;
         }
 
-        [DatabaseMethod("pInsertarControlPoliza", TipoOperacion = TipoOperacion.Insertar)]
-        [DatabaseMethod("pEliminarControlPoliza", TipoOperacion = TipoOperacion.Eliminar)]
-        [DatabaseMethod("pObtenerProximoConsecutivo", TipoOperacion = TipoOperacion.SeleccionarAgregado9)]
-        [DatabaseMethod("pActualizarControlPoliza", TipoOperacion = TipoOperacion.Actualizar)]
+        [DatabaseMethod("pInsertarControlPoliza", TipoOperacion = Crear)]
+        [DatabaseMethod("pEliminarControlPoliza", TipoOperacion = Eliminar)]
+        [DatabaseMethod("pObtenerProximoConsecutivo", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
+        [DatabaseMethod("pActualizarControlPoliza", TipoOperacion = DatabaseTableATR.Actualizar)]
         protected override void ArmarActualizar(ref ControlPolizaBO ObjControlPolizaBO)
         {
             // Rows are validated first, before the proxy is built or anything is sent.
@@ -441,7 +441,7 @@ namespace Drarara.Nomina.BusinessObject
             }
             else
             {
-                throw new Exceptions.Business.DrararaBusinessException("TablaConRenglonesBO", GeneralBOMetodos.MensajeSistema("No existen renglones para eliminar.", "SE20TCREN1"), 2000);
+                throw new Drarara.Exceptions.Business.DrararaBusinessException("TablaConRenglonesBO", GeneralBOMetodos.MensajeSistema("No existen renglones para eliminar.", "SE20TCREN1"), 2000);
             }
         }
 

@@ -1,16 +1,11 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Xml.Serialization;
 using System.Web.Services.Protocols;
 using Drarara.Administrativo.BusinessObjects;
-using Drarara.Administrativo.BusinessObjects.DrararaException;
 using Drarara.Nomina.Exceptions;
 using System.ComponentModel;
-using Drarara.Nomina.Atributos;
-using Drarara.Nomina.EnterpriseLibrary.Mensajes;
-using Drarara.Nomina.Resources;
 using System.Xml.Schema;
-using Drarara.Nomina.BusinessObject.Switch;
 using System.Threading;
 using Drarara.Nomina.BusinessObject.CursoServices;
 using System.Configuration;
@@ -24,7 +19,7 @@ namespace Drarara.Nomina.BusinessObject
     /// Clase encargada de representar SNCURSO
     /// </summary>
     [Serializable]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.Char, Size = 8, CRUD = ((int)CRUD.TODOS_CLAUSULAS), ValorCtte = "co_curso")]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.Char, Size = 8, CRUD = DatabaseTableATR.Navegar, ValorCtte = "co_curso")]
     [DatabaseTable("SNCURSO")]
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
     public class CursoBO : TablaBO<PK_CursoBO, CursoBO>, IPKCursoBO
@@ -72,10 +67,10 @@ namespace Drarara.Nomina.BusinessObject
         /// PK_Co_Curso
         /// </summary>
         [DatabaseColumnAttribute("Co_CursoOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, 
-            CRUD = ((int)CRUD.ELIMINAR | (int)CRUD.MODIFICAR_SOLOWHERE)),
-         PantalladeBusqueda.IfCombo((int)PantalladeBusqueda.TypeComboBox.cod, "Código Curso"),
+            CRUD = (int)(CRUD.Update | CRUD.Delete)),
+         PantalladeBusqueda.IfCombo(0, "Código Curso"),
         DatabaseColumnAttribute("Co_Curso", ColumnDomain.Char, Size = 8, IsPk = true,
-            CRUD = ((int)CRUD.ALTA | (int)CRUD.MODIFICAR | (int)CRUD.ELIMINAR))]
+            CRUD = (int)(CRUD.Insert | CRUD.Update | CRUD.Delete))]
         public string Pk_Co_Curso
         {
             // Co_CursoOri is flagged GetObjectOld and serves ELIMINAR and the MODIFICAR WHERE
@@ -97,7 +92,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Des_Curso.
         /// </summary>
         [DatabaseColumnAttribute("des_curso", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true),
-         PantalladeBusqueda.IfCombo((int)PantalladeBusqueda.TypeComboBox.desc, "Descripción")]
+         PantalladeBusqueda.IfCombo(1, "Descripción")]
         public string Des_Curso
         {
             get { return des_curso; }
@@ -203,7 +198,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="ObjPk_Curso">Objeto de tipo PK</param>
         /// <returns>Retorna El Curso</returns>
-        [DatabaseMethod("pSeleccionarCurso", TipoOperacion = (int)TipoOperacion.SELECCIONAR)]
+        [DatabaseMethod("pSeleccionarCurso", TipoOperacion = Buscar)]
         protected override CursoBO ArmarObtenerObjeto(PK_CursoBO ObjPk_Curso)
         {
                 IniServicios();
@@ -215,7 +210,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Metodo Que Arma El Primero
         /// </summary>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = (int)TipoOperacion.POSICIONAR)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override CursoBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
                 IniServicios();
@@ -226,7 +221,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Método Que Arma El Ultimo
         /// </summary>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = (int)TipoOperacion.POSICIONAR)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override CursoBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
                 IniServicios();
@@ -236,7 +231,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Método que Arma El Siguiente
         /// </summary>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = (int)TipoOperacion.POSICIONAR)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override CursoBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
                 IniServicios();
@@ -249,7 +244,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Método que Arma el Anterior
         /// </summary>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = (int)TipoOperacion.POSICIONAR)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override CursoBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
                 IniServicios();
@@ -263,9 +258,9 @@ namespace Drarara.Nomina.BusinessObject
         /// Metodo de Actualizar
         /// </summary>
         /// <param name="ObjCursoBO">Objeto de tipo Curso</param>
-        [DatabaseMethod("pEliminarCurso", TipoOperacion = (int)TipoOperacion.ELIMINAR)]
-        [DatabaseMethod("pInsertarCurso", TipoOperacion = (int)TipoOperacion.INSERTAR)]
-        [DatabaseMethod("pActualizarCurso", TipoOperacion = (int)TipoOperacion.ACTUALIZAR)]
+        [DatabaseMethod("pEliminarCurso", TipoOperacion = Eliminar)]
+        [DatabaseMethod("pInsertarCurso", TipoOperacion = Crear)]
+        [DatabaseMethod("pActualizarCurso", TipoOperacion = DatabaseTableATR.Actualizar)]
         protected override void ArmarActualizar(ref CursoBO ObjCursoBO)
         {
                 // Delete, insert and update all pass through this one call, which sends the full
@@ -283,7 +278,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="sPrefijo">String Prefijo</param>
         /// <returns>Devuelve El Próximo Código</returns>
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = (int)TipoOperacion.PROXIMO)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             IniServicios();

@@ -9,7 +9,7 @@ namespace Drarara.Nomina.BusinessObject
     using System.Xml.Serialization;
     using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
-    using DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
     using Drarara.Nomina.Objeto.Usuario;
 
@@ -19,7 +19,7 @@ namespace Drarara.Nomina.BusinessObject
     [Serializable]
     [DatabaseTable("SNEMPLE_DOT")]
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 17, CRUD = Crud.Modificar, ValorCtte = "cod_emp")]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 17, CRUD = (int)CRUD.Update, ValorCtte = "cod_emp")]
     public class DotacionXTrabajadorBO : TablaConRenglonesBO<PK_DotacionXTrabajadorBO,
         DotacionXTrabajadorBO, PK_DotacionRenglonBO, DotacionRenglonBO>, IPKDotacionXTrabajadorBO,ICodigoTrabajadorBO
     {
@@ -62,8 +62,8 @@ namespace Drarara.Nomina.BusinessObject
         /// line selection. On update, Cod_EmpOri takes the value from the old-object snapshot, so
         /// an edited key still finds the stored row.
         /// </summary>
-        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = Crud.Seleccionar | Crud.Insertar | Crud.Actualizar | Crud.SeleccionarRenglones)]
-        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, GetObjectOld = true, CRUD = Crud.Actualizar)]
+        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update) | DatabaseTableATR.BuscarRenglones)]
+        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Update)]
         public string Pk_Cod_Emp
         {
             get
@@ -137,7 +137,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="ObjPk_DotacionXTrabajador"></param>
         /// <returns></returns>
-        [DatabaseMethod("pSeleccionarDotacion", TipoOperacion = Crud.SeleccionarRenglones)]
+        [DatabaseMethod("pSeleccionarDotacion", TipoOperacion = BuscarRenglones)]
         protected override DotacionXTrabajadorBO ArmarObtenerObjeto(PK_DotacionXTrabajadorBO ObjPk_DotacionXTrabajador)
         {
             this.IniServicios();
@@ -151,7 +151,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Actualizar
         /// </summary>
         /// <param name="ObjDotacionXTrabajadorBO"></param>
-        [DatabaseMethod("pActualizarDotacion", TipoOperacion = Crud.Actualizar)]
+        [DatabaseMethod("pActualizarDotacion", TipoOperacion = DatabaseTableATR.Actualizar)]
         protected override void ArmarActualizar(ref DotacionXTrabajadorBO ObjDotacionXTrabajadorBO)
         {
             this.IniServicios();
@@ -193,7 +193,7 @@ namespace Drarara.Nomina.BusinessObject
             }
             else
             {
-                throw new Exceptions.Business.DrararaBusinessException("TablaConRenglonesBO", GeneralBOMetodos.MensajeSistema("No existen renglones para eliminar.", "SE20TCREN1"), 2000);
+                throw new Drarara.Exceptions.Business.DrararaBusinessException("TablaConRenglonesBO", GeneralBOMetodos.MensajeSistema("No existen renglones para eliminar.", "SE20TCREN1"), 2000);
             }
         }
 

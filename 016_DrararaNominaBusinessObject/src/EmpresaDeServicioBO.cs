@@ -3,8 +3,9 @@ namespace Drarara.Nomina.BusinessObject
     using System;
     using System.ComponentModel;
     using System.Configuration;
-    using DatabaseTableATR;
-    using Drarara.Nomina.Exceptions.Business;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static GeneralBO;
+    using Drarara.Exceptions.Business;
     using System.Runtime.Remoting.Metadata;
     using Drarara.Nomina.BusinessObject.EmpresaDeServicioServices;
 
@@ -13,7 +14,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [SoapType(XmlNamespace = "http://ProfitPlus/")]
     [DatabaseTableAttribute("SNEMPSERV")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.Char, Size = 8, CRUD = (int)(Crud.PROXIMOCODIGO), ValorCtte = "co_empserv")]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.Char, Size = 8, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_empserv")]
     [Serializable]
     public class EmpresaDeServicioBO : TablaBO<PK_EmpresaDeServicioBO, EmpresaDeServicioBO>, IPKEmpresaDeServicioBO
     {
@@ -57,8 +58,8 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad Co_Empserv
         /// </summary>
-        [DatabaseColumnAttribute("Co_EmpServOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)(Crud.UPDATE))]
-        [DatabaseColumnAttribute("Co_EmpServ", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(Crud.INSERT | Crud.SEARCH | Crud.UPDATE))]
+        [DatabaseColumnAttribute("Co_EmpServOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Update)]
+        [DatabaseColumnAttribute("Co_EmpServ", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         [PantalladeBusqueda.IfCombo(0, "Código Empresa de Servicio")]
         public string Pk_Co_EmpServ
         {
@@ -258,7 +259,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="objPk_EmpresaDeServicio">BO que contiene los datos de la clave primaria de nuevo objeto a cargar</param>
         /// <returns>El BO correspondiente con los datos completos de la base de datos.</returns>
-        [DatabaseMethodAttribute("pSeleccionarEmpresaDeServicio", TipoOperacion = (int)(ProcedureType.Search))]
+        [DatabaseMethodAttribute("pSeleccionarEmpresaDeServicio", TipoOperacion = Buscar)]
         protected override EmpresaDeServicioBO ArmarObtenerObjeto(PK_EmpresaDeServicioBO objPk_EmpresaDeServicio)
         {
             // IniServicios must run first in every Armar method, because the service field may be
@@ -277,7 +278,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="iContextoMenu">ContextoMenu que contiene los criterios de la clave primaria "Primero".</param>
         /// <returns>El BO correspondiente con los datos completos de la base de datos.</returns>
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)(ProcedureType.ObtenerTablaStr))]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override EmpresaDeServicioBO ArmarPrimero(ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -293,7 +294,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="iContextoMenu">ContextoMenu que contiene los criterios de la clave primaria "Ultimo"</param>
         /// <returns>El BO correspondiente con los datos completos de la base de datos.</returns>
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)(ProcedureType.ObtenerTablaStr))]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override EmpresaDeServicioBO ArmarUltimo(ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -310,7 +311,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </remarks>
         /// <param name="iContextoMenu">ContextoMenu que contiene los criterios de la clave primaria "Siguiente".</param>
         /// <returns>El BO correspondiente con los datos completos de la base de datos.</returns>
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)(ProcedureType.ObtenerTablaStr))]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override EmpresaDeServicioBO ArmarSiguiente(ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -329,7 +330,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </remarks>
         /// <param name="iContextoMenu">ContextoMenu que contiene los criterios de la clave primaria "Anterior"</param>
         /// <returns>El BO correspondiente con los datos completos de la base de datos.</returns>
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)(ProcedureType.ObtenerTablaStr))]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override EmpresaDeServicioBO ArmarAnterior(ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -345,9 +346,9 @@ namespace Drarara.Nomina.BusinessObject
         /// Actualiza con el método de actualización apropiado según el estado del objeto.
         /// </summary>
         /// <param name="objEmpresaDeServicioBO">Objeto de tipo EmpresaDeServicioBO que fué modificado.</param>
-        [DatabaseMethodAttribute("pEliminarEmpresaDeServicio", TipoOperacion = (int)(ProcedureType.Delete))]
-        [DatabaseMethodAttribute("pInsertarEmpresaDeServicio", TipoOperacion = (int)(ProcedureType.Insert))]
-        [DatabaseMethodAttribute("pActualizarEmpresaDeServicio", TipoOperacion = (int)(ProcedureType.Update))]
+        [DatabaseMethodAttribute("pEliminarEmpresaDeServicio", TipoOperacion = Eliminar)]
+        [DatabaseMethodAttribute("pInsertarEmpresaDeServicio", TipoOperacion = Crear)]
+        [DatabaseMethodAttribute("pActualizarEmpresaDeServicio", TipoOperacion = DatabaseTableATR.Actualizar)]
         protected override void ArmarActualizar(ref EmpresaDeServicioBO objEmpresaDeServicioBO)
         {
             // The one Actualizar call covers delete, insert and update. The three procedure
@@ -369,7 +370,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Obtiene el siguiente numero del código del objeto que se encuentra en la fuente de datos
         /// </summary>
         /// <returns>El próximo código a ser asignado al objeto</returns>
-        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = (int)ProcedureType.ObtenerProximoCodigo)]
+        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             this.IniServicios();

@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.BusinessObject;
 using Drarara.Nomina.BusinessObject.EntrevistaServices;
 
@@ -163,7 +163,7 @@ namespace Drarara.Nomina.BusinessObject
         {
             base.IniServicios();
             objServiciosEntrevista = new Entrevista();
-            objDrararaTokenBOXml = new DrararaTokenBOXml(new DrararaTokenBO(Drarara.BusinessObject.DrararaBO.Instancia));
+            objDrararaTokenBOXml = new DrararaTokenBOXml(new DrararaTokenBO(DrararaBO.Instancia));
             objServiciosEntrevista.DrararaTokenBOXmlValue = objDrararaTokenBOXml;
             objServiciosEntrevista.Timeout = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings.Get("TiempoEspera"));
         }
@@ -172,7 +172,7 @@ namespace Drarara.Nomina.BusinessObject
 
         #region Metodos
 
-        [DatabaseMethod("pSeleccionarRenglonesEntrevista", TipoOperacion = TiposDeOperacion.TipoDS.Select)]
+        [DatabaseMethod("pSeleccionarRenglonesEntrevista", TipoOperacion = BuscarRenglones)]
         protected override EntrevistaBO ArmarObtenerObjeto(PK_EntrevistaBO ObjPk_Entrevista)
         {
             IniServicios();
@@ -184,7 +184,7 @@ namespace Drarara.Nomina.BusinessObject
             return objEntrevistaBO;
         }
 
-        [DatabaseMethod("pActualizarEntrevista", TipoOperacion = TiposDeOperacion.TipoDS.Update)]
+        [DatabaseMethod("pActualizarEntrevista", TipoOperacion = DatabaseTableATR.Actualizar)]
         protected override void ArmarActualizar(ref EntrevistaBO ObjEntrevistaBO)
         {
             // Lines are validated before any remote call, so invalid lines fail without a round
@@ -222,7 +222,7 @@ namespace Drarara.Nomina.BusinessObject
                 OnPropertyChanged(new PropertyChangedEventArgs("Renglones_Eliminados"));
             }
             else
-                throw new Drarara.Nomina.Exceptions.Business.DrararaBusinessException("TablaConRenglonesBO", GeneralBOMetodos.MensajeSistema("No existen renglones para eliminar.", "SE20TCREN1"), 2000);
+                throw new Drarara.Exceptions.Business.DrararaBusinessException("TablaConRenglonesBO", GeneralBOMetodos.MensajeSistema("No existen renglones para eliminar.", "SE20TCREN1"), 2000);
         }
 
 

@@ -1,6 +1,6 @@
 using System;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -45,8 +45,8 @@ namespace Drarara.Nomina.BusinessObject
         /// Marked only for Obtener, Filtrar and Eliminar. The Ori column holds the loaded value and
         /// is used for filtering.
         /// </summary>
-        [DatabaseColumn("Co_ReqPersOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = CRUDOperation.Filtrar)]
-        [DatabaseColumn("Co_ReqPers", ColumnDomain.Integer, IsPk = true, CRUD = (CRUDOperation.Obtener | CRUDOperation.Filtrar | CRUDOperation.Eliminar))]
+        [DatabaseColumn("Co_ReqPersOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Co_ReqPers", ColumnDomain.Integer, IsPk = true, CRUD = (int)(CRUD.Select | CRUD.Delete))]
         public System.Int32 Pk_Co_ReqPers
         {
             get
@@ -67,8 +67,8 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("Reng_Num_PadreOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = CRUDOperation.Filtrar)]
-        [DatabaseColumn("Reng_Num_Padre", ColumnDomain.Integer, IsPk = true, CRUD = (CRUDOperation.Obtener | CRUDOperation.Filtrar | CRUDOperation.Eliminar))]
+        [DatabaseColumn("Reng_Num_PadreOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Reng_Num_Padre", ColumnDomain.Integer, IsPk = true, CRUD = (int)(CRUD.Select | CRUD.Delete))]
         public System.Int32 Pk_Reng_Num_Padre
         {
             get
@@ -109,7 +109,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Marked Obtener only, so the name is filled on read and is not part of insert or update.
         /// </summary>
-        [DatabaseColumn("nombre_resp", ColumnDomain.Char, Size = 120, CRUD = CRUDOperation.Obtener)]
+        [DatabaseColumn("nombre_resp", ColumnDomain.Char, Size = 120, CRUD = (int)CRUD.Select)]
         public System.String NombreResponsable
         {
             get { return this.nombreResponsable; }
@@ -217,9 +217,9 @@ namespace Drarara.Nomina.BusinessObject
             throw new Exception("The method or operation is not implemented.");
         }
 
-        [DatabaseMethod("pEliminarRenglonesEntrevista", TipoOperacion = TipoOperacion.Eliminar)]
-        [DatabaseMethod("pInsertarRenglonesEntrevista", TipoOperacion = TipoOperacion.Insertar)]
-        [DatabaseMethod("pActualizarRenglonesEntrevista", TipoOperacion = TipoOperacion.Actualizar)]
+        [DatabaseMethod("pEliminarRenglonesEntrevista", TipoOperacion = Eliminar)]
+        [DatabaseMethod("pInsertarRenglonesEntrevista", TipoOperacion = Crear)]
+        [DatabaseMethod("pActualizarRenglonesEntrevista", TipoOperacion = DatabaseTableATR.Actualizar)]
         protected override void ArmarActualizar(ref EntrevistaRenglonBO objeto)
         {
             throw new Exception("The method or operation is not implemented.");

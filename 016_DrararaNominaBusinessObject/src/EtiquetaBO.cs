@@ -2,17 +2,13 @@ using System;
 using System.Web.Services.Protocols;
 using Drarara.Nomina.BusinessObject.EtiquetaServices;
 
-using Drarara.Nomina.BusinessObject.Resources ;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 using Drarara.Administrativo.BusinessObjects;
-using Drarara.Nomina.ModelProfitPlus;
-using Drarara.Administrativo.BusinessObjects.DrararaException;
 using Drarara.Nomina.Exceptions;
 using System.Xml.Schema;
 using System.Threading;
 using System.Configuration;
-using Drarara.Nomina.EnterpriseLibrary.Mensajes;
 using System.Web.Services;
 using System.Xml.Serialization;
 
@@ -72,7 +68,7 @@ namespace Drarara.Nomina.BusinessObject
                 if (valor !=value ) valor = value;
             }
         }
-        [DatabaseColumnAttribute("size", ColumnDomain.Integer, CRUD = (int)(CRUD.ALTA| CRUD.MODIFICAR))]
+        [DatabaseColumnAttribute("size", ColumnDomain.Integer, CRUD = (int)(CRUD.Insert | CRUD.Update))]
         public int Size
         {
             get
@@ -84,7 +80,7 @@ namespace Drarara.Nomina.BusinessObject
                 if (size !=value ) size = value;
             }
         }
-        [DatabaseColumnAttribute("italic", ColumnDomain.Boolean, CRUD = (int)(CRUD.ALTA | CRUD.MODIFICAR))]
+        [DatabaseColumnAttribute("italic", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Update))]
         public bool  Italic
         {
             get
@@ -96,7 +92,7 @@ namespace Drarara.Nomina.BusinessObject
                 if (italic !=value ) italic = value;
             }
         }
-        [DatabaseColumnAttribute("bold", ColumnDomain.Boolean, CRUD = (int)(CRUD.ALTA | CRUD.MODIFICAR))]
+        [DatabaseColumnAttribute("bold", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Update))]
         public bool Bold
         {
             get
@@ -108,7 +104,7 @@ namespace Drarara.Nomina.BusinessObject
                 if (bold !=value ) bold = value;
             }
         }
-        [DatabaseColumnAttribute("maxlength", ColumnDomain.Integer, CRUD = (int)(CRUD.ALTA | CRUD.MODIFICAR))]
+        [DatabaseColumnAttribute("maxlength", ColumnDomain.Integer, CRUD = (int)(CRUD.Insert | CRUD.Update))]
         public int Maxlength
         {
             get
@@ -121,7 +117,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
         [DatabaseColumnAttribute("Producto", ColumnDomain.Char, Size = 6, IsPk = true, 
-            CRUD = (int)(CRUD.ALTA | CRUD.MODIFICAR | CRUD.FUPDATE ))]
+            CRUD = (int)(CRUD.Insert | CRUD.Update))]
         public string Pk_Producto
         {
             get
@@ -135,7 +131,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         [DatabaseColumnAttribute("Co_Etiqueta", ColumnDomain.Char, Size = 12, IsPk = true,
-            CRUD = (int)(CRUD.ALTA | CRUD.MODIFICAR | CRUD.FUPDATE))]
+            CRUD = (int)(CRUD.Insert | CRUD.Update))]
         public string Pk_Co_Etiqueta
         {
             get
@@ -153,7 +149,7 @@ namespace Drarara.Nomina.BusinessObject
         /// without ALTA or FUPDATE.
         /// </summary>
         [DatabaseColumnAttribute("Co_Idioma", ColumnDomain.Char, Size = 6, IsPk = true,
-            CRUD = (int)(CRUD.MODIFICAR))]
+            CRUD = (int)CRUD.Update)]
         public string Pk_Co_Idioma
         {
             get

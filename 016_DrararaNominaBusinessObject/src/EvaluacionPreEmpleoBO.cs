@@ -1,11 +1,11 @@
 using System;
-using PantalladeBusqueda;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
 
 namespace Drarara.Nomina.BusinessObject
 {
     using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
-    using DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
     /// <summary>
     /// This key class has no DatabaseColumn mappings. It only carries the code and the timestamp.

@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 using Drarara.Administrativo.BusinessObject;
 using System.Xml.Serialization;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.BusinessObject;
 using System.Runtime.Remoting.Metadata;
 using System.Configuration;
@@ -132,7 +132,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Sends the key as XML and deserializes the reply. Both snapshots are then reset, so the
         /// loaded state becomes the unchanged baseline.
         /// </summary>
-        [DatabaseMethod("pSeleccionarExpLaboral", TipoOperacion = DatabaseMethodATR.Operacion.GET)]
+        [DatabaseMethod("pSeleccionarExpLaboral", TipoOperacion = Buscar)]
         protected override ExpLaboralXTrabajadorBO ArmarObtenerObjeto(PK_ExpLaboralXTrabajadorBO ObjPk_ExpLaboralXTrabajador)
         {
             IniServicios();
@@ -148,7 +148,7 @@ namespace Drarara.Nomina.BusinessObject
         /// object before the snapshots are reset, so the new baseline includes what the service
         /// sent back.
         /// </summary>
-        [DatabaseMethod("pActualizarExpLaboral", TipoOperacion = DatabaseMethodATR.Operacion.UPDATE)]
+        [DatabaseMethod("pActualizarExpLaboral", TipoOperacion = DatabaseTableATR.Actualizar)]
         protected override void ArmarActualizar(ref ExpLaboralXTrabajadorBO ObjExpLaboralXTrabajadorBO)
         {
             IniServicios();
@@ -194,7 +194,7 @@ namespace Drarara.Nomina.BusinessObject
             }
             else
             {
-                throw new Nomina.Exceptions.Business.DrararaBusinessException("TablaConRenglonesBO",
+                throw new Drarara.Exceptions.Business.DrararaBusinessException("TablaConRenglonesBO",
                     GeneralBOMetodos.MensajeSistema("No existen renglones para eliminar.", "SE20TCREN1"), 2000);
             }
         }

@@ -9,7 +9,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Microsoft.CSharp;
 using Drarara.Nomina.BusinessObject.ExtraerDatosServices;
 
@@ -74,7 +74,7 @@ namespace Drarara.Nomina.BusinessObject
 
         #region [ Propiedades ]
 
-        [DatabaseColumn("Co_ExtDat", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = CRUD.Create)]
+        [DatabaseColumn("Co_ExtDat", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Insert)]
         public string Pk_Co_ExtDat
         {
             get { return pk_Co_ExtDat; }
@@ -88,7 +88,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("Des_ExtDat", ColumnDomain.VarChar, Size = 60, CRUD = CRUD.Read | CRUD.Create, Nullable = false, IsDescripcion = true)]
+        [DatabaseColumn("Des_ExtDat", ColumnDomain.VarChar, Size = 60, CRUD = (int)(CRUD.Insert | CRUD.Select), Nullable = false, IsDescripcion = true)]
         public string Descripcion
         {
             get { return des_ExtDat; }
@@ -102,7 +102,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("Extraer", ColumnDomain.VarChar, Size = 60, CRUD = CRUD.Read | CRUD.Create, Nullable = false)]
+        [DatabaseColumn("Extraer", ColumnDomain.VarChar, Size = 60, CRUD = (int)(CRUD.Insert | CRUD.Select), Nullable = false)]
         public string ArchivoExtraer
         {
             get { return archivoExtraer; }
@@ -116,7 +116,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("Generar", ColumnDomain.VarChar, Size = 60, CRUD = CRUD.Read | CRUD.Create, Nullable = false)]
+        [DatabaseColumn("Generar", ColumnDomain.VarChar, Size = 60, CRUD = (int)(CRUD.Insert | CRUD.Select), Nullable = false)]
         public string ArchivoGenerar
         {
             get { return archivoGenerar; }
@@ -286,7 +286,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("F_Fecha", ColumnDomain.Boolean, CRUD = CRUD.Read | CRUD.Create, Nullable = false)]
+        [DatabaseColumn("F_Fecha", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Select), Nullable = false)]
         public bool FiltroFecha
         {
             get { return filtroFecha; }
@@ -300,7 +300,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("F_Emple", ColumnDomain.Boolean, CRUD = CRUD.Read | CRUD.Create, Nullable = false)]
+        [DatabaseColumn("F_Emple", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Select), Nullable = false)]
         public bool FiltroTrabajador
         {
             get { return filtroTrabajador; }
@@ -314,7 +314,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("F_Depart", ColumnDomain.Boolean, CRUD = CRUD.Read | CRUD.Create, Nullable = false)]
+        [DatabaseColumn("F_Depart", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Select), Nullable = false)]
         public bool FiltroDepartamento
         {
             get { return filtroDepartamento; }
@@ -328,7 +328,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("F_Cont", ColumnDomain.Boolean, CRUD = CRUD.Read | CRUD.Create, Nullable = false)]
+        [DatabaseColumn("F_Cont", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Select), Nullable = false)]
         public bool FiltroContrato
         {
             get { return filtroContrato; }
@@ -342,7 +342,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("F_Ubicacion", ColumnDomain.Boolean, CRUD = CRUD.Read | CRUD.Create, Nullable = false)]
+        [DatabaseColumn("F_Ubicacion", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Select), Nullable = false)]
         public bool FiltroUbicacion
         {
             get { return filtroUbicacion; }
@@ -356,7 +356,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("F_Cargo", ColumnDomain.Boolean, CRUD = CRUD.Read | CRUD.Create, Nullable = false)]
+        [DatabaseColumn("F_Cargo", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Select), Nullable = false)]
         public bool FiltroCargo
         {
             get { return filtroCargo; }
@@ -370,7 +370,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("Sol_Ruta", ColumnDomain.Boolean, CRUD = CRUD.Read | CRUD.Create, Nullable = false)]
+        [DatabaseColumn("Sol_Ruta", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Select), Nullable = false)]
         public bool SolicitarRuta
         {
             get { return solicitarRuta; }
@@ -384,7 +384,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("Nom_Sug", ColumnDomain.VarChar, Size = 60, CRUD = CRUD.Read | CRUD.Create, Nullable = false)]
+        [DatabaseColumn("Nom_Sug", ColumnDomain.VarChar, Size = 60, CRUD = (int)(CRUD.Insert | CRUD.Select), Nullable = false)]
         public string NombreSugerido
         {
             get { return nombreSugerido; }
@@ -398,7 +398,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("Ruta_Def", ColumnDomain.VarChar, Size = 200, CRUD = CRUD.Read | CRUD.Create, Nullable = false)]
+        [DatabaseColumn("Ruta_Def", ColumnDomain.VarChar, Size = 200, CRUD = (int)(CRUD.Insert | CRUD.Select), Nullable = false)]
         public string RutaPorDefecto
         {
             get { return rutaPorDefecto; }
@@ -412,7 +412,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("Concatenar", ColumnDomain.Boolean, CRUD = CRUD.Read | CRUD.Create, Nullable = false)]
+        [DatabaseColumn("Concatenar", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Select), Nullable = false)]
         public bool ConcatenarFecha
         {
             get { return concatenarFecha; }
@@ -426,7 +426,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("Tip_Concat", ColumnDomain.Integer, CRUD = CRUD.Read | CRUD.Create, Nullable = false)]
+        [DatabaseColumn("Tip_Concat", ColumnDomain.Integer, CRUD = (int)(CRUD.Insert | CRUD.Select), Nullable = false)]
         public int TipoConcatenacion
         {
             get { return tipoConcatenacion; }
@@ -440,7 +440,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("Deshabilitado", ColumnDomain.Boolean, CRUD = CRUD.Read | CRUD.Create, Nullable = false)]
+        [DatabaseColumn("Deshabilitado", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Select), Nullable = false)]
         public bool Inhabilitado
         {
             get { return inhabilitado; }
@@ -528,7 +528,7 @@ namespace Drarara.Nomina.BusinessObject
             objServiciosExtraerDatos.Timeout = Convert.ToInt32(ConfigurationManager.AppSettings.Get("TiempoEspera"));
         }
 
-        [DatabaseMethod("pSeleccionarMpExtDat", TipoOperacion = TipoOperacionSQL.SELECT)]
+        [DatabaseMethod("pSeleccionarMpExtDat", TipoOperacion = Buscar)]
         protected override ExtraerDatosBO ArmarObtenerObjeto(PK_ExtraerDatosBO ObjetoPk)
         {
             this.IniServicios();

@@ -2,7 +2,7 @@ using System;
 using System.Web.Services;
 using System.Runtime.Remoting.Metadata;
 using Drarara.BusinessObject;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Configuration;
 using Drarara.Nomina.BusinessObject.FechaCalendarioRotativoServices;
 using System.ComponentModel;

@@ -3,7 +3,7 @@ using System.Configuration;
 using System.Web;
 using System.Web.Security;
 using Drarara.Nomina.BusinessObject;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Xml.XPath;
 using System.Xml.Serialization;
 using System.Net.Mime;
@@ -68,7 +68,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="ObjPk_Feriado">Clave primaria del feriado</param>
         /// <returns>Objeto que contiene el feriado</returns>
-        [DatabaseMethodAttribute("pSeleccionarFeriado", TipoOperacion = TipoOperacion.Seleccionar)]
+        [DatabaseMethodAttribute("pSeleccionarFeriado", TipoOperacion = Buscar)]
         protected override FeriadoBO ArmarObtenerObjeto(PK_FeriadoBO ObjPk_Feriado)
         {
             IniServicios();
@@ -88,9 +88,9 @@ namespace Drarara.Nomina.BusinessObject
         /// Método para actualizar, eliminar y crear una entidad de feriado
         /// </summary>
         /// <param name="ObjFeriadoBO">Feriado a eliminar, actualizar o crear</param>
-        [DatabaseMethodAttribute("pActualizarFeriado", TipoOperacion = TipoOperacion.Actualizar)]
-        [DatabaseMethodAttribute("pEliminarFeriado", TipoOperacion = TipoOperacion.Borrar)]
-        [DatabaseMethodAttribute("pInsertarFeriado", TipoOperacion = TipoOperacion.Insertar)]
+        [DatabaseMethodAttribute("pActualizarFeriado", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethodAttribute("pEliminarFeriado", TipoOperacion = Eliminar)]
+        [DatabaseMethodAttribute("pInsertarFeriado", TipoOperacion = Crear)]
         protected override void ArmarActualizar(ref FeriadoBO ObjFeriadoBO)
         {
             IniServicios();
@@ -108,7 +108,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="sPrefijo">Prefijo del codigo de los feriados</param>
         /// <returns>Próximo código (Cadena)</returns>
-        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = TipoOperacion.NumeroAleat)]
+        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             IniServicios();

@@ -1,8 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using PantalladeBusqueda;
-using DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Nomina.Objeto.Usuario;
 
 namespace Drarara.Nomina.BusinessObject
@@ -145,6 +145,118 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
+        [DatabaseColumn("campo1", ColumnDomain.VarChar, Size = 60, Nullable = true)]
+        public string Campo1
+        {
+            get { return objUFichaEmpleado.Campo1; }
+            set
+            {
+                if (objUFichaEmpleado.Campo1 != value)
+                {
+                    objUFichaEmpleado.Campo1 = value;
+                    OnPropertyChanged(new PropertyChangedEventArgs("Campo1"));
+                }
+            }
+        }
+
+        [DatabaseColumn("campo2", ColumnDomain.VarChar, Size = 60, Nullable = true)]
+        public string Campo2
+        {
+            get { return objUFichaEmpleado.Campo2; }
+            set
+            {
+                if (objUFichaEmpleado.Campo2 != value)
+                {
+                    objUFichaEmpleado.Campo2 = value;
+                    OnPropertyChanged(new PropertyChangedEventArgs("Campo2"));
+                }
+            }
+        }
+
+        [DatabaseColumn("campo3", ColumnDomain.VarChar, Size = 60, Nullable = true)]
+        public string Campo3
+        {
+            get { return objUFichaEmpleado.Campo3; }
+            set
+            {
+                if (objUFichaEmpleado.Campo3 != value)
+                {
+                    objUFichaEmpleado.Campo3 = value;
+                    OnPropertyChanged(new PropertyChangedEventArgs("Campo3"));
+                }
+            }
+        }
+
+        [DatabaseColumn("campo4", ColumnDomain.VarChar, Size = 60, Nullable = true)]
+        public string Campo4
+        {
+            get { return objUFichaEmpleado.Campo4; }
+            set
+            {
+                if (objUFichaEmpleado.Campo4 != value)
+                {
+                    objUFichaEmpleado.Campo4 = value;
+                    OnPropertyChanged(new PropertyChangedEventArgs("Campo4"));
+                }
+            }
+        }
+
+        [DatabaseColumn("campo5", ColumnDomain.VarChar, Size = 60, Nullable = true)]
+        public string Campo5
+        {
+            get { return objUFichaEmpleado.Campo5; }
+            set
+            {
+                if (objUFichaEmpleado.Campo5 != value)
+                {
+                    objUFichaEmpleado.Campo5 = value;
+                    OnPropertyChanged(new PropertyChangedEventArgs("Campo5"));
+                }
+            }
+        }
+
+        [DatabaseColumn("campo6", ColumnDomain.VarChar, Size = 60, Nullable = true)]
+        public string Campo6
+        {
+            get { return objUFichaEmpleado.Campo6; }
+            set
+            {
+                if (objUFichaEmpleado.Campo6 != value)
+                {
+                    objUFichaEmpleado.Campo6 = value;
+                    OnPropertyChanged(new PropertyChangedEventArgs("Campo6"));
+                }
+            }
+        }
+
+        [DatabaseColumn("campo7", ColumnDomain.VarChar, Size = 60, Nullable = true)]
+        public string Campo7
+        {
+            get { return objUFichaEmpleado.Campo7; }
+            set
+            {
+                if (objUFichaEmpleado.Campo7 != value)
+                {
+                    objUFichaEmpleado.Campo7 = value;
+                    OnPropertyChanged(new PropertyChangedEventArgs("Campo7"));
+                }
+            }
+        }
+
+        [DatabaseColumn("campo8", ColumnDomain.VarChar, Size = 60, Nullable = true)]
+        public string Campo8
+        {
+            get { return objUFichaEmpleado.Campo8; }
+            set
+            {
+                if (objUFichaEmpleado.Campo8 != value)
+                {
+                    objUFichaEmpleado.Campo8 = value;
+                    OnPropertyChanged(new PropertyChangedEventArgs("Campo8"));
+                }
+            }
+        }
+
         /// <summary>
         /// Keys and memo become empty strings, numbers become 0 and the date becomes null. The base
         /// reset runs last, after these columns are set.
@@ -177,7 +289,7 @@ namespace Drarara.Nomina.BusinessObject
             objServiciosFichaEmpleado.Timeout = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings.Get("TiempoEspera"));
         }
 
-        [DatabaseMethod("pSeleccionarFichaEmpleado", TipoOperacion = DatabaseMethod.OperacionDatos.Select)]
+        [DatabaseMethod("pSeleccionarFichaEmpleado", TipoOperacion = Buscar)]
         protected override FichaEmpleadoBO ArmarObtenerObjeto(PK_FichaEmpleadoBO ObjPk_FichaEmpleado)
         {
             // The proxy field is NonSerialized and is null after deserialization. That is why
@@ -187,7 +299,7 @@ namespace Drarara.Nomina.BusinessObject
             return objFichaEmpleadoBO;
         }
 
-        [DatabaseMethod("pObtenerTablaStrStrStr", TipoOperacion = DatabaseMethod.OperacionDatos.Busqueda)]
+        [DatabaseMethod("pObtenerTablaStrStrStr", TipoOperacion = Navegar)]
         protected override FichaEmpleadoBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -197,7 +309,7 @@ namespace Drarara.Nomina.BusinessObject
             return objFichaEmpleadoBO;
         }
 
-        [DatabaseMethod("pObtenerTablaStrStrStr", TipoOperacion = DatabaseMethod.OperacionDatos.Busqueda)]
+        [DatabaseMethod("pObtenerTablaStrStrStr", TipoOperacion = Navegar)]
         protected override FichaEmpleadoBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -205,7 +317,7 @@ namespace Drarara.Nomina.BusinessObject
             return objFichaEmpleadoBO;
         }
 
-        [DatabaseMethod("pObtenerTablaStrStrStr", TipoOperacion = DatabaseMethod.OperacionDatos.YaAbierto)]
+        [DatabaseMethod("pObtenerTablaStrStrStr", TipoOperacion = Navegar)]
         protected override FichaEmpleadoBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -216,7 +328,7 @@ namespace Drarara.Nomina.BusinessObject
             return objFichaEmpleadoBO;
         }
 
-        [DatabaseMethod("pObtenerTablaStrStrStr", TipoOperacion = DatabaseMethod.OperacionDatos.YaAbierto)]
+        [DatabaseMethod("pObtenerTablaStrStrStr", TipoOperacion = Navegar)]
         protected override FichaEmpleadoBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -224,9 +336,9 @@ namespace Drarara.Nomina.BusinessObject
             return objFichaEmpleadoBO;
         }
 
-        [DatabaseMethod("pEliminarFichaEmpleado", TipoOperacion = DatabaseMethod.OperacionDatos.Eliminar)]
-        [DatabaseMethod("pActualizarFichaEmpleado", TipoOperacion = DatabaseMethod.OperacionDatos.Actualizar)]
-        [DatabaseMethod("pInsertarFichaEmpleado", TipoOperacion = DatabaseMethod.OperacionDatos.Guardar)]
+        [DatabaseMethod("pEliminarFichaEmpleado", TipoOperacion = Eliminar)]
+        [DatabaseMethod("pActualizarFichaEmpleado", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pInsertarFichaEmpleado", TipoOperacion = Crear)]
         protected override void ArmarActualizar(ref FichaEmpleadoBO ObjFichaEmpleadoBO)
         {
             // The caller's object is updated in place through ref. Audit data from the reply is
@@ -239,7 +351,7 @@ namespace Drarara.Nomina.BusinessObject
             ObjFichaEmpleadoBO.ReiniciarObjetoViejo();
         }
 
-        [DatabaseMethod("pObtenerProximoNumeroCondicional", TipoOperacion = DatabaseMethod.OperacionDatos.ProximoNumero)]
+        [DatabaseMethod("pObtenerProximoNumeroCondicional", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             this.IniServicios();

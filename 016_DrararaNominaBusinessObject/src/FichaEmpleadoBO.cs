@@ -1,8 +1,7 @@
 using System;
-using DatabaseTableATR;
-using GeneralBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.GeneralBO;
 using Drarara.Nomina.Exceptions;
-using Drarara.Nomina.BusinessObject.Ficha.FichaEmpleadoServices;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -12,9 +11,9 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTable("SNFIC_EM")]
-    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 17, CRUD = CrudCampo.Operador, ValorCtte = "cod_emp")]
-    [DatabaseColumn("Columna2", ColumnDomain.Char, Size = 6, CRUD = CrudCampo.Operador, ValorCtte = "co_ficha")]
-    [DatabaseColumn("Columna3", ColumnDomain.Char, Size = 4, CRUD = CrudCampo.Operador, ValorCtte = "co_ficem")]
+    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 17, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "cod_emp")]
+    [DatabaseColumn("Columna2", ColumnDomain.Char, Size = 6, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_ficha")]
+    [DatabaseColumn("Columna3", ColumnDomain.Char, Size = 4, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_ficem")]
     public class PK_FichaEmpleadoBO : ProfitPlusPkBO<PK_FichaEmpleadoBO>, IPKFichaEmpleadoBO
     {
         #region Atributos
@@ -29,9 +28,9 @@ namespace Drarara.Nomina.BusinessObject
         /// Renaming or resizing one key means changing all three attributes together with the
         /// class-level column.
         /// </summary>
-        [DatabaseColumn("CampoClave3", ColumnDomain.Char, Size = 4, IsPk = true, CRUD = CrudCampo.Operador)]
-        [DatabaseColumn("Co_FicEm", ColumnDomain.Char, Size = 4, IsPk = true, CRUD = CrudCampo.Buscar)]
-        [DatabaseColumn("Co_FicEmOri", ColumnDomain.Char, Size = 4, IsPk = true, CRUD = CrudCampo.ActualizarSyncRequerido)]
+        [DatabaseColumn("CampoClave3", ColumnDomain.Char, Size = 4, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
+        [DatabaseColumn("Co_FicEm", ColumnDomain.Char, Size = 4, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Co_FicEmOri", ColumnDomain.Char, Size = 4, IsPk = true, CRUD = (int)CRUD.Update)]
         public string Pk_Co_FicEm
         {
             get { return pk_co_ficem; }
@@ -44,9 +43,9 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("Co_Ficha", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CrudCampo.Buscar)]
-        [DatabaseColumn("Co_FichaOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CrudCampo.ActualizarSyncRequerido)]
-        [DatabaseColumn("CampoClave2", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = CrudCampo.Operador)]
+        [DatabaseColumn("Co_Ficha", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Co_FichaOri", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = (int)CRUD.Update)]
+        [DatabaseColumn("CampoClave2", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public string Pk_Co_Ficha
         {
             get { return pk_co_ficha; }
@@ -59,9 +58,9 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = CrudCampo.ConstanteInternRequired + CrudCampo.Operador)]
-        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = CrudCampo.ActualizarSyncRequerido)]
-        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = CrudCampo.Buscar)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
+        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Update)]
+        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Select)]
         public string Pk_Co_Empleado
         {
             get { return pk_co_emp; }

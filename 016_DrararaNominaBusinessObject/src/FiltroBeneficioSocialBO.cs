@@ -1,7 +1,5 @@
 using System;
-using DatabaseIndexATR;
-using DatabaseTableATR;
-using Drarara.ProfitSQLHelper;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.BusinessObject;
 using Drarara.Nomina.Objeto.Usuario;
 using Drarara.Nomina.Exceptions;

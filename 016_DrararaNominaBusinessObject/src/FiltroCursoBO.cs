@@ -1,6 +1,6 @@
 using System;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Nomina.Objeto.Usuario;
 using Drarara.Nomina.BusinessObject.TrabajadorDatosLaboralesServices;
 

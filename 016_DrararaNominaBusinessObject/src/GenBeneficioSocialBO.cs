@@ -1,5 +1,5 @@
-using DatabaseTableATR;
-using PantalladeBusqueda;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
 using Drarara.Nomina.BusinessObject.GenBeneficioSocialServices;
 using System;
 using System.Xml.Serialization;
@@ -32,7 +32,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Co_GenBenSocialOri is flagged GetObjectOld and has its own CRUD value.
         /// </summary>
         [IfCombo((short)0, "Código Generación Beneficio Social")]
-        [DatabaseColumn("Co_GenBenSocial", DatabaseTableATR.ColumnDomain.Integer, IsPk = true, CRUD = DatabaseCrudValue.Read + DatabaseCrudValue.Create + DatabaseCrudValue.Update + DatabaseCrudValue.ConsecutivoCompañia)]
+        [DatabaseColumn("Co_GenBenSocial", DatabaseTableATR.ColumnDomain.Integer, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update) | DatabaseTableATR.ProximoCodigo)]
         [DatabaseColumn("Co_GenBenSocialOri", DatabaseTableATR.ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = 4)]
         public int Pk_Co_GenBenSocial
         {
@@ -287,8 +287,8 @@ namespace Drarara.Nomina.BusinessObject
             objServiciosGenBeneficioSocial.Timeout = Convert.ToInt32(ConfigurationManager.AppSettings.Get("TiempoEspera"));
         }
 
-        [DatabaseMethod("pSeleccionarGenBenSocial", TipoOperacion = DatabaseMethodTipo.Seleccionar)]
-        [DatabaseMethod("pSeleccionarRenglonesBeneficioSocial", TipoOperacion = DatabaseMethodTipo.BuscarRenglones)]
+        [DatabaseMethod("pSeleccionarGenBenSocial", TipoOperacion = Buscar)]
+        [DatabaseMethod("pSeleccionarRenglonesBeneficioSocial", TipoOperacion = BuscarRenglones)]
         protected override GenBeneficioSocialBO ArmarObtenerObjeto(PK_GenBeneficioSocialBO ObjPk_GenBeneficioSocial)
         {
             IniServicios();
@@ -338,8 +338,8 @@ namespace Drarara.Nomina.BusinessObject
             return lstcTipoPrestamoConsultada;
         }
 
-        [DatabaseMethod("pobtenertablaint", TipoOperacion = DatabaseMethodTipo.ObtenerPrimero)]
-        [DatabaseMethod("pSeleccionarRenglonesBeneficioSocial", TipoOperacion = DatabaseMethodTipo.BuscarRenglones)]
+        [DatabaseMethod("pobtenertablaint", TipoOperacion = Navegar)]
+        [DatabaseMethod("pSeleccionarRenglonesBeneficioSocial", TipoOperacion = BuscarRenglones)]
         protected override GenBeneficioSocialBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -348,8 +348,8 @@ namespace Drarara.Nomina.BusinessObject
             return objtemporal;
         }
 
-        [DatabaseMethod("pobtenertablaint", TipoOperacion = DatabaseMethodTipo.ObtenerPrimero)]
-        [DatabaseMethod("pSeleccionarRenglonesBeneficioSocial", TipoOperacion = DatabaseMethodTipo.BuscarRenglones)]
+        [DatabaseMethod("pobtenertablaint", TipoOperacion = Navegar)]
+        [DatabaseMethod("pSeleccionarRenglonesBeneficioSocial", TipoOperacion = BuscarRenglones)]
         protected override GenBeneficioSocialBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -358,8 +358,8 @@ namespace Drarara.Nomina.BusinessObject
             return objtemporal;
         }
 
-        [DatabaseMethod("pobtenertablaint", TipoOperacion = DatabaseMethodTipo.ObtenerPrimero)]
-        [DatabaseMethod("pSeleccionarRenglonesBeneficioSocial", TipoOperacion = DatabaseMethodTipo.BuscarRenglones)]
+        [DatabaseMethod("pobtenertablaint", TipoOperacion = Navegar)]
+        [DatabaseMethod("pSeleccionarRenglonesBeneficioSocial", TipoOperacion = BuscarRenglones)]
         protected override GenBeneficioSocialBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -371,8 +371,8 @@ namespace Drarara.Nomina.BusinessObject
             return objRetorno;
         }
 
-        [DatabaseMethod("pobtenertablaint", TipoOperacion = DatabaseMethodTipo.ObtenerPrimero)]
-        [DatabaseMethod("pSeleccionarRenglonesBeneficioSocial", TipoOperacion = DatabaseMethodTipo.BuscarRenglones)]
+        [DatabaseMethod("pobtenertablaint", TipoOperacion = Navegar)]
+        [DatabaseMethod("pSeleccionarRenglonesBeneficioSocial", TipoOperacion = BuscarRenglones)]
         protected override GenBeneficioSocialBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -384,10 +384,10 @@ namespace Drarara.Nomina.BusinessObject
             return objRetorno;
         }
 
-        [DatabaseMethod("pObtenerProximoConsecutivo", TipoOperacion = DatabaseMethodTipo.ObtenerConsecutivo)]
-        [DatabaseMethod("pInsertarGenbensocial", TipoOperacion = DatabaseMethodTipo.Insertar)]
-        [DatabaseMethod("pActualizarGenBenSocial", TipoOperacion = DatabaseMethodTipo.Actualizar)]
-        [DatabaseMethod("pEliminarGenBenSocial", TipoOperacion = DatabaseMethodTipo.Eliminar)]
+        [DatabaseMethod("pObtenerProximoConsecutivo", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
+        [DatabaseMethod("pInsertarGenbensocial", TipoOperacion = Crear)]
+        [DatabaseMethod("pActualizarGenBenSocial", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pEliminarGenBenSocial", TipoOperacion = Eliminar)]
         protected override void ArmarActualizar(ref GenBeneficioSocialBO ObjGenBeneficioSocialBO)
         {
             // Line validation runs before the proxy is built and before any remote call.

@@ -1,6 +1,5 @@
 using System;
-using Drarara.Nomina.BusinessObject.GenBeneficioSocialRenglonesServices;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 namespace Drarara.Nomina.BusinessObject
 {
     /// <summary>
@@ -41,8 +40,8 @@ namespace Drarara.Nomina.BusinessObject
         /// in the WHERE clause, so an update still finds the stored row after the code changes. The
         /// other carries the current value for insert, update and select.
         /// </summary>
-        [DatabaseColumnAttribute("CO_GENBENSOCIALOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = (int)eCRUD.Where)]
-        [DatabaseColumnAttribute("co_genbensocial", ColumnDomain.Integer, IsPk = true, CRUD = (int)eCRUD.Insert | (int)eCRUD.Update | (int)eCRUD.Select)]
+        [DatabaseColumnAttribute("CO_GENBENSOCIALOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Update)]
+        [DatabaseColumnAttribute("co_genbensocial", ColumnDomain.Integer, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         /// <summary>
         /// Codigo del Beneficio Social.
         /// </summary>
@@ -162,7 +161,7 @@ namespace Drarara.Nomina.BusinessObject
         /// The name is marked UpdateNotUniqueKey, unlike the other columns, which take the default
         /// CRUD behaviour.
         /// </summary>
-        [DatabaseColumnAttribute("nombre", ColumnDomain.VarChar, Size = 90, Nullable = false, CRUD = (int)eCRUD.UpdateNotUniqueKey)]
+        [DatabaseColumnAttribute("nombre", ColumnDomain.VarChar, Size = 90, Nullable = false, CRUD = (int)CRUD.Update)]
         ///<summary>
         /// Nombre del Beneficiario.
         ///</summary>
@@ -471,9 +470,9 @@ namespace Drarara.Nomina.BusinessObject
         /// Método encargado de actualizar la información de un registro en base de datos.
         /// </summary>
         /// <param name="objeto">GenBeneficioSocialRenglonesBO</param>
-        [DatabaseMethodAttribute("pInsertarRenglonesBeneficioSocial", TipoOperacion = (int)eTipoOperacion.pInsertar)]
-        [DatabaseMethodAttribute("pActualizarRenglonesBeneficioSocial", TipoOperacion = (int)eTipoOperacion.pActualizar)]
-        [DatabaseMethodAttribute("pEliminarRenglonesGenBenSocial", TipoOperacion = (int)eTipoOperacion.pEliminar)]
+        [DatabaseMethodAttribute("pInsertarRenglonesBeneficioSocial", TipoOperacion = Crear)]
+        [DatabaseMethodAttribute("pActualizarRenglonesBeneficioSocial", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethodAttribute("pEliminarRenglonesGenBenSocial", TipoOperacion = Eliminar)]
         protected override void ArmarActualizar(ref GenBeneficioSocialRenglonesBO objeto)
         {
             throw new Exception("The method or operation is not implemented.");

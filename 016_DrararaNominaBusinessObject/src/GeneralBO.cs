@@ -1,8 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
-using DatabaseTableATR;
-using Drarara.Nomina.BusinessObject.ConstanteServices;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Nomina.Objeto.Usuario;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Drarara.Nomina.Exceptions;

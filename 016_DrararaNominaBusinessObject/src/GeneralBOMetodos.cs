@@ -3,14 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Reflection;
-using Drarara.Administrativo.BusinessObjects.Unif;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization.Formatters.Soap;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Windows.Forms;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Business;
 using Drarara.Nomina.Exceptions;
 
 namespace Drarara.Nomina.BusinessObject

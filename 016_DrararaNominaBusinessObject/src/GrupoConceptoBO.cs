@@ -1,10 +1,10 @@
 using System;
 using System.Data;
 using System.Linq;
-using PantalladeBusqueda;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
 using System.Web;
 using Drarara.Nomina.BusinessObject.GrupoConceptoServices;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Configuration;
 using Drarara.Administrativo.BusinessObject;
 using System.ComponentModel;
@@ -15,7 +15,7 @@ namespace Drarara.Nomina.BusinessObject
     /// A concept group: a code and a description. Reads, navigation, saves and next-code requests
     /// all go through the GrupoConcepto web service proxy.
     /// </summary>
-    [DatabaseTable("SNGRUPO"), DatabaseColumn("Campo", ColumnDomain.Char, Size = 12, CRUD = DatabaseColumnAttribute.CrudOperationType.Aux, ValorCtte = "co_gru")]
+    [DatabaseTable("SNGRUPO"), DatabaseColumn("Campo", ColumnDomain.Char, Size = 12, CRUD = DatabaseTableATR.Navegar, ValorCtte = "co_gru")]
     [Serializable]
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
     public class GrupoConceptoBO : TablaBO<PK_GrupoConceptoBO, GrupoConceptoBO>, IPKGrupoConceptoBO
@@ -41,8 +41,8 @@ namespace Drarara.Nomina.BusinessObject
         /// On update, Co_GruOri takes the code from the old object and Co_Gru sends the new one.
         /// </summary>
         [IfCombo(0, "Código Grupo Concepto")]
-        [DatabaseColumn("Co_Gru", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = DatabaseColumnAttribute.CrudOperationType.Insert | DatabaseColumnAttribute.CrudOperationType.Select | DatabaseColumnAttribute.CrudOperationType.Update)]
-        [DatabaseColumn("Co_GruOri", ColumnDomain.Char, Size = 12, IsPk = true, GetObjectOld = true, CRUD = DatabaseColumnAttribute.CrudOperationType.Update)]
+        [DatabaseColumn("Co_Gru", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
+        [DatabaseColumn("Co_GruOri", ColumnDomain.Char, Size = 12, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Update)]
         public string Pk_Co_Gru
         {
             get { return pk_co_gru; }
@@ -99,28 +99,28 @@ namespace Drarara.Nomina.BusinessObject
              // value throws FormatException.
              objServiciosGrupo.Timeout = Convert.ToInt32(ConfigurationManager.AppSettings.Get("TiempoEspera"));
         }
-        [DatabaseMethod("pSeleccionarGrupo", TipoOperacion = DatabaseMethodAttribute.TipoOperacionMetodo.Select)]
+        [DatabaseMethod("pSeleccionarGrupo", TipoOperacion = Buscar)]
         protected override GrupoConceptoBO ArmarObtenerObjeto(PK_GrupoConceptoBO ObjPk_Grupo)
         {
             IniServicios();
             GrupoConceptoBO objBOGrupo = objGeneralBOMetodos.Deserializar<GrupoConceptoBO>(objServiciosGrupo.ObtenerObjeto(ObjPk_Grupo.ConvertirAXml()));
             return objBOGrupo;
         }
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseMethodAttribute.TipoOperacionMetodo.None)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override GrupoConceptoBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
             GrupoConceptoBO objBOGrupo = objGeneralBOMetodos.Deserializar<GrupoConceptoBO>(objServiciosGrupo.ObtenerPrimero());
             return objBOGrupo;
         }
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseMethodAttribute.TipoOperacionMetodo.None)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override GrupoConceptoBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
             GrupoConceptoBO objBOGrupo = objGeneralBOMetodos.Deserializar<GrupoConceptoBO>(objServiciosGrupo.ObtenerUltimo());
             return objBOGrupo;
         }
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseMethodAttribute.TipoOperacionMetodo.None)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override GrupoConceptoBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -130,7 +130,7 @@ namespace Drarara.Nomina.BusinessObject
             GrupoConceptoBO objBOGrupo = objGeneralBOMetodos.Deserializar<GrupoConceptoBO>(objServiciosGrupo.ObtenerSiguiente(objPKGrupo.ConvertirAXml()));
             return objBOGrupo;
         }
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseMethodAttribute.TipoOperacionMetodo.None)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override GrupoConceptoBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -140,9 +140,9 @@ namespace Drarara.Nomina.BusinessObject
             return objBOGrupo;
         }
  
-        [DatabaseMethod("pEliminarGrupoConcepto", TipoOperacion = DatabaseMethodAttribute.TipoOperacionMetodo.Delete)]
-        [DatabaseMethod("pInsertarGrupoConcepto", TipoOperacion = DatabaseMethodAttribute.TipoOperacionMetodo.Insert)]
-        [DatabaseMethod("pActualizarGrupoConcepto", TipoOperacion = DatabaseMethodAttribute.TipoOperacionMetodo.Update)]
+        [DatabaseMethod("pEliminarGrupoConcepto", TipoOperacion = Eliminar)]
+        [DatabaseMethod("pInsertarGrupoConcepto", TipoOperacion = Crear)]
+        [DatabaseMethod("pActualizarGrupoConcepto", TipoOperacion = DatabaseTableATR.Actualizar)]
         protected override void ArmarActualizar(ref GrupoConceptoBO ObjGrupoBO)
         {
             IniServicios();
@@ -152,7 +152,7 @@ namespace Drarara.Nomina.BusinessObject
             ObjGrupoBO.ActualizarObjetoBaseDesdeObjeto<DataBaseBO>(objRetGrupo, true);
             ObjGrupoBO.ReiniciarObjetoViejo();
         }
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseMethodAttribute.TipoOperacionMetodo.Aux)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             IniServicios();

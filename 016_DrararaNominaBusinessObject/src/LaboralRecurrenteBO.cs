@@ -1,5 +1,5 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -11,7 +11,7 @@ namespace Drarara.Nomina.BusinessObject
     [Serializable]
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
     [DatabaseTableAttribute("SNREN_CR")]
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 8, CRUD = CRUDOperation.Insertar, ValorCtte = "co_calen" )]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 8, CRUD = (int)CRUD.Insert, ValorCtte = "co_calen" )]
     public class LaboralRecurrenteBO : BaseFechaRecurrenteBO
     {
         #region Atributos

@@ -5,11 +5,10 @@ namespace Drarara.Nomina.BusinessObject
     using System;
     using System.Web.Services;
     using System.Windows.Forms;
-    using DatabaseTableATR;
-    using Objeto.Usuario;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
     using Drarara.Nomina.BusinessObject.LicenciamientoServices;
-    using Drarara.Nomina.BusinessObject.ServiceLPlus;
-    using Drarara.Nomina.Exceptions.Business;
+    using Drarara.Nomina.BusinessObject.WSLplus;
+    using Drarara.Exceptions.Business;
     using System.Resources;
     using System.Reflection;
     using System.Threading;
@@ -547,7 +546,7 @@ namespace Drarara.Nomina.BusinessObject
                 if (objServiciosLicenciamiento.Licenciar(this.ConvertirAXml()))
                     DrararaBO.Instancia.IsDemo = false;
                 else
-                    throw new Exceptions.Business.DrararaBusinessException("LicenciamientoBO", "El número de autorización es inválido", 4010);
+                    throw new Drarara.Exceptions.Business.DrararaBusinessException("LicenciamientoBO", "El número de autorización es inválido", 4010);
             }
             catch (System.Web.Services.Protocols.SoapException sE)
             {
@@ -573,12 +572,12 @@ namespace Drarara.Nomina.BusinessObject
             // The returned object starts from ValoresPorDefecto. Only the fields assigned below
             // differ from those defaults, and this instance is not modified.
             LicenciamientoBO licenciamientoBO = new LicenciamientoBO();
-            ServiceLPlus.ServiceLPlus servlplus;
+            ServiceLPLus servlplus;
             IWebProxy proxy;
             String sMensajeExc;
             try
             {
-                servlplus = new ServiceLPlus.ServiceLPlus();
+                servlplus = new ServiceLPLus();
                 proxy = WebRequest.DefaultWebProxy;
                 servlplus.Proxy = proxy;
                 if (!string.IsNullOrEmpty(proxy.ToString()))

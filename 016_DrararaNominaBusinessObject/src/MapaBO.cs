@@ -1,11 +1,9 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.ComponentModel;
-using PantalladeBusqueda;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using PantallaErrorFormulario;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
-using DatabaseTablaBO;
 using System.Runtime.Remoting.Metadata;
 
 namespace Drarara.Nomina.BusinessObject
@@ -26,10 +24,10 @@ namespace Drarara.Nomina.BusinessObject
         /// The Co_MapaOri mapping is read from the old object and used only in the update's WHERE.
         /// The row is located by the key as loaded, while Co_Mapa carries the edited key.
         /// </summary>
-        [DatabaseColumn("Co_MapaOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = ColumnsCRUD.UpdateWhere)]
+        [DatabaseColumn("Co_MapaOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Update)]
         [IfCombo(0, "Código Mapa")]
         [StringLengthValidator(1, 6, Ruleset = "RuleSet", MessageTemplate = "El código para Mapa debe estar entre 1 y 6 caracteres")]
-        [DatabaseColumn("Co_Mapa", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = ColumnsCRUD.Insert | ColumnsCRUD.Update | ColumnsCRUD.Search)]
+        [DatabaseColumn("Co_Mapa", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public String Pk_Co_Mapa
         {
             set
@@ -117,7 +115,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Same pairing as the map code: ProductoOri locates the row on update, and Producto holds
         /// the current value.
         /// </summary>
-        [DatabaseColumn("ProductoOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = ColumnsCRUD.UpdateWhere)]
+        [DatabaseColumn("ProductoOri", ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Update)]
         [DatabaseColumn("Producto", ColumnDomain.Char, Size = 6, IsPk = true)]
         public String Pk_Producto
         {
@@ -191,7 +189,7 @@ namespace Drarara.Nomina.BusinessObject
 
 
 
-        [DatabaseMethod("pSeleccionarMapa", TipoOperacion = TipoOperacion.Select)]
+        [DatabaseMethod("pSeleccionarMapa", TipoOperacion = Buscar)]
         protected override MapaBO ArmarObtenerObjeto(PK_MapaBO ObjPk_mapa)
         {
             // Every service method reinitialises the proxy first. This is needed because
@@ -202,7 +200,7 @@ namespace Drarara.Nomina.BusinessObject
             return objMapa;
         }
 
-        [DatabaseMethod("pObtenerTablaStrMapa", TipoOperacion = TipoOperacion.SelectPrimero)]
+        [DatabaseMethod("pObtenerTablaStrMapa", TipoOperacion = Navegar)]
         protected override MapaBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -210,7 +208,7 @@ namespace Drarara.Nomina.BusinessObject
             return objMapa;
         }
 
-        [DatabaseMethod("pObtenerTablaStrMapa", TipoOperacion = TipoOperacion.SelectPrimero)]
+        [DatabaseMethod("pObtenerTablaStrMapa", TipoOperacion = Navegar)]
         protected override MapaBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -218,7 +216,7 @@ namespace Drarara.Nomina.BusinessObject
             return objMapa;
         }
 
-        [DatabaseMethod("pObtenerTablaStrMapa", TipoOperacion = TipoOperacion.SelectPrimero)]
+        [DatabaseMethod("pObtenerTablaStrMapa", TipoOperacion = Navegar)]
         protected override MapaBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -230,7 +228,7 @@ namespace Drarara.Nomina.BusinessObject
             return ObjOtrMapa;
         }
 
-        [DatabaseMethod("pObtenerTablaStrMapa", TipoOperacion = TipoOperacion.SelectPrimero)]
+        [DatabaseMethod("pObtenerTablaStrMapa", TipoOperacion = Navegar)]
         protected override MapaBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios(); 
@@ -242,9 +240,9 @@ namespace Drarara.Nomina.BusinessObject
             return ObjOtrMapa;
         }
 
-        [DatabaseMethod("pInsertarMapa", TipoOperacion = TipoOperacion.Insert)]
-        [DatabaseMethod("pActualizarMapa", TipoOperacion = TipoOperacion.Update)]
-        [DatabaseMethod("pEliminarMapa", TipoOperacion = TipoOperacion.Delete)]
+        [DatabaseMethod("pInsertarMapa", TipoOperacion = Crear)]
+        [DatabaseMethod("pActualizarMapa", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pEliminarMapa", TipoOperacion = Eliminar)]
         protected override void ArmarActualizar(ref MapaBO objMapa)
         {
             Boolean bCambioMapa = false;

@@ -1,9 +1,9 @@
 namespace Drarara.Nomina.BusinessObject
 {
-    using DatabaseTableATR;
-    using PantalladeBusqueda;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
     using Drarara.Nomina.BusinessObject.MonedaServices;
-    using Drarara.Nomina.Exceptions.Business;
+    using Drarara.Exceptions.Business;
     using Drarara.Nomina.Objeto.Usuario;
     using System;
     using System.ComponentModel;
@@ -14,7 +14,7 @@ namespace Drarara.Nomina.BusinessObject
     /// A currency and its TasaBO rows. Every load, navigation and save goes through the
     /// MonedaServices web service, with XML passed both ways.
     /// </summary>
-    [Serializable, SoapType(XmlNamespace="http://ProfitPlus/"), DatabaseTable("snMoneda", new string[0]), DatabaseColumn("Campo", ColumnDomain.Char, Size=12, CRUD=0x20, ValorCtte="co_mone")]
+    [Serializable, SoapType(XmlNamespace="http://ProfitPlus/"), DatabaseTable("snMoneda"), DatabaseColumn("Campo", ColumnDomain.Char, Size=12, CRUD=0x20, ValorCtte="co_mone")]
     public class MonedaBO : TablaConRenglonesBO<PK_MonedaBO, MonedaBO, PK_TasaBO, TasaBO>, IPKMonedaBO
     {
         /// <summary>

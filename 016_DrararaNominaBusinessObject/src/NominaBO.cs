@@ -1,6 +1,7 @@
 using System;
+using static Drarara.Nomina.BusinessObject.GeneralBO;
 using System.Data;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.ComponentModel;
 using Drarara.Administrativo.BusinessObject;
 
@@ -49,8 +50,8 @@ namespace Drarara.Nomina.BusinessObject
         /// Update is sent both the current receipt number and RECI_NUMOri, which is flagged to come
         /// from the old object. Insert and select use reci_num only.
         /// </summary>
-        [DatabaseColumn("RECI_NUMOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = DatabaseColumnAttribute.CrudOperationType.Update)]
-        [DatabaseColumn("reci_num", ColumnDomain.Integer, IsPk = true, CRUD = DatabaseColumnAttribute.CrudOperationType.Insert | DatabaseColumnAttribute.CrudOperationType.Select | DatabaseColumnAttribute.CrudOperationType.Update)]
+        [DatabaseColumn("RECI_NUMOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Update)]
+        [DatabaseColumn("reci_num", ColumnDomain.Integer, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         
         public int Pk_Reci_Num
         {
@@ -153,7 +154,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Select only. It is filled by the concept lookup and raises no change events, so it does
         /// not mark the line as changed.
         /// </summary>
-        [DatabaseColumn("DES_CONCE", ColumnDomain.VarChar, Size = 100, CRUD = DatabaseColumnAttribute.CrudOperationType.Select)]
+        [DatabaseColumn("DES_CONCE", ColumnDomain.VarChar, Size = 100, CRUD = (int)CRUD.Select)]
         public string Des_Conce
         {
             get { return objNomina.Des_Conce; }
@@ -505,9 +506,9 @@ namespace Drarara.Nomina.BusinessObject
             throw  new Exception("The method or operation is not implemented.");
         }
 
-       [DatabaseMethod("pInsertarNomina", TipoOperacion = DatabaseMethodAttribute.TipoOperacionMetodo.Insert)]
-       [DatabaseMethod("pEliminarNomina", TipoOperacion = DatabaseMethodAttribute.TipoOperacionMetodo.Delete)]
-       [DatabaseMethod("pActualizarNomina", TipoOperacion = DatabaseMethodAttribute.TipoOperacionMetodo.Update)]
+       [DatabaseMethod("pInsertarNomina", TipoOperacion = Crear)]
+       [DatabaseMethod("pEliminarNomina", TipoOperacion = Eliminar)]
+       [DatabaseMethod("pActualizarNomina", TipoOperacion = DatabaseTableATR.Actualizar)]
       protected override void ArmarActualizar(ref NominaBO objeto)
         {
             throw  new Exception("The method or operation is not implemented.");

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
-using Drarara.Seguridad.BusinessObject;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -12,7 +11,7 @@ namespace Drarara.Nomina.BusinessObject
 
     [Serializable]
     [DatabaseTableAttribute("SNTIPO")]
-    [DatabaseColumnAttribute("Columna1", DatabaseTableATR.ColumnDomain.Char, Size = 8, CRUD = (int)CRUDEnum.Select, ValorCtte = "co_tipo")]
+    [DatabaseColumnAttribute("Columna1", DatabaseTableATR.ColumnDomain.Char, Size = 8, CRUD = (int)CRUD.Select, ValorCtte = "co_tipo")]
     public class PK_AgrupacionBO : ProfitPlusPkBO<PK_AgrupacionBO>, IPKAgrupacionBO
     { 
         private string pk_co_tipo;
@@ -42,9 +41,9 @@ namespace Drarara.Nomina.BusinessObject
         /// Co_Tipo is used for Update, CampoClave1 for Select and Co_TipoOri for the Original
         /// operation. All three are Char of 8, so a change to the width must touch every attribute.
         /// </summary>
-        [DatabaseColumnAttribute("Co_Tipo", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUDEnum.Update)]
-        [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUDEnum.Select)]
-        [DatabaseColumnAttribute("Co_TipoOri", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUDEnum.Original)]
+        [DatabaseColumnAttribute("Co_Tipo", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Update)]
+        [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumnAttribute("Co_TipoOri", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Delete)]
         public string Pk_Co_Tipo
         {
             get

@@ -1,5 +1,5 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.BusinessObject;
 
 namespace Drarara.Nomina.BusinessObject

@@ -4,7 +4,7 @@ namespace Drarara.Nomina.BusinessObject
 
     using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
-    using DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
     /// <summary>
     /// Clase componente para el manejo de la tabla SNASI_CO en la base de datos.<br/>
@@ -12,7 +12,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>        
     [System.Serializable]
     [DatabaseTable("SNASI_CO")]
-    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 12, CRUD = Crud.FormatoTabla, ValorCtte = "codigo")]
+    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 12, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "codigo")]
     public class PK_AsignacionConceptoBO : ProfitPlusPkBO<PK_AsignacionConceptoBO>,IPKAsignacionConceptoBO
     {
         #region Variables
@@ -34,9 +34,9 @@ namespace Drarara.Nomina.BusinessObject
         /// One value is mapped three ways, each 12 characters wide: Codigo for select, CodigoOri
         /// for delete, CampoClave1 for the table format.
         /// </summary>
-        [DatabaseColumn("Codigo", ColumnDomain.Char, IsPk = true, Size = 12, CRUD = Crud.Seleccionar)]
-        [DatabaseColumn("CodigoOri", ColumnDomain.Char, IsPk = true, Size =12,CRUD = Crud.Eliminar)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, IsPk = true, Size = 12, CRUD = Crud.FormatoTabla)]
+        [DatabaseColumn("Codigo", ColumnDomain.Char, IsPk = true, Size = 12, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("CodigoOri", ColumnDomain.Char, IsPk = true, Size =12,CRUD = (int)CRUD.Delete)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, IsPk = true, Size = 12, CRUD = DatabaseTableATR.ProximoCodigo)]
         public string Pk_Codigo
         {
             get

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
-using Drarara.Seguridad.BusinessObject;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -12,7 +11,7 @@ namespace Drarara.Nomina.BusinessObject
 
     [Serializable]
     [DatabaseTableAttribute("SNCALEN")]
-    [DatabaseColumnAttribute("Columna1", DatabaseTableATR.ColumnDomain.Char, Size = 8, CRUD = (int)CRUDEnum.Select, ValorCtte = "co_calen")]
+    [DatabaseColumnAttribute("Columna1", DatabaseTableATR.ColumnDomain.Char, Size = 8, CRUD = (int)CRUD.Select, ValorCtte = "co_calen")]
     public class PK_CalendarioBO : ProfitPlusPkBO<PK_CalendarioBO>, IPKCalendarioBO
     {
         private string pk_co_calen;
@@ -41,9 +40,9 @@ namespace Drarara.Nomina.BusinessObject
         /// for Select and Co_Calen for Update. All three are Char of 8, so a change to the key
         /// width must touch every attribute.
         /// </summary>
-        [DatabaseColumnAttribute("Co_CalenOri", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUDEnum.Original)]
-        [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUDEnum.Select)]
-        [DatabaseColumnAttribute("Co_Calen", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUDEnum.Update)]
+        [DatabaseColumnAttribute("Co_CalenOri", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Delete)]
+        [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumnAttribute("Co_Calen", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Update)]
         public string Pk_Co_Calen
         {
             get

@@ -1,12 +1,12 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 namespace Drarara.Nomina.BusinessObject
 {
     /// <summary>
     /// Clave primaria de BO correspondiente a la tabla SNCALENROTA
     /// </summary>
     [DatabaseTableAttribute("SNCALENROTA")]
-    [DatabaseColumnAttribute("Columna1", ColumnDomain.Char, Size = 12, CRUD = (int)Crud.WHERE, ValorCtte = "co_calen")]
+    [DatabaseColumnAttribute("Columna1", ColumnDomain.Char, Size = 12, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_calen")]
     [Serializable]
     public class PK_CalendarioRotativoBO : ProfitPlusPkBaseBO, IPKCalendarioRotativoBO
     {
@@ -46,8 +46,8 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad Pk_Co_Calen
         /// </summary>
-        [DatabaseColumnAttribute("Co_Calen", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(Crud.SEARCH|Crud.DELETE))]
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.VarChar,Size=20, IsPk = true, CRUD = (int)(Crud.WHERE))]
+        [DatabaseColumnAttribute("Co_Calen", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Select | CRUD.Delete))]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.VarChar,Size=20, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public string Pk_Co_Calen
         {
             // The same code maps as Char 12 for SEARCH and DELETE but as VarChar 20 for
@@ -65,7 +65,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad pk_Co_Departamento
         /// </summary>
-        [DatabaseColumnAttribute("Co_Depart", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(Crud.DELETE))]
+        [DatabaseColumnAttribute("Co_Depart", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Delete)]
         public string Pk_Co_Departamento
         {
             // The department takes part only in DELETE, together with Co_Calen.
@@ -83,7 +83,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad Mes
         /// </summary>
-        [DatabaseColumnAttribute("mes", ColumnDomain.Integer, IsPk = true, CRUD = (int)(Crud.FILTRO))]
+        [DatabaseColumnAttribute("mes", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Select)]
         public int Mes
         {
             set
@@ -98,7 +98,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad Anho
         /// </summary>
-        [DatabaseColumnAttribute("anho", ColumnDomain.Integer, IsPk = true, CRUD = (int)(Crud.FILTRO))]
+        [DatabaseColumnAttribute("anho", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Select)]
         public int Anho
         {
             set

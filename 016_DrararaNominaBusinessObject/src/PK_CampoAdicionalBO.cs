@@ -1,9 +1,7 @@
 using System;
 using System.Xml.Serialization;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.BusinessObjects;
-using Drarara.Administrativo.BusinessObjects.Atributos;
-using StClass;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -11,8 +9,8 @@ namespace Drarara.Nomina.BusinessObject
     /// Clase que representa la PK de SNCAMPADI.
     /// </summary>
     [Serializable]
-    [DatabaseColumnAttribute("Columna1", ColumnDomain.Char, Size = 8, CRUD = ((int)CRUD.TODOS_CLAUSULAS), ValorCtte = "co_campadi")]
-    [DatabaseColumnAttribute("Columna2", ColumnDomain.Char, Size = 8, CRUD = ((int)CRUD.TODOS_CLAUSULAS), ValorCtte = "co_grupadi")]
+    [DatabaseColumnAttribute("Columna1", ColumnDomain.Char, Size = 8, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_campadi")]
+    [DatabaseColumnAttribute("Columna2", ColumnDomain.Char, Size = 8, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_grupadi")]
     [DatabaseTable("SNCAMPADI")]
     public class PK_CampoAdicionalBO: ProfitPlusPkBO<PK_CampoAdicionalBO>, IPKCampoAdicionalBO
     {
@@ -64,9 +62,9 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// PK_Co_Campadi
         /// </summary>
-        [DatabaseColumnAttribute("Co_Campadi", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = ((int)CRUD.ALTA | (int)CRUD.MODIFICAR)),
-        DatabaseColumnAttribute("Co_CampadiOri", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = ((int)CRUD.MODIFICAR_SOLOWHERE)),
-        DatabaseColumnAttribute("CampoClave1", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = ((int)CRUD.TODOS_CLAUSULAS))]
+        [DatabaseColumnAttribute("Co_Campadi", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Update)),
+        DatabaseColumnAttribute("Co_CampadiOri", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Update),
+        DatabaseColumnAttribute("CampoClave1", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public string Pk_Co_Campadi
         {
             // Each key value feeds three columns. The plain one serves ALTA and MODIFICAR, the Ori
@@ -79,9 +77,9 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// PK_Co_Grupadi
         /// </summary>
-        [DatabaseColumnAttribute("Co_GrupadiOri", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = ((int)CRUD.MODIFICAR_SOLOWHERE)),
-         DatabaseColumnAttribute("CampoClave2", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = ((int)CRUD.TODOS_CLAUSULAS)),
-            DatabaseColumnAttribute("Co_Grupadi", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = ((int)CRUD.ALTA | (int)CRUD.MODIFICAR))]
+        [DatabaseColumnAttribute("Co_GrupadiOri", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Update),
+         DatabaseColumnAttribute("CampoClave2", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo),
+            DatabaseColumnAttribute("Co_Grupadi", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Update))]
         public string Pk_Co_Grupadi
         {
             get { return pk_co_grupadi; }

@@ -5,7 +5,7 @@ using Drarara.BusinessObject;
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Objeto.Usuario;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 
 
@@ -15,7 +15,7 @@ namespace Drarara.Nomina.BusinessObject
 {
     [Serializable]
     [DatabaseTableAttribute("SNVARIA")]
-    [DatabaseColumnAttribute("Columna1", ColumnDomain.Char, CRUD = Crud.READ, Size = 12, ValorCtte = "co_var")]
+    [DatabaseColumnAttribute("Columna1", ColumnDomain.Char, CRUD = (int)CRUD.Select, Size = 12, ValorCtte = "co_var")]
     public class PK_CampoTrabajadorBO : ProfitPlusPkBO<PK_CampoTrabajadorBO>, IPKCampoTrabajadorBO
     {
         #region Atributos
@@ -48,9 +48,9 @@ namespace Drarara.Nomina.BusinessObject
         /// One value is bound to three column names by operation. The read mapping is VarChar of
         /// 20, while the insert and update mappings are Char of 12.
         /// </summary>
-        [DatabaseColumnAttribute("Co_VarOri", ColumnDomain.Char, IsPk = true, CRUD = Crud.UPDATE, Size = 12)]
-        [DatabaseColumnAttribute("Co_Var", ColumnDomain.Char, IsPk = true, CRUD = Crud.INSERT, Size = 12)]
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.VarChar, IsPk = true, CRUD = Crud.READ, Size = 20)]
+        [DatabaseColumnAttribute("Co_VarOri", ColumnDomain.Char, IsPk = true, CRUD = (int)CRUD.Update, Size = 12)]
+        [DatabaseColumnAttribute("Co_Var", ColumnDomain.Char, IsPk = true, CRUD = (int)CRUD.Insert, Size = 12)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.VarChar, IsPk = true, CRUD = (int)CRUD.Select, Size = 20)]
         public string Pk_Co_Var
         {
             get

@@ -1,6 +1,6 @@
 using System;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -10,8 +10,8 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTable("SNEM_VA")]
-    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 12, CRUD = CRUD.GET_UPD_ESP_FILTER, ValorCtte = "co_var")]
-    [DatabaseColumn("Columna2", ColumnDomain.Char, Size = 17, CRUD = CRUD.GET_UPD_ESP_FILTER, ValorCtte = "cod_emp")]
+    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 12, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_var")]
+    [DatabaseColumn("Columna2", ColumnDomain.Char, Size = 17, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "cod_emp")]
     public class PK_CampoTrabajadorRenglonBO : ProfitPlusPkBaseBO, IPKCampoTrabajadorRenglonBO
     {
         #region Variables Privadas
@@ -28,9 +28,9 @@ namespace Drarara.Nomina.BusinessObject
         /// Feeds CampoClave1, Co_Var and Co_VarOri, in the same way Pk_Cod_Emp feeds the second
         /// key's columns.
         /// </summary>
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CRUD.GET_UPD_ESP_FILTER)]
-        [DatabaseColumn("Co_Var", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CRUD.INS_UPD_FILTER)]
-        [DatabaseColumn("Co_VarOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CRUD.WHERE_FILTER)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
+        [DatabaseColumn("Co_Var", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
+        [DatabaseColumn("Co_VarOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Select)]
         public string Pk_Co_Var
         {
             get { return pk_co_var; }
@@ -44,9 +44,9 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("CampoClave2", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = CRUD.GET_UPD_ESP_FILTER)]
-        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = CRUD.WHERE_FILTER)]
-        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = CRUD.INS_UPD_FILTER)]
+        [DatabaseColumn("CampoClave2", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
+        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public string Pk_Cod_Emp
         {
             get { return pk_cod_emp; }

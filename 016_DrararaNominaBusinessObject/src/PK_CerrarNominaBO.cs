@@ -1,5 +1,5 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -8,7 +8,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable()]
     [DatabaseTable("SNCERNOMI")]
-    [DatabaseColumn(nombreCampo: "Columna1", tipo: ColumnDomain.Integer, CRUD = (int)OperacionCRUD.DeleteFilter, ValorCtte = "co_cernomi")]
+    [DatabaseColumn("Columna1", ColumnDomain.Integer, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_cernomi")]
     public class PK_CerrarNominaBO : ProfitPlusPkBO<PK_CerrarNominaBO>, IPKCerrarNominaBO
     {
         private int pk_Co_CerNomi;
@@ -43,9 +43,9 @@ namespace Drarara.Nomina.BusinessObject
         /// One key value maps to three columns by operation: CampoClave1 for delete filters,
         /// Co_CerNomiOri for filters and Co_CerNomi for inserts.
         /// </summary>
-        [DatabaseColumn(nombreCampo: "CampoClave1", tipo: ColumnDomain.Integer, IsPk = true, CRUD = (int)OperacionCRUD.DeleteFilter)]
-        [DatabaseColumn(nombreCampo: "Co_CerNomiOri", tipo: ColumnDomain.Integer, IsPk = true, CRUD = (int)OperacionCRUD.Filter)]
-        [DatabaseColumn(nombreCampo: "Co_CerNomi", tipo: ColumnDomain.Integer, IsPk = true, CRUD = (int)OperacionCRUD.Insert)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
+        [DatabaseColumn("Co_CerNomiOri", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Co_CerNomi", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Insert)]
         public int Pk_Co_CerNomi
         {
             get { return pk_Co_CerNomi; }

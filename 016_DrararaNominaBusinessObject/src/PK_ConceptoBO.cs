@@ -1,9 +1,7 @@
 using System;
 using System.Xml.Serialization;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.BusinessObjects;
-using Drarara.Administrativo.BusinessObjects.Atributos;
-using StClass;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -12,7 +10,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTable("SNCONCEP")]
-    [DatabaseColumnAttribute("Columna1", ColumnDomain.VarChar, Size = 20, CRUD = ((int)CRUD.TODOS_CLAUSULAS), ValorCtte = "co_conce")]
+    [DatabaseColumnAttribute("Columna1", ColumnDomain.VarChar, Size = 20, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_conce")]
     public class PK_ConceptoBO : ProfitPlusPkBO<PK_ConceptoBO>, IPKConceptoBO
     {
         #region Variables
@@ -57,9 +55,9 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Pk_Co_Conce
         /// </summary>
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = ((int)CRUD.TODOS_CLAUSULAS)),
-        DatabaseColumnAttribute("Co_Conce", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = ((int)CRUD.ALTA | (int)CRUD.MODIFICAR)),
-        DatabaseColumnAttribute("Co_ConceOri", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = ((int)CRUD.MODIFICAR_SOLOWHERE))]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo),
+        DatabaseColumnAttribute("Co_Conce", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Update)),
+        DatabaseColumnAttribute("Co_ConceOri", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Update)]
         public string Pk_Co_Conce
         {
             get { return pk_co_conce; }

@@ -5,7 +5,7 @@ using Microsoft.Win32;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Exceptions;
@@ -18,7 +18,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTable("SNCONSECUTIVO")]
-    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 20, CRUD = CrudType.Default, ValorCtte = "campo")]
+    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 20, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "campo")]
     public class PK_ConsecutivoBO : ProfitPlusPkBO<PK_ConsecutivoBO>, IPKConsecutivoBO
     {
 
@@ -74,9 +74,9 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad para el manejo del Campo en la base de datos.
         /// </summary>        
-        [DatabaseColumn("Campo", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = CrudType.Select)]
-        [DatabaseColumn("CampoOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = CrudType.Update)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = CrudType.Default)]
+        [DatabaseColumn("Campo", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("CampoOri", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = (int)CRUD.Update)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 20, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public string Pk_Campo
         {
             // Goes out as Campo on select, as CampoOri on update and as CampoClave1 otherwise. The

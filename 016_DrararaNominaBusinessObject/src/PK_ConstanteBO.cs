@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
-using Drarara.Seguridad.BusinessObject;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -11,7 +10,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>  
 
     [Serializable]
-    [DatabaseColumnAttribute("Columna1", DatabaseTableATR.ColumnDomain.Char, Size = 12, CRUD = (int)CRUDEnum.Select, ValorCtte = "co_const")]
+    [DatabaseColumnAttribute("Columna1", DatabaseTableATR.ColumnDomain.Char, Size = 12, CRUD = (int)CRUD.Select, ValorCtte = "co_const")]
     [DatabaseTableAttribute("SNCONST")]
     public class PK_ConstanteBO : ProfitPlusPkBO<PK_ConstanteBO>, IPKConstanteBO
     {
@@ -43,9 +42,9 @@ namespace Drarara.Nomina.BusinessObject
         /// CampoClave1, used for Select, is declared VarChar of 20. The original and update columns
         /// are Char of 12. A change to the key width must keep all three attributes consistent.
         /// </summary>
-        [DatabaseColumnAttribute("Co_ConstOri", DatabaseTableATR.ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUDEnum.Original)]
-        [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = (int)CRUDEnum.Select)]
-        [DatabaseColumnAttribute("Co_Const", DatabaseTableATR.ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUDEnum.Update)]
+        [DatabaseColumnAttribute("Co_ConstOri", DatabaseTableATR.ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Delete)]
+        [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumnAttribute("Co_Const", DatabaseTableATR.ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Update)]
         public string Pk_Co_Const
         {
             get

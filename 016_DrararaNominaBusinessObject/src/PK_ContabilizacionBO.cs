@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
-using Drarara.Seguridad.BusinessObject;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -12,7 +11,7 @@ namespace Drarara.Nomina.BusinessObject
     
         [Serializable]
         [DatabaseTableAttribute("SNINTEGRA")]
-        [DatabaseColumnAttribute("Columna1", DatabaseTableATR.ColumnDomain.Integer, CRUD = (int)CRUDEnum.Select, ValorCtte = "cont_num")]
+        [DatabaseColumnAttribute("Columna1", DatabaseTableATR.ColumnDomain.Integer, CRUD = (int)CRUD.Select, ValorCtte = "cont_num")]
         public class PK_ContabilizacionBO : ProfitPlusPkBO<PK_ContabilizacionBO>, IPKContabilizacionBO
         {
             /// <summary>
@@ -45,9 +44,9 @@ namespace Drarara.Nomina.BusinessObject
             /// All three key columns are Integer and carry no Size. Cont_NumOri is used for the
             /// Original operation, Cont_Num for Update and CampoClave1 for Select.
             /// </summary>
-            [DatabaseColumnAttribute("Cont_NumOri", DatabaseTableATR.ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUDEnum.Original)]
-            [DatabaseColumnAttribute("Cont_Num", DatabaseTableATR.ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUDEnum.Update)]
-            [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUDEnum.Select)]
+            [DatabaseColumnAttribute("Cont_NumOri", DatabaseTableATR.ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Delete)]
+            [DatabaseColumnAttribute("Cont_Num", DatabaseTableATR.ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Update)]
+            [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Select)]
             public int Pk_Cont_Num
             {
                 get

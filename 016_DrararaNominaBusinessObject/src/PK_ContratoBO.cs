@@ -1,9 +1,7 @@
 using System;
 using System.Xml.Serialization;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.BusinessObjects;
-using Drarara.Administrativo.BusinessObjects.Atributos;
-using StClass;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -11,7 +9,7 @@ namespace Drarara.Nomina.BusinessObject
     /// Clase que representa la PK de SNCONT.
     /// </summary>
     [Serializable]
-    [DatabaseColumnAttribute("Columna1", ColumnDomain.Char, Size = 12, CRUD = ((int)CRUD.TODOS_CLAUSULAS), ValorCtte = "co_cont")]
+    [DatabaseColumnAttribute("Columna1", ColumnDomain.Char, Size = 12, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_cont")]
     [DatabaseTable("SNCONT")]
     public class PK_ContratoBO: ProfitPlusPkBO<PK_ContratoBO>, IPKContratoBO
     {
@@ -49,9 +47,9 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// PK_Co_Cont
         /// </summary>
-        [DatabaseColumnAttribute("Co_ContOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.MODIFICAR_SOLOWHERE),
-        DatabaseColumnAttribute("Co_Cont", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = ((int)CRUD.ALTA | (int)CRUD.MODIFICAR)),
-        DatabaseColumnAttribute("CampoClave1", ColumnDomain.VarChar, Size = 12, IsPk = true, CRUD = ((int)CRUD.TODOS_CLAUSULAS))]
+        [DatabaseColumnAttribute("Co_ContOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Update),
+        DatabaseColumnAttribute("Co_Cont", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Update)),
+        DatabaseColumnAttribute("CampoClave1", ColumnDomain.VarChar, Size = 12, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public string Pk_Co_Cont
         {
             get { return pk_co_cont; }

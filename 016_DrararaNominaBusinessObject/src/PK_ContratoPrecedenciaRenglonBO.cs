@@ -1,6 +1,6 @@
 using System;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -50,15 +50,15 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Código de la Precedencia en el Renglon del Contrato
         /// </summary>
-        [DatabaseColumn("Co_Cont_PrecOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CRUDEnum.READ)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CRUDEnum.DELETE)]
-        [DatabaseColumn("Co_Cont_Prec", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CRUDEnum.CREATE)]
+        [DatabaseColumn("Co_Cont_PrecOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Delete)]
+        [DatabaseColumn("Co_Cont_Prec", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Insert)]
         public string Pk_Co_Cont_Prec { get { return pk_co_cont_prec; } set { if (pk_co_cont_prec != value) { pk_co_cont_prec = value; } } }
         /// <summary>
         /// Código del Contrato del Renglon
         /// </summary>
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CRUDEnum.DELETE)]
-        [DatabaseColumn("Co_Cont", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CRUDEnum.CREATEREAD)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Delete)]
+        [DatabaseColumn("Co_Cont", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select))]
         public string Pk_Co_Cont { get { return pk_co_cont; } set { if (pk_co_cont != value) { pk_co_cont = value; } } }
         #endregion Propiedades Primary Key
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
-using Drarara.Seguridad.BusinessObject;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.BusinessObject;
 
 namespace Drarara.Nomina.BusinessObject
@@ -12,7 +11,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>  
     [Serializable]
     [DatabaseTableAttribute("SNCONTR_POL")]
-    [DatabaseColumnAttribute("Columna1", DatabaseTableATR.ColumnDomain.Integer, CRUD = (int)CRUDEnum.Select, ValorCtte = "num_contrpol")]
+    [DatabaseColumnAttribute("Columna1", DatabaseTableATR.ColumnDomain.Integer, CRUD = (int)CRUD.Select, ValorCtte = "num_contrpol")]
     public class PK_ControlPolizaBO : ProfitPlusPkBO<PK_ControlPolizaBO>, IPKControlPolizaBO
     {
         /// <summary>
@@ -36,9 +35,9 @@ namespace Drarara.Nomina.BusinessObject
         /// CampoClave1 is used for Select, Num_Contrpol for Update and Num_ContrpolOri for the
         /// Original operation. All three are Integer and carry no Size.
         /// </summary>
-        [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUDEnum.Select)]
-        [DatabaseColumnAttribute("Num_Contrpol", DatabaseTableATR.ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUDEnum.Update)]
-        [DatabaseColumnAttribute("Num_ContrpolOri", DatabaseTableATR.ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUDEnum.Original)]
+        [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumnAttribute("Num_Contrpol", DatabaseTableATR.ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Update)]
+        [DatabaseColumnAttribute("Num_ContrpolOri", DatabaseTableATR.ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Delete)]
         public int Pk_Num_Contrpol
         {
             get

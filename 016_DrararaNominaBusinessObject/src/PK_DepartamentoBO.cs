@@ -3,10 +3,9 @@ using System.Runtime.Remoting.Metadata;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using System.Xml.Serialization;
 
-using PantalladeBusqueda;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
 
-using Drarara.Nomina.BusinessObject.BeneficiariosXEmpleadoService;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -17,7 +16,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTableAttribute("SNDEPART")]
-    [DatabaseColumn("Columna1", ColumnDomain.VarChar, Size = 20, CRUD = CRUD.GET_UPD_ESP_FILTER, ValorCtte = "co_depart")]
+    [DatabaseColumn("Columna1", ColumnDomain.VarChar, Size = 20, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_depart")]
     public class PK_DepartamentoBO : ProfitPlusPkBO<PK_DepartamentoBO>, IPKDepartamentoBO
     {
         #region Variables Privadas
@@ -51,9 +50,9 @@ namespace Drarara.Nomina.BusinessObject
         /// One code feeds three columns: Co_DepartOri filters the WHERE, Co_Depart is written on
         /// insert/update, and CampoClave1 feeds the special get/update filter.
         /// </summary>
-        [DatabaseColumn("Co_DepartOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CRUD.WHERE_FILTER)]
-        [DatabaseColumn("Co_Depart", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CRUD.INS_UPD_FILTER)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = CRUD.GET_UPD_ESP_FILTER)]
+        [DatabaseColumn("Co_DepartOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Co_Depart", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
+        [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public string Pk_Co_Depart
         {
             get { return pk_co_depart; }

@@ -1,20 +1,13 @@
 using System;
-using DatabaseTableATR;
-using Drarara.Nomina.Atributos;
-using Drarara.Nomina.BusinessObject.Switch;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Xml.Serialization;
 
-using Drarara.Nomina.Resources;
 using Drarara.Administrativo.BusinessObjects;
-using Drarara.Administrativo.BusinessObjects.Atributos;
 using System.Data.Common;
 using System.Data.SqlClient;
-using Drarara.Administrativo.BusinessObjects.DrararaException;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using System.Web.Services;
-using Drarara.Nomina.EnterpriseLibrary.Mensajes;
 
-using StClass;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -66,7 +59,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// PK_Cod_Empresa
         /// </summary>        
-        [DatabaseColumnAttribute("COD_EMPRESA", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = ((int)CRUD.MODIFICAR))]
+        [DatabaseColumnAttribute("COD_EMPRESA", ColumnDomain.Char, Size = 6, IsPk = true, CRUD = (int)CRUD.Update)]
         public string Pk_Cod_Empresa
         {
             get { return pk_cod_empresa; }

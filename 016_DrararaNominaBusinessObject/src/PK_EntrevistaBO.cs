@@ -1,6 +1,6 @@
 using System;
 using Drarara.Nomina.Exceptions;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -9,7 +9,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTable("SNENTREVISTA")]
-    [DatabaseColumn("Columna1", ColumnDomain.Integer, CRUD = EnumCRUD.Action, ValorCtte = "co_reqpers")]
+    [DatabaseColumn("Columna1", ColumnDomain.Integer, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_reqpers")]
     public class PK_EntrevistaBO : ProfitPlusPkBO<PK_EntrevistaBO>, IPKEntrevistaBO
     {
         #region Atributos Generados
@@ -22,9 +22,9 @@ namespace Drarara.Nomina.BusinessObject
         /// The same value is sent as Co_Reqpers on get, Co_ReqpersOri on delete and CampoClave1 on
         /// the action.
         /// </summary>
-        [DatabaseColumn("Co_Reqpers", ColumnDomain.Integer, IsPk = true, CRUD = EnumCRUD.Get)]
-        [DatabaseColumn("Co_ReqpersOri", ColumnDomain.Integer, IsPk = true, CRUD = EnumCRUD.Delete)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = EnumCRUD.Action)]
+        [DatabaseColumn("Co_Reqpers", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Co_ReqpersOri", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Delete)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public int Pk_Co_ReqPers
         {
             get { return pk_co_reqpers; }
@@ -32,9 +32,9 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private int pk_Reng_Num_Padre;
-        [DatabaseColumn("Reng_Num_PadreOri", ColumnDomain.Integer, IsPk = true, CRUD = EnumCRUD.Delete)]
-        [DatabaseColumn("Reng_Num_Padre", ColumnDomain.Integer, IsPk = true, CRUD = EnumCRUD.Get)]
-        [DatabaseColumn("CampoClave3", ColumnDomain.Integer, IsPk = true, CRUD = EnumCRUD.Action)]
+        [DatabaseColumn("Reng_Num_PadreOri", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Delete)]
+        [DatabaseColumn("Reng_Num_Padre", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("CampoClave3", ColumnDomain.Integer, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public int Pk_Reng_Num_Padre
         {
             get { return pk_Reng_Num_Padre; }

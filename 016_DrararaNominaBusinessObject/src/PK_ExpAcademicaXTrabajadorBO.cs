@@ -1,5 +1,5 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 
 namespace Drarara.Nomina.BusinessObject
@@ -9,7 +9,7 @@ namespace Drarara.Nomina.BusinessObject
 	/// Clave primaria de BO correspondiente a la tabla SNEMPLE_EXPA
 	/// </summary>
 	[DatabaseTableAttribute("SNEMPLE_EXPA")]
-	[DatabaseColumnAttribute("Columna1", ColumnDomain.Char, Size = 17, CRUD = (int)Crud.WHERE, ValorCtte = "cod_emp")]
+	[DatabaseColumnAttribute("Columna1", ColumnDomain.Char, Size = 17, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "cod_emp")]
 	[Serializable]
 	public class PK_ExpAcademicaXTrabajadorBO : ProfitPlusPkBO<PK_ExpAcademicaXTrabajadorBO>, IPKExpAcademicaXTrabajadorBO
 	{
@@ -52,9 +52,9 @@ namespace Drarara.Nomina.BusinessObject
 		/// <summary>
 		/// Propiedad Cod_Emp
 		/// </summary>
-		[DatabaseColumnAttribute("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)Crud.DELETE)]
-		[DatabaseColumnAttribute("CampoClave1", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)(Crud.WHERE))]
-		[DatabaseColumnAttribute("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)Crud.SEARCH)]
+		[DatabaseColumnAttribute("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Delete)]
+		[DatabaseColumnAttribute("CampoClave1", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
+		[DatabaseColumnAttribute("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Select)]
 		public string Pk_Cod_Emp
 		{
 			set

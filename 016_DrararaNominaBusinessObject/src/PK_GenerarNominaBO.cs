@@ -2,8 +2,8 @@ using System;
 using System.Runtime.Remoting.Metadata;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using System.Xml.Serialization;
-using DatabaseTableATR;
-using PantalladeBusqueda;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -12,7 +12,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTableAttribute("SNGENNOMI")]
-    [DatabaseColumn("Columna1", ColumnDomain.Integer, CRUD = CRUD.GET_UPD_ESP_FILTER, ValorCtte = "co_gennomi")]
+    [DatabaseColumn("Columna1", ColumnDomain.Integer, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_gennomi")]
     public class PK_GenerarNominaBO : ProfitPlusPkBO<PK_GenerarNominaBO>, IPKGenerarNominaBO
     {
         #region Variables Privadas
@@ -42,9 +42,9 @@ namespace Drarara.Nomina.BusinessObject
         /// One integer feeds three columns: Co_GenNomiOri for the WHERE, Co_GenNomi for
         /// insert/update and CampoClave1 for the special filter.
         /// </summary>
-        [DatabaseColumn("Co_GenNomiOri", ColumnDomain.Integer, IsPk = true, CRUD = CRUD.WHERE_FILTER)]
-        [DatabaseColumn("Co_GenNomi", ColumnDomain.Integer, IsPk = true, CRUD = CRUD.INS_UPD_FILTER)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = CRUD.GET_UPD_ESP_FILTER)]
+        [DatabaseColumn("Co_GenNomiOri", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Co_GenNomi", ColumnDomain.Integer, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public int Pk_Co_GenNomi
         {
             get { return pk_Co_GenNomi; }

@@ -1,6 +1,5 @@
 using System;
-using DatabaseTableATR;
-using LibGen;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -11,7 +10,7 @@ namespace Drarara.Nomina.BusinessObject
     [Serializable]
     [DatabaseColumn("Columna1", DatabaseTableATR.ColumnDomain.Char
            , Size = 8
-           , CRUD = CRUD.Primary
+           , CRUD = DatabaseTableATR.ProximoCodigo
            , ValorCtte = "co_grupadi"
     )]
     public class PK_GrupoCampoBO : ProfitPlusPkBO<PK_GrupoCampoBO>, IPKGrupoCampoBO
@@ -28,17 +27,17 @@ namespace Drarara.Nomina.BusinessObject
         [DatabaseColumn("CO_GRUPADI", DatabaseTableATR.ColumnDomain.Char
         , Size = 8
         , IsPk = true
-        , CRUD = CRUD.Initial
+        , CRUD = (int)CRUD.Select
        )]
         [DatabaseColumn("CO_GRUPADIOri", DatabaseTableATR.ColumnDomain.Char
         , Size = 8
         , IsPk = true
-        , CRUD = CRUD.Final
+        , CRUD = (int)CRUD.Delete
        )]
         [DatabaseColumn("CampoClave1", DatabaseTableATR.ColumnDomain.Char
         , Size = 8
         , IsPk = true
-        , CRUD = CRUD.Primary
+        , CRUD = DatabaseTableATR.ProximoCodigo
        )]
         public string Pk_Co_Grupadi
         {

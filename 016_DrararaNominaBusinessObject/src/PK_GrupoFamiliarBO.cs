@@ -1,6 +1,5 @@
 using System;
-using Drarara.Nomina.DB;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -10,8 +9,8 @@ namespace Drarara.Nomina.BusinessObject
     [Serializable()]
 
     [DatabaseTableAttribute("SNGRU_FA")]
-    [DatabaseColumn("Columna2", ColumnDomain.Char, Size = 4, CRUD = ColumnCRUD.UPDATE, ValorCtte = "co_gru_fa")]
-    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 17, CRUD = ColumnCRUD.UPDATE, ValorCtte = "cod_emp")]
+    [DatabaseColumn("Columna2", ColumnDomain.Char, Size = 4, CRUD = (int)CRUD.Update, ValorCtte = "co_gru_fa")]
+    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 17, CRUD = (int)CRUD.Update, ValorCtte = "cod_emp")]
 
     public class PK_GrupoFamiliarBO : ProfitPlusPkBO<PK_GrupoFamiliarBO>, IPKGrupoFamiliarBO
     {
@@ -50,7 +49,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad del codigo de Grupo Familiar
         /// </summary>
-        [DatabaseColumn("co_gru_fa", ColumnDomain.Char, Size = 4, IsPk = true, CRUD = ColumnCRUD.INSERT)]
+        [DatabaseColumn("co_gru_fa", ColumnDomain.Char, Size = 4, IsPk = true, CRUD = (int)CRUD.Insert)]
         public string Pk_Co_Gru_Fa
         {
             get
@@ -70,7 +69,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad de codigo de Empresa
         /// </summary>        
-        [DatabaseColumn("cod_emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = ColumnCRUD.INSERT)]
+        [DatabaseColumn("cod_emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Insert)]
         public string Pk_Cod_Emp
         {
             get

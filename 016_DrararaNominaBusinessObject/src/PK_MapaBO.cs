@@ -1,12 +1,11 @@
 using System;
-using DALC.UtilidadTablas;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
 namespace Drarara.Nomina.BusinessObject
 {
     using System;
-    using DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
     using Drarara.BusinessObject;
 
@@ -15,7 +14,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTableAttribute("MPMAPA")]
-    [DatabaseColumn("Columna1", ColumnDomain.VarChar, Size = 20, CRUD = Crud.CrAd, ValorCtte = "co_mapa")]
+    [DatabaseColumn("Columna1", ColumnDomain.VarChar, Size = 20, CRUD = (int)CRUD.Insert, ValorCtte = "co_mapa")]
     public class PK_MapaBO : ProfitPlusPkBO<PK_MapaBO>, IPKMapaBO
     {
         protected string pk_co_mapa;
@@ -42,9 +41,9 @@ namespace Drarara.Nomina.BusinessObject
         /// One value is bound to three columns, chosen by operation: CampoClave1 on create/add,
         /// CO_MAPAOri on update, CO_MAPA on read. The sizes differ (20 versus 6).
         /// </summary>
-        [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 20, CRUD = Crud.CrAd, IsPk = true)]
-        [DatabaseColumn("CO_MAPAOri", ColumnDomain.Char, Size = 6, CRUD = Crud.Up, IsPk = true)]
-        [DatabaseColumn("CO_MAPA", ColumnDomain.Char, Size = 6, CRUD = Crud.Re, IsPk = true)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 20, CRUD = (int)CRUD.Insert, IsPk = true)]
+        [DatabaseColumn("CO_MAPAOri", ColumnDomain.Char, Size = 6, CRUD = (int)CRUD.Update, IsPk = true)]
+        [DatabaseColumn("CO_MAPA", ColumnDomain.Char, Size = 6, CRUD = (int)CRUD.Select, IsPk = true)]
         public string Pk_Co_Mapa
         {
             get
@@ -62,9 +61,9 @@ namespace Drarara.Nomina.BusinessObject
         /// Same per-operation binding as Pk_Co_Mapa: PRODUCTOOri on update, Producto on create/add,
         /// PRODUCTO on read.
         /// </summary>
-        [DatabaseColumn("PRODUCTOOri", ColumnDomain.Char, Size = 6, CRUD = Crud.Up, IsPk = true)]
-        [DatabaseColumn("Producto", ColumnDomain.Char, Size = 6, CRUD = Crud.CrAd, IsPk = true)]
-        [DatabaseColumn("PRODUCTO", ColumnDomain.Char, Size = 6, CRUD = Crud.Re, IsPk = true)]
+        [DatabaseColumn("PRODUCTOOri", ColumnDomain.Char, Size = 6, CRUD = (int)CRUD.Update, IsPk = true)]
+        [DatabaseColumn("Producto", ColumnDomain.Char, Size = 6, CRUD = (int)CRUD.Insert, IsPk = true)]
+        [DatabaseColumn("PRODUCTO", ColumnDomain.Char, Size = 6, CRUD = (int)CRUD.Select, IsPk = true)]
         public string Pk_Producto
         {
             get

@@ -3,22 +3,13 @@ using System.Windows.Forms;
 using System.Runtime.Remoting.Metadata;
 using System.Xml.Serialization;
 using Drarara.Administrativo.BusinessObject;
-using Drarara.Administrativo.BusinessObjects.Averias;
-using Drarara.Administrativo.BusinessObjects.CxP;
-using Drarara.Administrativo.BusinessObjects.Inventario;
-using Drarara.Administrativo.BusinessObjects.More;
-using Drarara.Administrativo.BusinessObjects.NIIF;
-using Drarara.Administrativo.BusinessObjects.Nomina;
-using Drarara.Administrativo.BusinessObjects.Reportes;
-using Drarara.Administrativo.Server;
 using Drarara.BusinessObject;
-using Drarara.Nomina.BusinessObject.DocumentoNomina;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Business;
 using Drarara.Nomina.Objeto.Usuario;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using PantalladeBusqueda;
-using DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Transactions;
 
 

@@ -1,7 +1,7 @@
 namespace Drarara.Nomina.BusinessObject
 {
     using System;
-    using DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
     
 
    
@@ -10,7 +10,7 @@ namespace Drarara.Nomina.BusinessObject
     /// Clave primaria de BO correspondiente a la tabla SNPOLITRAB
     /// </summary>
     [DatabaseTableAttribute("SNPOLITRAB")]
-    [DatabaseColumnAttribute("Columna1", ColumnDomain.Integer, CRUD = (int)Crud.WHERE, ValorCtte = "num_contrpol")]
+    [DatabaseColumnAttribute("Columna1", ColumnDomain.Integer, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "num_contrpol")]
     [Serializable]
     public class PK_PolizaTrabajadorBO : ProfitPlusPkBO<PK_PolizaTrabajadorBO>, IPKPolizaTrabajadorBO
     {
@@ -50,9 +50,9 @@ namespace Drarara.Nomina.BusinessObject
         /// One integer value maps to three names: Num_ContrPol for SEARCH, Num_ContrPolOri for
         /// DELETE and CampoClave1 for WHERE. The setter raises no change event.
         /// </summary>
-        [DatabaseColumnAttribute("Num_ContrPol", ColumnDomain.Integer, IsPk = true, CRUD = (int)(Crud.SEARCH))]
-        [DatabaseColumnAttribute("Num_ContrPolOri", ColumnDomain.Integer, IsPk = true, CRUD = (int)Crud.DELETE)]
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = (int)(Crud.WHERE))]
+        [DatabaseColumnAttribute("Num_ContrPol", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumnAttribute("Num_ContrPolOri", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Delete)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public int Pk_Num_ContrPol
         {
             set

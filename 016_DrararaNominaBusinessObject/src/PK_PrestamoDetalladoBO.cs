@@ -1,6 +1,5 @@
 using System;
-using DatabaseTableATR;
-using GeneralBOAtributos;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Runtime.Remoting.Metadata;
 
 namespace Drarara.Nomina.BusinessObject
@@ -11,7 +10,7 @@ namespace Drarara.Nomina.BusinessObject
     [Serializable]
     [SoapType(XmlNamespace = "http://ProfitPlus/")]
     [DatabaseTable("SNPRESDET")] // GENERADO
-    [DatabaseColumn("Columna1", ColumnDomain.Integer, CRUD = CRUD.Update | CRUD.Delete | CRUD.Select, ValorCtte = "co_presdet")]
+    [DatabaseColumn("Columna1", ColumnDomain.Integer, CRUD = (int)(CRUD.Select | CRUD.Update | CRUD.Delete), ValorCtte = "co_presdet")]
     public class PK_PrestamoDetalladoBO : ProfitPlusPkBO<PK_PrestamoDetalladoBO>, IPKPrestamoDetalladoBO
     {
 
@@ -36,9 +35,9 @@ namespace Drarara.Nomina.BusinessObject
         /// The integer key maps to three columns: Co_presdet on insert, Co_presdetOri on update and
         /// delete, and CampoClave1 on select.
         /// </summary>
-        [DatabaseColumn("Co_presdet", ColumnDomain.Integer, IsPk = true, CRUD = CRUD.Insert)]
-        [DatabaseColumn("Co_presdetOri", ColumnDomain.Integer, IsPk = true, CRUD = CRUD.UpdateDelete)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = CRUD.Select)]
+        [DatabaseColumn("Co_presdet", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Insert)]
+        [DatabaseColumn("Co_presdetOri", ColumnDomain.Integer, IsPk = true, CRUD = (int)(CRUD.Update | CRUD.Delete))]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Select)]
         public int Pk_Co_presdet
         {
             set

@@ -1,5 +1,5 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 
 namespace Drarara.Nomina.BusinessObject

@@ -5,7 +5,7 @@ using Microsoft.Win32;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Exceptions;
@@ -21,8 +21,8 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTable("SNRECIBO")]
-    [DatabaseColumn("Columna1", ColumnDomain.Integer, CRUD = CrudType.Default, ValorCtte = "reci_num")]
-    [DatabaseColumn("Columna2", ColumnDomain.Char, Size = 17, CRUD = CrudType.Default, ValorCtte = "cod_emp")]
+    [DatabaseColumn("Columna1", ColumnDomain.Integer, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "reci_num")]
+    [DatabaseColumn("Columna2", ColumnDomain.Char, Size = 17, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "cod_emp")]
     public class PK_ReciboBO : ProfitPlusPkBO<PK_ReciboBO>, IPKReciboBO
     {
         #region Constructores
@@ -94,9 +94,9 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad para el manejo de la Reci_Num de la tabla Recibo en la base de datos.
         /// </summary>        
-        [DatabaseColumn("Reci_Num", ColumnDomain.Integer, IsPk = true, CRUD = CrudType.Select)]
-        [DatabaseColumn("Reci_NumOri", ColumnDomain.Integer, IsPk = true, CRUD = CrudType.Delete)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = CrudType.Default)]
+        [DatabaseColumn("Reci_Num", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Reci_NumOri", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Delete)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public int Pk_Reci_Num
         {
             // Goes out as Reci_Num on select, as Reci_NumOri on delete and as CampoClave1
@@ -108,7 +108,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad para el manejo del Cod_Emp de la tabla Recibo en la base de datos.
         /// </summary>        
-        [DatabaseColumn("CampoClave2", ColumnDomain.Char, CRUD = CrudType.Default)]
+        [DatabaseColumn("CampoClave2", ColumnDomain.Char, CRUD = DatabaseTableATR.ProximoCodigo)]
         public string Cod_Emp
         {
             // Assigned without the equality guard the other setters use.
@@ -119,7 +119,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad para el manejo del Contexto del Recibo en la base de datos.
         /// </summary>        
-        [DatabaseColumn("Contexto", ColumnDomain.Integer, CRUD = CrudType.Select | CrudType.Default)]
+        [DatabaseColumn("Contexto", ColumnDomain.Integer, CRUD = (int)CRUD.Select)]
         public GeneralBO.ContextoMenu Contexto
         {
             // Mapped to an integer column, so the enum travels as its numeric value.

@@ -4,19 +4,15 @@ using System.Data;
 
 using Drarara.BusinessObject;
 
-using Drarara.ProfitSQLHelper;
-using Drarara.Persistencia;
-using Drarara.Nomina.Resources;
 
-using DatabaseTableATR;
-using DatabaseIndexATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using DevExpress.XtraReports.UI;
 
 namespace Drarara.Nomina.BusinessObject
 {
     [Serializable()]
     [DatabaseTable("SNReciboPdfGen")]
-    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 8, CRUD = DatabaseCRUDAction.Update, ValorCtte = "co_Recibo_Pdf")]
+    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 8, CRUD = (int)CRUD.Update, ValorCtte = "co_Recibo_Pdf")]
      public class PK_ReciboPdfGenBO : ProfitPlusPkBO<PK_ReciboPdfGenBO>, IPKReciboPdfGenBO
     {
         protected string pk_co_Recibo_Pdf;
@@ -48,9 +44,9 @@ namespace Drarara.Nomina.BusinessObject
 		/// One key value is mapped to three columns by CRUD action: CampoClave1 on update,
 		/// Co_Recibo_PdfOri on insert and Co_Recibo_Pdf on select. Each is Char of size 8.
 		/// </summary>
-		[DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = DatabaseCRUDAction.Update)]
-		[DatabaseColumn("Co_Recibo_PdfOri", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = DatabaseCRUDAction.Insert )]
-        [DatabaseColumn("Co_Recibo_Pdf", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = DatabaseCRUDAction.Select )]
+		[DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Update)]
+		[DatabaseColumn("Co_Recibo_PdfOri", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Insert )]
+        [DatabaseColumn("Co_Recibo_Pdf", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Select )]
 		public string Pk_Co_Recibo_Pdf
 		{
 		    get { return pk_co_Recibo_Pdf; }

@@ -6,7 +6,7 @@ using Microsoft.Win32;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Exceptions;
@@ -19,7 +19,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTable("SNREGLA_INT")]
-    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 10, CRUD = CrudType.Default, ValorCtte = "co_reg")]
+    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 10, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_reg")]
     public class PK_ReglaIntegracionBO : ProfitPlusPkBO<PK_ReglaIntegracionBO>, IPKReglaIntegracionBO
     {
         #region Variables Protegidas
@@ -73,9 +73,9 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad para el manejo del Codigo de la Regla de Integracion en la base de datos.
         /// </summary>        
-        [DatabaseColumn("Co_Reg", ColumnDomain.Char, Size = 10, IsPk = true, CRUD = CrudType.Select)]
-        [DatabaseColumn("Co_RegOri", ColumnDomain.Char, Size = 10, IsPk = true, CRUD = CrudType.Delete)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 10, IsPk = true, CRUD = CrudType.Default)]
+        [DatabaseColumn("Co_Reg", ColumnDomain.Char, Size = 10, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Co_RegOri", ColumnDomain.Char, Size = 10, IsPk = true, CRUD = (int)CRUD.Delete)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 10, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public string Pk_Co_Reg 
         {
             // The one code goes out as Co_Reg on select, as Co_RegOri on delete and as CampoClave1

@@ -1,9 +1,7 @@
 using System;
 using System.Xml.Serialization;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.BusinessObjects;
-using Drarara.Administrativo.BusinessObjects.Atributos;
-using StClass;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -61,9 +59,9 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Pk_Co_Conce
         /// </summary>
-        [DatabaseColumnAttribute("Co_ConceOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = ((int)CRUD.MODIFICAR_SOLOWHERE)),
-         DatabaseColumnAttribute("CampoClave1", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = ((int)CRUD.TODOS_CLAUSULAS)),
-            DatabaseColumnAttribute("Co_Conce", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = ((int)CRUD.ALTA | (int)CRUD.MODIFICAR))]
+        [DatabaseColumnAttribute("Co_ConceOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Update),
+         DatabaseColumnAttribute("CampoClave1", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo),
+            DatabaseColumnAttribute("Co_Conce", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Update))]
         public string Pk_Co_Conce
         {
             // Co_Conce is 12 characters in this key, while PK_ConceptoBO maps Co_Conce at 8. Each
@@ -75,9 +73,9 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// PK_Cod_Emp
         /// </summary>
-        [DatabaseColumnAttribute("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = ((int)CRUD.ALTA | (int)CRUD.MODIFICAR)),
-        DatabaseColumnAttribute("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = ((int)CRUD.MODIFICAR_SOLOWHERE)),
-        DatabaseColumnAttribute("CampoClave2", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = ((int)CRUD.TODOS_CLAUSULAS))]
+        [DatabaseColumnAttribute("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Update)),
+        DatabaseColumnAttribute("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Update),
+        DatabaseColumnAttribute("CampoClave2", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public string Pk_Cod_Emp
         {
             // Employee code, 17 characters in all three mappings: plain, Ori and CampoClave2.

@@ -5,8 +5,8 @@ using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using System.Xml.Serialization;
 
 using Drarara.Nomina.BusinessObject.RelacionesXContratoServices;
-using PantalladeBusqueda;
-using DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -15,7 +15,7 @@ namespace Drarara.Nomina.BusinessObject
     /// CampoClave1 for the special filter and Co_Cont for insert/update.
     /// </summary>
     [Serializable]
-    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 12, CRUD = CRUD.GET_UPD_ESP_FILTER, ValorCtte = "co_cont")]
+    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 12, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_cont")]
     [DatabaseTable("SNCONT")]
     public class PK_RelacionesXContratoBO : ProfitPlusPkBO<PK_RelacionesXContratoBO>, IPKRelacionesXContratoBO
     {
@@ -39,9 +39,9 @@ namespace Drarara.Nomina.BusinessObject
         #endregion
 
         #region Propiedades Publicas
-        [DatabaseColumn("Co_ContOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CRUD.WHERE_FILTER)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CRUD.GET_UPD_ESP_FILTER)]
-        [DatabaseColumn("Co_Cont", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CRUD.INS_UPD_FILTER)]
+        [DatabaseColumn("Co_ContOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
+        [DatabaseColumn("Co_Cont", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public string Pk_Co_Cont
         {
             get { return pk_co_cont; }
@@ -110,8 +110,8 @@ namespace Drarara.Nomina.BusinessObject
         /// Co_Cont is written on insert/update and read back. Co_ContOri, flagged GetObjectOld,
         /// filters the WHERE, so a changed code can still find its row.
         /// </summary>
-        [DatabaseColumn("Co_Cont", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CRUD.INS_UPD_GET_ESP)]
-        [DatabaseColumn("Co_ContOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CRUD.WHERE_FILTER, GetObjectOld = true)]
+        [DatabaseColumn("Co_Cont", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
+        [DatabaseColumn("Co_ContOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Select, GetObjectOld = true)]
         [IfCombo(0, "Código Contrato")]        
         public string Pk_Co_Cont
         {
@@ -172,7 +172,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseList("RelacionesGrupoContrato", SqlCommandOperation.BuscarRelaciones1)]
+        [DatabaseList("RelacionesGrupoContrato", SqlCommandOperation.Personalizado1)]
         public List<ContratoGrupoBO> RelacionesGrupoContrato
         {
             get
@@ -283,8 +283,8 @@ namespace Drarara.Nomina.BusinessObject
 
         #region Metodos Privados
 
-        [DatabaseMethod("pSeleccionarContrato",TipoOperacion=SqlCommandOperation.Select)]
-        [DatabaseMethod("pSeleccionarGruposSelXContrato", TipoOperacion = SqlCommandOperation.BuscarRelaciones1)]
+        [DatabaseMethod("pSeleccionarContrato",TipoOperacion=Buscar)]
+        [DatabaseMethod("pSeleccionarGruposSelXContrato", TipoOperacion = (int)SqlCommandOperation.Personalizado1)]
         protected override RelacionesXContratoBO ArmarObtenerObjeto(PK_RelacionesXContratoBO ObjPk_RelacionesXContrato)
         {
             // Sends the key as XML to the service and deserializes the reply into a new contract
@@ -296,7 +296,7 @@ namespace Drarara.Nomina.BusinessObject
             return ObjRetorno;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = SqlCommandOperation.SelPrimero)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override RelacionesXContratoBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -305,7 +305,7 @@ namespace Drarara.Nomina.BusinessObject
             return ObjRetorno;
         }
         
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = SqlCommandOperation.SelUltimo)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override RelacionesXContratoBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -314,7 +314,7 @@ namespace Drarara.Nomina.BusinessObject
             return ObjRetorno;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = SqlCommandOperation.SelSiguiente)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override RelacionesXContratoBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -325,7 +325,7 @@ namespace Drarara.Nomina.BusinessObject
             return ObjRetorno;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = SqlCommandOperation.SelAnterior)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override RelacionesXContratoBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();

@@ -1,8 +1,8 @@
 using System;
 using System.Data;
 using System.Linq;
-using PantalladeBusqueda;
-using DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.BusinessObject;
 
 namespace Drarara.Nomina.BusinessObject
@@ -12,7 +12,7 @@ namespace Drarara.Nomina.BusinessObject
     /// operation.
     /// </summary>
     [DatabaseTable("SNGRUPO")]
-    [Serializable, DatabaseColumn("Columna1", ColumnDomain.Char, Size = 12, CRUD = DatabaseColumnAttribute.CrudOperationType.None, ValorCtte = "co_gru")]
+    [Serializable, DatabaseColumn("Columna1", ColumnDomain.Char, Size = 12, CRUD = (int)CRUD.Nothing, ValorCtte = "co_gru")]
     public class PK_RelacionesXGrupoBO : ProfitPlusPkBO<PK_RelacionesXGrupoBO>, IPKRelacionesXGrupoBO
     {
         #region Constructor
@@ -50,9 +50,9 @@ namespace Drarara.Nomina.BusinessObject
         /// One value is mapped three ways: as Co_Gru on select, as Co_GruOri on delete, and as
         /// CampoClave1 in no operation.
         /// </summary>
-        [DatabaseColumn("Co_Gru", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = DatabaseColumnAttribute.CrudOperationType.Select)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = DatabaseColumnAttribute.CrudOperationType.None)]
-        [DatabaseColumn("Co_GruOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = DatabaseColumnAttribute.CrudOperationType.Delete)]
+        [DatabaseColumn("Co_Gru", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Nothing)]
+        [DatabaseColumn("Co_GruOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Delete)]
         public string Pk_Co_Gru
         {
             get { return pk_co_gru; }

@@ -1,7 +1,6 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Windows.Forms;
-using GeneralBOAtributos;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -10,7 +9,7 @@ namespace Drarara.Nomina.BusinessObject
     /// Implementa la interface IPKRelacionesXTrabajadorBO
     /// </summary>
     [Serializable]
-    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 17, CRUD = CRUD.Update | CRUD.Delete | CRUD.Select, ValorCtte = "cod_emp")]
+    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 17, CRUD = (int)(CRUD.Select | CRUD.Update | CRUD.Delete), ValorCtte = "cod_emp")]
     [DatabaseTable("SNEmple")] // GENERADO
     public class PK_RelacionesXTrabajadorBO : ProfitPlusPkBO<PK_RelacionesXTrabajadorBO>, IPKRelacionesXTrabajadorBO
     {
@@ -46,9 +45,9 @@ namespace Drarara.Nomina.BusinessObject
         /// One property, three columns: Cod_Emp when inserting, Cod_EmpOri to find the row on
         /// update or delete, and CampoClave1 when selecting.
         /// </summary>
-        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true,  CRUD = CRUD.Insert)]
-        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = CRUD.UpdateDelete)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = CRUD.Select)]
+        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true,  CRUD = (int)CRUD.Insert)]
+        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)(CRUD.Update | CRUD.Delete))]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Select)]
         public string Pk_Cod_Emp
         {
             set

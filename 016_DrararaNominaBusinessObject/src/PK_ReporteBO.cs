@@ -1,6 +1,6 @@
 namespace Drarara.Nomina.BusinessObject
 {
-    using DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
     using Drarara.Nomina.Objeto.Usuario;
     using System;
 

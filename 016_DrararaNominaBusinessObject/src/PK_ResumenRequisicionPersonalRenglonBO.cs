@@ -4,7 +4,7 @@ namespace Drarara.Nomina.BusinessObject
 
     using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
-    using DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
     /// <summary>
     /// Key of a summary line: the requisition code plus the line number.
@@ -26,7 +26,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Mapped only for delete, as the original requisition code.
         /// </summary>
-        [DatabaseColumn("Co_ReqPersOri", ColumnDomain.Integer, IsPk = true, CRUD = Crud.Eliminar)]        
+        [DatabaseColumn("Co_ReqPersOri", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Delete)]        
         public int Pk_Co_ReqPers
         {
             get
@@ -46,7 +46,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Mapped only for delete, as the original line number.
         /// </summary>
-        [DatabaseColumn("Reng_NumOri", ColumnDomain.Integer, IsPk = true, CRUD = Crud.Eliminar)]        
+        [DatabaseColumn("Reng_NumOri", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Delete)]        
         public int Pk_Reng_Num
         {
             get

@@ -1,5 +1,5 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -15,7 +15,7 @@ namespace Drarara.Nomina.BusinessObject
         /// mapped only for Delete, under the Ori names.
         /// </summary>
         private int pk_reng_num;
-        [DatabaseColumn("Reng_NumOri", ColumnDomain.Integer, IsPk = true, CRUD = EnumCRUD.Delete)]
+        [DatabaseColumn("Reng_NumOri", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Delete)]
         public int Pk_Reng_Num
         {
             get { return pk_reng_num; }
@@ -26,7 +26,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Obtiene o establece el cod_emp_st .
         /// </summary>
-        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = EnumCRUD.Delete)]
+        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Delete)]
         public string Pk_Cod_Emp
         {
             get { return pk_cod_emp; }

@@ -2,8 +2,8 @@ namespace Drarara.Nomina.BusinessObject
 {
     using System;
 
-    using DatabaseTableATR;
-    using PantalladeBusqueda;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+    using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
 
     /// <summary>
     /// Key object for a worker's industrial-safety file in SNEMPLE_EXPA. The class-level column
@@ -11,7 +11,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTable("SNEMPLE_EXPA")]
-    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 17, CRUD = (int)Crud.Where, ValorCtte = "cod_emp")]
+    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 17, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "cod_emp")]
     public class PK_SeguridadIndustrialXTrabajadorBO :
      ProfitPlusPkBO<PK_SeguridadIndustrialXTrabajadorBO>,
      IPKSeguridadIndustrialXTrabajadorBO
@@ -46,9 +46,9 @@ namespace Drarara.Nomina.BusinessObject
         /// One value is mapped three ways: as Cod_Emp when querying, as CampoClave1 in the WHERE
         /// clause, and as Cod_EmpOri on insert.
         /// </summary>
-        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)Crud.Consultar)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)Crud.Where)]
-        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)Crud.Nuevo)]
+        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
+        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Insert)]
         public string Pk_Cod_Emp
         {
             get

@@ -1,6 +1,6 @@
 using System;
-using GeneralBO;
-using DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.GeneralBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {

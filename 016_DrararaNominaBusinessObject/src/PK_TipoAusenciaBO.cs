@@ -5,7 +5,7 @@ using Microsoft.Win32;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Exceptions;
@@ -18,7 +18,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTable("SNTIPOAUS")]
-    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 12, CRUD = CrudType.Default, ValorCtte = "co_tipoaus")]
+    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 12, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_tipoaus")]
     public class PK_TipoAusenciaBO : ProfitPlusPkBO<PK_TipoAusenciaBO>, IPKTipoAusenciaBO
     {
         #region Constructores
@@ -64,9 +64,9 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>   
         /// Obtiene o establece el valor de el campo Co_TipoAus.
         /// </summary>    
-        [DatabaseColumn("Co_TipoAus", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CrudType.Select)]
-        [DatabaseColumn("Co_TipoAusOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CrudType.Delete)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CrudType.Default)]
+        [DatabaseColumn("Co_TipoAus", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Co_TipoAusOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Delete)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public string Pk_Co_TipoAus
         {
             // Goes out as Co_TipoAus on select, as Co_TipoAusOri on delete and as CampoClave1

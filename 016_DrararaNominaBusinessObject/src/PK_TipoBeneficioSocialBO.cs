@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
-using Drarara.Seguridad.BusinessObject;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -12,7 +11,7 @@ namespace Drarara.Nomina.BusinessObject
 
     [Serializable]
     [DatabaseTableAttribute("SNTIPOBENSOC")]
-    [DatabaseColumnAttribute("Columna1", DatabaseTableATR.ColumnDomain.Char, Size = 8, CRUD = (int)CRUDEnum.Select, ValorCtte = "co_tipobensoc")]
+    [DatabaseColumnAttribute("Columna1", DatabaseTableATR.ColumnDomain.Char, Size = 8, CRUD = (int)CRUD.Select, ValorCtte = "co_tipobensoc")]
     public class PK_TipoBeneficioSocialBO : ProfitPlusPkBO<PK_TipoBeneficioSocialBO>, IPKTipoBeneficioSocialBO
     {
         private string pk_Co_TipoBenSoc;
@@ -34,9 +33,9 @@ namespace Drarara.Nomina.BusinessObject
         /// Co_TipoBenSoc for Update. All three are Char of 8, so a change to the width must touch
         /// every attribute.
         /// </summary>
-        [DatabaseColumnAttribute("Co_TipoBenSocOri", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUDEnum.Original)]
-        [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUDEnum.Select)]
-        [DatabaseColumnAttribute("Co_TipoBenSoc", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUDEnum.Update)]
+        [DatabaseColumnAttribute("Co_TipoBenSocOri", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Delete)]
+        [DatabaseColumnAttribute("CampoClave1", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumnAttribute("Co_TipoBenSoc", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Update)]
         public string Pk_Co_TipoBenSoc
         {
             get

@@ -5,7 +5,7 @@ using Drarara.BusinessObject;
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Objeto.Usuario;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 
 
@@ -15,7 +15,7 @@ namespace Drarara.Nomina.BusinessObject
 {
     [Serializable]
     [DatabaseTableAttribute("SNFICHA")]
-    [DatabaseColumnAttribute("Columna1", ColumnDomain.Char, CRUD = Crud.READ, Size = 6, ValorCtte = "co_ficha")]
+    [DatabaseColumnAttribute("Columna1", ColumnDomain.Char, CRUD = (int)CRUD.Select, Size = 6, ValorCtte = "co_ficha")]
     public class PK_TipoFichaBO : ProfitPlusPkBO<PK_TipoFichaBO>, IPKTipoFichaBO
     {
         #region Atributos
@@ -48,9 +48,9 @@ namespace Drarara.Nomina.BusinessObject
         /// One value is bound to three column names, one per operation: the original code on
         /// update, the new code on insert, and the returned key on read.
         /// </summary>
-        [DatabaseColumnAttribute("Co_FichaOri", ColumnDomain.Char, IsPk = true, CRUD = Crud.UPDATE, Size = 6)]
-        [DatabaseColumnAttribute("Co_Ficha", ColumnDomain.Char, IsPk = true, CRUD = Crud.INSERT, Size = 6)]
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.Char, IsPk = true, CRUD = Crud.READ, Size = 6)]
+        [DatabaseColumnAttribute("Co_FichaOri", ColumnDomain.Char, IsPk = true, CRUD = (int)CRUD.Update, Size = 6)]
+        [DatabaseColumnAttribute("Co_Ficha", ColumnDomain.Char, IsPk = true, CRUD = (int)CRUD.Insert, Size = 6)]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.Char, IsPk = true, CRUD = (int)CRUD.Select, Size = 6)]
         public string Pk_Co_Ficha
         {
             get

@@ -1,8 +1,8 @@
 using System;
 using System.Data;
 using System.Linq;
-using PantalladeBusqueda;
-using DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.BusinessObject;
 
 namespace Drarara.Nomina.BusinessObject
@@ -11,7 +11,7 @@ namespace Drarara.Nomina.BusinessObject
     /// Key for employee records in SNEMPLE. Columna1 carries the constant co_gru-style value
     /// cod_emp and takes part in no operation, since its CRUD is None.
     /// </summary>
-    [DatabaseTable("SNEMPLE"), DatabaseColumn("Columna1", ColumnDomain.Char, Size = 17, CRUD = DatabaseColumnAttribute.CrudOperationType.None, ValorCtte = "cod_emp")]
+    [DatabaseTable("SNEMPLE"), DatabaseColumn("Columna1", ColumnDomain.Char, Size = 17, CRUD = (int)CRUD.Nothing, ValorCtte = "cod_emp")]
     [Serializable]
     public class PK_TrabajadorBO : ProfitPlusPkBO<PK_TrabajadorBO>, IPKTrabajadorBO
     {
@@ -34,9 +34,9 @@ namespace Drarara.Nomina.BusinessObject
         /// One value is mapped three ways: as Cod_Emp on select, as Cod_EmpOri on delete, and as
         /// CampoClave1 in no operation.
         /// </summary>
-        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = DatabaseColumnAttribute.CrudOperationType.None)]
-        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = DatabaseColumnAttribute.CrudOperationType.Select)]
-        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = DatabaseColumnAttribute.CrudOperationType.Delete)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Nothing)]
+        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Delete)]
         public string Pk_Cod_Emp
         {
             get { return pk_cod_emp; }

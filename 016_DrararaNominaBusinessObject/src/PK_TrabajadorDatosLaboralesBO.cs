@@ -1,5 +1,5 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 
 namespace Drarara.Nomina.BusinessObject
@@ -9,7 +9,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable()]
     [DatabaseTable("snemple_datlab")]
-    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 17, CRUD = CRUDEnum.DELETE, ValorCtte = "cod_emp")]
+    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 17, CRUD = (int)CRUD.Delete, ValorCtte = "cod_emp")]
     public class PK_TrabajadorDatosLaboralesBO : ProfitPlusPkBO<PK_TrabajadorDatosLaboralesBO>, IPKTrabajadorDatosLaboralesBO
     {
         #region Variables
@@ -40,7 +40,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Primary Key del Objeto Trabajador Datos Laborales
         /// </summary>
-        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = CRUDEnum.CREATE)]
+        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Insert)]
         public string Pk_Cod_Emp { get { return pk_cod_emp; } set { if (pk_cod_emp != value) { pk_cod_emp = value; } } }
         #endregion Propiedades
 

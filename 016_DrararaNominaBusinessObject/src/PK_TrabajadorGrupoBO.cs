@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Exceptions;
@@ -14,8 +14,8 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTable("SNEM_GR")]
-    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 12, CRUD = CrudType.Default, ValorCtte = "co_gru")]
-    [DatabaseColumn("Columna2", ColumnDomain.Char, Size = 17, CRUD = CrudType.Default, ValorCtte = "cod_emp")]
+    [DatabaseColumn("Columna1", ColumnDomain.Char, Size = 12, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_gru")]
+    [DatabaseColumn("Columna2", ColumnDomain.Char, Size = 17, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "cod_emp")]
     public class PK_TrabajadorGrupoBO : ProfitPlusPkBaseBO, IPKTrabajadorGrupoBO
     {        
         #region Constructores
@@ -53,9 +53,9 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Codigo del TrabajadorGrupo
         /// </summary>        
-        [DatabaseColumn("Co_Gru", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CrudType.Select)]
-        [DatabaseColumn("Co_GruOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CrudType.Delete)]
-        [DatabaseColumn("TrabajadorClave1", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CrudType.Default)]
+        [DatabaseColumn("Co_Gru", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Co_GruOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Delete)]
+        [DatabaseColumn("TrabajadorClave1", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public string Pk_Co_Gru
         {
             // Goes out as Co_Gru on select, as Co_GruOri on delete and as TrabajadorClave1
@@ -67,9 +67,9 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Codigo de empleado del Trabajador del TrabajadorGrupo
         /// </summary>        
-        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = CrudType.Select)]
-        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = CrudType.Delete)]
-        [DatabaseColumn("TrabajadorClave2", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CrudType.Default)]
+        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Delete)]
+        [DatabaseColumn("TrabajadorClave2", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public string Pk_Cod_Emp
         {
             // Goes out as Cod_Emp on select, as Cod_EmpOri on delete and as TrabajadorClave2

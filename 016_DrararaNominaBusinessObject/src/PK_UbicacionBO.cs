@@ -1,6 +1,6 @@
 using System;
-using DatabaseTableATR;
-using PantalladeBusqueda;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
 
 namespace Drarara.Nomina.BusinessObject
 {

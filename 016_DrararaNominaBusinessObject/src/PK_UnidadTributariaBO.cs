@@ -1,5 +1,5 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -8,7 +8,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable()]
     [DatabaseTable("SNUNI_TRIB")]
-    [DatabaseColumn(nombreCampo: "Columna1", tipo: ColumnDomain.Integer, CRUD = (int)OperacionCRUD.None, ValorCtte = "uni_fec")]
+    [DatabaseColumn("Columna1", ColumnDomain.Integer, CRUD = (int)CRUD.Nothing, ValorCtte = "uni_fec")]
     public class PK_UnidadTributariaBO : ProfitPlusPkBO<PK_UnidadTributariaBO>, IPKUnidadTributariaBO
     {
         protected int pk_uni_fec;
@@ -47,9 +47,9 @@ namespace Drarara.Nomina.BusinessObject
         /// insert, CampoClave1 when filtering a delete, and UNI_FECOri when filtering a query or
         /// update.
         /// </summary>
-        [DatabaseColumn(nombreCampo: "UNI_FEC", tipo: ColumnDomain.Integer, IsPk = true, CRUD = (int)OperacionCRUD.Insert)]
-        [DatabaseColumn(nombreCampo: "CampoClave1", tipo: ColumnDomain.Integer, IsPk = true, CRUD = (int)OperacionCRUD.DeleteFilter)]
-        [DatabaseColumn(nombreCampo: "UNI_FECOri", tipo: ColumnDomain.Integer, IsPk = true, CRUD = (int)OperacionCRUD.Filter)]
+        [DatabaseColumn("UNI_FEC", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Insert)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
+        [DatabaseColumn("UNI_FECOri", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Select)]
         public int Pk_Uni_Fec
         {
             get { return (pk_uni_fec); }

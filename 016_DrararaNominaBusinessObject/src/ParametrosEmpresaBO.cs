@@ -1,8 +1,8 @@
 using System;
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
-using Drarara.Nomina.Exceptions.Business;
-using DatabaseTableATR;
+using Drarara.Exceptions.Business;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Administrativo.BusinessObjects;
 using Drarara.Administrativo.BusinessObject;
 using Drarara.Nomina.BusinessObject.ParametrosEmpresaServices;
@@ -16,7 +16,7 @@ namespace Drarara.Nomina.BusinessObject
     [Serializable]
     [DatabaseColumn("Campo",
                      DatabaseTableATR.ColumnDomain.VarChar,
-                     CRUD = ColumnOperation.Insert,
+                     CRUD = (int)CRUD.Insert,
                      Size = 50,
                      ValorCtte = "cod_emp")]
     [DatabaseTable("PAR_EMP")]
@@ -144,8 +144,8 @@ namespace Drarara.Nomina.BusinessObject
         /// Two column mappings on one property. GetObjectOld makes the Delete use the value from
         /// the old snapshot, not the current one.
         /// </summary>
-        [DatabaseColumn("validador", DatabaseTableATR.ColumnDomain.TimeStamp, CRUD = ColumnOperation.Update, Nullable = false)]
-        [DatabaseColumn("validadorori", DatabaseTableATR.ColumnDomain.TimeStamp, CRUD = ColumnOperation.Delete, Nullable = false, GetObjectOld = true)]
+        [DatabaseColumn("validador", DatabaseTableATR.ColumnDomain.TimeStamp, CRUD = (int)CRUD.Update, Nullable = false)]
+        [DatabaseColumn("validadorori", DatabaseTableATR.ColumnDomain.TimeStamp, CRUD = (int)CRUD.Delete, Nullable = false, GetObjectOld = true)]
         public Byte[] Marca_Tiempo
         {
             get { return marca_tiempo; }
@@ -168,13 +168,13 @@ namespace Drarara.Nomina.BusinessObject
         [DatabaseColumn("Cod_EmpOri",
                         DatabaseTableATR.ColumnDomain.Char,
                         IsPk = true,
-                        CRUD = ColumnOperation.Delete,
+                        CRUD = (int)CRUD.Delete,
                         Size = 10,
                         GetObjectOld = true)]
         [DatabaseColumn("Cod_Emp",
                 DatabaseTableATR.ColumnDomain.Char,
                 IsPk = true, 
-                CRUD = ColumnOperation.Insert | ColumnOperation.Update | ColumnOperation.Delete,
+                CRUD = (int)(CRUD.Insert | CRUD.Update | CRUD.Delete),
                 Size = 10)]
         public string Pk_Cod_Emp
         {
@@ -450,7 +450,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         [DatabaseColumn("logo",
-                        DatabaseTableATR.ColumnDomain.Image,
+                        DatabaseTableATR.ColumnDomain.ByteArray,
                         Nullable = true)]
         public Byte[] Logo
         {
@@ -809,7 +809,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         [DatabaseColumn("co_us_in",
                         DatabaseTableATR.ColumnDomain.Char,
-                        CRUD = ColumnOperation.Insert | ColumnOperation.Update, 
+                        CRUD = (int)(CRUD.Insert | CRUD.Update), 
                         Size = 6)]
         public string Co_Us_In
         {
@@ -825,7 +825,7 @@ namespace Drarara.Nomina.BusinessObject
 
         [DatabaseColumn("co_us_mo",
                         DatabaseTableATR.ColumnDomain.Char,
-                        CRUD = ColumnOperation.Update | ColumnOperation.Delete, 
+                        CRUD = (int)(CRUD.Update | CRUD.Delete), 
                         Size = 6)]
         public string Co_Us_Mo
         {
@@ -844,7 +844,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         [DatabaseColumn("fe_us_in",
                         DatabaseTableATR.ColumnDomain.DateTime,
-                        CRUD = ColumnOperation.Update)]
+                        CRUD = (int)CRUD.Update)]
         public DateTime Fe_Us_In
         {
             get { return fe_us_in; }
@@ -857,7 +857,7 @@ namespace Drarara.Nomina.BusinessObject
 
         [DatabaseColumn("fe_us_mo",
                         DatabaseTableATR.ColumnDomain.DateTime,
-                        CRUD = ColumnOperation.Update)]
+                        CRUD = (int)CRUD.Update)]
         public DateTime Fe_Us_Mo
         {
             get { return fe_us_mo; }
@@ -1727,7 +1727,7 @@ namespace Drarara.Nomina.BusinessObject
 
         //parametros empresa
            
-            [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperacion.SELECT)]
+            [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
             public ParametrosEmpresaBO ArmarPrimero() {
                 ParametrosEmpresaBO objParametrosEmpresaBOTmp = null;
                 try
@@ -1747,7 +1747,7 @@ namespace Drarara.Nomina.BusinessObject
                 return objParametrosEmpresaBOTmp;
             }
 
-            [DatabaseMethod("pSeleccionarParametrosEmpresa", TipoOperacion = TipoOperacion.SELECT)]
+            [DatabaseMethod("pSeleccionarParametrosEmpresa", TipoOperacion = Buscar)]
             protected override ParametrosEmpresaBO ArmarObtenerObjeto(PK_ParametrosEmpresaBO objPK_ParametrosEmpresaBO)
             {
                 IniServicios();
@@ -1762,9 +1762,9 @@ namespace Drarara.Nomina.BusinessObject
             /// its stored procedure, and the remote Actualizar call receives the whole object as
             /// XML.
             /// </summary>
-            [DatabaseMethod("pActualizarParametrosEmpresa", TipoOperacion = TipoOperacion.UPDATE)]
-            [DatabaseMethod("pEliminarParametrosEmpresa", TipoOperacion = TipoOperacion.DELETE)]
-            [DatabaseMethod("pInsertarParametrosEmpresa", TipoOperacion = TipoOperacion.INSERT)]
+            [DatabaseMethod("pActualizarParametrosEmpresa", TipoOperacion = DatabaseTableATR.Actualizar)]
+            [DatabaseMethod("pEliminarParametrosEmpresa", TipoOperacion = Eliminar)]
+            [DatabaseMethod("pInsertarParametrosEmpresa", TipoOperacion = Crear)]
             protected override void ArmarActualizar(ref ParametrosEmpresaBO objParametrosEmpresaBO)
             {
                 // Validation runs before the service is created and called. A conflict therefore

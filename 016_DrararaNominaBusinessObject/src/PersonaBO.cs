@@ -5,8 +5,8 @@ namespace Drarara.Nomina.BusinessObject
     using System.Data.SqlClient;
     using System.Runtime.Remoting.Metadata;
 
-    using PantalladeBusqueda;
-    using DatabaseTableATR;
+    using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
     using Drarara.Nomina.Exceptions;
     using Drarara.Nomina.Objeto.Usuario;
@@ -29,6 +29,8 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         public UFamiliar objUFamiliar = new UFamiliar();
 
+        private int bn;
+
         #endregion
 
         #region Constructores
@@ -50,7 +52,7 @@ namespace Drarara.Nomina.BusinessObject
         /// The row number is a key column with CRUD None, so the mapping never writes it as an
         /// ordinary value.
         /// </summary>
-        [DatabaseColumn("RENG_NUM", ColumnDomain.Integer, IsPk = true, CRUD = (int)Crud.None)]
+        [DatabaseColumn("RENG_NUM", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Nothing)]
         public override int Pk_Reng_Num
         {
             get
@@ -78,8 +80,8 @@ namespace Drarara.Nomina.BusinessObject
         /// takes the old object's value (GetObjectOld) and is used only on delete, so the delete
         /// still finds the stored row after the key has been edited.
         /// </summary>
-        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)Crud.Todos)]
-        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, GetObjectOld = true, CRUD = (int)Crud.Eliminar)]
+        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
+        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Delete)]
         public string Pk_Cod_Emp
         {
             get
@@ -102,9 +104,9 @@ namespace Drarara.Nomina.BusinessObject
         /// Like Pk_Cod_Emp, Co_Gru_FaOri carries the value from before the edit and is used only
         /// for deletes. Co_Gru_Fa carries the current value.
         /// </summary>
-        [DatabaseColumn("Co_Gru_FaOri", ColumnDomain.Char, Size = 4, IsPk = true, GetObjectOld = true, CRUD = (int)Crud.Eliminar)]
-        [DatabaseColumn("Co_Gru_Fa", ColumnDomain.Char, Size = 4, IsPk = true, CRUD = (int)Crud.Todos)]
-        [IfCombo((short)BusinessObject.Column.Num1, "Código Grupo Familiar")]
+        [DatabaseColumn("Co_Gru_FaOri", ColumnDomain.Char, Size = 4, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Delete)]
+        [DatabaseColumn("Co_Gru_Fa", ColumnDomain.Char, Size = 4, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
+        [IfCombo(0, "Código Grupo Familiar")]
         public string Pk_Co_Gru_Fa
         {
             get
@@ -132,7 +134,7 @@ namespace Drarara.Nomina.BusinessObject
         /// This is the description column of the row. It also fills the second combo column, next
         /// to the group code in the first.
         /// </summary>
-        [IfCombo((short)BusinessObject.Column.Num2, "Descripción")]
+        [IfCombo(1, "Descripción")]
         [DatabaseColumn("nombre", ColumnDomain.VarChar, Size = 60, Nullable = true, IsDescripcion = true)]
         public string Nombre
         {
@@ -156,7 +158,7 @@ namespace Drarara.Nomina.BusinessObject
         /// The column is non-nullable and the property is a plain int, so 0 is written as 0 and
         /// never as NULL.
         /// </summary>
-        [DatabaseColumn("nac", ColumnDomain.Integer, CRUD = (int)(Crud.Todos), Nullable = false)]
+        [DatabaseColumn("nac", ColumnDomain.Integer, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = false)]
         public int Nac
         {
             get
@@ -175,7 +177,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("ci", ColumnDomain.Char, Size = 15, CRUD = (int)(Crud.Todos), Nullable = true)]
+        [DatabaseColumn("ci", ColumnDomain.Char, Size = 15, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = true)]
         public string CI
         {
             get
@@ -198,7 +200,7 @@ namespace Drarara.Nomina.BusinessObject
         /// SmallDateTime keeps only whole minutes and has a narrower range than DateTime. Values
         /// outside that range are a concern for the database side, not for this setter.
         /// </summary>
-        [DatabaseColumn("fecha_nac", ColumnDomain.SmallDateTime, CRUD = (int)(Crud.Todos), Nullable = false)]
+        [DatabaseColumn("fecha_nac", ColumnDomain.SmallDateTime, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = false)]
         public DateTime Fecha_Nac
         {
             get
@@ -221,7 +223,7 @@ namespace Drarara.Nomina.BusinessObject
         /// The column is non-nullable, so Tip_Gru_Fa must not be left null before saving.
         /// ValoresPorDefecto sets it to an empty string.
         /// </summary>
-        [DatabaseColumn("tip_gru_fa", ColumnDomain.Char, Size = 4, CRUD = (int)Crud.Todos, Nullable = false)]
+        [DatabaseColumn("tip_gru_fa", ColumnDomain.Char, Size = 4, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = false)]
         public string Tip_Gru_Fa
         {
             get
@@ -243,7 +245,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// The column is non-nullable, and ValoresPorDefecto starts it at "M".
         /// </summary>
-        [DatabaseColumn("sexo", ColumnDomain.Char, Size = 4, CRUD = (int)Crud.Todos, Nullable = false)]
+        [DatabaseColumn("sexo", ColumnDomain.Char, Size = 4, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = false)]
         public string Sexo
         {
             get
@@ -266,7 +268,7 @@ namespace Drarara.Nomina.BusinessObject
         /// The column is nullable, but a decimal property cannot carry null, so "no value" is
         /// stored as 0.
         /// </summary>
-        [DatabaseColumn("peso", ColumnDomain.Decimal, Size = 6, CRUD = (int)Crud.Todos, Nullable = true)]
+        [DatabaseColumn("peso", ColumnDomain.Decimal, Size = 6, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = true)]
         public decimal Peso
         {
             get
@@ -285,7 +287,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("estatura", ColumnDomain.Decimal, Size = 10, CRUD = (int)Crud.Todos, Nullable = true)]
+        [DatabaseColumn("estatura", ColumnDomain.Decimal, Size = 10, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = true)]
         public decimal Estatura
         {
             get
@@ -304,7 +306,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("ocupacion", ColumnDomain.VarChar, Size = 50, CRUD = (int)Crud.Todos, Nullable = true)]
+        [DatabaseColumn("ocupacion", ColumnDomain.VarChar, Size = 50, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = true)]
         public string Ocupacion
         {
             get
@@ -323,7 +325,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("guarderia", ColumnDomain.Boolean, CRUD = (int)Crud.Todos, Nullable = false)]
+        [DatabaseColumn("guarderia", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = false)]
         public bool Guarderia
         {
             get
@@ -342,7 +344,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("sso", ColumnDomain.Boolean, CRUD = (int)Crud.Todos, Nullable = false)]
+        [DatabaseColumn("sso", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = false)]
         public bool SSO
         {
             get
@@ -361,7 +363,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("impuesto", ColumnDomain.Boolean, CRUD = (int)Crud.Todos, Nullable = false)]
+        [DatabaseColumn("impuesto", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = false)]
         public bool Impuesto
         {
             get
@@ -384,7 +386,7 @@ namespace Drarara.Nomina.BusinessObject
         /// The free-text fields Campo1 to Campo3 are each limited to 60 characters by the column
         /// size.
         /// </summary>
-        [DatabaseColumn("campo1", ColumnDomain.VarChar, Size = 60, CRUD = (int)Crud.Todos, Nullable = true)]
+        [DatabaseColumn("campo1", ColumnDomain.VarChar, Size = 60, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = true)]
         public string Campo1
         {
             get
@@ -403,7 +405,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("campo2", ColumnDomain.VarChar, Size = 60, CRUD = (int)Crud.Todos, Nullable = true)]
+        [DatabaseColumn("campo2", ColumnDomain.VarChar, Size = 60, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = true)]
         public string Campo2
         {
             get
@@ -422,7 +424,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("campo3", ColumnDomain.VarChar, Size = 60, CRUD = (int)Crud.Todos, Nullable = true)]
+        [DatabaseColumn("campo3", ColumnDomain.VarChar, Size = 60, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = true)]
         public string Campo3
         {
             get
@@ -445,7 +447,7 @@ namespace Drarara.Nomina.BusinessObject
         /// The free numeric fields are nullable in the column, but like Peso they read back as 0
         /// when empty.
         /// </summary>
-        [DatabaseColumn("num1", ColumnDomain.Decimal, Size = 12, CRUD = (int)Crud.Todos, Nullable = true)]
+        [DatabaseColumn("num1", ColumnDomain.Decimal, Size = 12, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = true)]
         public decimal Numerico1
         {
             get
@@ -464,7 +466,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("num2", ColumnDomain.Decimal, Size = 12, CRUD = (int)Crud.Todos, Nullable = true)]
+        [DatabaseColumn("num2", ColumnDomain.Decimal, Size = 12, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = true)]
         public decimal Numerico2
         {
             get
@@ -483,7 +485,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("num3", ColumnDomain.Decimal, Size = 12, CRUD = (int)Crud.Todos, Nullable = true)]
+        [DatabaseColumn("num3", ColumnDomain.Decimal, Size = 12, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = true)]
         public decimal Numerico3
         {
             get
@@ -505,7 +507,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// The free flags are non-nullable booleans and default to false.
         /// </summary>
-        [DatabaseColumn("log1", ColumnDomain.Boolean, CRUD = (int)Crud.Todos, Nullable = false)]
+        [DatabaseColumn("log1", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = false)]
         public bool Logico1
         {
             get
@@ -524,7 +526,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("log2", ColumnDomain.Boolean, CRUD = (int)Crud.Todos, Nullable = false)]
+        [DatabaseColumn("log2", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = false)]
         public bool Logico2
         {
             get
@@ -543,7 +545,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("log3", ColumnDomain.Boolean, CRUD = (int)Crud.Todos, Nullable = false)]
+        [DatabaseColumn("log3", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = false)]
         public bool Logico3
         {
             get
@@ -562,7 +564,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("log4", ColumnDomain.Boolean, CRUD = (int)Crud.Todos, Nullable = false)]
+        [DatabaseColumn("log4", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = false)]
         public bool Logico4
         {
             get
@@ -652,9 +654,9 @@ namespace Drarara.Nomina.BusinessObject
         /// The delete, insert and update stored procedures for this row are named by these
         /// attributes. The mapping layer reads them from here.
         /// </summary>
-        [DatabaseMethod("pEliminarGrupoFamiliar", TipoOperacion = (int)Eliminacion.Delete)]
-        [DatabaseMethod("pInsertarGrupoFamiliar", TipoOperacion = (int)Eliminacion.Insert)]
-        [DatabaseMethod("pActualizarGrupoFamiliar", TipoOperacion = (int)Eliminacion.Update)]
+        [DatabaseMethod("pEliminarGrupoFamiliar", TipoOperacion = Eliminar)]
+        [DatabaseMethod("pInsertarGrupoFamiliar", TipoOperacion = Crear)]
+        [DatabaseMethod("pActualizarGrupoFamiliar", TipoOperacion = DatabaseTableATR.Actualizar)]
         protected override void ArmarActualizar(ref PersonaBO objeto)
         {
             throw new Exception("The method or operation is not implemented.");

@@ -3,7 +3,7 @@ using System.Runtime.Serialization.Formatters.Soap;
 using System.Web;
 using System.Web.Security;
 using Drarara.Nomina.BusinessObject;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Xml.XPath;
 using System.Xml.Serialization;
 using System.Net.Mime;

@@ -1,4 +1,4 @@
-using GeneralBO;
+using static Drarara.Nomina.BusinessObject.GeneralBO;
 
 
 namespace Drarara.Nomina.BusinessObject

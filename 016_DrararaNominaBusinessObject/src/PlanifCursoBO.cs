@@ -3,13 +3,12 @@ using System.ComponentModel;
 using System.Data;
 using System.Runtime.Remoting.Metadata;
 using System.Xml;
-using Core_ATR = DatabaseTableATR;
-using DatabaseColumnAttribute = DatabaseTableATR.DatabaseColumnAttribute;
-using DatabaseTableAttribute = DatabaseTableATR.DatabaseTableAttribute;
-using DatabaseMethodAttribute = DatabaseTableATR.DatabaseMethodAttribute;
+using Core_ATR = Drarara.Base.DefinicionBO.DatabaseTableATR;
+using DatabaseColumnAttribute = Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute;
+using DatabaseTableAttribute = Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseTableAttribute;
+using DatabaseMethodAttribute = Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseMethodAttribute;
 using PlanifCursoBOServices = Drarara.Nomina.BusinessObject.PlanifCursoServices.PlanifCurso;
-using Core_PntBusq = PantalladeBusqueda;
-using Drarara.Utilitarios;
+using Core_PntBusq = Drarara.Nomina.BusinessObject.PantalladeBusqueda;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -19,9 +18,9 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [System.Serializable]
     [DatabaseTable("SNPLANIFCURSO")]
-    [DatabaseColumn("Campo", Core_ATR.ColumnDomain.Char, Size = 8, CRUD = (int)DatabaseATR.eOperation.Permanecer, ValorCtte = "co_planifcurso")]
+    [DatabaseColumn("Campo", Core_ATR.ColumnDomain.Char, Size = 8, CRUD = DatabaseTableATR.Navegar, ValorCtte = "co_planifcurso")]
     [SoapType(XmlNamespace = "http://ProfitPlus/")]
-    public class PlanifCursoBO : GeneralBO.TablaBO<PK_PlanifCursoBO, PlanifCursoBO>, IPKPlanifCursoBO
+    public class PlanifCursoBO : TablaBO<PK_PlanifCursoBO, PlanifCursoBO>, IPKPlanifCursoBO
     {
         /// <summary>
         /// The proxy is not serialized and is recreated by IniServicios at the top of every remote
@@ -59,9 +58,9 @@ namespace Drarara.Nomina.BusinessObject
         /// Co_PlanifCurso, so an update carries both the old and the new code.
         /// </summary>
         [DatabaseColumn("Co_PlanifCurso", Core_ATR.ColumnDomain.Char, Size = 8, IsPk = true,
-            CRUD = (int)(DatabaseATR.eOperation.Update | DatabaseATR.eOperation.Select | DatabaseATR.eOperation.Insert))]
+            CRUD = (int)(DatabaseTableATR.CRUD.Insert | DatabaseTableATR.CRUD.Select | DatabaseTableATR.CRUD.Update))]
         [Core_PntBusq.IfCombo(0, "Código Planificación de Curso")]
-        [DatabaseColumn("Co_PlanifCursoOri", Core_ATR.ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)DatabaseATR.eOperation.Update)]
+        [DatabaseColumn("Co_PlanifCursoOri", Core_ATR.ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)DatabaseTableATR.CRUD.Update)]
         public string Pk_Co_PlanifCurso
         {
             get { return pk_co_planifcurso; }
@@ -248,7 +247,7 @@ namespace Drarara.Nomina.BusinessObject
         {
             base.IniServicios();
             objServiciosPlanifCurso = new PlanifCursoBOServices();
-            objDrararaTokenBOXml = new DrararaTokenBOXml(new Seguridad.DrararaTokenBO(DrararaBO.Instancia));
+            objDrararaTokenBOXml = new DrararaTokenBOXml(new DrararaTokenBO(DrararaBO.Instancia));
             objServiciosPlanifCurso.DrararaTokenBOXmlValue = objDrararaTokenBOXml;
             // The timeout is in milliseconds, read from TiempoEspera. A missing key gives 0; a
             // non-numeric value throws FormatException.
@@ -258,11 +257,11 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Cargar planificación de curso.
         /// </summary>
-        [DatabaseMethod("pSeleccionarPlanifCurso", TipoOperacion = DatabaseATR.eOperation.Select)]
+        [DatabaseMethod("pSeleccionarPlanifCurso", TipoOperacion = DatabaseTableATR.Buscar)]
         protected override PlanifCursoBO ArmarObtenerObjeto(PK_PlanifCursoBO ObjPk_PlanifCurso)
         {
             IniServicios();
-            XmlDocument xmlPlanifCurso = objServiciosPlanifCurso.ObtenerObjeto(ObjPk_PlanifCurso.ConvertirAXml());
+            string xmlPlanifCurso = objServiciosPlanifCurso.ObtenerObjeto(ObjPk_PlanifCurso.ConvertirAXml());
             // A new instance is deserialized from the reply, and this object is left as it was.
             PlanifCursoBO objPlanifCursoBO = objGeneralBOMetodos.Deserializar<PlanifCursoBO>(xmlPlanifCurso);
             return objPlanifCursoBO;
@@ -271,11 +270,11 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Cargar planificación de curso.
         /// </summary>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseATR.eOperation.Select2)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override PlanifCursoBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
-            XmlDocument xmlPlanifCurso = objServiciosPlanifCurso.ObtenerPrimero();
+            string xmlPlanifCurso = objServiciosPlanifCurso.ObtenerPrimero();
             PlanifCursoBO objPlanifCursoBO = objGeneralBOMetodos.Deserializar<PlanifCursoBO>(xmlPlanifCurso);
             return objPlanifCursoBO;
         }
@@ -283,11 +282,11 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Cargar planificación de curso.
         /// </summary>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseATR.eOperation.Select2)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override PlanifCursoBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
-            XmlDocument xmlPlanifCurso = objServiciosPlanifCurso.ObtenerUltimo();
+            string xmlPlanifCurso = objServiciosPlanifCurso.ObtenerUltimo();
             PlanifCursoBO objPlanifCursoBO = objGeneralBOMetodos.Deserializar<PlanifCursoBO>(xmlPlanifCurso);
             return objPlanifCursoBO;
         }
@@ -295,12 +294,12 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Cargar planificación de curso.
         /// </summary>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseATR.eOperation.Select2)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override PlanifCursoBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
             // The key is built inline from Original, not from Pk_Co_PlanifCurso.
-            XmlDocument xmlPlanifCurso = objServiciosPlanifCurso.ObtenerSiguiente(new PK_PlanifCursoBO(Original).ConvertirAXml());
+            string xmlPlanifCurso = objServiciosPlanifCurso.ObtenerSiguiente(new PK_PlanifCursoBO(Original).ConvertirAXml());
             PlanifCursoBO objPlanifCursoBO = objGeneralBOMetodos.Deserializar<PlanifCursoBO>(xmlPlanifCurso);
             return objPlanifCursoBO;
         }
@@ -308,11 +307,11 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Cargar planificación de curso.
         /// </summary>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseATR.eOperation.Select2)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override PlanifCursoBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
-            XmlDocument xmlPlanifCurso = objServiciosPlanifCurso.ObtenerAnterior(new PK_PlanifCursoBO(Original).ConvertirAXml());
+            string xmlPlanifCurso = objServiciosPlanifCurso.ObtenerAnterior(new PK_PlanifCursoBO(Original).ConvertirAXml());
             PlanifCursoBO objPlanifCursoBO = objGeneralBOMetodos.Deserializar<PlanifCursoBO>(xmlPlanifCurso);
             return objPlanifCursoBO;
         }
@@ -320,13 +319,13 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Crudear un planificación de curso.
         /// </summary>
-        [DatabaseMethod("pInsertarPlanifCurso", TipoOperacion = DatabaseATR.eOperation.Add)]
-        [DatabaseMethod("pActualizarPlanifCurso", TipoOperacion = DatabaseATR.eOperation.Update)]
-        [DatabaseMethod("pEliminarPlanifCurso", TipoOperacion = DatabaseATR.eOperation.Delete)]
+        [DatabaseMethod("pInsertarPlanifCurso", TipoOperacion = DatabaseTableATR.Crear)]
+        [DatabaseMethod("pActualizarPlanifCurso", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pEliminarPlanifCurso", TipoOperacion = DatabaseTableATR.Eliminar)]
         protected override void ArmarActualizar(ref PlanifCursoBO ObjPlanifCursoBO)
         {
             IniServicios();
-            XmlDocument xmlObjetoBase = objServiciosPlanifCurso.Actualizar(ObjPlanifCursoBO.ConvertirAXml());
+            string xmlObjetoBase = objServiciosPlanifCurso.Actualizar(ObjPlanifCursoBO.ConvertirAXml());
             DataBaseBO objDatabaseBO = objGeneralBOMetodos.Deserializar<DataBaseBO>(xmlObjetoBase);
             // The server's reply is applied to the caller's instance through ref before the reset
             // below.
@@ -339,7 +338,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Obtener próximo valor Pk para planificación de curso.
         /// </summary>
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseATR.eOperation.Select3)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             IniServicios();

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Remoting.Metadata;
-using DatabaseTableATR;
-using Drarara.Nomina.Exceptions.Business;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using Drarara.Exceptions.Business;
 using Drarara.Nomina.BusinessObject.PolizaFamiliarServices;
 using System.Configuration;
 using System.Web.Services.Protocols;
@@ -13,7 +13,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [SoapType(XmlNamespace = "http://ProfitPlus/")]
     [DatabaseTableAttribute("SNPOLIFAM")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.Integer,  CRUD = (int)Crud.PROXIMOCODIGO, ValorCtte = "num_contrpol")]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.Integer,  CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "num_contrpol")]
     [Serializable]
 
     public class PolizaFamiliarBO : TablaConRenglonesBO<PK_PolizaFamiliarBO, PolizaFamiliarBO, PK_PolizaFamiliarRenglonBO, PolizaFamiliarRenglonBO>, IPKPolizaFamiliarBO
@@ -49,8 +49,8 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad Pk_Num_ContrPol
         /// </summary>
-        [DatabaseColumnAttribute("Num_ContrPol", ColumnDomain.Integer, IsPk = true, CRUD = (int)(Crud.SEARCH | Crud.INSERT | Crud.UPDATE | Crud.RENGLONES))]
-        [DatabaseColumnAttribute("Num_ContrPolOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = (int)Crud.UPDATE)]
+        [DatabaseColumnAttribute("Num_ContrPol", ColumnDomain.Integer, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update) | DatabaseTableATR.BuscarRenglones)]
+        [DatabaseColumnAttribute("Num_ContrPolOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Update)]
         public int Pk_Num_ContrPol
         {
             set
@@ -134,7 +134,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="ObjPk_PolizaFamiliar">BO que contiene los datos de la clave primaria de nuevo objeto a cargar</param>
         /// <returns>El BO correspondiente con los datos completos de la base de datos.</returns>
-        [DatabaseMethodAttribute("pSeleccionarPolizaFamiliar", TipoOperacion = (int)Crud.RENGLONES)]
+        [DatabaseMethodAttribute("pSeleccionarPolizaFamiliar", TipoOperacion = BuscarRenglones)]
         protected override PolizaFamiliarBO ArmarObtenerObjeto(PK_PolizaFamiliarBO ObjPk_PolizaFamiliar)
         {
            // The service field is NonSerialized, so it is recreated before each call.
@@ -153,7 +153,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Método que se actualiza con el método de actualización apropiado según el estado del objeto.
         /// </summary>
         /// <param name="ObjPolizaFamiliarBO"></param>
-        [DatabaseMethodAttribute("pActualizarPolizaFamiliar", TipoOperacion = (int)ProcedureType.Update)]
+        [DatabaseMethodAttribute("pActualizarPolizaFamiliar", TipoOperacion = DatabaseTableATR.Actualizar)]
         protected override void ArmarActualizar(ref PolizaFamiliarBO ObjPolizaFamiliarBO)
         {
             this.IniServicios();

@@ -1,9 +1,9 @@
 using System;
-using GeneralBO;
+using static Drarara.Nomina.BusinessObject.GeneralBO;
 using Drarara.Compresor;
 using System.Runtime.Remoting.Metadata;
 using System.Xml.Serialization;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Data;
 
 using Drarara.Nomina.BusinessObject.ReciboServices;
@@ -73,6 +73,24 @@ namespace Drarara.Nomina.BusinessObject
                     }
 
                     this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Pk_Reci_Num"));
+                }
+            }
+        }
+
+        [DatabaseColumnAttribute("co_gennomi", ColumnDomain.Char, Size = 12, Nullable = true)]
+        public string Co_GenNomi
+        {
+            get
+            {
+                return objRecibo.Co_GenNomi;
+            }
+            set
+            {
+                if (objRecibo.Co_GenNomi != value)
+                {
+                    objRecibo.Co_GenNomi = value;
+
+                    this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Co_GenNomi"));
                 }
             }
         }
@@ -750,8 +768,8 @@ namespace Drarara.Nomina.BusinessObject
         #endregion ACCESO A LOS WEB SERVICE
 
         #region METODOS OBTENER
-        [DatabaseMethodAttribute("pSeleccionarRecibo", TipoOperacion = GeneralBO.TipoOperacionEnum.ObtenerObjeto)]
-        [DatabaseMethodAttribute("pSeleccionarNomina", TipoOperacion = GeneralBO.TipoOperacionEnum.ObtenerRenglones)]
+        [DatabaseMethodAttribute("pSeleccionarRecibo", TipoOperacion = Buscar)]
+        [DatabaseMethodAttribute("pSeleccionarNomina", TipoOperacion = BuscarRenglones)]
         protected override ReciboBO ArmarObtenerObjeto(PK_ReciboBO ObjPk_Recibo)
         {
             IniServicios();
@@ -768,8 +786,8 @@ namespace Drarara.Nomina.BusinessObject
         /// Armar el primer recibo
         /// </summary>
         /// <param name="iContextoMenu">El contexto del menu</param>
-        [DatabaseMethodAttribute("pSeleccionarNomina", TipoOperacion = GeneralBO.TipoOperacionEnum.ObtenerRenglones)]
-        [DatabaseMethodAttribute("pObtenerTablaIntStr", TipoOperacion = GeneralBO.TipoOperacionEnum.ObtenerPrimerObjeto)]
+        [DatabaseMethodAttribute("pSeleccionarNomina", TipoOperacion = BuscarRenglones)]
+        [DatabaseMethodAttribute("pObtenerTablaIntStr", TipoOperacion = Navegar)]
         protected override ReciboBO ArmarPrimero(ContextoMenu iContextoMenu)
         {
             DatosParaObtener Datos = new DatosParaObtener();
@@ -792,8 +810,8 @@ namespace Drarara.Nomina.BusinessObject
         /// Armar el ultimo recibo
         /// </summary>
         /// <param name="iContextoMenu">El contexto del menu</param>
-        [DatabaseMethodAttribute("pSeleccionarNomina", TipoOperacion = GeneralBO.TipoOperacionEnum.ObtenerRenglones)]
-        [DatabaseMethodAttribute("pObtenerTablaIntStr", TipoOperacion = GeneralBO.TipoOperacionEnum.ObtenerPrimerObjeto)]
+        [DatabaseMethodAttribute("pSeleccionarNomina", TipoOperacion = BuscarRenglones)]
+        [DatabaseMethodAttribute("pObtenerTablaIntStr", TipoOperacion = Navegar)]
         protected override ReciboBO ArmarUltimo(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -828,8 +846,8 @@ namespace Drarara.Nomina.BusinessObject
         /// Obtener el siguiente recibo
         /// </summary>
         /// <param name="iContextoMenu">El contexto del menu</param>
-        [DatabaseMethodAttribute("pObtenerTablaIntStr", TipoOperacion = GeneralBO.TipoOperacionEnum.ObtenerPrimerObjeto)]
-        [DatabaseMethodAttribute("pSeleccionarNomina", TipoOperacion = GeneralBO.TipoOperacionEnum.ObtenerRenglones)]
+        [DatabaseMethodAttribute("pObtenerTablaIntStr", TipoOperacion = Navegar)]
+        [DatabaseMethodAttribute("pSeleccionarNomina", TipoOperacion = BuscarRenglones)]
         protected override ReciboBO ArmarSiguiente(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -860,8 +878,8 @@ namespace Drarara.Nomina.BusinessObject
         /// Armar el recibo previo
         /// </summary>
         /// <param name="iContextoMenu">El contexto del menu</param>
-        [DatabaseMethodAttribute("pObtenerTablaIntStr", TipoOperacion = GeneralBO.TipoOperacionEnum.ObtenerPrimerObjeto)]
-        [DatabaseMethodAttribute("pSeleccionarNomina", TipoOperacion = GeneralBO.TipoOperacionEnum.ObtenerRenglones)]
+        [DatabaseMethodAttribute("pObtenerTablaIntStr", TipoOperacion = Navegar)]
+        [DatabaseMethodAttribute("pSeleccionarNomina", TipoOperacion = BuscarRenglones)]
         protected override ReciboBO ArmarAnterior(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -894,10 +912,10 @@ namespace Drarara.Nomina.BusinessObject
         /// Metodo para guardar el recibo
         /// </summary>
         /// <param name="ObjReciboBO">El objeto recibo</param>
-        [DatabaseMethodAttribute("pInsertarRecibo", TipoOperacion = GeneralBO.TipoOperacionEnum.Insertar)]
-        [DatabaseMethodAttribute("pActualizarRecibo", TipoOperacion = GeneralBO.TipoOperacionEnum.Actualizar)]
-        [DatabaseMethodAttribute("pObtenerProximoConsecutivo", TipoOperacion = GeneralBO.TipoOperacionEnum.ObtenerProximoConsecutivo)]
-        [DatabaseMethodAttribute("pEliminarRecibo", TipoOperacion = GeneralBO.TipoOperacionEnum.Eliminar)]
+        [DatabaseMethodAttribute("pInsertarRecibo", TipoOperacion = Crear)]
+        [DatabaseMethodAttribute("pActualizarRecibo", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethodAttribute("pObtenerProximoConsecutivo", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
+        [DatabaseMethodAttribute("pEliminarRecibo", TipoOperacion = Eliminar)]
         protected override void ArmarActualizar(ref ReciboBO ObjReciboBO)
         {
             // Both checks run before IniServicios and before the remote call, so nothing reaches
@@ -955,10 +973,10 @@ namespace Drarara.Nomina.BusinessObject
         public void Calcular()
         {
             // Calcular saves the state before touching the totals and puts it back at the end,
-            // because the property setters below raise change notifications. A receipt in state
-            // Nuevo stays Nuevo. Any other state always ends as Modificado, even when no total
+            // because the property setters below raise change notifications. A receipt still new
+            // (TipoObjeto Nuevo) keeps its state. Any other always ends as Modificado, even when no total
             // changed.
-            Estado Estado = this.Estado == Estado.Nuevo ? Estado.Nuevo : Estado.Modificado;
+            Estado Estado = this.TipoObjeto == TipoObjeto.Nuevo ? this.Estado : GeneralBO.Estado.Modificado;
             // These locals hide the properties of the same name. The sums build up here, so each
             // property is set once, with one notification, after the loop.
             decimal Asignaciones = 0;

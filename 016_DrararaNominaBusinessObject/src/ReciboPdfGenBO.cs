@@ -6,8 +6,8 @@ using System.Xml.Linq;
 using Drarara.Nomina.BusinessObject.ReciboPdfGenServices;
 using System.ComponentModel;
 using Drarara.Nomina.Objeto.Usuario;
-using DatabaseTableATR;
-using PantalladeBusqueda;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
 using System.Configuration;
 
 
@@ -18,7 +18,7 @@ namespace Drarara.Nomina.BusinessObject
     /// stored procedures which code column to use.
     /// </summary>
     [DatabaseTable("SNReciboPdfGen")]
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 8, CRUD = DatabaseCUD.R, ValorCtte = "co_Recibo_Pdf")]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 8, CRUD = (int)CRUD.Select, ValorCtte = "co_Recibo_Pdf")]
     [Serializable()]
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
     public class ReciboPdfGenBO : TablaBO<PK_ReciboPdfGenBO, ReciboPdfGenBO>, IPKReciboPdfGenBO
@@ -56,7 +56,7 @@ namespace Drarara.Nomina.BusinessObject
         public ReciboPdfGenBO()
         { }
 
-        public ReciboPdfGenBO(Objeto.Usuario.PK_ReciboPdfGenBO objPk_ReciboPdfGen)
+        public ReciboPdfGenBO(PK_ReciboPdfGenBO objPk_ReciboPdfGen)
             : base(objPk_ReciboPdfGen)
         {
         }
@@ -70,8 +70,8 @@ namespace Drarara.Nomina.BusinessObject
         /// update can find the row even when the code was changed.
         /// </summary>
         [PantalladeBusqueda.IfCombo((short)0,  "Código Documento Electrónico")]
-        [DatabaseColumn("Co_Recibo_PdfOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = DatabaseCUD.R)]
-		[DatabaseColumn("Co_Recibo_Pdf", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = DatabaseCUD.CR)]
+        [DatabaseColumn("Co_Recibo_PdfOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Select)]
+		[DatabaseColumn("Co_Recibo_Pdf", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select))]
 		public string Pk_Co_Recibo_Pdf
 		{
 			get{return _pk_CodRecibo_Pdf;}
@@ -413,7 +413,7 @@ namespace Drarara.Nomina.BusinessObject
             _objServiciosReciboPdfGen.Timeout = Convert.ToInt32(ConfigurationManager.AppSettings.Get("TiempoEspera"));
         }
 
-        [DatabaseMethod("pSeleccionarReciboPdfGen", TipoOperacion = SqlNPConstantsBO.TipoOperacion.Obtener)]
+        [DatabaseMethod("pSeleccionarReciboPdfGen", TipoOperacion = Buscar)]
         protected override ReciboPdfGenBO ArmarObtenerObjeto(PK_ReciboPdfGenBO objPk_ReciboPdfGen)
         {
             // Every remote operation below calls IniServicios first. The proxy field is not
@@ -427,7 +427,7 @@ namespace Drarara.Nomina.BusinessObject
             return objReciboPdfGenBO;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = SqlNPConstantsBO.TipoOperacion.ObtenerPrimero)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override ReciboPdfGenBO ArmarPrimero(GeneralBO.ContextoMenu contextoMenu)
         {
             IniServicios();
@@ -438,7 +438,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = SqlNPConstantsBO.TipoOperacion.ObtenerUltimo)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override ReciboPdfGenBO ArmarUltimo(GeneralBO.ContextoMenu contextoMenu)
         {
             IniServicios();
@@ -449,7 +449,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = SqlNPConstantsBO.TipoOperacion.ObtenerSiguiente)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override ReciboPdfGenBO ArmarSiguiente(GeneralBO.ContextoMenu contextoMenu)
         {
             IniServicios();
@@ -462,7 +462,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = SqlNPConstantsBO.TipoOperacion.ObtenerAnterior)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override ReciboPdfGenBO ArmarAnterior(GeneralBO.ContextoMenu contextoMenu)
         {
             IniServicios();
@@ -475,9 +475,9 @@ namespace Drarara.Nomina.BusinessObject
         }
 
 
-        [DatabaseMethod("pActualizarReciboPdfGen", TipoOperacion = SqlNPConstantsBO.TipoOperacion.Actualizar)]
-        [DatabaseMethod("pEliminarReciboPdfGen", TipoOperacion = SqlNPConstantsBO.TipoOperacion.Eliminar)]
-        [DatabaseMethod("pInsertarReciboPdfGen", TipoOperacion = SqlNPConstantsBO.TipoOperacion.Insertar)]
+        [DatabaseMethod("pActualizarReciboPdfGen", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pEliminarReciboPdfGen", TipoOperacion = Eliminar)]
+        [DatabaseMethod("pInsertarReciboPdfGen", TipoOperacion = Crear)]
         protected override void ArmarActualizar(ref ReciboPdfGenBO objReciboPdfGenBO)
         {
             IniServicios();
@@ -489,7 +489,7 @@ namespace Drarara.Nomina.BusinessObject
             objReciboPdfGenBO.ReiniciarObjetoViejo();
         }
 
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = SqlNPConstantsBO.TipoOperacion.ObtenerProxNumero)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string prefijo)
         {
             IniServicios();
@@ -500,14 +500,14 @@ namespace Drarara.Nomina.BusinessObject
         #endregion
 
         #region metodos adicionales
-        [DatabaseMethod("pSeleccionarReciboPdfGen", TipoOperacion = SqlNPConstantsBO.TipoOperacion.Obtener)]
+        [DatabaseMethod("pSeleccionarReciboPdfGen", TipoOperacion = Buscar)]
         public List<ReciboBO> ObtenerRecibos()
         {
             IniServicios();
             return _objServiciosReciboPdfGen.ObtenerRecibos(this.Pk_Co_Recibo_Pdf).Select(x => objGeneralBOMetodos.Deserializar<ReciboBO>(x)).ToList();            
         }
 
-        [DatabaseMethod("pSeleccionarReciboPdfGen", TipoOperacion = SqlNPConstantsBO.TipoOperacion.Obtener)]
+        [DatabaseMethod("pSeleccionarReciboPdfGen", TipoOperacion = Buscar)]
         public void GuardarLog(int recib_num, bool generado, string generadoerror,bool enviado,string enviadoerror,string correo, string rutaarchivo)
         {
             IniServicios();

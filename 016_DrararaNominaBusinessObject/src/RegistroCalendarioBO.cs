@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Remoting.Metadata;
-using DatabaseTableATR;
-using GeneralBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.GeneralBO;
 using Drarara.Nomina.Exceptions;
 
 namespace Drarara.Nomina.BusinessObject

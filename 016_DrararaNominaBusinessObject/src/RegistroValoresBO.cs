@@ -3,7 +3,7 @@
 using System;
 using System.ComponentModel;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 using Drarara.BusinessObject;
 using Drarara.Nomina.BusinessObject;
@@ -53,7 +53,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Table code and line number together form the row key.
         /// </summary>
-        [DatabaseColumnAttribute("co_tabla", ColumnDomain.Integer, IsPk = true, CRUD = (Crud)7)]
+        [DatabaseColumnAttribute("co_tabla", ColumnDomain.Integer, IsPk = true, CRUD = 7)]
         public int Pk_Co_Tabla
         {
             get

@@ -6,7 +6,7 @@ using Microsoft.Win32;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Exceptions;
@@ -61,8 +61,8 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad encargada de guardar la clave primaria del concepto
         /// </summary>
-        [DatabaseColumn("Co_Conce", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = CrudType.Create | CrudType.Select | CrudType.Update)]
-        [DatabaseColumn("Co_ConceOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = CrudType.Update)]
+        [DatabaseColumn("Co_Conce", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
+        [DatabaseColumn("Co_ConceOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Update)]
         public string Pk_Co_Conce
         {
             // Goes out on create, select and update. On update the value from the old-object
@@ -75,8 +75,8 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad encargada de guardar la clave primaria del Trabajador
         /// </summary>
-        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CrudType.Create | CrudType.Select | CrudType.Update)]
-        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, GetObjectOld = true, CRUD = CrudType.Update)]
+        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
+        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Update)]
         public string Pk_Cod_Emp
         {
             // Same scheme as the concept code: Cod_Emp carries the new value, and Cod_EmpOri
@@ -158,7 +158,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="objPk_RelacionTrabajadorConcepto">Objeto que contiene la llave de la tabla</param>
         /// <returns>Retorna el objeto con los datos de la tabla</returns>
-        [DatabaseMethod("pSeleccionarRelacionTrabajadorConcepto", TipoOperacion = GeneralBO.ObjetoBase.Operacion.Seleccionar)]
+        [DatabaseMethod("pSeleccionarRelacionTrabajadorConcepto", TipoOperacion = Buscar)]
         protected override RelacionTrabajadorConceptoBO ArmarObtenerObjeto(PK_RelacionTrabajadorConceptoBO ObjPk_RelacionTrabajadorConcepto)
         {
             // The reply is deserialized into a new object; this instance is left as it is.
@@ -175,7 +175,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Método que ejecuta el procedure que retorna los datos del primer registro de la tabla
         /// </summary>
         /// <returns>Retorna el objeto con los datos de la tabla</returns>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = GeneralBO.ObjetoBase.Operacion.Primero)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override RelacionTrabajadorConceptoBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             // First and last take no key, so the record order is decided by the service.
@@ -191,7 +191,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Método que ejecuta el procedure que retorna los datos del ultimo registro de la tabla
         /// </summary>
         /// <returns>Retorna el objeto con los datos de la tabla</returns>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = GeneralBO.ObjetoBase.Operacion.Primero)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override RelacionTrabajadorConceptoBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -206,7 +206,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Método que ejecuta el procedure que retorna los datos de una tabla en el siguiente al objeto
         /// </summary>
         /// <returns>Retorna el objeto con los datos de la tabla</returns>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = GeneralBO.ObjetoBase.Operacion.Primero)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override RelacionTrabajadorConceptoBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             // The key is built from Original rather than from this instance. Unsaved edits to the
@@ -226,7 +226,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Método que ejecuta el procedure que retorna los datos de una tabla en el anterior al objeto
         /// </summary>
         /// <returns>Retorna el objeto con los datos de la tabla</returns>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = GeneralBO.ObjetoBase.Operacion.Primero)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override RelacionTrabajadorConceptoBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             // Same as ArmarSiguiente: the previous record is found from the keys in Original.
@@ -246,9 +246,9 @@ namespace Drarara.Nomina.BusinessObject
         /// Método que ejecuta el procedure que actualiza los datos de la tabla
         /// </summary>
         /// <param name="ObjRelacionTrabajadorConceptoBO">Objeto con los datos a actualizar</param>
-        [DatabaseMethod("pInsertarRelacionTrabajadorConcepto", TipoOperacion = GeneralBO.ObjetoBase.Operacion.Insertar)]
-        [DatabaseMethod("pActualizarRelacionTrabajadorConcepto", TipoOperacion = GeneralBO.ObjetoBase.Operacion.Actualizar)]
-        [DatabaseMethod("pEliminarRelacionTrabajadorConcepto", TipoOperacion = GeneralBO.ObjetoBase.Operacion.Eliminar)]
+        [DatabaseMethod("pInsertarRelacionTrabajadorConcepto", TipoOperacion = Crear)]
+        [DatabaseMethod("pActualizarRelacionTrabajadorConcepto", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pEliminarRelacionTrabajadorConcepto", TipoOperacion = Eliminar)]
         protected override void ArmarActualizar(ref RelacionTrabajadorConceptoBO ObjRelacionTrabajadorConceptoBO)
         {
             // One service call carries insert, update and delete. The DatabaseMethod entries name
@@ -270,7 +270,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="sPrefijo">Prefijo a evaluar</param>
         /// <returns>Retorna el proximo codigo (Prefijo incluido)</returns>
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = GeneralBO.ObjetoBase.Operacion.Proximo)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             // Public, unlike the other service methods. It returns the code with sPrefijo already

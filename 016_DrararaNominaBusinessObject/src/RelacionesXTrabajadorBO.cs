@@ -1,7 +1,6 @@
 using System;
-using Drarara.Seguridad.BusinessObject;
 using System.ComponentModel;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Collections.Generic;
 using Drarara.Administrativo.BusinessObject;
 
@@ -75,9 +74,9 @@ namespace Drarara.Nomina.BusinessObject
         /// Descripcion:
         /// Conforman la llave primaria de esta entidad.
         /// </summary>
-        [DatabaseColumnAttribute("Cod_EmpOri", DatabaseTableATR.ColumnDomain.Char, Size = 17, IsPk = true, GetObjectOld = true, CRUD = (int)CRUDEnum.Delete)]
-        [DatabaseColumnAttribute("Cod_Emp", DatabaseTableATR.ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)(CRUDEnum.Insert | CRUDEnum.Update | CRUDEnum.Delete | CRUDEnum.BuscarRelaciones1 | CRUDEnum.BuscarRelaciones2 | CRUDEnum.BuscarRelaciones3))]
-        [Drarara.Seguridad.BusinessObject.PantalladeBusqueda.IfCombo(0, "Código Trabajador")]
+        [DatabaseColumnAttribute("Cod_EmpOri", DatabaseTableATR.ColumnDomain.Char, Size = 17, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Delete)]
+        [DatabaseColumnAttribute("Cod_Emp", DatabaseTableATR.ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Update | CRUD.Delete) | DatabaseTableATR.BuscarRenglones)]
+        [PantalladeBusqueda.IfCombo(0, "Código Trabajador")]
         public string Pk_Cod_Emp
         {
             // Cod_Emp is used for Insert, Update, Delete and the three relation lookups.
@@ -105,7 +104,7 @@ namespace Drarara.Nomina.BusinessObject
         /// campo</returns>  
         [DatabaseColumnAttribute("nombre_completo", DatabaseTableATR.ColumnDomain.VarChar,
             Size = 60, Nullable = false, IsDescripcion = true)]
-        [Drarara.Seguridad.BusinessObject.PantalladeBusqueda.IfCombo(1, "Nombre del Trabajador")]
+        [PantalladeBusqueda.IfCombo(1, "Nombre del Trabajador")]
         public string Nombre_Completo
         {
             get
@@ -123,10 +122,10 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         /// <summary>
-        /// The BuscarRelaciones number links each list to its procedure on the Armar methods: 1 is
+        /// The Personalizado number links each list to its procedure on the Armar methods: 1 is
         /// concepts, 2 is fields and 3 is groups.
         /// </summary>
-        [DatabaseListAttribute("RelacionesConceptoTrabajador", SqlCommandOperation.BuscarRelaciones1)]
+        [DatabaseListAttribute("RelacionesConceptoTrabajador", SqlCommandOperation.Personalizado1)]
         public List<ConceptoTrabajadorBO> RelacionesConceptoTrabajador
         {
             get
@@ -159,7 +158,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseListAttribute("RelacionesCampoTrabajador", SqlCommandOperation.BuscarRelaciones2)]
+        [DatabaseListAttribute("RelacionesCampoTrabajador", SqlCommandOperation.Personalizado2)]
         public List<CampoTrabajadorRenglonBO> RelacionesCampoTrabajador
         {
             get
@@ -189,7 +188,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseListAttribute("RelacionesGrupoTrabajador", SqlCommandOperation.BuscarRelaciones3)]
+        [DatabaseListAttribute("RelacionesGrupoTrabajador", SqlCommandOperation.Personalizado3)]
         public List<TrabajadorGrupoBO> RelacionesGrupoTrabajador
         {
             get
@@ -499,10 +498,10 @@ namespace Drarara.Nomina.BusinessObject
         /// Obtiene el objeto actual con el pk relacionalesxTrabajadorBO.
         /// </summary>  
         /// <returns>RelacionesXTrabajadorBO del objeto encontrado, se actualiza y se devuelvt</returns>  
-        [DatabaseMethodAttribute("pSeleccionarConceptosSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.BuscarRelaciones1))]
-        [DatabaseMethodAttribute("pSeleccionarCamposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.BuscarRelaciones2))]
-        [DatabaseMethodAttribute("pSeleccionarEmpleado", TipoOperacion = (int)(SqlCommandOperation.SelectOneGenerico))]
-        [DatabaseMethodAttribute("pSeleccionarGruposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.BuscarRelaciones3))]
+        [DatabaseMethodAttribute("pSeleccionarConceptosSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.Personalizado1))]
+        [DatabaseMethodAttribute("pSeleccionarCamposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.Personalizado2))]
+        [DatabaseMethodAttribute("pSeleccionarEmpleado", TipoOperacion = Buscar)]
+        [DatabaseMethodAttribute("pSeleccionarGruposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.Personalizado3))]
         protected override RelacionesXTrabajadorBO ArmarObtenerObjeto(PK_RelacionesXTrabajadorBO ObjPk_RelacionesXTrabajador)
         {
             // Every Armar method calls IniServicios first because the proxy field does not survive
@@ -520,10 +519,10 @@ namespace Drarara.Nomina.BusinessObject
         /// Obtiene el primero de la tabla.
         /// </summary>  
         /// <returns>RelacionesXTrabajadorBO del objeto encontrado, se actualiza y se devuelvt</returns>  
-        [DatabaseMethodAttribute("pSeleccionarConceptosSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.BuscarRelaciones1))]
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)(SqlCommandOperation.SelectFirst))]
-        [DatabaseMethodAttribute("pSeleccionarCamposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.BuscarRelaciones2))]
-        [DatabaseMethodAttribute("pSeleccionarGruposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.BuscarRelaciones3))]
+        [DatabaseMethodAttribute("pSeleccionarConceptosSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.Personalizado1))]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
+        [DatabaseMethodAttribute("pSeleccionarCamposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.Personalizado2))]
+        [DatabaseMethodAttribute("pSeleccionarGruposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.Personalizado3))]
         protected override RelacionesXTrabajadorBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -537,10 +536,10 @@ namespace Drarara.Nomina.BusinessObject
         /// Obtiene el ultimo de la tabla.
         /// </summary>
         /// <returns>RelacionesXTrabajadorBO del objeto encontrado, se actualiza y se devuelvt</returns>  
-        [DatabaseMethodAttribute("pSeleccionarConceptosSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.BuscarRelaciones1))]
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)(SqlCommandOperation.SelectFirst))]
-        [DatabaseMethodAttribute("pSeleccionarCamposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.BuscarRelaciones2))]
-        [DatabaseMethodAttribute("pSeleccionarGruposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.BuscarRelaciones3))]
+        [DatabaseMethodAttribute("pSeleccionarConceptosSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.Personalizado1))]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
+        [DatabaseMethodAttribute("pSeleccionarCamposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.Personalizado2))]
+        [DatabaseMethodAttribute("pSeleccionarGruposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.Personalizado3))]
         protected override RelacionesXTrabajadorBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -549,10 +548,10 @@ namespace Drarara.Nomina.BusinessObject
             return objTemp;
         }
 
-        [DatabaseMethodAttribute("pSeleccionarConceptosSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.BuscarRelaciones1))]
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)(SqlCommandOperation.SelectFirst))]
-        [DatabaseMethodAttribute("pSeleccionarCamposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.BuscarRelaciones2))]
-        [DatabaseMethodAttribute("pSeleccionarGruposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.BuscarRelaciones3))]
+        [DatabaseMethodAttribute("pSeleccionarConceptosSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.Personalizado1))]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
+        [DatabaseMethodAttribute("pSeleccionarCamposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.Personalizado2))]
+        [DatabaseMethodAttribute("pSeleccionarGruposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.Personalizado3))]
         protected override RelacionesXTrabajadorBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -565,10 +564,10 @@ namespace Drarara.Nomina.BusinessObject
             return objTemp;
         }
 
-        [DatabaseMethodAttribute("pSeleccionarConceptosSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.BuscarRelaciones1))]
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = (int)(SqlCommandOperation.SelectFirst))]
-        [DatabaseMethodAttribute("pSeleccionarCamposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.BuscarRelaciones2))]
-        [DatabaseMethodAttribute("pSeleccionarGruposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.BuscarRelaciones3))]
+        [DatabaseMethodAttribute("pSeleccionarConceptosSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.Personalizado1))]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
+        [DatabaseMethodAttribute("pSeleccionarCamposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.Personalizado2))]
+        [DatabaseMethodAttribute("pSeleccionarGruposSelXTrabajador", TipoOperacion = (int)(SqlCommandOperation.Personalizado3))]
         protected override RelacionesXTrabajadorBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -597,7 +596,7 @@ namespace Drarara.Nomina.BusinessObject
             ObjRelacionesXTrabajadorBO.ReiniciarObjetoViejo();
         }
 
-        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = (int)(SqlCommandOperation.GetNextNumberPK))]
+        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             // The prefix is passed to the service unchanged.

@@ -1,15 +1,15 @@
 using System;
 using System.ComponentModel;
 using System.Configuration;
-using PantalladeBusqueda;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
 
 namespace Drarara.Nomina.BusinessObject
 {
     using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
-    using PantalladeBusqueda;
+    using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
 
-    using DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
     using Drarara.Nomina.Objeto.Usuario;
 
@@ -22,7 +22,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [DatabaseTable("SNReqPers")]
     [Serializable]
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 8, CRUD = Crud.Modificar, ValorCtte = "co_reqpers")]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 8, CRUD = (int)CRUD.Update, ValorCtte = "co_reqpers")]
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
     public class RequisicionPersonalBO : TablaBO<PK_RequisicionPersonalBO, RequisicionPersonalBO>, IPKRequisicionPersonalBO
     {
@@ -73,8 +73,8 @@ namespace Drarara.Nomina.BusinessObject
         /// value entered before an insert is replaced. Co_ReqpersOri reads the old-object snapshot
         /// on update.
         /// </summary>
-        [DatabaseColumn("Co_Reqpers", ColumnDomain.Integer, IsPk = true, CRUD = Crud.Seleccionar | Crud.Insertar | Crud.Actualizar)]
-        [DatabaseColumn("Co_ReqpersOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = Crud.Actualizar)]
+        [DatabaseColumn("Co_Reqpers", ColumnDomain.Integer, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
+        [DatabaseColumn("Co_ReqpersOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Update)]
         [IfCombo(0, "Código Requisición de Personal")]
         public int Pk_Co_Reqpers
         {
@@ -413,7 +413,7 @@ namespace Drarara.Nomina.BusinessObject
             this.objServiciosRequisicionPersonal.Timeout = Convert.ToInt32(ConfigurationManager.AppSettings.Get("TiempoEspera"));
         }
 
-        [DatabaseMethod("pSeleccionarRequisicionPersonal", TipoOperacion = Crud.Seleccionar)]
+        [DatabaseMethod("pSeleccionarRequisicionPersonal", TipoOperacion = Buscar)]
         protected override RequisicionPersonalBO ArmarObtenerObjeto(PK_RequisicionPersonalBO ObjPk_RequisicionPersonal)
         {
             this.IniServicios();
@@ -421,7 +421,7 @@ namespace Drarara.Nomina.BusinessObject
             return objResultado;
         }
 
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Crud.FormatoTabla)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Navegar)]
         protected override RequisicionPersonalBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -430,7 +430,7 @@ namespace Drarara.Nomina.BusinessObject
             return objResultado;
         }
 
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Crud.FormatoTabla)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Navegar)]
         protected override RequisicionPersonalBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -438,7 +438,7 @@ namespace Drarara.Nomina.BusinessObject
             return objResultado;
         }
 
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Crud.FormatoTabla)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Navegar)]
         protected override RequisicionPersonalBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -448,7 +448,7 @@ namespace Drarara.Nomina.BusinessObject
             return objResultado;
         }
 
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Crud.FormatoTabla)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Navegar)]
         protected override RequisicionPersonalBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -461,10 +461,10 @@ namespace Drarara.Nomina.BusinessObject
         /// One call covers delete, next-consecutive, update and insert. The server receives the
         /// whole object and runs the matching procedure.
         /// </summary>
-        [DatabaseMethod("pEliminarRequisicionPersonal", TipoOperacion = Crud.Eliminar)]
-        [DatabaseMethod("pObtenerProximoConsecutivo", TipoOperacion = Crud.ProximoCodigo)]
-        [DatabaseMethod("pActualizarRequisicionPersonal", TipoOperacion = Crud.Actualizar)]
-        [DatabaseMethod("pInsertarRequisicionPersonal", TipoOperacion = Crud.Insertar)]
+        [DatabaseMethod("pEliminarRequisicionPersonal", TipoOperacion = Eliminar)]
+        [DatabaseMethod("pObtenerProximoConsecutivo", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
+        [DatabaseMethod("pActualizarRequisicionPersonal", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pInsertarRequisicionPersonal", TipoOperacion = Crear)]
         protected override void ArmarActualizar(ref RequisicionPersonalBO ObjRequisicionPersonalBO)
         {
             this.IniServicios();

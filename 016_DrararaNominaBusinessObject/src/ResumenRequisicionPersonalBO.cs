@@ -1,6 +1,7 @@
 using System;
+using static Drarara.Nomina.BusinessObject.GeneralBO;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 using Drarara.Nomina.BusinessObject.ResumenRequisicionPersonalServices;
 
@@ -13,7 +14,7 @@ namespace Drarara.Nomina.BusinessObject
     [Serializable]
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
     [DatabaseTableAttribute("SNREQPERS_ASP")]
-    [DatabaseColumn("Campo", ColumnDomain.Char, CRUD = CRUDOperation.Insertar, ValorCtte = "Co_ReqPers")]
+    [DatabaseColumn("Campo", ColumnDomain.Char, CRUD = (int)CRUD.Insert, ValorCtte = "Co_ReqPers")]
     public class ResumenRequisicionPersonalBO : TablaConRenglonesBO<PK_ResumenRequisicionPersonalBO, ResumenRequisicionPersonalBO, PK_ResumenRequisicionPersonalRenglonBO, ResumenRequisicionPersonalRenglonBO>, IPKResumenRequisicionPersonalBO
     {
         #region Atributos
@@ -49,8 +50,8 @@ namespace Drarara.Nomina.BusinessObject
         /// The Ori column carries the key as it was loaded and is used only to filter. This lets
         /// the stored row still be found after Pk_Co_ReqPers is edited.
         /// </summary>
-        [DatabaseColumn("Co_ReqPersOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = CRUDOperation.Filtrar)]
-        [DatabaseColumn("Co_ReqPers", ColumnDomain.Integer, IsPk = true, CRUD = (CRUDOperation.Filtrar | CRUDOperation.Modificar | CRUDOperation.Obtener))]
+        [DatabaseColumn("Co_ReqPersOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Co_ReqPers", ColumnDomain.Integer, IsPk = true, CRUD = (int)(CRUD.Select | CRUD.Update))]
         public System.Int32 Pk_Co_ReqPers
         {
             get
@@ -105,7 +106,7 @@ namespace Drarara.Nomina.BusinessObject
             this.objServiciosResumenRequisicionPersonal.Timeout = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings.Get("TiempoEspera"));
         }
 
-        [DatabaseMethod("pSeleccionarResumenRequisicionPersonal", TipoOperacion = TipoOperacion.SeleccionarRenglones)]
+        [DatabaseMethod("pSeleccionarResumenRequisicionPersonal", TipoOperacion = BuscarRenglones)]
         protected override ResumenRequisicionPersonalBO ArmarObtenerObjeto(PK_ResumenRequisicionPersonalBO objPk_ResumenRequisicionPersonalBO)
         {
             IniServicios();
@@ -148,7 +149,7 @@ namespace Drarara.Nomina.BusinessObject
             throw new Exception("The method or operation is not implemented.");
         }
 
-        [DatabaseMethod("pActualizarResumenRequisicionPersonal", TipoOperacion = TipoOperacion.Actualizar)]
+        [DatabaseMethod("pActualizarResumenRequisicionPersonal", TipoOperacion = DatabaseTableATR.Actualizar)]
         protected override void ArmarActualizar(ref ResumenRequisicionPersonalBO objResumenRequisicionPersonalBO)
         {
             IniServicios();
@@ -198,7 +199,7 @@ namespace Drarara.Nomina.BusinessObject
                 OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Renglones_Eliminados"));
             }
             else
-                throw new Exceptions.Business.DrararaBusinessException("TablaConRenglonesBO", GeneralBOMetodos.MensajeSistema("No existen renglones para eliminar.", "SE20TCREN1"), 2000);
+                throw new Drarara.Exceptions.Business.DrararaBusinessException("TablaConRenglonesBO", GeneralBOMetodos.MensajeSistema("No existen renglones para eliminar.", "SE20TCREN1"), 2000);
         }
 
         #endregion

@@ -1,7 +1,8 @@
 using System;
+using static Drarara.Nomina.BusinessObject.GeneralBO;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Business;
 using Drarara.Nomina.BusinessObject;
 using System.Runtime.Remoting.Metadata;
 
@@ -327,7 +328,7 @@ namespace Drarara.Nomina.BusinessObject
                 {
                     if (objRenglon != null)
                     {
-                        throw new Drarara.Nomina.Exceptions.Business.DrararaBORenglonNoValidoException("BusinessObject", "El renglón " + Convert.ToString(i) + " " + ex.Message, 1000);
+                        throw new Drarara.Exceptions.Business.DrararaBORenglonNoValidoException("BusinessObject", "El renglón " + Convert.ToString(i) + " " + ex.Message, 1000);
                     }
 
                 }

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
-using DatabaseTableATR;
-using GeneralBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.GeneralBO;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -231,9 +231,9 @@ namespace Drarara.Nomina.BusinessObject
             throw new Exception("The method or operation is not implemented.");
         }
 
-        [DatabaseMethodAttribute("pInsertarRenglonesTabla", TipoOperacion = TipoOperacion.INSERTAR)]
-        [DatabaseMethodAttribute("pActualizarRenglonesTabla", TipoOperacion = TipoOperacion.ACTUALIZAR)]
-        [DatabaseMethodAttribute("pEliminarRenglonesTabla", TipoOperacion = TipoOperacion.ELIMINAR)]
+        [DatabaseMethodAttribute("pInsertarRenglonesTabla", TipoOperacion = Crear)]
+        [DatabaseMethodAttribute("pActualizarRenglonesTabla", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethodAttribute("pEliminarRenglonesTabla", TipoOperacion = Eliminar)]
         protected override void ArmarActualizar(ref TablaValoresRenglonBO objeto)
         {
             throw new Exception("The method or operation is not implemented.");

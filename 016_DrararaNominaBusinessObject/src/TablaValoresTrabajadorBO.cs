@@ -5,7 +5,7 @@ using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using System.Xml.Serialization;
 
 using Drarara.Seguridad;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -37,8 +37,8 @@ namespace Drarara.Nomina.BusinessObject
             /// Co_Tabla is written on insert/update. Co_TablaOri, flagged GetObjectOld, filters the
             /// WHERE.
             /// </summary>
-            [DatabaseColumn("Co_Tabla", ColumnDomain.Integer, IsPk = true, CRUD = CRUD.INS_UPD_FILTER)]
-        [DatabaseColumn("Co_TablaOri", ColumnDomain.Integer, IsPk = true, CRUD = CRUD.WHERE_FILTER, GetObjectOld = true)]
+            [DatabaseColumn("Co_Tabla", ColumnDomain.Integer, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
+        [DatabaseColumn("Co_TablaOri", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Select, GetObjectOld = true)]
         public int Pk_Co_Tabla
         {
             get { return pk_co_tabla; }
@@ -70,7 +70,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Integer lower bound of the line; with Hasta_n it gives the numeric range the line
         /// covers.
         /// </summary>
-        [DatabaseColumn("desde_n", ColumnDomain.Integer, CRUD = CRUD.INS_UPD_FILTER)]
+        [DatabaseColumn("desde_n", ColumnDomain.Integer, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public int Desde_n
         {
             get { return desde_n; }
@@ -88,7 +88,7 @@ namespace Drarara.Nomina.BusinessObject
         #endregion
 
         #region hasta_n
-        [DatabaseColumn("hasta_n", ColumnDomain.Integer, CRUD = CRUD.INS_UPD_FILTER)]
+        [DatabaseColumn("hasta_n", ColumnDomain.Integer, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public int Hasta_n
         {
             get { return hasta_n; }
@@ -109,7 +109,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Nullable SmallDateTime. Null means no lower date bound is stored.
         /// </summary>
-        [DatabaseColumn("desde_f", ColumnDomain.SmallDateTime, CRUD = CRUD.INS_UPD_FILTER, Nullable = true)]
+        [DatabaseColumn("desde_f", ColumnDomain.SmallDateTime, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = true)]
         public DateTime? Desde_f
         {
             get { return desde_f; }
@@ -127,7 +127,7 @@ namespace Drarara.Nomina.BusinessObject
         #endregion
 
         #region hasta_f
-        [DatabaseColumn("hasta_f", ColumnDomain.SmallDateTime, CRUD = CRUD.INS_UPD_FILTER, Nullable = true)]
+        [DatabaseColumn("hasta_f", ColumnDomain.SmallDateTime, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = true)]
         public DateTime? Hasta_f
         {
             get { return hasta_f; }
@@ -148,7 +148,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Numeric result of the line, declared as Decimal with size 18.
         /// </summary>
-        [DatabaseColumn("valor_n", ColumnDomain.Decimal, Size = 18, CRUD = CRUD.INS_UPD_FILTER)]
+        [DatabaseColumn("valor_n", ColumnDomain.Decimal, Size = 18, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public decimal Valor_n
         {
             get { return valor_n; }
@@ -169,7 +169,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Text result. The column is VarChar 30, so longer text is not held by the column.
         /// </summary>
-        [DatabaseColumn("valor_c", ColumnDomain.VarChar, Size = 30, CRUD = CRUD.INS_UPD_FILTER)]
+        [DatabaseColumn("valor_c", ColumnDomain.VarChar, Size = 30, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public string Valor_c
         {
             get { return valor_c; }
@@ -187,7 +187,7 @@ namespace Drarara.Nomina.BusinessObject
         #endregion
 
         #region valor_f
-        [DatabaseColumn("valor_f", ColumnDomain.SmallDateTime, CRUD = CRUD.INS_UPD_FILTER, Nullable = true)]
+        [DatabaseColumn("valor_f", ColumnDomain.SmallDateTime, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Nullable = true)]
         public DateTime? Valor_f
         {
             get { return valor_f; }
@@ -261,9 +261,9 @@ namespace Drarara.Nomina.BusinessObject
             throw new Exception("The method or operation is not implemented.");
         }
 
-        [DatabaseMethod("pInsertarRenglonesTabla", TipoOperacion = SqlCommandOperation.Insert)]
-        [DatabaseMethod("pActualizarRenglonesTabla", TipoOperacion = SqlCommandOperation.Update)]
-        [DatabaseMethod("pEliminarRenglonesTabla", TipoOperacion = SqlCommandOperation.Delete)]
+        [DatabaseMethod("pInsertarRenglonesTabla", TipoOperacion = Crear)]
+        [DatabaseMethod("pActualizarRenglonesTabla", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pEliminarRenglonesTabla", TipoOperacion = Eliminar)]
         protected override void ArmarActualizar(ref TablaValoresTrabajadorBO objeto)
         {
             throw new Exception("The method or operation is not implemented.");

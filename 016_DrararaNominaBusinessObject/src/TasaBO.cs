@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Xml.Serialization;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 

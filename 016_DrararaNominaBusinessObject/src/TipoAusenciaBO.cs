@@ -1,16 +1,11 @@
 using System;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Xml.Serialization;
 using System.Web.Services.Protocols;
 using Drarara.Administrativo.BusinessObjects;
-using Drarara.Administrativo.BusinessObjects.DrararaException;
 using Drarara.Nomina.Exceptions;
 using System.ComponentModel;
-using Drarara.Nomina.Atributos;
-using Drarara.Nomina.EnterpriseLibrary.Mensajes;
-using Drarara.Nomina.Resources;
 using System.Xml.Schema;
-using Drarara.Nomina.BusinessObject.Switch;
 using System.Threading;
 using Drarara.Nomina.BusinessObject.TipoAusenciaServices;
 using System.Configuration;
@@ -26,7 +21,7 @@ namespace Drarara.Nomina.BusinessObject
     [Serializable]
     [DatabaseTable("SNTIPOAUS")]
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
-    [DatabaseColumnAttribute("Campo", ColumnDomain.Char, Size = 8, CRUD = ((int)CRUD.TODOS_CLAUSULAS), ValorCtte = "co_tipoaus")]
+    [DatabaseColumnAttribute("Campo", ColumnDomain.Char, Size = 8, CRUD = DatabaseTableATR.Navegar, ValorCtte = "co_tipoaus")]
     public class TipoAusenciaBO : TablaBO<PK_TipoAusenciaBO, TipoAusenciaBO>, IPKTipoAusenciaBO
     {
         /// <summary>
@@ -65,8 +60,8 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Pk_Co_TipoAus
         /// </summary>
-        [DatabaseColumnAttribute("Co_TipoAus", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = ((int)CRUD.ALTA | (int)CRUD.MODIFICAR | (int)CRUD.ELIMINAR)),
-        DatabaseColumnAttribute("Co_TipoAusOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = ((int)CRUD.ELIMINAR | (int)CRUD.MODIFICAR_SOLOWHERE)), PantalladeBusqueda.IfCombo((int)PantalladeBusqueda.TypeComboBox.cod, "Código Tipo de Ausencia")]
+        [DatabaseColumnAttribute("Co_TipoAus", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Update | CRUD.Delete)),
+        DatabaseColumnAttribute("Co_TipoAusOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)(CRUD.Update | CRUD.Delete)), PantalladeBusqueda.IfCombo(0, "Código Tipo de Ausencia")]
         public string Pk_Co_TipoAus
         {
             // Both key mappings carry ELIMINAR. Only Co_TipoAusOri is flagged GetObjectOld, and it
@@ -87,7 +82,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Des_TipoAus
         /// </summary>
-        [DatabaseColumnAttribute("des_tipoaus", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true), PantalladeBusqueda.IfCombo((int)PantalladeBusqueda.TypeComboBox.desc, "Descripción")]
+        [DatabaseColumnAttribute("des_tipoaus", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true), PantalladeBusqueda.IfCombo(1, "Descripción")]
         public string Des_TipoAus
         {
             get { return des_tipoaus; }
@@ -125,7 +120,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="sPrefijo">String Prefijo</param>
         /// <returns>Devuelve El Próximo Código</returns>
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = (int)TipoOperacion.PROXIMO)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             IniServicios();
@@ -136,7 +131,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Metodo Que Arma El Primero
         /// </summary>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = (int)TipoOperacion.POSICIONAR)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override TipoAusenciaBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
                 IniServicios();
@@ -148,7 +143,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Método que Arma El Ultimo
         /// </summary>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = (int)TipoOperacion.POSICIONAR)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override TipoAusenciaBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
                 IniServicios();
@@ -158,7 +153,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Método que Arma El Siguiente
         /// </summary>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = (int)TipoOperacion.POSICIONAR)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override TipoAusenciaBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
                 IniServicios();
@@ -170,7 +165,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Método que Arma el Anterior
         /// </summary>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = (int)TipoOperacion.POSICIONAR)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override TipoAusenciaBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
                 IniServicios();
@@ -184,7 +179,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         /// <param name="ObjetoPkTipoAusencia">Objeto de tipo PK</param>
         /// <returns>Retorna El Tipo de Ausencia</returns>
-        [DatabaseMethod("pSeleccionarTipoAusencia", TipoOperacion = (int)TipoOperacion.SELECCIONAR)]
+        [DatabaseMethod("pSeleccionarTipoAusencia", TipoOperacion = Buscar)]
         protected override TipoAusenciaBO ArmarObtenerObjeto(PK_TipoAusenciaBO ObjetoPkTipoAusencia)
         {
                 IniServicios();
@@ -198,9 +193,9 @@ namespace Drarara.Nomina.BusinessObject
         /// Metodo de Actualizar
         /// </summary>
         /// <param name="objTipoAusenciaBO">Objeto de tipo TipoAusenciaBO</param>
-        [DatabaseMethod("pEliminarTipoAusencia", TipoOperacion = (int)TipoOperacion.ELIMINAR)]
-        [DatabaseMethod("pInsertarTipoAusencia", TipoOperacion = (int)TipoOperacion.INSERTAR)]
-        [DatabaseMethod("pActualizarTipoAusencia", TipoOperacion = (int)TipoOperacion.ACTUALIZAR)]
+        [DatabaseMethod("pEliminarTipoAusencia", TipoOperacion = Eliminar)]
+        [DatabaseMethod("pInsertarTipoAusencia", TipoOperacion = Crear)]
+        [DatabaseMethod("pActualizarTipoAusencia", TipoOperacion = DatabaseTableATR.Actualizar)]
         protected override void ArmarActualizar(ref TipoAusenciaBO objTipoAusenciaBO)
         {
                 // Delete, insert and update all go through this one call, which sends the whole

@@ -1,9 +1,10 @@
 using System;
 using Drarara.Nomina.BusinessObject.TipoBeneficioSocialServices;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.GeneralBO;
 using System.ComponentModel;
 using Drarara.Nomina.Objeto.Usuario;
-using PantalladeBusqueda;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -12,7 +13,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTable("SNTIPOBENSOC")]
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 8, CRUD = EnumCRUD.NextCode, ValorCtte = "co_tipobensoc")]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 8, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_tipobensoc")]
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
     public class TipoBeneficioSocialBO : TablaBO<PK_TipoBeneficioSocialBO, TipoBeneficioSocialBO>, IPKTipoBeneficioSocialBO
     {
@@ -47,8 +48,8 @@ namespace Drarara.Nomina.BusinessObject
         /// Co_TipoBenSoc is sent on insert, get and update. Co_TipoBenSocOri takes the old object's
         /// value on update, so the code itself can be renamed.
         /// </summary>
-        [DatabaseColumn("Co_TipoBenSoc", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = EnumCRUD.Insert | EnumCRUD.Get | EnumCRUD.Update)]
-        [DatabaseColumn("Co_TipoBenSocOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = EnumCRUD.Update)]
+        [DatabaseColumn("Co_TipoBenSoc", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
+        [DatabaseColumn("Co_TipoBenSocOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Update)]
         [IfCombo(0, "Código Tipo de Beneficio Social")]
         public string Pk_Co_TipoBenSoc
         {
@@ -98,7 +99,7 @@ namespace Drarara.Nomina.BusinessObject
         /// The key is sent as XML and the reply is deserialized into a new object. The caller's
         /// instance is not filled in.
         /// </summary>
-        [DatabaseMethod("pSeleccionarTipoBeneficioSocial", TipoOperacion = EnumTipoOperacion.SELECCIONAR)]
+        [DatabaseMethod("pSeleccionarTipoBeneficioSocial", TipoOperacion = Buscar)]
         protected override TipoBeneficioSocialBO ArmarObtenerObjeto(PK_TipoBeneficioSocialBO objPk_TipoBeneficioSocial)
         {
             // Es necesario deserializar para que se devuelva la data seleccionada con sus respectivos tokens
@@ -108,7 +109,7 @@ namespace Drarara.Nomina.BusinessObject
             return objetoTabla;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = EnumTipoOperacion.OBTENER_TABLA)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override TipoBeneficioSocialBO ArmarPrimero(ContextoMenu iContextoMenu)
         {
             // Es necesario deserializar para que se devuelva la data seleccionada con sus respectivos tokens
@@ -117,7 +118,7 @@ namespace Drarara.Nomina.BusinessObject
             return objTabla;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = EnumTipoOperacion.OBTENER_TABLA)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override TipoBeneficioSocialBO ArmarUltimo(ContextoMenu iContextoMenu)
         {
             // Es necesario deserializar para que se devuelva la data seleccionada con sus respectivos tokens
@@ -126,7 +127,7 @@ namespace Drarara.Nomina.BusinessObject
             return objTabla;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = EnumTipoOperacion.OBTENER_TABLA)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override TipoBeneficioSocialBO ArmarSiguiente(ContextoMenu iContextoMenu)
         {
             // Es necesario deserializar para que se devuelva la data seleccionada con sus respectivos tokens
@@ -138,7 +139,7 @@ namespace Drarara.Nomina.BusinessObject
             return objTabla;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = EnumTipoOperacion.OBTENER_TABLA)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override TipoBeneficioSocialBO ArmarAnterior(ContextoMenu iContextoMenu)
         {
             // Es necesario deserializar para que se devuelva la data seleccionada con sus respectivos tokens
@@ -148,9 +149,9 @@ namespace Drarara.Nomina.BusinessObject
             return objTabla;
         }
 
-        [DatabaseMethod("pInsertarTipoBeneficioSocial", TipoOperacion = EnumTipoOperacion.INSERTAR)]
-        [DatabaseMethod("pActualizarTipoBeneficioSocial", TipoOperacion = EnumTipoOperacion.ACTUALIZAR)]
-        [DatabaseMethod("pEliminarTipoBeneficioSocial", TipoOperacion = EnumTipoOperacion.ELIMINAR)]
+        [DatabaseMethod("pInsertarTipoBeneficioSocial", TipoOperacion = Crear)]
+        [DatabaseMethod("pActualizarTipoBeneficioSocial", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pEliminarTipoBeneficioSocial", TipoOperacion = Eliminar)]
         protected override void ArmarActualizar(ref TipoBeneficioSocialBO objTipoBeneficioSocialBO)
         {
             IniServicios();
@@ -165,7 +166,7 @@ namespace Drarara.Nomina.BusinessObject
         /// The next free code for the prefix is taken from the service. The class attribute maps it
         /// to co_tipobensoc, Char 8.
         /// </summary>
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = EnumTipoOperacion.CODIGO_PROXIMO)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             IniServicios();

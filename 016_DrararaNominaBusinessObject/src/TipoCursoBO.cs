@@ -1,14 +1,13 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using DatabaseColumnAttribute = DatabaseTableATR.DatabaseColumnAttribute;
-using DatabaseTableAttribute = DatabaseTableATR.DatabaseTableAttribute;
-using DatabaseMethodAttribute = DatabaseTableATR.DatabaseMethodAttribute;
-using IfCombo = PantalladeBusqueda.IfCombo;
+using DatabaseColumnAttribute = Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseColumnAttribute;
+using DatabaseTableAttribute = Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseTableAttribute;
+using DatabaseMethodAttribute = Drarara.Base.DefinicionBO.DatabaseTableATR.DatabaseMethodAttribute;
+using IfCombo = Drarara.Nomina.BusinessObject.PantalladeBusqueda.IfCombo;
 using System.Xml;
 using System.Runtime.Remoting.Metadata;
 using TipoCursoBOServices = Drarara.Nomina.BusinessObject.TipoCursoServices.TipoCurso;
-using Drarara.Utilitarios;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -18,9 +17,9 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [System.Serializable]
     [DatabaseTable("SNTipoCurso")]
-    [DatabaseColumn("Campo", DatabaseTableATR.ColumnDomain.Char, Size = 8, CRUD = (int)DatabaseATR.eOperation.Permanecer, ValorCtte = "co_TipoCurso")]
+    [DatabaseColumn("Campo", DatabaseTableATR.ColumnDomain.Char, Size = 8, CRUD = DatabaseTableATR.Navegar, ValorCtte = "co_TipoCurso")]
     [SoapType(XmlNamespace = "http://ProfitPlus/")]
-    public class TipoCursoBO : GeneralBO.TablaBO<PK_TipoCursoBO, TipoCursoBO>, IPKTipoCursoBO
+    public class TipoCursoBO : TablaBO<PK_TipoCursoBO, TipoCursoBO>, IPKTipoCursoBO
     {
 
         /// <summary>
@@ -48,9 +47,9 @@ namespace Drarara.Nomina.BusinessObject
         /// flagged GetObjectOld, so an update sends the previous and the new code side by side.
         /// </summary>
         [DatabaseColumn("Co_TipoCurso", DatabaseTableATR.ColumnDomain.Char, Size = 8,
-            IsPk = true, CRUD = (int)(DatabaseATR.eOperation.Insert | DatabaseATR.eOperation.Update | DatabaseATR.eOperation.Select))]
+            IsPk = true, CRUD = (int)(DatabaseTableATR.CRUD.Insert | DatabaseTableATR.CRUD.Select | DatabaseTableATR.CRUD.Update))]
         [IfCombo(0, "Código Tipo de Curso")]
-        [DatabaseColumn("Co_TipoCursoOri", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)DatabaseATR.eOperation.Update)]
+        [DatabaseColumn("Co_TipoCursoOri", DatabaseTableATR.ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)DatabaseTableATR.CRUD.Update)]
         public string Pk_Co_TipoCurso
         {
             get { return pk_co_TipoCurso; }
@@ -96,7 +95,7 @@ namespace Drarara.Nomina.BusinessObject
         {
             base.IniServicios();
             objServiciosTipoCurso = new TipoCursoBOServices();
-            objDrararaTokenBOXml = new DrararaTokenBOXml(new Seguridad.DrararaTokenBO(DrararaBO.Instancia));
+            objDrararaTokenBOXml = new DrararaTokenBOXml(new DrararaTokenBO(DrararaBO.Instancia));
             objServiciosTipoCurso.DrararaTokenBOXmlValue = objDrararaTokenBOXml;
             // The timeout is in milliseconds, read from TiempoEspera. A missing key gives 0; a
             // non-numeric value throws FormatException.
@@ -106,11 +105,11 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Cargar tipo de curso.
         /// </summary>
-        [DatabaseMethod("pSeleccionarTipoCurso", TipoOperacion = DatabaseATR.eOperation.Select)]
+        [DatabaseMethod("pSeleccionarTipoCurso", TipoOperacion = DatabaseTableATR.Buscar)]
         protected override TipoCursoBO ArmarObtenerObjeto(PK_TipoCursoBO objPk_TipoCurso)
         {
             IniServicios();
-            XmlDocument xmlTipoCurso = objServiciosTipoCurso.ObtenerObjeto(objPk_TipoCurso.ConvertirAXml());
+            string xmlTipoCurso = objServiciosTipoCurso.ObtenerObjeto(objPk_TipoCurso.ConvertirAXml());
             // Returns a new instance deserialized from the reply. Fields on this object are not
             // touched.
             TipoCursoBO objTipoCursoBO = objGeneralBOMetodos.Deserializar<TipoCursoBO>(xmlTipoCurso);
@@ -120,11 +119,11 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Cargar tipo de curso.
         /// </summary>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseATR.eOperation.Select2)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override TipoCursoBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
-            XmlDocument xmlTipoCurso = objServiciosTipoCurso.ObtenerPrimero();
+            string xmlTipoCurso = objServiciosTipoCurso.ObtenerPrimero();
             TipoCursoBO objTipoCursoBO = objGeneralBOMetodos.Deserializar<TipoCursoBO>(xmlTipoCurso);
             return objTipoCursoBO;
         }
@@ -132,11 +131,11 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Cargar tipo de curso.
         /// </summary>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseATR.eOperation.Select2)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override TipoCursoBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
-            XmlDocument xmlTipoCurso = objServiciosTipoCurso.ObtenerUltimo();
+            string xmlTipoCurso = objServiciosTipoCurso.ObtenerUltimo();
             TipoCursoBO objTipoCursoBO = objGeneralBOMetodos.Deserializar<TipoCursoBO>(xmlTipoCurso);
             return objTipoCursoBO;
         }
@@ -144,13 +143,13 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Cargar tipo de curso.
         /// </summary>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseATR.eOperation.Select2)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override TipoCursoBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
            // The key comes from Original rather than the current Pk_Co_TipoCurso.
            PK_TipoCursoBO objPk_TipoCursoBO = new PK_TipoCursoBO(Original);
-            XmlDocument xmlTipoCurso = objServiciosTipoCurso.ObtenerSiguiente(objPk_TipoCursoBO.ConvertirAXml());
+            string xmlTipoCurso = objServiciosTipoCurso.ObtenerSiguiente(objPk_TipoCursoBO.ConvertirAXml());
             TipoCursoBO objTipoCursoBO = objGeneralBOMetodos.Deserializar<TipoCursoBO>(xmlTipoCurso);
             return objTipoCursoBO;
         }
@@ -158,12 +157,12 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Cargar tipo de curso.
         /// </summary>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseATR.eOperation.Select2)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override TipoCursoBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
             PK_TipoCursoBO objPk_TipoCursoBO = new PK_TipoCursoBO(Original);
-            XmlDocument xmlTipoCurso = objServiciosTipoCurso.ObtenerAnterior(objPk_TipoCursoBO.ConvertirAXml());
+            string xmlTipoCurso = objServiciosTipoCurso.ObtenerAnterior(objPk_TipoCursoBO.ConvertirAXml());
             TipoCursoBO objTipoCursoBO = objGeneralBOMetodos.Deserializar<TipoCursoBO>(xmlTipoCurso);
             return objTipoCursoBO;
         }
@@ -171,13 +170,13 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Crudear un tipo de curso.
         /// </summary>
-        [DatabaseMethod("pInsertarTipoCurso", TipoOperacion = DatabaseATR.eOperation.Add)]
-        [DatabaseMethod("pActualizarTipoCurso", TipoOperacion = DatabaseATR.eOperation.Update)]
-        [DatabaseMethod("pEliminarTipoCurso", TipoOperacion = DatabaseATR.eOperation.Delete)]
+        [DatabaseMethod("pInsertarTipoCurso", TipoOperacion = DatabaseTableATR.Crear)]
+        [DatabaseMethod("pActualizarTipoCurso", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pEliminarTipoCurso", TipoOperacion = DatabaseTableATR.Eliminar)]
         protected override void ArmarActualizar(ref TipoCursoBO objTipoCursoBO)
         {
             IniServicios();
-            XmlDocument xmlObjetoBase = objServiciosTipoCurso.Actualizar(objTipoCursoBO.ConvertirAXml());
+            string xmlObjetoBase = objServiciosTipoCurso.Actualizar(objTipoCursoBO.ConvertirAXml());
             DataBaseBO objDatabaseBO = objGeneralBOMetodos.Deserializar<DataBaseBO>(xmlObjetoBase);
             // Server values are written into the caller's object before ReiniciarObjetoViejo runs,
             // so the reset sees the saved state.
@@ -188,7 +187,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Obtener próximo valor Pk para tipo de curso.
         /// </summary>
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseATR.eOperation.Select3)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             IniServicios();

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
-using DatabaseTableATR;
-using GeneralBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.GeneralBO;
 using System.Threading;
 
 using Drarara.Nomina.BusinessObject.TipoFichaServices;
@@ -258,7 +258,7 @@ namespace Drarara.Nomina.BusinessObject
         /// The key is sent as XML and the reply is deserialized into a new object. This instance is
         /// left untouched and the new one is returned.
         /// </summary>
-        [DatabaseMethodAttribute("pSeleccionarFicha", TipoOperacion = TipoOperacion.BASICO)]
+        [DatabaseMethodAttribute("pSeleccionarFicha", TipoOperacion = Buscar)]
         protected override TipoFichaBO ArmarObtenerObjeto(PK_TipoFichaBO ObjPk_Ficha)
         {
             IniServicios();
@@ -277,7 +277,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// The menu context is ignored; first and last are requested without any key.
         /// </summary>
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = TipoOperacion.SIGUIENTE)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override TipoFichaBO ArmarPrimero(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -291,7 +291,7 @@ namespace Drarara.Nomina.BusinessObject
             return objFicha;
         }
 
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = TipoOperacion.SIGUIENTE)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override TipoFichaBO ArmarUltimo(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -303,7 +303,7 @@ namespace Drarara.Nomina.BusinessObject
             return objFicha;
         }
 
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = TipoOperacion.SIGUIENTE)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
 
         protected override TipoFichaBO ArmarSiguiente(ContextoMenu iContextoMenu)
         {
@@ -317,7 +317,7 @@ namespace Drarara.Nomina.BusinessObject
 
 
 
-        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = TipoOperacion.SIGUIENTE)]
+        [DatabaseMethodAttribute("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override TipoFichaBO ArmarAnterior(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -330,9 +330,9 @@ namespace Drarara.Nomina.BusinessObject
         /// One method serves insert, delete and update alike; the service decides from the XML it
         /// receives.
         /// </summary>
-        [DatabaseMethodAttribute("pInsertarFicha", TipoOperacion = TipoOperacion.INSERTAR)]
-        [DatabaseMethodAttribute("pEliminarFicha", TipoOperacion = TipoOperacion.ELIMINAR)]
-        [DatabaseMethodAttribute("pActualizarFicha", TipoOperacion = TipoOperacion.ACTUALIZAR)]
+        [DatabaseMethodAttribute("pInsertarFicha", TipoOperacion = Crear)]
+        [DatabaseMethodAttribute("pEliminarFicha", TipoOperacion = Eliminar)]
+        [DatabaseMethodAttribute("pActualizarFicha", TipoOperacion = DatabaseTableATR.Actualizar)]
 
 
         protected override void ArmarActualizar(ref TipoFichaBO ObjFichaBO)
@@ -357,7 +357,7 @@ namespace Drarara.Nomina.BusinessObject
         /// The next code for the prefix comes only from the service; nothing here checks it against
         /// local data.
         /// </summary>
-        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = TipoOperacion.CONTINUAR)]
+        [DatabaseMethodAttribute("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             IniServicios();

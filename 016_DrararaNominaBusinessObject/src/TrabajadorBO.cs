@@ -5,11 +5,11 @@ namespace Drarara.Nomina.BusinessObject
     using System.Configuration;
     using System.Runtime.Remoting.Metadata;
     using Drarara.Nomina.BusinessObject.TrabajadorServices;
-    using DatabaseTableATR;
+    using static Drarara.Base.DefinicionBO.DatabaseTableATR;
     using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-    using PantalladeBusqueda;
+    using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
  	using Drarara.Nomina.Objeto.Usuario;
-    using Drarara.Nomina.Exceptions.Business;
+    using Drarara.Exceptions.Business;
     /// <summary>
     /// Employee record mapped to table SNEMPLE. All mapped properties read and write through
     /// objTrabajador. Loading, browsing, saving, numbering and concept reassignment go through the
@@ -17,7 +17,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTable("SNEMPLE")]
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 17, CRUD = Crud.NOTRATAR, ValorCtte = "cod_emp")]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 17, CRUD = (int)CRUD.Nothing, ValorCtte = "cod_emp")]
     [SoapType(XmlNamespace = "http://ProfitPlus/")]
     public class TrabajadorBO : TablaBO<PK_TrabajadorBO, TrabajadorBO>, IPKTrabajadorBO, Drarara.Nomina.Objeto.Usuario.ITrabajadorBO
     {
@@ -64,8 +64,8 @@ namespace Drarara.Nomina.BusinessObject
         /// is marked GetObjectOld and is used for copy. IfCombo indices 0 to 4 are held by
         /// Pk_Cod_Emp, Nombre_Completo, Cedula, FechaIngreso and Co_Cont.
         /// </summary>
-        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, IsPk = true, CRUD = Crud.BUSCAR | Crud.CATALOGO | Crud.ACTUALIZAR, Size = 17)]
-        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, IsPk = true, GetObjectOld = true, CRUD = Crud.COPIAR, Size = 17)]
+        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update), Size = 17)]
+        [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Update, Size = 17)]
         [IfCombo(0, "Código Trabajador")]
         public string Pk_Cod_Emp
         {
@@ -142,7 +142,7 @@ namespace Drarara.Nomina.BusinessObject
         /// carries IfCombo 1.
         /// </summary>
         [IfCombo(1, "Nombre del Trabajador")]
-        [DatabaseColumn("nombre_completo", ColumnDomain.VarChar, IsDescripcion = true, Size = 95, CRUD = Crud.NINGUNO)]
+        [DatabaseColumn("nombre_completo", ColumnDomain.VarChar, IsDescripcion = true, Size = 95, CRUD = (int)CRUD.Nothing)]
         public string Nombre_Completo
         {
             get
@@ -573,7 +573,7 @@ namespace Drarara.Nomina.BusinessObject
                 }
             }
         }
-        [DatabaseColumn("foto", ColumnDomain.Image, Nullable = true)]
+        [DatabaseColumn("foto", ColumnDomain.ByteArray, Nullable = true)]
         public byte[] Foto
         {
             get
@@ -2009,7 +2009,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Returns a new deserialized instance; this object's fields are left as they were. The key
         /// travels to the service as XML.
         /// </summary>
-        [DatabaseMethod("pSeleccionarEmpleado", TipoOperacion = TipoOperaciones.OBTENEROBJETO)]
+        [DatabaseMethod("pSeleccionarEmpleado", TipoOperacion = Buscar)]
         protected override TrabajadorBO ArmarObtenerObjeto(PK_TrabajadorBO ObjPk_Trabajador)
         {
             this.IniServicios();
@@ -2019,21 +2019,21 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// First and last are requested from the service without sending any key.
         /// </summary>
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperaciones.PRIMERO)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override TrabajadorBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
             TrabajadorBO NuevoTrabajador = this.objGeneralBOMetodos.Deserializar<TrabajadorBO>(this.objServiciosTrabajador.ObtenerPrimero());
             return NuevoTrabajador;
         }
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperaciones.ULTIMO)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override TrabajadorBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
             TrabajadorBO NuevoTrabajador = this.objGeneralBOMetodos.Deserializar<TrabajadorBO>(this.objServiciosTrabajador.ObtenerUltimo());
             return NuevoTrabajador;
         }
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperaciones.SIGUIENTE)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override TrabajadorBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -2043,7 +2043,7 @@ namespace Drarara.Nomina.BusinessObject
             TrabajadorBO NuevoTrabajador = this.objGeneralBOMetodos.Deserializar<TrabajadorBO>(this.objServiciosTrabajador.ObtenerSiguiente(ObjPK_BO.ConvertirAXml()));
             return NuevoTrabajador;
         }
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperaciones.ANTERIOR)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override TrabajadorBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             this.IniServicios();
@@ -2052,9 +2052,9 @@ namespace Drarara.Nomina.BusinessObject
             TrabajadorBO NuevoTrabajador = this.objGeneralBOMetodos.Deserializar<TrabajadorBO>(this.objServiciosTrabajador.ObtenerAnterior(ObjPK_BO.ConvertirAXml()));
             return NuevoTrabajador;
         }
-        [DatabaseMethod("pInsertarEmpleado", TipoOperacion = TipoOperaciones.INSERTAR)]
-        [DatabaseMethod("pActualizarEmpleado", TipoOperacion = TipoOperaciones.ACTUALIZAR)]
-        [DatabaseMethod("pEliminarEmpleado", TipoOperacion = TipoOperaciones.ELIMINAR)]
+        [DatabaseMethod("pInsertarEmpleado", TipoOperacion = Crear)]
+        [DatabaseMethod("pActualizarEmpleado", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pEliminarEmpleado", TipoOperacion = Eliminar)]
         protected override void ArmarActualizar(ref TrabajadorBO ObjTrabajadorBO)
         {
             // Dates are checked before the proxy is built. Invalid dates therefore throw
@@ -2071,7 +2071,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// The prefix is passed to the service unchanged, and the service chooses the next code.
         /// </summary>
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = TipoOperaciones.PROCNUMERO)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             this.IniServicios();

@@ -1,6 +1,6 @@
 using System;
 
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.ComponentModel;
 using Drarara.Nomina.Objeto.Usuario;
 using Drarara.Nomina.BusinessObject.TrabajadorDatosLaboralesServices;
@@ -12,7 +12,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable()]
     [DatabaseTable("SNEMPLE_DATLAB")]
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 17, CRUD = CRUDEnum.UPDATE, ValorCtte="cod_emp")]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 17, CRUD = (int)CRUD.Update, ValorCtte="cod_emp")]
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
     public class TrabajadorDatosLaboralesBO : TablaBO<PK_TrabajadorDatosLaboralesBO, TrabajadorDatosLaboralesBO>, IPKTrabajadorDatosLaboralesBO, ITrabajadorDatosLaboralesBO
     {
@@ -67,7 +67,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Propiedad de Primary Key
         /// </summary>
-        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = CRUDEnum.CREATEREADUPDATE)]
+        [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public string Pk_Cod_Emp { get { return pk_cod_emp; } set { if (pk_cod_emp != value) { pk_cod_emp = value; OnPropertyChanged(new PropertyChangedEventArgs("Pk_Cod_Emp")); } } }
 
         #region Propiedades del Objeto Usuario Necesarias en DrararaApp
@@ -257,7 +257,7 @@ namespace Drarara.Nomina.BusinessObject
             base.ValoresPorDefecto();
         }
 
-        [DatabaseMethod("pSeleccionarDatosLaboralesEmpleado", TipoOperacion = TipoOperacionEnum.FETCH)]
+        [DatabaseMethod("pSeleccionarDatosLaboralesEmpleado", TipoOperacion = Buscar)]
         protected override TrabajadorDatosLaboralesBO ArmarObtenerObjeto(PK_TrabajadorDatosLaboralesBO ObjPk_TrabajadorDatosLaborales)
         {
 			IniServicios();
@@ -267,7 +267,7 @@ namespace Drarara.Nomina.BusinessObject
             return objRetorno;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperacionEnum.NEXTCUSTOM)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override TrabajadorDatosLaboralesBO ArmarPrimero (GeneralBO.ContextoMenu iContextoMenu)
         {
 			IniServicios();
@@ -276,14 +276,14 @@ namespace Drarara.Nomina.BusinessObject
             TrabajadorDatosLaboralesBO objRetorno =objGeneralBOMetodos.Deserializar<TrabajadorDatosLaboralesBO>( objServiciosTrabajadorDatosLaborales.ObtenerPrimero());
             return objRetorno;
         }
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperacionEnum.NEXTCUSTOM)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override TrabajadorDatosLaboralesBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
 			IniServicios();
             TrabajadorDatosLaboralesBO objRetorno = objGeneralBOMetodos.Deserializar<TrabajadorDatosLaboralesBO>(objServiciosTrabajadorDatosLaborales.ObtenerUltimo());
             return objRetorno;
         }
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperacionEnum.NEXTCUSTOM)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override TrabajadorDatosLaboralesBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
 			IniServicios();
@@ -294,7 +294,7 @@ namespace Drarara.Nomina.BusinessObject
             TrabajadorDatosLaboralesBO objRetorno = objGeneralBOMetodos.Deserializar<TrabajadorDatosLaboralesBO>(objServiciosTrabajadorDatosLaborales.ObtenerSiguiente(objPK.ConvertirAXml()));
             return objRetorno;
         }
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = TipoOperacionEnum.NEXTCUSTOM)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override TrabajadorDatosLaboralesBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
 			IniServicios();
@@ -306,8 +306,8 @@ namespace Drarara.Nomina.BusinessObject
         /// One method carries both the UPDATE and the INSERT procedure; the service's Actualizar
         /// call is used in either case.
         /// </summary>
-        [DatabaseMethod("pActualizarDatosLaboralesEmpleado", TipoOperacion = TipoOperacionEnum.UPDATE)]
-        [DatabaseMethod("pInsertarDatosLaboralesEmpleado", TipoOperacion = TipoOperacionEnum.INSERT)]
+        [DatabaseMethod("pActualizarDatosLaboralesEmpleado", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pInsertarDatosLaboralesEmpleado", TipoOperacion = Crear)]
         protected override void ArmarActualizar(ref TrabajadorDatosLaboralesBO ObjTrabajadorDatosLaboralesBO)
         {
 			IniServicios();
@@ -321,7 +321,7 @@ namespace Drarara.Nomina.BusinessObject
 
         }
 
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = TipoOperacionEnum.CUSTOM)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
 			IniServicios();

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Remoting.Metadata;
-using DatabaseTableATR;
-using GeneralBO;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.GeneralBO;
 using Drarara.Nomina.Exceptions;
 using Drarara.Administrativo.BusinessObjects;
 using Drarara.Nomina.BusinessObject.ValoresTrabajadorServices;
@@ -74,7 +74,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("Co_Cont", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = CrudCampo.Buscar + CrudCampo.Operador)]
+        [DatabaseColumn("Co_Cont", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public string Pk_Co_Cont
         {
             get { return pk_co_cont; }
@@ -98,7 +98,7 @@ namespace Drarara.Nomina.BusinessObject
         public delegate void ValueChangeEventHandler<T>(T value);
         public event ValueChangeEventHandler<string> ContratoChanged;
 
-        [DatabaseColumn("Co_Depart", ColumnDomain.VarChar, IsPk = true, CRUD = CrudCampo.Buscar + CrudCampo.Operador)]
+        [DatabaseColumn("Co_Depart", ColumnDomain.VarChar, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public string Pk_Co_Depart
         {
             get { return pk_co_depart; }
@@ -114,7 +114,7 @@ namespace Drarara.Nomina.BusinessObject
 
         public event ValueChangeEventHandler<string> DepartamentoChanged;
 
-        [DatabaseColumn("Co_Ubicacion", ColumnDomain.VarChar, IsPk = true, CRUD = CrudCampo.Buscar + CrudCampo.Operador)]
+        [DatabaseColumn("Co_Ubicacion", ColumnDomain.VarChar, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public string Pk_Co_Ubicacion
         {
             get { return pk_co_ubicacion; }
@@ -143,7 +143,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseColumn("Status", ColumnDomain.Char, Size = 2, IsPk = true, CRUD = CrudCampo.Buscar + CrudCampo.Operador)]
+        [DatabaseColumn("Status", ColumnDomain.Char, Size = 2, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public string Pk_Estatus
         {
             get { return estatus; }

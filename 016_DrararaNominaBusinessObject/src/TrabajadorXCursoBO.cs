@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Configuration;
 using System.Runtime.Remoting.Metadata;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Nomina.BusinessObject.TrabajadorXCursoServices;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Business;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -14,7 +14,7 @@ namespace Drarara.Nomina.BusinessObject
 	/// </summary>
 	[SoapType(XmlNamespace = "http://ProfitPlus/")]
 	[DatabaseTableAttribute("SNEMPLE_CUR")]
-	[DatabaseColumnAttribute("Campo", ColumnDomain.Char, CRUD = (int)Crud.PROXIMOCODIGO, ValorCtte = "Co_PlanifCurso")]
+	[DatabaseColumnAttribute("Campo", ColumnDomain.Char, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "Co_PlanifCurso")]
 	[Serializable]
 	public class TrabajadorXCursoBO : TablaConRenglonesBO<PK_TrabajadorXCursoBO, TrabajadorXCursoBO, PK_TrabajadorXCursoRenglonBO, TrabajadorXCursoRenglonBO>, IPKTrabajadorXCursoBO
 	{
@@ -45,8 +45,8 @@ namespace Drarara.Nomina.BusinessObject
 		/// Co_PlanifCurso is also sent with the row requests (RENGLONES).
 		/// </summary>
 		private string pk_Co_PlanifCurso;
-		[DatabaseColumnAttribute("Co_PlanifCursoOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)Crud.UPDATE)]
-		[DatabaseColumnAttribute("Co_PlanifCurso", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(Crud.SEARCH | Crud.RENGLONES | Crud.UPDATE))]
+		[DatabaseColumnAttribute("Co_PlanifCursoOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Update)]
+		[DatabaseColumnAttribute("Co_PlanifCurso", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(CRUD.Select | CRUD.Update) | DatabaseTableATR.BuscarRenglones)]
 		public string Pk_Co_PlanifCurso
 		{
 			set
@@ -170,7 +170,7 @@ namespace Drarara.Nomina.BusinessObject
 		/// El BO una vez cargado queda accesible por medio de una referencia pública del BO "ObjetoBO"
 		/// </remarks>
 		/// <returns>El BO correspondiente con los datos completos de la base de datos.</returns>
-		[DatabaseMethodAttribute("pSeleccionarTrabajadorXCurso", TipoOperacion = (int)Crud.RENGLONES)]
+		[DatabaseMethodAttribute("pSeleccionarTrabajadorXCurso", TipoOperacion = BuscarRenglones)]
 		protected override TrabajadorXCursoBO ArmarObtenerObjeto(PK_TrabajadorXCursoBO objPk_TrabajadorXCursoBO)
 		{
 			// The service field is NonSerialized, so it is recreated before the call.
@@ -196,7 +196,7 @@ namespace Drarara.Nomina.BusinessObject
 		/// Actualiza con el método de actualización apropiado según el estado del objeto.
 		/// </summary>
 		/// <param name="objTrabajadorXCursoBO">Objeto de tipo TrabajadorXCursoBO que fué modificado.</param>
-		[DatabaseMethodAttribute("pActualizarTrabajadorXCurso", TipoOperacion = (int)ProcedureType.Update)]
+		[DatabaseMethodAttribute("pActualizarTrabajadorXCurso", TipoOperacion = DatabaseTableATR.Actualizar)]
 		protected override void ArmarActualizar(ref TrabajadorXCursoBO objTrabajadorXCursoBO)
 		{
 			this.IniServicios();

@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.BusinessObject;
 
 namespace Drarara.Nomina.BusinessObject
@@ -213,9 +213,9 @@ namespace Drarara.Nomina.BusinessObject
             throw new Exception("The method or operation is not implemented.");
         }
 
-        [DatabaseMethod("pEliminarRenglonesEmpleadoCurso", TipoOperacion = TiposDeOperacion.TipoDS.Delete),
-        DatabaseMethod("pInsertarRenglonesEmpleadoCurso", TipoOperacion = TiposDeOperacion.TipoDS.Insert),
-        DatabaseMethod("pActualizarRenglonesEmpleadoCurso", TipoOperacion = TiposDeOperacion.TipoDS.Update)]
+        [DatabaseMethod("pEliminarRenglonesEmpleadoCurso", TipoOperacion = Eliminar),
+        DatabaseMethod("pInsertarRenglonesEmpleadoCurso", TipoOperacion = Crear),
+        DatabaseMethod("pActualizarRenglonesEmpleadoCurso", TipoOperacion = DatabaseTableATR.Actualizar)]
         protected override void ArmarActualizar(ref TrabajadorXCursoRenglonBO objPrestamoDetalladoBO)
         {
             throw new Exception("The method or operation is not implemented.");

@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Runtime.Remoting.Metadata;
-using PantalladeBusqueda;
-using DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.GeneralBO;
 using Drarara.Nomina.BusinessObject.TransferirNominaAlAdminServices;
 using Drarara.Nomina.BusinessObject.TransferirNominaAlAdmin80;
 using Drarara.BusinessObject;
@@ -99,7 +100,7 @@ namespace Drarara.Nomina.BusinessObject
 
           
         [DatabaseColumn("Inte_NumOri", ColumnDomain.Integer, Size = 8, IsPk = true, GetObjectOld = true, CRUD = 4)]
-        [DatabaseColumn("Inte_Num", ColumnDomain.Integer, Size = 8, IsPk = true, CRUD = (int)(CrudEnum.Insert | CrudEnum.Select | CrudEnum.Update))]
+        [DatabaseColumn("Inte_Num", ColumnDomain.Integer, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         [IfCombo(0, "Número del Transferir Al Admin")]
         public Int32 Pk_Inte_Num
         {
@@ -110,7 +111,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         [DatabaseColumn("Co_BenSocial", ColumnDomain.Integer, Nullable = true,
-            CRUD = (int)(CrudEnum.Insert | CrudEnum.Select | CrudEnum.Update))]
+            CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public Int32 Co_BenSocial
         {
             get { return co_benSocial; }
@@ -513,6 +514,7 @@ namespace Drarara.Nomina.BusinessObject
 
         private void IniServiciosTransferirNominaAlAdmin()
         {
+            DrararaTokenBO objDrararaTokenBO = new DrararaTokenBO(DrararaBO.Instancia);
             GenericoBO objGenericoBO = new GenericoBO();
             objGenericoBO.TokenActual = objDrararaTokenBO;
             this.tokenNomina = objDrararaTokenBO;
@@ -603,7 +605,7 @@ namespace Drarara.Nomina.BusinessObject
             objServiciosTransferirAlAdmin.Timeout = Convert.ToInt32(ConfigurationManager.AppSettings.Get("TiempoEspera"));
         }
 
-        [DatabaseMethod("pSeleccionarIntegracion", TipoOperacion = TipoOperacion.SeleccionarPorPK)]
+        [DatabaseMethod("pSeleccionarIntegracion", TipoOperacion = Buscar)]
         protected override TransferirAlAdminBO ArmarObtenerObjeto(PK_TransferirAlAdminBO ObjPk_TransferirAlAdmin)
         {
             IniServicios();
@@ -617,7 +619,7 @@ namespace Drarara.Nomina.BusinessObject
             return objTransferirAlAdmin;
         }
 
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = TipoOperacion.ObtenerPrimero)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Navegar)]
         protected override TransferirAlAdminBO ArmarPrimero(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -629,7 +631,7 @@ namespace Drarara.Nomina.BusinessObject
             return objTransferirAlAdmin;
         }
 
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = TipoOperacion.ObtenerPrimero)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Navegar)]
         protected override TransferirAlAdminBO ArmarUltimo(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -641,7 +643,7 @@ namespace Drarara.Nomina.BusinessObject
             return objTransferirAlAdmin;
         }
 
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = TipoOperacion.ObtenerPrimero)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Navegar)]
         protected override TransferirAlAdminBO ArmarSiguiente(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -655,7 +657,7 @@ namespace Drarara.Nomina.BusinessObject
             return objTransferirAlAdmin;
         }
 
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = TipoOperacion.ObtenerPrimero)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Navegar)]
         protected override TransferirAlAdminBO ArmarAnterior(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -669,10 +671,10 @@ namespace Drarara.Nomina.BusinessObject
             return objTransferirAlAdmin;
         }
 
-        [DatabaseMethod("pInsertarIntegracion", TipoOperacion = TipoOperacion.Insertar)]
-        [DatabaseMethod("pEliminarIntegracion", TipoOperacion = TipoOperacion.Eliminar)]
-        [DatabaseMethod("pActualizarIntegracion", TipoOperacion = TipoOperacion.Actualizar)]
-        [DatabaseMethod("pObtenerProximoConsecutivo", TipoOperacion = TipoOperacion.ObtenerProximoConsecutivo)]
+        [DatabaseMethod("pInsertarIntegracion", TipoOperacion = Crear)]
+        [DatabaseMethod("pEliminarIntegracion", TipoOperacion = Eliminar)]
+        [DatabaseMethod("pActualizarIntegracion", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pObtenerProximoConsecutivo", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         protected override void ArmarActualizar(ref TransferirAlAdminBO objTransferirAlAdminBO)
         {
             IniServicios();

@@ -1,9 +1,10 @@
 using System;
 using Drarara.Nomina.BusinessObject.UbicacionServices;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.GeneralBO;
 using System.ComponentModel;
 using Drarara.Nomina.Objeto.Usuario;
-using PantalladeBusqueda;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
 
 namespace Drarara.Nomina.BusinessObject
 {
@@ -12,7 +13,7 @@ namespace Drarara.Nomina.BusinessObject
     /// </summary>
     [Serializable]
     [DatabaseTable("SNUBICACION")]
-    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 8, CRUD = EnumCRUD.NextCode, ValorCtte = "co_ubicacion")]
+    [DatabaseColumn("Campo", ColumnDomain.Char, Size = 8, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_ubicacion")]
     [System.Runtime.Remoting.Metadata.SoapType(XmlNamespace = "http://ProfitPlus/")]
     public class UbicacionBO : TablaBO<PK_UbicacionBO, UbicacionBO>, IPKUbicacionBO
     {
@@ -66,8 +67,8 @@ namespace Drarara.Nomina.BusinessObject
         /// The key is mapped twice. On update, Co_UbicacionOri takes the value from the old object
         /// and Co_Ubicacion the current one, so the key itself can be changed by an update.
         /// </summary>
-        [DatabaseColumn("Co_UbicacionOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = EnumCRUD.Update)]
-        [DatabaseColumn("Co_Ubicacion", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = EnumCRUD.Insert | EnumCRUD.Get | EnumCRUD.Update)]
+        [DatabaseColumn("Co_UbicacionOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)CRUD.Update)]
+        [DatabaseColumn("Co_Ubicacion", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         [IfCombo(0, "Código Ubicación")]
         public string Pk_Co_Ubicacion
         {
@@ -323,7 +324,7 @@ namespace Drarara.Nomina.BusinessObject
         #endregion Metodos Generales
 
         #region Metodos Generados
-        [DatabaseMethod("pSeleccionarUbicacion", TipoOperacion = EnumTipoOperacion.SELECCIONAR)]
+        [DatabaseMethod("pSeleccionarUbicacion", TipoOperacion = Buscar)]
         protected override UbicacionBO ArmarObtenerObjeto(PK_UbicacionBO objPk_Ubicacion)
         {
             // Es necesario deserializar para que se devuelva la data seleccionada con sus respectivos tokens
@@ -333,7 +334,7 @@ namespace Drarara.Nomina.BusinessObject
             return objetoTabla;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = EnumTipoOperacion.OBTENER_TABLA)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override UbicacionBO ArmarPrimero(ContextoMenu iContextoMenu)
         {
             // Es necesario deserializar para que se devuelva la data seleccionada con sus respectivos tokens
@@ -342,7 +343,7 @@ namespace Drarara.Nomina.BusinessObject
             return objTabla;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = EnumTipoOperacion.OBTENER_TABLA)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override UbicacionBO ArmarUltimo(ContextoMenu iContextoMenu)
         {
             // Es necesario deserializar para que se devuelva la data seleccionada con sus respectivos tokens
@@ -351,7 +352,7 @@ namespace Drarara.Nomina.BusinessObject
             return objTabla;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = EnumTipoOperacion.OBTENER_TABLA)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override UbicacionBO ArmarSiguiente(ContextoMenu iContextoMenu)
         {
             // Es necesario deserializar para que se devuelva la data seleccionada con sus respectivos tokens
@@ -363,7 +364,7 @@ namespace Drarara.Nomina.BusinessObject
             return objTabla;
         }
 
-        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = EnumTipoOperacion.OBTENER_TABLA)]
+        [DatabaseMethod("pObtenerTablaStr", TipoOperacion = Navegar)]
         protected override UbicacionBO ArmarAnterior(ContextoMenu iContextoMenu)
         {
             // Es necesario deserializar para que se devuelva la data seleccionada con sus respectivos tokens
@@ -373,9 +374,9 @@ namespace Drarara.Nomina.BusinessObject
             return objTabla;
         }
 
-        [DatabaseMethod("pInsertarUbicacion", TipoOperacion = EnumTipoOperacion.INSERTAR)]
-        [DatabaseMethod("pActualizarUbicacion", TipoOperacion = EnumTipoOperacion.ACTUALIZAR)]
-        [DatabaseMethod("pEliminarUbicacion", TipoOperacion = EnumTipoOperacion.ELIMINAR)]
+        [DatabaseMethod("pInsertarUbicacion", TipoOperacion = Crear)]
+        [DatabaseMethod("pActualizarUbicacion", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pEliminarUbicacion", TipoOperacion = Eliminar)]
         protected override void ArmarActualizar(ref UbicacionBO objUbicacionBO)
         {
             IniServicios();
@@ -391,7 +392,7 @@ namespace Drarara.Nomina.BusinessObject
         /// The code comes from the service for the given prefix. The class attribute ties this to
         /// column co_ubicacion, Char 8.
         /// </summary>
-        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = EnumTipoOperacion.CODIGO_PROXIMO)]
+        [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             IniServicios();

@@ -4,7 +4,7 @@ using System.Configuration;
 using System.Windows.Forms;
 using Drarara.BusinessObject;
 using Drarara.Nomina.BusinessObject.UsuarioServices;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Business;
 using Settings = Drarara.Nomina.BusinessObject.Properties.Settings;
 
 namespace Drarara.Nomina.BusinessObject
@@ -46,8 +46,8 @@ namespace Drarara.Nomina.BusinessObject
         /// This property maps two columns: Cod_UsuarioOri is used for CRUD 4 and Cod_Usuario for
         /// CRUD 7, so the original key can be sent alongside the current one.
         /// </summary>
-        [DatabaseTableATR.DatabaseColumn("Cod_UsuarioOri", DatabaseTableATR.ColumnDomain.Char, 6, false, true, true, false, CRUD = 4)]
-        [DatabaseTableATR.DatabaseColumn("Cod_Usuario", DatabaseTableATR.ColumnDomain.Char, 6, false, true, false, false, CRUD = 7)]
+        [DatabaseTableATR.DatabaseColumn("Cod_UsuarioOri", DatabaseTableATR.ColumnDomain.Char, Size = 6, IsPk = true, GetObjectOld = true, CRUD = 4)]
+        [DatabaseTableATR.DatabaseColumn("Cod_Usuario", DatabaseTableATR.ColumnDomain.Char, Size = 6, IsPk = true, CRUD = 7)]
         [PantalladeBusqueda.IfCombo(0, "Código Usuario")]
         public string Pk_Cod_Usuario
         {
@@ -66,7 +66,7 @@ namespace Drarara.Nomina.BusinessObject
         }
         private string pk_cod_usuario;
 
-        [DatabaseTableATR.DatabaseColumn("desc_usuario", DatabaseTableATR.ColumnDomain.VarChar, 60, true, false, false, true, TipoOperacion.Todas)]
+        [DatabaseTableATR.DatabaseColumn("desc_usuario", DatabaseTableATR.ColumnDomain.VarChar, Size = 60, Nullable = true, IsDescripcion = true)]
         [PantalladeBusqueda.IfCombo(1, "Descripción")]
         public string Desc_Usuario
         {
@@ -96,7 +96,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private string pk_password;
-        [DatabaseTableATR.DatabaseColumn("PASSWORD", DatabaseTableATR.ColumnDomain.VarChar, 15, false, false, false, false, CRUD = (short)FuncionalidadColumna.InsertarModificarEliminar)]
+        [DatabaseTableATR.DatabaseColumn("PASSWORD", DatabaseTableATR.ColumnDomain.VarChar, Size = 15, CRUD = (int)(DatabaseTableATR.CRUD.Insert | DatabaseTableATR.CRUD.Update | DatabaseTableATR.CRUD.Delete))]
         public string Pk_Password
         {
             get { return pk_password; }
@@ -111,7 +111,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private decimal prioridad;
-        [DatabaseTableATR.DatabaseColumn("prioridad", DatabaseTableATR.ColumnDomain.Decimal, 3, false, false, false, false, TipoOperacion.Todas)]
+        [DatabaseTableATR.DatabaseColumn("prioridad", DatabaseTableATR.ColumnDomain.Decimal, Size = 3)]
         public decimal Prioridad
         {
             get { return prioridad; }
@@ -126,7 +126,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private string usuario_nodo;
-        [DatabaseTableATR.DatabaseColumn("usuario_nodo", DatabaseTableATR.ColumnDomain.VarChar, 15, false, false, false, false, TipoOperacion.Todas)]
+        [DatabaseTableATR.DatabaseColumn("usuario_nodo", DatabaseTableATR.ColumnDomain.VarChar, Size = 15)]
         public string Usuario_nodo
         {
             get { return usuario_nodo; }
@@ -141,7 +141,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private string id_grupo;
-        [DatabaseTableATR.DatabaseColumn("id_grupo", DatabaseTableATR.ColumnDomain.VarChar, 6, false, false, false, false, TipoOperacion.Todas)]
+        [DatabaseTableATR.DatabaseColumn("id_grupo", DatabaseTableATR.ColumnDomain.VarChar, Size = 6)]
         public string Id_grupo
         {
             get { return id_grupo; }
@@ -156,7 +156,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private string ad_login;
-        [DatabaseTableATR.DatabaseColumn("ad_login", DatabaseTableATR.ColumnDomain.VarChar, 64, false, false, false, false, TipoOperacion.Todas)]
+        [DatabaseTableATR.DatabaseColumn("ad_login", DatabaseTableATR.ColumnDomain.VarChar, Size = 64)]
         public string Ad_Login
         {
             get { return ad_login; }
@@ -171,7 +171,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private bool camb_sucu;
-        [DatabaseTableATR.DatabaseColumn("camb_sucu", DatabaseTableATR.ColumnDomain.Boolean, false, false, false, false, false, TipoOperacion.Todas)]
+        [DatabaseTableATR.DatabaseColumn("camb_sucu", DatabaseTableATR.ColumnDomain.Boolean)]
         public bool Camb_sucu
         {
             get { return camb_sucu; }
@@ -186,7 +186,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private bool pide_sucu;
-        [DatabaseTableATR.DatabaseColumn("pide_sucu", DatabaseTableATR.ColumnDomain.Boolean, false, false, false, false, false, TipoOperacion.Todas)]
+        [DatabaseTableATR.DatabaseColumn("pide_sucu", DatabaseTableATR.ColumnDomain.Boolean)]
         public bool Pide_sucu
         {
             get { return pide_sucu; }
@@ -201,7 +201,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private string sucursal;
-        [DatabaseTableATR.DatabaseColumn("sucursal", DatabaseTableATR.ColumnDomain.VarChar, 6, false, false, false, false, TipoOperacion.Todas)]
+        [DatabaseTableATR.DatabaseColumn("sucursal", DatabaseTableATR.ColumnDomain.VarChar, Size = 6)]
         public string Sucursal
         {
             get { return sucursal; }
@@ -216,7 +216,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private char id_idioma;
-        [DatabaseTableATR.DatabaseColumn("id_idioma", DatabaseTableATR.ColumnDomain.Char, 1, false, false, false, false, TipoOperacion.Todas)]
+        [DatabaseTableATR.DatabaseColumn("id_idioma", DatabaseTableATR.ColumnDomain.Char, Size = 1)]
         public char Id_idioma
         {
             get { return id_idioma; }
@@ -231,7 +231,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private bool pcontrol_1;
-        [DatabaseTableATR.DatabaseColumn("pcontrol_1", DatabaseTableATR.ColumnDomain.Boolean, false, false, false, false, false, TipoOperacion.Todas)]
+        [DatabaseTableATR.DatabaseColumn("pcontrol_1", DatabaseTableATR.ColumnDomain.Boolean)]
         public bool Pcontrol_1
         {
             get { return pcontrol_1; }
@@ -246,7 +246,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private bool pcontrol_2;
-        [DatabaseTableATR.DatabaseColumn("pcontrol_2", DatabaseTableATR.ColumnDomain.Boolean, false, false, false, false, false, TipoOperacion.Todas)]
+        [DatabaseTableATR.DatabaseColumn("pcontrol_2", DatabaseTableATR.ColumnDomain.Boolean)]
         public bool Pcontrol_2
         {
             get { return pcontrol_2; }
@@ -261,7 +261,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private int serie;
-        [DatabaseTableATR.DatabaseColumn("serie", DatabaseTableATR.ColumnDomain.Integer, false, false, false, false, false, TipoOperacion.Todas)]
+        [DatabaseTableATR.DatabaseColumn("serie", DatabaseTableATR.ColumnDomain.Integer)]
         public int Serie
         {
             get { return serie; }
@@ -276,7 +276,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private DateTime fec_ult;
-        [DatabaseTableATR.DatabaseColumn("fec_ult", DatabaseTableATR.ColumnDomain.DateTime, false, false, false, false, false, TipoOperacion.Todas)]
+        [DatabaseTableATR.DatabaseColumn("fec_ult", DatabaseTableATR.ColumnDomain.DateTime)]
         public DateTime Fec_Ult
         {
             get { return fec_ult; }
@@ -295,7 +295,7 @@ namespace Drarara.Nomina.BusinessObject
         /// stored.
         /// </summary>
         protected DateTime? fec_prox;
-        [DatabaseTableATR.DatabaseColumn("fec_prox", DatabaseTableATR.ColumnDomain.DateTime, true, false, false,false,false)]
+        [DatabaseTableATR.DatabaseColumn("fec_prox", DatabaseTableATR.ColumnDomain.DateTime, Nullable = true)]
         public DateTime? Fec_Prox
         {
             get { return fec_prox; }
@@ -310,7 +310,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private int veces;
-        [DatabaseTableATR.DatabaseColumn("veces", DatabaseTableATR.ColumnDomain.Integer, false, false, false, false, false, TipoOperacion.Todas)]
+        [DatabaseTableATR.DatabaseColumn("veces", DatabaseTableATR.ColumnDomain.Integer)]
         public int Veces
         {
             get { return veces; }
@@ -325,7 +325,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         protected DateTime? fec_ult_fa;
-        [DatabaseTableATR.DatabaseColumn("fec_ult_fa", DatabaseTableATR.ColumnDomain.DateTime, true, false, false,false,false)]
+        [DatabaseTableATR.DatabaseColumn("fec_ult_fa", DatabaseTableATR.ColumnDomain.DateTime, Nullable = true)]
         public DateTime? Fec_Ult_Fa
         {
             get { return fec_ult_fa; }
@@ -340,7 +340,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         protected char? estado;
-        [DatabaseTableATR.DatabaseColumn("estado", DatabaseTableATR.ColumnDomain.Char, 1, true, false, false, false, TipoOperacion.Todas)]
+        [DatabaseTableATR.DatabaseColumn("estado", DatabaseTableATR.ColumnDomain.Char, Size = 1, Nullable = true)]
         public char? EstadoUsuario
         {
             get { return estado; }
@@ -359,8 +359,8 @@ namespace Drarara.Nomina.BusinessObject
         /// acceso_todas_empresa_nomi for listings and searches. The other "_nomi" pairs below
         /// follow the same split.
         /// </summary>
-        [DatabaseTableATR.DatabaseColumn("acceso_todas_empresa", DatabaseTableATR.ColumnDomain.Boolean, false, false, false, false, false, CRUD = (short)FuncionalidadColumna.InsertarModificarEliminar)]
-        [DatabaseTableATR.DatabaseColumn("acceso_todas_empresa_nomi", DatabaseTableATR.ColumnDomain.Boolean, false, false, false, false, false, CRUD = (short)FuncionalidadColumna.ListadoBusqueda)]
+        [DatabaseTableATR.DatabaseColumn("acceso_todas_empresa", DatabaseTableATR.ColumnDomain.Boolean, CRUD = (int)(DatabaseTableATR.CRUD.Insert | DatabaseTableATR.CRUD.Update | DatabaseTableATR.CRUD.Delete))]
+        [DatabaseTableATR.DatabaseColumn("acceso_todas_empresa_nomi", DatabaseTableATR.ColumnDomain.Boolean, CRUD = (int)DatabaseTableATR.CRUD.Select)]
         public bool Acceso_Todas_empresa
         {
             get { return acceso_todas_empresa; }
@@ -392,8 +392,8 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private string cod_empresa;
-        [DatabaseTableATR.DatabaseColumn("cod_empresa", DatabaseTableATR.ColumnDomain.Char, 10, true, false, false, false, CRUD = (short)FuncionalidadColumna.InsertarModificarEliminar)]
-        [DatabaseTableATR.DatabaseColumn("cod_empresa_nomi", DatabaseTableATR.ColumnDomain.Char, 10, true, false, false, false, CRUD = (short)FuncionalidadColumna.ListadoBusqueda)]
+        [DatabaseTableATR.DatabaseColumn("cod_empresa", DatabaseTableATR.ColumnDomain.Char, Size = 10, Nullable = true, CRUD = (int)(DatabaseTableATR.CRUD.Insert | DatabaseTableATR.CRUD.Update | DatabaseTableATR.CRUD.Delete))]
+        [DatabaseTableATR.DatabaseColumn("cod_empresa_nomi", DatabaseTableATR.ColumnDomain.Char, Size = 10, Nullable = true, CRUD = (int)DatabaseTableATR.CRUD.Select)]
         public string Cod_empresa
         {
             get { return cod_empresa; }
@@ -408,8 +408,8 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private bool sel_emp;
-        [DatabaseTableATR.DatabaseColumn("sel_emp", DatabaseTableATR.ColumnDomain.Boolean, false,false, false, false, false, CRUD = (short)FuncionalidadColumna.InsertarModificarEliminar)]
-        [DatabaseTableATR.DatabaseColumn("sel_emp_nomi", DatabaseTableATR.ColumnDomain.Boolean, false, false, false, false, false, CRUD = (short)FuncionalidadColumna.ListadoBusqueda)]
+        [DatabaseTableATR.DatabaseColumn("sel_emp", DatabaseTableATR.ColumnDomain.Boolean, CRUD = (int)(DatabaseTableATR.CRUD.Insert | DatabaseTableATR.CRUD.Update | DatabaseTableATR.CRUD.Delete))]
+        [DatabaseTableATR.DatabaseColumn("sel_emp_nomi", DatabaseTableATR.ColumnDomain.Boolean, CRUD = (int)DatabaseTableATR.CRUD.Select)]
         public bool Sel_emp
         {
             get { return sel_emp; }
@@ -424,8 +424,8 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         private string co_mapa;
-        [DatabaseTableATR.DatabaseColumn("co_mapa", DatabaseTableATR.ColumnDomain.VarChar, 6, false, false, false, false, CRUD = (short)FuncionalidadColumna.InsertarModificarEliminar)]
-        [DatabaseTableATR.DatabaseColumn("co_mapa_nomi", DatabaseTableATR.ColumnDomain.VarChar, 6, false, false, false, false, CRUD = (short)FuncionalidadColumna.ListadoBusqueda)]
+        [DatabaseTableATR.DatabaseColumn("co_mapa", DatabaseTableATR.ColumnDomain.VarChar, Size = 6, CRUD = (int)(DatabaseTableATR.CRUD.Insert | DatabaseTableATR.CRUD.Update | DatabaseTableATR.CRUD.Delete))]
+        [DatabaseTableATR.DatabaseColumn("co_mapa_nomi", DatabaseTableATR.ColumnDomain.VarChar, Size = 6, CRUD = (int)DatabaseTableATR.CRUD.Select)]
         public string Co_Mapa
         {
             get { return co_mapa; }
@@ -443,7 +443,7 @@ namespace Drarara.Nomina.BusinessObject
         /// A new instance defaults to product "NOMI". ValoresPorDefecto does not reset it.
         /// </summary>
         private string producto = "NOMI";
-        [DatabaseTableATR.DatabaseColumn("Producto", DatabaseTableATR.ColumnDomain.VarChar, 10, false, false, false, false, CRUD = (short)FuncionalidadColumna.InsertarModificarEliminar)]
+        [DatabaseTableATR.DatabaseColumn("Producto", DatabaseTableATR.ColumnDomain.VarChar, Size = 10, CRUD = (int)(DatabaseTableATR.CRUD.Insert | DatabaseTableATR.CRUD.Update | DatabaseTableATR.CRUD.Delete))]
         public string Producto
         {
             get { return producto; }
@@ -673,7 +673,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
         
-        [DatabaseTableATR.DatabaseMethod(GeneralBO.TipoOperacion.ConsultarObjeto, "pSeleccionarUsuario")]
+        [DatabaseTableATR.DatabaseMethod("pSeleccionarUsuario", TipoOperacion = DatabaseTableATR.Buscar)]
         protected override UsuarioBO ArmarObtenerObjeto(PK_UsuarioBO ObjPk_Usuario)
         {
             IniServicios();
@@ -683,9 +683,9 @@ namespace Drarara.Nomina.BusinessObject
             return obj;
         }
 
-        [DatabaseTableATR.DatabaseMethod(GeneralBO.TipoOperacion.Actualizar, "pActualizarUsuario")]
-        [DatabaseTableATR.DatabaseMethod(GeneralBO.TipoOperacion.Borrar, "pEliminarUsuario")]
-        [DatabaseTableATR.DatabaseMethod(GeneralBO.TipoOperacion.Insertar, "pInsertarUsuario")]
+        [DatabaseTableATR.DatabaseMethod("pActualizarUsuario", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseTableATR.DatabaseMethod("pEliminarUsuario", TipoOperacion = DatabaseTableATR.Eliminar)]
+        [DatabaseTableATR.DatabaseMethod("pInsertarUsuario", TipoOperacion = DatabaseTableATR.Crear)]
         protected override void ArmarActualizar(ref UsuarioBO ObjUsuarioBO)
         {
             bool blnLogeado = false;
@@ -722,14 +722,14 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
-        [DatabaseTableATR.DatabaseMethod(GeneralBO.TipoOperacion.ProximoNumero, "pObtenerProximoNumero")]
+        [DatabaseTableATR.DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {
             IniServicios();
             return objUsuarioServicios.ObtenerProximoCodigo(sPrefijo);
         }
 
-        [DatabaseTableATR.DatabaseMethod(GeneralBO.TipoOperacion.ConsultarMultiples, "pObtenerTablaStr")]
+        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override UsuarioBO ArmarPrimero(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -739,7 +739,7 @@ namespace Drarara.Nomina.BusinessObject
             return objUsuario;
         }
 
-        [DatabaseTableATR.DatabaseMethod(GeneralBO.TipoOperacion.ConsultarMultiples, "pObtenerTablaStr")]
+        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override UsuarioBO ArmarUltimo(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -747,7 +747,7 @@ namespace Drarara.Nomina.BusinessObject
             return objUsuario;
         }
 
-        [DatabaseTableATR.DatabaseMethod(GeneralBO.TipoOperacion.ConsultarMultiples, "pObtenerTablaStr")]
+        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override UsuarioBO ArmarSiguiente(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -760,7 +760,7 @@ namespace Drarara.Nomina.BusinessObject
             return objUsuario;
         }
 
-        [DatabaseTableATR.DatabaseMethod(GeneralBO.TipoOperacion.ConsultarMultiples, "pObtenerTablaStr")]
+        [DatabaseTableATR.DatabaseMethod("pObtenerTablaStr", TipoOperacion = DatabaseTableATR.Navegar)]
         protected override UsuarioBO ArmarAnterior(GeneralBO.ContextoMenu iContextoMenu)
         {
             IniServicios();

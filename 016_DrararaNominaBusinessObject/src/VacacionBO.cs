@@ -3,9 +3,10 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Runtime.Remoting.Metadata;
-using DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Nomina.BusinessObject.GeneralBO;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using PantalladeBusqueda;
+using static Drarara.Nomina.BusinessObject.PantalladeBusqueda;
 using Drarara.Nomina.BusinessObject.VacacionServices;
 using Drarara.Nomina.Exceptions;
 using Drarara.Nomina.Objeto.Usuario;
@@ -452,7 +453,7 @@ namespace Drarara.Nomina.BusinessObject
             objServiciosVacacion.Timeout = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings.Get("TiempoEspera"));
         }
 
-        [DatabaseMethod("pSeleccionarVacacion", TipoOperacion = (int)TipoOperacionLogica.Seleccionar)]
+        [DatabaseMethod("pSeleccionarVacacion", TipoOperacion = Buscar)]
         protected override VacacionBO ArmarObtenerObjeto(PK_VacacionBO ObjPk_Vacacion)
         {
             IniServicios();
@@ -461,7 +462,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
 
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = (int)TipoOperacionLogica.ObtenerTabla)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Navegar)]
         protected override VacacionBO ArmarPrimero(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -469,7 +470,7 @@ namespace Drarara.Nomina.BusinessObject
             return objResultado;
         }
 
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = (int)TipoOperacionLogica.ObtenerTabla)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Navegar)]
         protected override VacacionBO ArmarUltimo(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -477,7 +478,7 @@ namespace Drarara.Nomina.BusinessObject
             return objResultado;
         }
 
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = (int)TipoOperacionLogica.ObtenerTabla)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Navegar)]
         protected override VacacionBO ArmarSiguiente(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -487,7 +488,7 @@ namespace Drarara.Nomina.BusinessObject
             return objResultado;
         }
 
-        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = (int)TipoOperacionLogica.ObtenerTabla)]
+        [DatabaseMethod("pObtenerTablaInt", TipoOperacion = Navegar)]
         protected override VacacionBO ArmarAnterior(ContextoMenu iContextoMenu)
         {
             IniServicios();
@@ -500,10 +501,10 @@ namespace Drarara.Nomina.BusinessObject
         /// copied back first, then the key from the result overwrites Pk_Co_vacaci, and only then
         /// is the old-object snapshot reset, so the snapshot holds what the server returned.
         /// </summary>
-        [DatabaseMethod("pInsertarVacacion", TipoOperacion = (int)TipoOperacionLogica.Insertar)]
-        [DatabaseMethod("pActualizarVacacion", TipoOperacion = (int)TipoOperacionLogica.Actualizar)]
-        [DatabaseMethod("pEliminarVacacion", TipoOperacion = (int)TipoOperacionLogica.Eliminar)]
-        [DatabaseMethod("pObtenerProximoConsecutivo", TipoOperacion = (int)TipoOperacionLogica.ObtenerDatoPrincipal)]
+        [DatabaseMethod("pInsertarVacacion", TipoOperacion = Crear)]
+        [DatabaseMethod("pActualizarVacacion", TipoOperacion = DatabaseTableATR.Actualizar)]
+        [DatabaseMethod("pEliminarVacacion", TipoOperacion = Eliminar)]
+        [DatabaseMethod("pObtenerProximoConsecutivo", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         protected override void ArmarActualizar(ref VacacionBO objVacacionBO)
         {
             IniServicios();

@@ -12,7 +12,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Resources;
 using System.Drawing;
 using System.Drawing.Imaging;
-using DevExpress.XtraPrinting;
 using System.Printing;
 using DevExpress.XtraReports.UI;
 using System.ComponentModel;

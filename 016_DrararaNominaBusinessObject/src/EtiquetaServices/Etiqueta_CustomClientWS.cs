@@ -14,3 +14,59 @@ namespace Drarara.Nomina.BusinessObject.EtiquetaServices
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3031")]
     public delegate void EstadoProcesosCompletedEventHandler(object sender, EstadoProcesosCompletedEventArgs e);
 }
+namespace Drarara.Nomina.BusinessObject.EtiquetaServices {
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3031")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="EtiquetaSoap", Namespace="http://ProfitPlus/")]
+    public partial class Etiqueta : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        private DrararaTokenBOXml drararaTokenBOXmlValueField;
+        
+        /// <remarks/>
+        public Etiqueta() {
+            this.Url = global::Drarara.Nomina.BusinessObject.DrararaBO.Instancia.UrlServidorWeb + global::Drarara.Nomina.BusinessObject.Properties.Settings.Default.Drarara_Nomina_BusinessObject_EtiquetaServices_Etiqueta;
+        }
+        
+        public DrararaTokenBOXml DrararaTokenBOXmlValue {
+            get {
+                return this.drararaTokenBOXmlValueField;
+            }
+            set {
+                this.drararaTokenBOXmlValueField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapHeaderAttribute("DrararaTokenBOXmlValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://ProfitPlus/ActualizarIdiomaEtiqueta", RequestNamespace="http://ProfitPlus/", ResponseNamespace="http://ProfitPlus/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void ActualizarIdiomaEtiqueta(string sObjetoBOXml) {
+            object[] results = this.Invoke("ActualizarIdiomaEtiqueta", new object[] {
+                        sObjetoBOXml});
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3031")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class EstadoProcesosCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal EstadoProcesosCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+}

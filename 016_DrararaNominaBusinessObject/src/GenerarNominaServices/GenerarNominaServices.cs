@@ -4,18 +4,8 @@ namespace Drarara.Nomina.BusinessObject.GenerarNominaServices {
     using System.Web.Services.Protocols;
     using System.Web.Services;
     using Drarara.Nomina.Objeto;
-    using Drarara.Protecciones;
-    using Drarara.Security.ApplicationBlock;
-    using Drarara.TiposGenericos;
-    using Drarara.BusinessObject.Administrativo;
     using Drarara.Nomina.Exceptions;
     using Drarara.Nomina.Objeto.Usuario;
-    using Utils = Drarara.Nomina.BusinessObject.Utils.ObjetoNegocio;
-    using Erroress = Drarara.BusinessObject.Administrativo.DataErrors.Erroress;
-    using Validacion = Drarara.ApplicationBlocks.ExceptionManagement.ExceptionManagement;
-    using Drarara.Tickets;
-    using DevExpress.XtraScheduler;
-    using DevExpress.XtraScheduler.Outlook;
 
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1433")]

@@ -3,14 +3,7 @@ namespace Drarara.Nomina.BusinessObject.GenericoContServices {
     using System.ComponentModel;
     using System.Web.Services.Protocols;
     using System.Web.Services;
-    using Drarara.Administrativo.BusinessObject.Estructura;
-    using Drarara.Administrativo.BusinessObject.Generico;
-    using Drarara.ApplicationBlocks.UIProcess;
     using Drarara.Nomina.Objeto.Usuario;
-    using Drarara.TiposGenericos;
-    using Drarara.Protecciones;
-    using Drarara.Security.ApplicationBlock;
-    using Drarara.ApplicationBlocks.Administrativo.BusinessObject.DataErrors;
     using Drarara.Nomina.Objeto;
     using Drarara.Nomina.Exceptions;
 

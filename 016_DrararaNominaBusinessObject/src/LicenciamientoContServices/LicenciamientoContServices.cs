@@ -3,15 +3,8 @@ namespace Drarara.Nomina.BusinessObject.LicenciamientoContServices {
     using System.ComponentModel;
     using System.Web.Services.Protocols;
     using System.Web.Services;
-    using Drarara.Administrativo.BusinessObject.Administracion;
-    using Drarara.Administrativo.BusinessObject.Administracion.Reportes;
-    using Drarara.ApplicationBlocks.Administrativo.BusinessObject.DataErrors;
     using Drarara.Nomina.Exceptions;
     using Drarara.Nomina.Objeto.Usuario;
-    using Drarara.Protecciones;
-    using Drarara.Security.ApplicationBlock;
-    using Drarara.TiposGenericos;
-    using Drarara.Tickets;
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
     public delegate void EliminarProcesosCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);

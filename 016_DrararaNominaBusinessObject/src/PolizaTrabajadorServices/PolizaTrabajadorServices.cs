@@ -3,17 +3,9 @@ namespace Drarara.Nomina.BusinessObject.PolizaTrabajadorServices {
     using System.Web.Services.Protocols;
     using System.Web.Services;
     using Drarara.Nomina.Objeto;
-    using Drarara.Protecciones;
-    using Drarara.Security.ApplicationBlock;
-    using Drarara.TiposGenericos;
-    using Drarara.BusinessObject.Administrativo;
     using Drarara.Nomina.Exceptions;
     using Drarara.Nomina.Objeto.Usuario;
-    using Utils = Drarara.Nomina.BusinessObject.Utils.ObjetoNegocio;
-    using Erroress = Drarara.BusinessObject.Administrativo.DataErrors.Erroress;
-    using Validacion = Drarara.ApplicationBlocks.ExceptionManagement.ExceptionManagement;
     using Microsoft.Practices.EnterpriseLibrary.Validation;
-    using Microsoft.Practices.EnterpriseLibrary.Validation.Integration;
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3031")]
     public delegate void ActualizarCompletedEventHandler(object sender, ActualizarCompletedEventArgs e);

@@ -1,0 +1,21 @@
+using System;
+
+namespace Drarara.Nomina.BusinessObject
+{
+    /// <summary>
+    /// Contrato de la clave primaria de TrabajadorDatosLaboralesBO.
+    /// </summary>
+    interface IPKTrabajadorDatosLaboralesBO
+    {
+        string Pk_Cod_Emp
+        {
+            get;
+            set;
+        }
+        byte[] Marca_Tiempo
+        {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,57 @@
+using System;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+
+namespace Drarara.Nomina.BusinessObject
+{
+    /// <summary>
+    /// Clave primaria de FeriadoBO.
+    /// </summary>
+    [Serializable]
+    public class PK_FeriadoBO : ProfitPlusPkBO<PK_FeriadoBO>, IPKFeriadoBO
+    {
+        private string pk_Co_Calen;
+        private int pk_Co_Fecha;
+        private DateTime pk_Fecha;
+
+        public PK_FeriadoBO()
+        {
+        }
+
+        public PK_FeriadoBO(FeriadoBO objFeriadoBO)
+            : base(objFeriadoBO)
+        {
+        }
+
+        [DatabaseColumn("Co_Calen", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Co_CalenOri", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Delete)]
+        public string Pk_Co_Calen
+        {
+            get { return pk_Co_Calen; }
+            set { pk_Co_Calen = value; }
+        }
+
+        [DatabaseColumn("Co_Fecha", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("Co_FechaOri", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Delete)]
+        public int Pk_Co_Fecha
+        {
+            get { return pk_Co_Fecha; }
+            set { pk_Co_Fecha = value; }
+        }
+
+        [DatabaseColumn("Fecha", ColumnDomain.SmallDateTime, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("FechaOri", ColumnDomain.SmallDateTime, IsPk = true, CRUD = (int)CRUD.Delete)]
+        public DateTime Pk_Fecha
+        {
+            get { return pk_Fecha; }
+            set { pk_Fecha = value; }
+        }
+
+        public override void ValoresPorDefectoPk()
+        {
+            Pk_Co_Calen = string.Empty;
+            Pk_Co_Fecha = 0;
+            Pk_Fecha = DateTime.Today;
+            Marca_Tiempo = new byte[8];
+        }
+    }
+}
