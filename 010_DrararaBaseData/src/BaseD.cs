@@ -8,7 +8,6 @@ using System.Diagnostics;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.ExcepcionWCF;
 using System.ServiceModel;
-using Drarara.Base.Data.BaseDataLocal;
 using System.Collections;
 using System.Linq;
 
@@ -197,7 +196,7 @@ namespace Drarara.Base.Data
                 {
                     // Any error in the mapping is wrapped as a WCF fault, so the service caller
                     // receives a typed DatabaseError instead of a raw exception.
-                    throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DatabaseError, ex), "Excepción WCF en ArmarObjetoFromDr()");
+                    throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WCF en ArmarObjetoFromDr()");
                 }
             }
             if (entidad is IPersistenteBO)
@@ -245,14 +244,14 @@ namespace Drarara.Base.Data
                     }
                 case DatabaseTableATR.ColumnDomain.Decimal:
                 case DatabaseTableATR.ColumnDomain.Float:
-                case DatabaseTableATR.ColumnDomain.Int:
+                case DatabaseTableATR.ColumnDomain.Integer:
                 case DatabaseTableATR.ColumnDomain.SmallDateTime:
                 case DatabaseTableATR.ColumnDomain.DateTime:
-                case DatabaseTableATR.ColumnDomain.Bit:
+                case DatabaseTableATR.ColumnDomain.Boolean:
                 case DatabaseTableATR.ColumnDomain.TimeStamp:
-                case DatabaseTableATR.ColumnDomain.VarBinary:
+                case DatabaseTableATR.ColumnDomain.ByteArray:
                 case DatabaseTableATR.ColumnDomain.Guid:
-                case DatabaseTableATR.ColumnDomain.BigInt:
+                case DatabaseTableATR.ColumnDomain.BigInteger:
                     // A NULL leaves the property unchanged. Otherwise the reader's value is
                     // assigned as it is, so the property type must match the CLR type of the
                     // column exactly; SetValue performs no conversion.
@@ -434,10 +433,10 @@ namespace Drarara.Base.Data
                 case DatabaseTableATR.SqlCommandOperation.ProximoCodigo:
                     objSqlCmd.CommandText = this.NombreSpProximoCodigo();
                     break;
-                case DatabaseTableATR.SqlCommandOperation.Personalizado1:
+                case DatabaseTableATR.SqlCommandOperation.ProximoCodigoPersonalizado1:
                     objSqlCmd.CommandText = this.NombreSPproximoConsecutivoPersonalizado1();
                     break;
-                case DatabaseTableATR.SqlCommandOperation.Personalizado2:
+                case DatabaseTableATR.SqlCommandOperation.ProximoCodigoPersonalizado2:
                     objSqlCmd.CommandText = this.NombreSPproximoConsecutivoPersonalizado2();
                     break;
                 case DatabaseTableATR.SqlCommandOperation.Buscar:
@@ -483,8 +482,8 @@ namespace Drarara.Base.Data
                 // throws InvalidOperationException, which is then wrapped below.
                 if (sqlTypeOperation == DatabaseTableATR.SqlCommandOperation.Navegar ||
                     sqlTypeOperation == DatabaseTableATR.SqlCommandOperation.ProximoCodigo ||
-                    sqlTypeOperation == DatabaseTableATR.SqlCommandOperation.Personalizado1 ||
-                    sqlTypeOperation == DatabaseTableATR.SqlCommandOperation.Personalizado2)
+                    sqlTypeOperation == DatabaseTableATR.SqlCommandOperation.ProximoCodigoPersonalizado1 ||
+                    sqlTypeOperation == DatabaseTableATR.SqlCommandOperation.ProximoCodigoPersonalizado2)
                 {
                     DatabaseTableATR.DatabaseTableAttribute objDatabaseTableAttribute = entidad.GetType().GetCustomAttributes(true).OfType<DatabaseTableATR.DatabaseTableAttribute>().First();
                     objSqlCmd.Parameters.Add("@sTabla", SqlDbType.VarChar).Value = objDatabaseTableAttribute.TableName;
@@ -502,7 +501,7 @@ namespace Drarara.Base.Data
                 if (!(entidad is IBaseBO || entidad is IPKBaseBO))
                 {
                     //'Estamos trabajando con SQLCommand y tiene que recibir un objeto de negocio
-                    throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ActualizarIncorrecto, "El objeto entidad no corresponde a la operacion de sql seleccionada"), "Excepcion en ArmarSqlCommandFromObject");
+                    throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida, "El objeto entidad no corresponde a la operacion de sql seleccionada"), "Excepcion en ArmarSqlCommandFromObject");
                 }
 
                 IEnumerable<PropertyInfo> Properties;
@@ -557,19 +556,19 @@ namespace Drarara.Base.Data
             }
             catch (TypeLoadException ex)
             {
-                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DatabaseError, ex), "Excepción WCF en ArmarSqlCommandFromObject()");
+                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WCF en ArmarSqlCommandFromObject()");
             }
             catch (InvalidOperationException ex)
             {
-                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DatabaseError, ex), "Excepción WCF en ArmarSqlCommandFromObject()");
+                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WCF en ArmarSqlCommandFromObject()");
             }
             catch (ArgumentNullException ex)
             {
-                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DatabaseError, ex), "Excepción WCF en ArmarSqlCommandFromObject()");
+                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WCF en ArmarSqlCommandFromObject()");
             }
             catch (OverflowException ex)
             {
-                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DatabaseError, ex), "Excepción WCF en ArmarSqlCommandFromObject()");
+                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WCF en ArmarSqlCommandFromObject()");
             }
             return objSqlCmd;
         }
@@ -649,7 +648,7 @@ namespace Drarara.Base.Data
                         else
                         { sqlCmd.Parameters.Add(Prefijo, SqlDbType.Float).Value = oF; }
                         break;
-                    case DatabaseTableATR.ColumnDomain.Int:
+                    case DatabaseTableATR.ColumnDomain.Integer:
                         Prefijo = "@i" + attrActual.ColumnName;
                         object Int = (objPropiedad.GetValue(entidad, null));
                         if (attrActual.Nullable)
@@ -662,7 +661,7 @@ namespace Drarara.Base.Data
                         else
                         { sqlCmd.Parameters.Add(Prefijo, SqlDbType.Int).Value = Int; }
                         break;
-                    case DatabaseTableATR.ColumnDomain.BigInt:
+                    case DatabaseTableATR.ColumnDomain.BigInteger:
                         Prefijo = "@i" + attrActual.ColumnName;
                         object bigInt = (objPropiedad.GetValue(entidad, null));
                         if (attrActual.Nullable)
@@ -677,7 +676,7 @@ namespace Drarara.Base.Data
                         else
                         { sqlCmd.Parameters.Add(Prefijo, SqlDbType.BigInt).Value = bigInt; }
                         break;
-                    case DatabaseTableATR.ColumnDomain.VarBinary:
+                    case DatabaseTableATR.ColumnDomain.ByteArray:
                         Prefijo = "@ba" + attrActual.ColumnName;
                         byte[] objBin = ((byte[])objPropiedad.GetValue(entidad, null));
                         if (attrActual.Nullable && (object.Equals(objBin, null)))
@@ -689,7 +688,7 @@ namespace Drarara.Base.Data
                             sqlCmd.Parameters.Add(Prefijo, SqlDbType.VarBinary).Value = objBin;
                         }
                         break;
-                    case DatabaseTableATR.ColumnDomain.Bit:
+                    case DatabaseTableATR.ColumnDomain.Boolean:
                         Prefijo = "@b" + attrActual.ColumnName;
                         object objBit = (objPropiedad.GetValue(entidad, null));
                         if (attrActual.Nullable && (object.Equals(objBit, null)))
@@ -770,7 +769,7 @@ namespace Drarara.Base.Data
             {
                 // Any error while reading a property or adding a parameter, such as a failed cast,
                 // becomes a WCF DatabaseError fault.
-                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DatabaseError, ex), "Excepción WCF en ArmarSqlCommandFromObject()");
+                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WCF en ArmarSqlCommandFromObject()");
             }
         }
 
@@ -822,7 +821,7 @@ namespace Drarara.Base.Data
                                         { PK += objP.GetValue(objPK, null).ToString().Trim(); }
                                     }
                                 }
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoSeEncontraronValores, "No se encontró valor para el tipo de objeto '" + ob.GetType().Name.Trim() + "' (" + PK + ")."), "Excepción WCF en ObtenerObjeto()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado, "No se encontró valor para el tipo de objeto '" + ob.GetType().Name.Trim() + "' (" + PK + ")."), "Excepción WCF en ObtenerObjeto()");
                             }
                             else
                             {
@@ -838,11 +837,11 @@ namespace Drarara.Base.Data
                     }
                     catch (ArgumentException ex)
                     {
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DatabaseError, ex), "Excepción WCF en ObtenerObjeto()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WCF en ObtenerObjeto()");
                     }
                     catch (InvalidOperationException ex)
                     {
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoSeEncontraronValores, ex), "Excepción WCF en ObtenerObjeto()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado, ex), "Excepción WCF en ObtenerObjeto()");
                     }
                     catch (SqlException ex)
                     {
@@ -854,8 +853,8 @@ namespace Drarara.Base.Data
                         switch (nroExc)
                         {
                             /*Codigo de error -2 (TimeOut)*/
-                            case (-2): throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExecuteTimeOut, ex), "Excepción WCF en ObtenerObjeto()");
-                            default: throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoSeEncontroServidor, ex), "Excepción WCF en ObtenerObjeto()");
+                            case (-2): throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, ex), "Excepción WCF en ObtenerObjeto()");
+                            default: throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, ex), "Excepción WCF en ObtenerObjeto()");
                         }
                         #endregion
                     }

@@ -79,7 +79,7 @@ namespace Drarara.Base.Data
                             if (tablas.Rows.Count == 0)
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.RegNoEncontrado, "El usuario actual no tiene empresas asociadas"),
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado, "El usuario actual no tiene empresas asociadas"),
                                     "El usuario actual no tiene empresas asociadas");
                             }
                         }
@@ -89,7 +89,7 @@ namespace Drarara.Base.Data
                     catch (InvalidOperationException Ex)
                     {
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.EjecutarTask, Ex), "Excepción WFC en ObtenerListaEmpresasD()");
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, Ex), "Excepción WFC en ObtenerListaEmpresasD()");
                     }
                     catch (SqlException Ex1)
                     {
@@ -98,11 +98,11 @@ namespace Drarara.Base.Data
                         // mapped to TimeOut so callers can tell it apart from a failing query.
                         if (Ex1.Number == -2)
                         {
-                            iTipoExcepcion = (int)DataExcepcion.TimeOut;
+                            iTipoExcepcion = (int)DataExcepcion.ExcepcionDataTimeOutOperacion;
                         }
                         else
                         {
-                            iTipoExcepcion = (int)DataExcepcion.EjecutarConsulta;
+                            iTipoExcepcion = (int)DataExcepcion.ExcepcionData;
                         }
 
                         throw new FaultException<DrararaDataExcepcion>(
@@ -162,7 +162,7 @@ namespace Drarara.Base.Data
                             if (Equals(dr, null) || !dr.Read())
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.RegNoEncontrado, "No se encontró obtener."), "No posee datos definidos en parámetros de la empresa.");
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado, "No se encontró obtener."), "No posee datos definidos en parámetros de la empresa.");
                             }
 
                             // Only the first row is read. If COD_EMP were duplicated, later rows
@@ -173,18 +173,18 @@ namespace Drarara.Base.Data
                     catch (InvalidOperationException Ex)
                     {
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.EjecutarTask, Ex), "Excepción WCF en ValidarBdp()");
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, Ex), "Excepción WCF en ValidarBdp()");
                     }
                     catch (SqlException Ex1)
                     {
                         int iTipoExcepcion;
                         if (Ex1.Number == -2)
                         {
-                            iTipoExcepcion = (int)DataExcepcion.TimeOut;
+                            iTipoExcepcion = (int)DataExcepcion.ExcepcionDataTimeOutOperacion;
                         }
                         else
                         {
-                            iTipoExcepcion = (int)DataExcepcion.EjecutarConsulta;
+                            iTipoExcepcion = (int)DataExcepcion.ExcepcionData;
                         }
 
                         throw new FaultException<DrararaDataExcepcion>(
@@ -223,7 +223,7 @@ namespace Drarara.Base.Data
                             if (Equals(dr, null) || !dr.Read())
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.RegNoEncontrado, "No se encontró obtener."), "No posee datos definidos en parámetros de la empresa.");
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado, "No se encontró obtener."), "No posee datos definidos en parámetros de la empresa.");
                             }
 
                             // count(*) always yields exactly one row, so the no-row branch above
@@ -234,18 +234,18 @@ namespace Drarara.Base.Data
                     catch (InvalidOperationException Ex)
                     {
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.EjecutarTask, Ex), "Excepción WCF en BaseEmpresaD.ValidarBdpActualizada(1)");
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, Ex), "Excepción WCF en BaseEmpresaD.ValidarBdpActualizada(1)");
                     }
                     catch (SqlException Ex1)
                     {
                         if (Ex1.Number == -2)
                         {
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.TimeOut, Ex1), "Excepción WCF en BaseEmpresaD.ValidarBdpActualizada(2)");
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, Ex1), "Excepción WCF en BaseEmpresaD.ValidarBdpActualizada(2)");
                         }
 
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.EjecutarConsulta, Ex1), "Excepción WCF en BaseEmpresaD.ValidarBdpActualizada(3)");
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, Ex1), "Excepción WCF en BaseEmpresaD.ValidarBdpActualizada(3)");
                     }
                 }
             }
@@ -283,7 +283,7 @@ namespace Drarara.Base.Data
                             if (Equals(dr, null) || !dr.Read())
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.RegNoEncontrado, "No se encontró obtener."), "No posee datos definidos en parámetros de la empresa.");
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado, "No se encontró obtener."), "No posee datos definidos en parámetros de la empresa.");
                             }
 
                             // The result is captured before the extra checks. If either extra
@@ -308,7 +308,7 @@ namespace Drarara.Base.Data
                                     if (Equals(drAdicional, null) || !drAdicional.Read() || drAdicional[0].ToString().Trim().Equals("0"))
                                     {
                                         throw new FaultException<DrararaDataExcepcion>(
-                                        new DrararaDataExcepcion(DataExcepcion.RegNoEncontrado,
+                                        new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado,
                                         "Debe ejecutar el script 'Actualizar Maestra (full)' en la Herramienta Administrativa. La base de datos se encuentra desactualizada."), "Debe ejecutar el script 'Actualizar Maestra (full)' en la Herramienta Administrativa. La base de datos se encuentra desactualizada.");
                                     }
                                 }
@@ -326,7 +326,7 @@ namespace Drarara.Base.Data
                                     if (Equals(drAdicional, null) || !drAdicional.Read() || drAdicional[0].ToString().Trim().Equals("0"))
                                     {
                                         throw new FaultException<DrararaDataExcepcion>(
-                                        new DrararaDataExcepcion(DataExcepcion.RegNoEncontrado,
+                                        new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado,
                                         "Debe ejecutar el script 'Actualizar Maestra (full)' en la Herramienta Administrativa. La base de datos se encuentra desactualizada."), "Debe ejecutar el script 'Actualizar Maestra (full)' en la Herramienta Administrativa. La base de datos se encuentra desactualizada.");
                                     }
                                 }
@@ -336,18 +336,18 @@ namespace Drarara.Base.Data
                     catch (InvalidOperationException Ex)
                     {
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.EjecutarTask, Ex), "Excepción WCF en BaseEmpresaD.ValidarBdpActualizadaMaster(1)");
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, Ex), "Excepción WCF en BaseEmpresaD.ValidarBdpActualizadaMaster(1)");
                     }
                     catch (SqlException Ex1)
                     {
                         if (Ex1.Number == -2)
                         {
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.TimeOut, Ex1), "Excepción WCF en BaseEmpresaD.ValidarBdpActualizadaMaster(2)");
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, Ex1), "Excepción WCF en BaseEmpresaD.ValidarBdpActualizadaMaster(2)");
                         }
 
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.EjecutarConsulta, Ex1), "Excepción WCF en BaseEmpresaD.ValidarBdpActualizadaMaster(3)");
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, Ex1), "Excepción WCF en BaseEmpresaD.ValidarBdpActualizadaMaster(3)");
                     }
                 }
             }
@@ -385,7 +385,7 @@ namespace Drarara.Base.Data
                             if (Equals(dr, null) || !dr.Read())
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.RegNoEncontrado, "No se pudo determinar el espacio libre de la BD"), "Excepción WCF en PorcEspacioLibreBD()");
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado, "No se pudo determinar el espacio libre de la BD"), "Excepción WCF en PorcEspacioLibreBD()");
                             }
 
                             // If no file matches the filter, SUM yields NULL. Convert.ToDecimal
@@ -404,18 +404,18 @@ namespace Drarara.Base.Data
                     catch (InvalidOperationException Ex)
                     {
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.EjecutarTask, Ex), "Excepción WCF en BaseEmpresaD.PorcEspacioLibreBD(1)");
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, Ex), "Excepción WCF en BaseEmpresaD.PorcEspacioLibreBD(1)");
                     }
                     catch (SqlException Ex1)
                     {
                         if (Ex1.Number == -2)
                         {
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.TimeOut, Ex1), "Excepción WCF en BaseEmpresaD.PorcEspacioLibreBD(2)");
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, Ex1), "Excepción WCF en BaseEmpresaD.PorcEspacioLibreBD(2)");
                         }
 
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.EjecutarConsulta, Ex1), "Excepción WCF en BaseEmpresaD.PorcEspacioLibreBD(3)");
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, Ex1), "Excepción WCF en BaseEmpresaD.PorcEspacioLibreBD(3)");
                     }
                 }
             }
@@ -447,7 +447,7 @@ namespace Drarara.Base.Data
                 string msg = "La versión del cliente '" + sVerDrarara + "' no corresponde a la del servidor '" + pVerDrarara +
                     "', debe actualizar ambos componentes a la misma versión para acceder a la aplicación.";
                 throw new FaultException<DrararaDataExcepcion>(
-                    new DrararaDataExcepcion(DataExcepcion.RegNoEncontrado,
+                    new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado,
                     msg), msg);
             }
 
@@ -457,7 +457,7 @@ namespace Drarara.Base.Data
             if (string.IsNullOrEmpty(ValidarBdp(objToken, Campo.CodigoEmpresa)))
             {
                 throw new FaultException<DrararaDataExcepcion>(
-                    new DrararaDataExcepcion(DataExcepcion.RegNoEncontrado, "No posee datos definidos en parámetros de la empresa."), "No posee datos definidos en parámetros de la empresa.");
+                    new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado, "No posee datos definidos en parámetros de la empresa."), "No posee datos definidos en parámetros de la empresa.");
             }
 
             string BdpActualizadaMaster = ValidarBdpActualizadaMaster(objToken);
@@ -466,7 +466,7 @@ namespace Drarara.Base.Data
             if (string.IsNullOrEmpty(BdpActualizadaMaster) || BdpActualizadaMaster.Equals("0"))
             {
                 throw new FaultException<DrararaDataExcepcion>(
-                    new DrararaDataExcepcion(DataExcepcion.RegNoEncontrado,
+                    new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado,
                     "La base de datos MAESTRA se encuentra desactualizada. Debe ejecutar la consulta predeterminada 'BD MAESTRA - ACTUALIZAR TAMAÑO DE MAPAS DE MÓDULOS' en la Herramienta Administrativa versión 171023 para entrar en la aplicación."), "Debe ejecutar la consulta predeterminada 'BD MAESTRA - ACTUALIZAR TAMAÑO DE MAPAS DE MÓDULOS' en la Herramienta Administrativa versión 171023 para entrar en la aplicación.");
             }
 
@@ -475,7 +475,7 @@ namespace Drarara.Base.Data
             if (string.IsNullOrEmpty(BdpActualizada) || BdpActualizada.Equals("0"))
             {
                 throw new FaultException<DrararaDataExcepcion>(
-                    new DrararaDataExcepcion(DataExcepcion.RegNoEncontrado,
+                    new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado,
                     "La base de datos se encuentra desactualizada. Debe ejecutar el script 'Actualizar Administrativo (full)' en la Herramienta Administrativa para entrar en la aplicación."), "Debe ejecutar el script 'Actualizar Administrativo (full)' en la Herramienta Administrativa para entrar en la aplicación.");
             }
 
@@ -485,7 +485,7 @@ namespace Drarara.Base.Data
             if (migrarArt34)
             {
                 throw new FaultException<DrararaDataExcepcion>(
-                    new DrararaDataExcepcion(DataExcepcion.RegNoEncontrado,
+                    new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado,
                     "La base de datos se encuentra desactualizada. Debe ejecutar el script 'Actualizar Administrativo 8.X Art.34' en la Herramienta Administrativa para entrar en la aplicación."), "Debe ejecutar el script 'Actualizar Administrativo 8.X Art.34' en la Herramienta Administrativa para entrar en la aplicación.");
             }
         }
@@ -563,7 +563,7 @@ namespace Drarara.Base.Data
                             if (Equals(dr, null) || !dr.Read())
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.RegNoEncontrado, "No se encontró obtener."), "No posee datos definidos en parámetros de la empresa.");
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado, "No se encontró obtener."), "No posee datos definidos en parámetros de la empresa.");
                             }
 
                             // The query returns a BIT, which SqlClient reads as a bool. @Migrar is
@@ -575,18 +575,18 @@ namespace Drarara.Base.Data
                     catch (InvalidOperationException Ex)
                     {
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.EjecutarTask, Ex), "Excepción WCF en BaseEmpresaD.ValidarMigrarArt34 (0)");
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, Ex), "Excepción WCF en BaseEmpresaD.ValidarMigrarArt34 (0)");
                     }
                     catch (SqlException Ex1)
                     {
                         if (Ex1.Number == -2)
                         {
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.TimeOut, Ex1), "Excepción WCF en BaseEmpresaD.ValidarMigrarArt34 (1)");
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, Ex1), "Excepción WCF en BaseEmpresaD.ValidarMigrarArt34 (1)");
                         }
 
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.EjecutarConsulta, Ex1), "Excepción WCF en BaseEmpresaD.ValidarMigrarArt34 (2)");
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, Ex1), "Excepción WCF en BaseEmpresaD.ValidarMigrarArt34 (2)");
                     }
                 }
             }
@@ -642,7 +642,7 @@ namespace Drarara.Base.Data
                             if (spDt.Rows.Count == 0)
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
-                                        new DrararaDataExcepcion(DataExcepcion.RegNoEncontrado, "La versión de la empresa que seleccionó no concuerda con la versión del sistema."),
+                                        new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado, "La versión de la empresa que seleccionó no concuerda con la versión del sistema."),
                                         "Excepción WCF en ValidarBaseDeDatos()");
                             }
                         }
@@ -652,18 +652,18 @@ namespace Drarara.Base.Data
                         // Here InvalidOperationException is reported as EjecutarConsulta with an
                         // access message, not as EjecutarTask as in the other checks.
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.EjecutarConsulta, "No se puede accesar a la base de datos de la empresa seleccionada.", Ex), "Excepción WCF en BaseEmpresaD.ValidarBaseDeDatos(0)");
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "No se puede accesar a la base de datos de la empresa seleccionada.", Ex), "Excepción WCF en BaseEmpresaD.ValidarBaseDeDatos(0)");
                     }
                     catch (SqlException Ex1)
                     {
                         if (Ex1.Number == -2) //time out
                         {
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.TimeOut, Ex1), "Excepción WCF en BaseEmpresaD.ValidarBaseDeDatos(1)");
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, Ex1), "Excepción WCF en BaseEmpresaD.ValidarBaseDeDatos(1)");
                         }
 
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.EjecutarConsulta, Ex1), "Excepción WCF en BaseEmpresaD.ValidarBaseDeDatos(2)");
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, Ex1), "Excepción WCF en BaseEmpresaD.ValidarBaseDeDatos(2)");
                     }
                 }
             }
@@ -698,18 +698,18 @@ namespace Drarara.Base.Data
                     catch (InvalidOperationException Ex)
                     {
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.EjecutarConsulta, "Error al ejecutar Consulta.", Ex), "Excepción WCF en BaseEmpresaD.EjecutarConsulta (0)");
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "Error al ejecutar Consulta.", Ex), "Excepción WCF en BaseEmpresaD.EjecutarConsulta (0)");
                     }
                     catch (SqlException Ex)
                     {
                         if (Ex.Number == -2) //time out
                         {
                             throw new FaultException<DrararaDataExcepcion>(
-                                 new DrararaDataExcepcion(DataExcepcion.TimeOut, Ex), "Excepción WCF en BaseEmpresaD.EjecutarConsulta (1)");
+                                 new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, Ex), "Excepción WCF en BaseEmpresaD.EjecutarConsulta (1)");
                         }
 
                         throw new FaultException<DrararaDataExcepcion>(
-                             new DrararaDataExcepcion(DataExcepcion.EjecutarConsulta, Ex), "Excepción WCF en BaseEmpresaD.EjecutarConsulta (2)");
+                             new DrararaDataExcepcion(DataExcepcion.ExcepcionData, Ex), "Excepción WCF en BaseEmpresaD.EjecutarConsulta (2)");
                     }
                 }
             }
@@ -771,7 +771,7 @@ namespace Drarara.Base.Data
                             catch (InvalidOperationException Ex)
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.EjecutarConsulta, "Error al ejecutar SP", Ex), "Excepción WCF en BaseEmpresaD.EjecutarSP (0)");
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "Error al ejecutar SP", Ex), "Excepción WCF en BaseEmpresaD.EjecutarSP (0)");
                             }
                             catch (SqlException Ex)
                             {
@@ -783,13 +783,13 @@ namespace Drarara.Base.Data
                                 {
                                     case -2:
                                         throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.TimeOut, Ex), "Excepción WCF en BaseEmpresaD.EjecutarSP (1)" + Ex.Message);
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, Ex), "Excepción WCF en BaseEmpresaD.EjecutarSP (1)" + Ex.Message);
                                     case 50000:
                                         throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.EjecutarConsulta, Ex), Ex.Message);
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, Ex), Ex.Message);
                                     default:
                                         throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.EjecutarConsulta, Ex), "Excepción WCF en BaseEmpresaD.EjecutarSP (2)" + Ex.Message);
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, Ex), "Excepción WCF en BaseEmpresaD.EjecutarSP (2)" + Ex.Message);
                                 }
                             }
                             // The DataSet holds one table per result set the procedure returned,
@@ -853,7 +853,7 @@ namespace Drarara.Base.Data
                             catch (InvalidOperationException Ex)
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.EjecutarConsulta, "Error al ejecutar SP", Ex), "Excepción WCF en EjecutarComandoSql (0)");
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "Error al ejecutar SP", Ex), "Excepción WCF en EjecutarComandoSql (0)");
                             }
                             catch (SqlException Ex)
                             {
@@ -861,15 +861,15 @@ namespace Drarara.Base.Data
                                 {
                                     case -2:
                                         throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.TimeOut, Ex), "Excepción WCF en EjecutarComandoSql (1)" + Ex.Message);
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, Ex), "Excepción WCF en EjecutarComandoSql (1)" + Ex.Message);
                                     // Same RAISERROR convention as EjecutarSP: the server's
                                     // message becomes the fault reason as is.
                                     case 50000:
                                         throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.EjecutarConsulta, Ex), Ex.Message);
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, Ex), Ex.Message);
                                     default:
                                         throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.EjecutarConsulta, Ex), "Excepción WCF en EjecutarComandoSql (2)" + Ex.Message);
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, Ex), "Excepción WCF en EjecutarComandoSql (2)" + Ex.Message);
                                 }
                             }
                             return ds;
@@ -930,7 +930,7 @@ namespace Drarara.Base.Data
                             catch (InvalidOperationException Ex)
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.EjecutarConsulta, "Error al ejecutar SP", Ex), "Excepción WCF en EjecutarProcesoTransaccion (0)");
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "Error al ejecutar SP", Ex), "Excepción WCF en EjecutarProcesoTransaccion (0)");
                             }
                             catch (SqlException Ex)
                             {
@@ -938,15 +938,15 @@ namespace Drarara.Base.Data
                                 {
                                     case -2:
                                         throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.TimeOut, Ex), "Excepción WCF en EjecutarProcesoTransaccion (1)" + Ex.Message);
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, Ex), "Excepción WCF en EjecutarProcesoTransaccion (1)" + Ex.Message);
                                     // Errors raised with number 50000 reach the client with their
                                     // original message.
                                     case 50000:
                                         throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.EjecutarConsulta, Ex), Ex.Message);
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, Ex), Ex.Message);
                                     default:
                                         throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.EjecutarConsulta, Ex), "Excepción WCF en EjecutarProcesoTransaccion (2)" + Ex.Message);
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, Ex), "Excepción WCF en EjecutarProcesoTransaccion (2)" + Ex.Message);
                                 }
                             }
                             return ds;
@@ -955,5 +955,14 @@ namespace Drarara.Base.Data
                 }
             }
         }
+    }
+
+    /// <summary>
+    /// Numeric values are explicit, starting at 1.
+    /// </summary>
+    internal enum Campo
+    {
+        CodigoEmpresa = 1,
+        EmpresaAdmin = 2
     }
 }

@@ -62,7 +62,7 @@ namespace Drarara.Base.Data
                     // Guards against a null reader before reading rows.
                     if (Equals(dr, null))
                     {
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.SinResultado, "No se encontró el objeto."), "Excepción WCF en ObtenerListaExportar()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado, "No se encontró el objeto."), "Excepción WCF en ObtenerListaExportar()");
                     }
                     while (dr.Read())
                     {
@@ -79,7 +79,7 @@ namespace Drarara.Base.Data
             }
             catch (InvalidOperationException ex)
             {
-                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.OperacionInvalida, ex), "Excepción WCF en ObtenerListaExportar()");
+                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida, ex), "Excepción WCF en ObtenerListaExportar()");
             }
             catch (SqlException ex)
             {
@@ -89,9 +89,9 @@ namespace Drarara.Base.Data
                 // handled, with only the message kept.
                 if (numeroExcepcion == -2)
                 {
-                    throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.TiempoEsperaConexion, ex.Message), "Excepción WFC en ObtenerListaExportar()");
+                    throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, ex.Message), "Excepción WFC en ObtenerListaExportar()");
                 }
-                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoControlada, ex.Message), "Excepción WFC en ObtenerListaExportar()");
+                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex.Message), "Excepción WFC en ObtenerListaExportar()");
 
             }
         }

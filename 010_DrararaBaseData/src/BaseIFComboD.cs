@@ -9,9 +9,7 @@ using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
 using Drarara.Base.DefinicionError;
 using Drarara.Base.ExcepcionWCF;
-using Drarara.Base.DefinicionBO.AtributosSecurity;
-using Drarara.Base.DefinicionBO.BaseSeguridadATR;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Linq;
 using System.Data.SqlTypes;
 
@@ -81,11 +79,11 @@ namespace Drarara.Base.Data
                     }
                     catch (ArgumentException ex)
                     {
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.LocalTransactionAborted , ex), "Excepción WCF en ObtenerListadoDatos()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida , ex), "Excepción WCF en ObtenerListadoDatos()");
                     }
                     catch (InvalidOperationException ex)
                     {
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.EscalationError , ex), "Excepción WCF en ObtenerListadoDatos()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData , ex), "Excepción WCF en ObtenerListadoDatos()");
                     }
                     catch (SqlException ex)
                     {
@@ -94,10 +92,10 @@ namespace Drarara.Base.Data
                         {
                             // CUANDO SE AGOTA EL TIEMPO DE ESPERA
                             case -2:
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.OperationCancelled , ex), "Excepción WCF en ObtenerListadoDatos()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida , ex), "Excepción WCF en ObtenerListadoDatos()");
                             default:
 
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DatabaseNotDetected  , ex), "Excepción WCF en ObtenerListadoDatos()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion  , ex), "Excepción WCF en ObtenerListadoDatos()");
                         }
                     }
                 }
@@ -225,13 +223,13 @@ namespace Drarara.Base.Data
                             }
                             else
                             {
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ConstraintException , "El registro no existe"), "Excepción WCF en ObtenerListadoDatos()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConstraint , "El registro no existe"), "Excepción WCF en ObtenerListadoDatos()");
                             }
                         }
                     }
                     catch (InvalidOperationException ex)
                     {
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.EscalationError , ex), "Excepción WCF en ObtenerListadoDatos()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData , ex), "Excepción WCF en ObtenerListadoDatos()");
                     }
                     catch (SqlException ex)
                     {
@@ -240,10 +238,10 @@ namespace Drarara.Base.Data
                         {
                             // CUANDO SE AGOTA EL TIEMPO DE ESPERA
                             case -2:
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.OperationCancelled , ex), "Excepción WCF en ObtenerListadoDatos()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida , ex), "Excepción WCF en ObtenerListadoDatos()");
                             default:
 
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DatabaseNotDetected , ex), "Excepción WCF en ObtenerListadoDatos()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion , ex), "Excepción WCF en ObtenerListadoDatos()");
                         }
                     }
                 }
@@ -345,7 +343,7 @@ namespace Drarara.Base.Data
                 }
                 catch (InvalidOperationException ex)
                 {
-                    throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.EscalationError, ex),
+                    throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex),
                                                                    "Excepción WFC en ConsultarNombresCampos()");
                 }
                 catch (SqlException ex)
@@ -355,10 +353,10 @@ namespace Drarara.Base.Data
                     {
                         // CUANDO SE AGOTA EL TIEMPO DE ESPERA
                         case -2:
-                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.OperationCancelled , ex), "Excepción WFC en ConsultarNombresCampos()");
+                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida , ex), "Excepción WFC en ConsultarNombresCampos()");
                         default:
 
-                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DatabaseNotDetected , ex), "Excepción WFC en ConsultarNombresCampos()");
+                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion , ex), "Excepción WFC en ConsultarNombresCampos()");
                     }
                 }
             }
@@ -398,7 +396,7 @@ namespace Drarara.Base.Data
                 }
                 catch (InvalidOperationException ex)
                 {
-                    throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.EscalationError, ex),
+                    throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex),
                                                                    "Excepción WFC en ConsultarDescCampos()");
                 }
                 catch (SqlException ex)
@@ -408,10 +406,10 @@ namespace Drarara.Base.Data
                     {
                         // CUANDO SE AGOTA EL TIEMPO DE ESPERA
                         case -2:
-                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.OperationCancelled  , ex), "Excepción WFC en ConsultarDescCampos()");
+                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida  , ex), "Excepción WFC en ConsultarDescCampos()");
                         default:
 
-                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DatabaseNotDetected , ex), "Excepción WFC en ConsultarDescCampos()");
+                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion , ex), "Excepción WFC en ConsultarDescCampos()");
                     }
                 }               
 

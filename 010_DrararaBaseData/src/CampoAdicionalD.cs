@@ -6,7 +6,6 @@ using Drarara.Base.BusinessObjects;
 using Drarara.Base.Data.Interfaz;
 using Drarara.Base.DefinicionBO;
 using Drarara.Base.ExcepcionWCF;
-using Drarara.Nomina.BusinessObject;
 namespace Drarara.Base.Data
 {
     /// <summary>
@@ -83,7 +82,7 @@ namespace Drarara.Base.Data
                     }
                     catch (InvalidOperationException ex)
                     {
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorAlEjecutar, ex), "Excepción WFC en VerificarCampoAdicional()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WFC en VerificarCampoAdicional()");
                     }
                     catch (SqlException sqlex)
                     {
@@ -94,9 +93,9 @@ namespace Drarara.Base.Data
                         // error.
                         if (error == -2)
                         {
-                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorConexionBD, sqlex), "Excepción WFC en VerificarSucursalAsociada()");
+                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, sqlex), "Excepción WFC en VerificarSucursalAsociada()");
                         }
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorDesconocido, sqlex), "Excepción WFC en VerificarSucursalAsociada()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlex), "Excepción WFC en VerificarSucursalAsociada()");
                     }
                 }
             }
@@ -138,7 +137,7 @@ namespace Drarara.Base.Data
                     }
                     catch (InvalidOperationException ex)
                     {
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorAlEjecutar, ex), "Excepción WFC en VerificarCampoAdicional()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WFC en VerificarCampoAdicional()");
                     }
                     catch (SqlException sqlex)
                     {
@@ -146,9 +145,9 @@ namespace Drarara.Base.Data
 
                         if (error == -2)
                         {
-                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorConexionBD, sqlex), "Excepción WFC en VerificarSucursalAsociada()");
+                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, sqlex), "Excepción WFC en VerificarSucursalAsociada()");
                         }
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorDesconocido, sqlex), "Excepción WFC en VerificarSucursalAsociada()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlex), "Excepción WFC en VerificarSucursalAsociada()");
                     }
                 }
             }
@@ -188,7 +187,7 @@ namespace Drarara.Base.Data
                     }
                     catch (InvalidOperationException ex)
                     {
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorAlEjecutar, ex), "Excepción WFC en VerificarCampoAdicional()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WFC en VerificarCampoAdicional()");
                     }
                     catch (SqlException sqlex)
                     {
@@ -196,9 +195,9 @@ namespace Drarara.Base.Data
 
                         if (error == -2)
                         {
-                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorConexionBD, sqlex), "Excepción WFC en VerificarSucursalAsociada()");
+                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, sqlex), "Excepción WFC en VerificarSucursalAsociada()");
                         }
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorDesconocido, sqlex), "Excepción WFC en VerificarSucursalAsociada()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlex), "Excepción WFC en VerificarSucursalAsociada()");
                     }
                 }
             }
@@ -297,7 +296,7 @@ namespace Drarara.Base.Data
                     }
                     catch (InvalidOperationException ex)
                     {
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorAlEjecutar, ex), "Excepción WFC en SeleccionaCodigoCampoAdicional()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WFC en SeleccionaCodigoCampoAdicional()");
                     }
                     catch (SqlException sqlex)
                     {
@@ -305,9 +304,9 @@ namespace Drarara.Base.Data
 
                         if (error == -2)
                         {
-                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorConexionBD, sqlex), "Excepción WFC en SeleccionaCodigoCampoAdicional()");
+                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, sqlex), "Excepción WFC en SeleccionaCodigoCampoAdicional()");
                         }
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorDesconocido, sqlex), "Excepción WFC en SeleccionaCodigoCampoAdicional()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlex), "Excepción WFC en SeleccionaCodigoCampoAdicional()");
                     }
                 }
             }
@@ -344,7 +343,7 @@ namespace Drarara.Base.Data
                     }
                     catch (InvalidOperationException ex)
                     {
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorAlEjecutar, ex), "Excepción WFC en VerificaGrupo()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WFC en VerificaGrupo()");
                     }
                     catch (SqlException sqlex)
                     {
@@ -352,9 +351,9 @@ namespace Drarara.Base.Data
 
                         if (error == -2)
                         {
-                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorConexionBD, sqlex), "Excepción WFC en VerificaGrupo()");
+                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, sqlex), "Excepción WFC en VerificaGrupo()");
                         }
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorDesconocido, sqlex), "Excepción WFC en VerificaGrupo()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlex), "Excepción WFC en VerificaGrupo()");
                     }
                 }
             }

@@ -64,7 +64,7 @@ namespace Drarara.Base.Data
                             // This fault is raised inside the try but is not a SqlException, so it
                             // passes through the catch below unchanged.
                             throw new System.ServiceModel.FaultException<DrararaDataExcepcion>
-                            (new DrararaDataExcepcion(DataExcepcion.NoManejado,
+                            (new DrararaDataExcepcion(DataExcepcion.ExcepcionData,
                             "La etiqueta: " + objetoEtiquetaBo.Pk_Co_Etiqueta + ", no pudo ser actualizada en la base de datos"),
                             "Excepción en WCF en ActualizarIdiomaEtiqueta()");
                         }
@@ -76,17 +76,17 @@ namespace Drarara.Base.Data
                         // unique or primary keys, 547 is a constraint conflict, and 8152 means
                         // data would be truncated.
                         if (nroError == -2)
-                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.TiempoExpirado, ex), "Excepción WFC en ActualizarIdiomaEtiqueta()");
+                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, ex), "Excepción WFC en ActualizarIdiomaEtiqueta()");
                         else if (nroError == 2601) //Llave única 
-                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.FilaUnica, ex), "Excepción WFC en ActualizarIdiomaEtiqueta()");
+                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataRegistroDuplicado, ex), "Excepción WFC en ActualizarIdiomaEtiqueta()");
                         else if (nroError == 547 || nroError == 44446) //// Conflicto de constraint
-                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ConflictoKeyExtrangera, ex), "Excepción WFC en ActualizarIdiomaEtiqueta()");
+                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConstraint, ex), "Excepción WFC en ActualizarIdiomaEtiqueta()");
                         else if (nroError == 2627) // Error en la llave primaria
-                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.FilaUnica, ex), "Excepción WFC en ActualizarIdiomaEtiqueta()");
+                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataRegistroDuplicado, ex), "Excepción WFC en ActualizarIdiomaEtiqueta()");
                         else if (nroError == 8152)
-                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.FilaMuyLarga, ex), "Excepción WFC en ActualizarIdiomaEtiqueta()");
+                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataCadenaTruncada, ex), "Excepción WFC en ActualizarIdiomaEtiqueta()");
                         else
-                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoManejado, ex), "Excepción WFC en ActualizarIdiomaEtiqueta()");
+                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WFC en ActualizarIdiomaEtiqueta()");
                     }
                 }
                 finally
@@ -145,15 +145,15 @@ namespace Drarara.Base.Data
                     }
                     catch (InvalidOperationException ex)
                     {
-                        throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoManejado, ex), "Excepción WCF en ObtenerListaEtiqueta()");
+                        throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WCF en ObtenerListaEtiqueta()");
                     }
                     catch (SqlException ex)
                     {
                         int numero = ex.Number;
                         if (numero == -2)
-                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.TiempoExpirado, ex), "Excepción WCF en ObtenerListaEtiqueta()");
+                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, ex), "Excepción WCF en ObtenerListaEtiqueta()");
                         else
-                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoManejado, ex), "Excepción WFC en ObtenerListaEtiqueta()");
+                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WFC en ObtenerListaEtiqueta()");
                     }
                 }
                 finally
@@ -219,15 +219,15 @@ namespace Drarara.Base.Data
                     {
                         int numero = ex.Number;
                         if (numero == -2)
-                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.TiempoExpirado, ex),
+                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, ex),
                                 "Excepción WFC en ObtenerValorEtiqueta()");
                         else
-                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoManejado, ex),
+                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex),
                                 "Excepción WFC en ObtenerValorEtiqueta()");
                     }
                     catch (InvalidOperationException ex)
                     {
-                        throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Desconocido, ex),
+                        throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex),
                             "Excepción WFC en ObtenerValorEtiqueta()");
                     }
                 }

@@ -11,8 +11,8 @@ using System.Data;
 using Drarara.Base.ExcepcionWCF;
 using System.ServiceModel;
 using Drarara.Base.Logger;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 using Drarara.Base.DefinicionError;
 
 namespace Drarara.Base.Data
@@ -32,7 +32,7 @@ namespace Drarara.Base.Data
         {
             using (SqlConnection conneccion = SqldatabaseSingleton.GetConexion(tokenBO))
             {
-                using (SqlCommand comando = Instancia.ArmarSqlCommandFromObject(SqlCommandOperation.BUSCAR, objLicenciamientoBo, conneccion, true))
+                using (SqlCommand comando = Instancia.ArmarSqlCommandFromObject(SqlCommandOperation.Buscar, objLicenciamientoBo, conneccion, true))
                 {
                     try
                     {
@@ -43,17 +43,17 @@ namespace Drarara.Base.Data
                             {
                                 if (!dr.IsClosed) 
                                     dr.Close();
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.REG_NOT_FOUND, "Registro no encontrado"), "Excepción WCF en ValidarLicenciamiento()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado, "Registro no encontrado"), "Excepción WCF en ValidarLicenciamiento()");
                             }
                             else if (object.Equals(dr, null) || !dr.Read())  //si el parametro dr es null o no se puede leer entonces retorna un DrararaDataExcepcion - Objeto no corresponde a la operacion de SQL seleccionada
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.SQL_INVALID_FORMAT, "El objeto entidad no corresponde a la operacion de sql seleccionada"), "Excepción WCF en ValidarLicenciamiento()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataParametroInvalido, "El objeto entidad no corresponde a la operacion de sql seleccionada"), "Excepción WCF en ValidarLicenciamiento()");
 
-                            objLicenciamientoBo = Instancia.ArmarObjetoFromDr(objEntidad: objLicenciamientoBo, dr: dr, armarPorClaver: false);
+                            objLicenciamientoBo = Instancia.ArmarObjetoFromDr(entidad: objLicenciamientoBo, dr: dr, soloPrimaryKey: false);
                         }
                     }
                     catch (InvalidOperationException e)//si no  es posible armar el objeto entonces retorna un excepcion DrararaDataExcepcion - Objeto no se puede armar
                     {
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.INVALID_OPERATION, e), "Excepción WCF en ValidarLicenciamiento()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida, e), "Excepción WCF en ValidarLicenciamiento()");
                     }
                     catch (SqlException sqlEx)//se se produce algún error en la base de datos retornar el DrararaDataExcepcion necesaria
                     {
@@ -62,9 +62,9 @@ namespace Drarara.Base.Data
                         switch (sqlEx.Number)
                         {
                             case -2:    //Tiempo de espera a exedido
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.TIME_EXECEDED, sqlEx), "Excepción WCF en ValidarLicenciamiento()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, sqlEx), "Excepción WCF en ValidarLicenciamiento()");
                             default:
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.SQL_EXCEPTION, sqlEx), sqlEx.Message);
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlEx), sqlEx.Message);
                         }
                     }
                     return objLicenciamientoBo;
@@ -92,7 +92,7 @@ namespace Drarara.Base.Data
                     sqlCmd.CommandText = "SELECT serverproperty('EngineEdition')";
                     sqlCmd.Connection = conneccion;
                     sqlCmd.CommandTimeout = Configurador.TiempoEsperaCommand;
-                    EdicionBD edition = EdicionBD.NO_DEFINIDO;
+                    EdicionBD edition = default(EdicionBD);
 
                     try
                     {
@@ -102,22 +102,22 @@ namespace Drarara.Base.Data
                         switch (dbedition)
                         {
                             case 1:
-                                edition = EdicionBD.EDICION_DESKTOP_ENGINE;
+                                edition = EdicionBD.PersonalDesktop;
                                 break;
                             case 2:
-                                edition = EdicionBD.EDICION_STANDARD;
+                                edition = EdicionBD.StandardWorkGroup;
                                 break;
                             case 3:
-                                edition = EdicionBD.EDICION_EXPRESS;
+                                edition = EdicionBD.Express;
                                 break;
                             default:
-                                edition = EdicionBD.NO_DEFINIDO;
+                                edition = default(EdicionBD);
                                 break;
                         }
                     }
                     catch (SqlException e)
                     {
-                        Mensaje.Guardar(e, EventLogEntryType.Error, Capa.DatosServidor);
+                        Mensaje.Guardar(e, EventLogEntryType.Error, Capa.Data);
                     }
                     return edition;
                 }
@@ -146,7 +146,7 @@ namespace Drarara.Base.Data
                     }
                     catch (Exception e)
                     {
-                        Mensaje.Guardar(new Exception("Version del Servidor no es válida.", e), EventLogEntryType.Error, Capa.DatosServidor);
+                        Mensaje.Guardar(new Exception("Version del Servidor no es válida.", e), EventLogEntryType.Error, Capa.Data);
                     }
                 }
                 return sql;
@@ -174,7 +174,7 @@ namespace Drarara.Base.Data
                     catch (Exception e)
                     {
                         Mensaje.Guardar(new Exception("El Servidor no es válido.", e),
-                            EventLogEntryType.Error, Capa.DatosServidor);
+                            EventLogEntryType.Error, Capa.Data);
                     }
                 }
                 return false;
@@ -220,7 +220,7 @@ namespace Drarara.Base.Data
             {
                 // The final false argument differs from the search command in
                 // ValidarLicenciamiento, which passes true.
-                using (SqlCommand comando = Instancia.ArmarSqlCommandFromObject(SqlCommandOperation.INSERTAR, objeto, conneccion, false))
+                using (SqlCommand comando = Instancia.ArmarSqlCommandFromObject(SqlCommandOperation.Insertar, objeto, conneccion, false))
                 {
                     try
                     {
@@ -233,17 +233,17 @@ namespace Drarara.Base.Data
                         switch (dbex.Number)
                         {
                             case -2:    //Tiempo de espera a exedido
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.TIME_EXECEDED, dbex), "Excepción WFC en Licenciar()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, dbex), "Excepción WFC en Licenciar()");
                             case 44446: //44446 es otro codigo de FK
                             case 547: //Error de que no se puede Insertar o Actualizar el registro debido a que hace uso de otro campo de busqueda (FK)
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.FK_CONSTRAINT, dbex), "Excepción WFC en Licenciar()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConstraint, dbex), "Excepción WFC en Licenciar()");
                             case 2627:  //Identificador del error de SQL SERVER cuando se intenta guardar dos registros con la misma PK
                             case 2601:
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.PK_CONSTRAINT, dbex), "Excepción WFC en Licenciar()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataPrimaryKey, dbex), "Excepción WFC en Licenciar()");
                             case 8152: //error por un valor mas largo que el campo (datos truncados)
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DATA_TRUNCATED, dbex), "Excepción WFC en Licenciar()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataCadenaTruncada, dbex), "Excepción WFC en Licenciar()");
                             default:    //Si no es niguno de los errores anteriores
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.SQL_EXCEPTION, dbex), "Excepción WFC en Licenciar()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, dbex), "Excepción WFC en Licenciar()");
                         }
                     }
                 }
@@ -299,7 +299,7 @@ namespace Drarara.Base.Data
                     }
                     catch (SqlException e)
                     {
-                        Mensaje.Guardar(e, EventLogEntryType.Error, Capa.DatosServidor);
+                        Mensaje.Guardar(e, EventLogEntryType.Error, Capa.Data);
                     }
                 }
                 return objLicenciamientoBO;
@@ -397,7 +397,7 @@ namespace Drarara.Base.Data
             {
                 // Any failure while building the key is reported as a format fault, not as the
                 // original exception type.
-                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.SQL_INVALID_FORMAT, exception), "Excepción WCF en ConvertirString()");
+                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataParametroInvalido, exception), "Excepción WCF en ConvertirString()");
             }
 
             return stringBuilder.ToString();
@@ -433,7 +433,7 @@ namespace Drarara.Base.Data
             }
             catch (Exception e)
             {
-                Mensaje.Guardar(e, EventLogEntryType.Error, Capa.DatosServidor);
+                Mensaje.Guardar(e, EventLogEntryType.Error, Capa.Data);
                 // On failure an empty string is returned, so the key is then built from machine
                 // name and GUID only. If the property is simply absent, "0" is returned instead.
                 return string.Empty;

@@ -52,16 +52,16 @@ namespace Drarara.Base.Data
             {
                 // InvalidOperationException, for example a connection that cannot be opened, is
                 // reported as an unknown error instead of a database error.
-                throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Desconocido, ex), "Excepción WCF en ObtenerListaReportes(1)");
+                throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WCF en ObtenerListaReportes(1)");
             }
             catch (SqlException ex)
             {
                 int cadena = ex.Number;
                 if (cadena == -2)
                 {
-                    throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.TiempoExpirado, ex), "Excepción WFC en ObtenerListaReportes(2)");
+                    throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, ex), "Excepción WFC en ObtenerListaReportes(2)");
                 }
-                throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoManejado, ex), "Excepción WFC en ObtenerListaReportes(3)");
+                throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WFC en ObtenerListaReportes(3)");
             }
         }
     }

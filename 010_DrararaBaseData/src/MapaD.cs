@@ -58,9 +58,9 @@ namespace Drarara.Base.Data
                         // own fault kind and clients can tell it apart from other database errors.
                         if (line == -2)
                         {
-                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.TiempoExpirado, x), "Excepción WFC: ObtenerMapa()");
+                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, x), "Excepción WFC: ObtenerMapa()");
                         }
-                        throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoManejado, x), "Excepción WFC: ObtenerMapa()");
+                        throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, x), "Excepción WFC: ObtenerMapa()");
                     }
                 }
                 finally
@@ -106,7 +106,7 @@ namespace Drarara.Base.Data
         {
             using (SqlConnection objConn = SqldatabaseSingleton.GetConexion(objDraraRaTokenBo))
             {
-                using (SqlCommand sqlCommand = ArmarSqlCommandFromObject<IPKBaseBO>(DefinicionBO.DatabaseTableATR.SqlCommandOperation.ObtenerNavegacion, objPk, objConn, true))
+                using (SqlCommand sqlCommand = ArmarSqlCommandFromObject<IPKBaseBO>(DefinicionBO.DatabaseTableATR.SqlCommandOperation.Navegacion, objPk, objConn, true))
                 {
                     sqlCommand.Parameters.AddWithValue("@iTipo", tipoBusqueda);
                     // The command built from the key object must already hold @sProducto; the
@@ -147,9 +147,9 @@ namespace Drarara.Base.Data
                         int line = x.Number;
                         if (line == -2)
                         {
-                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.TiempoExpirado, x), "Excepción WFC: ObtenerMapa()");
+                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, x), "Excepción WFC: ObtenerMapa()");
                         }
-                        throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoManejado, x), "Excepción WFC: ObtenerMapa()");
+                        throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, x), "Excepción WFC: ObtenerMapa()");
                     }
                 }
                 finally

@@ -8,7 +8,6 @@ using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
 using Drarara.Base.ExcepcionWCF;
 using System.Transactions;
-using Drarara.Nomina.BusinessObject;
 using System.Text;
 
 namespace Drarara.Base.Data
@@ -41,7 +40,7 @@ namespace Drarara.Base.Data
                         {
                             if (Object.Equals(sqlReader, null))
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.ErrorExec, "Empresa no registrada"),
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "Empresa no registrada"),
                                     "Excepción WCF ObtenerUbicacionS()");
 
                             if (sqlReader.Read())
@@ -59,7 +58,7 @@ namespace Drarara.Base.Data
                             else
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.ErrorExec, "Empresa no registrada"),
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "Empresa no registrada"),
                                     "Excepción WCF ObtenerUbicacionS()");
                             }
                         }
@@ -68,7 +67,7 @@ namespace Drarara.Base.Data
                     catch (InvalidOperationException ex)
                     {
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.ErrorOperacion, ex),
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida, ex),
                             "Excepción WCF ObtenerUbicacionS()");
                     }
                     catch (SqlException sqlEx)
@@ -78,11 +77,11 @@ namespace Drarara.Base.Data
                         {
                             case -2: //Tiempo de espera agotado sqlEx.Number = -2
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.ErrorTimeOut, sqlEx),
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, sqlEx),
                                     "Excepción WFC en ObtenerUbicacionS()");
                             default:
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.ErrorVacio, sqlEx),
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlEx),
                                     "Excepción WFC en ObtenerUbicacionS()");
 
                         }
@@ -113,14 +112,14 @@ namespace Drarara.Base.Data
                         sqlAdaptador.Fill(portapapeles);
                     if (portapapeles.Rows.Count == 0)
                         throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.ErrorExec, "Portapapeles no registrado"),
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "Portapapeles no registrado"),
                                 "Excepción WFC en ObtenerPortaPapeles()");
 
                 }
                 catch (InvalidOperationException ex)
                 {
                     throw new FaultException<DrararaDataExcepcion>(
-                        new DrararaDataExcepcion(DataExcepcion.ErrorVacio, ex),
+                        new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex),
                         "Excepción WFC en ObtenerPortaPapeles()");
                 }
                 catch (SqlException sqlEx)
@@ -130,11 +129,11 @@ namespace Drarara.Base.Data
                     {
                         case -2: //Tiempo de espera agotado sqlEx.Number = -2
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.ErrorTimeOut, sqlEx),
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, sqlEx),
                                 "Excepción WFC en ObtenerPortaPapeles()");
                         default:
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.ErrorVacio, sqlEx),
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlEx),
                                 "Excepción WFC en ObtenerPortaPapeles()");
 
                     }
@@ -170,7 +169,7 @@ namespace Drarara.Base.Data
                     {
                         if (Object.Equals(drDatos, null))
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.ErrorExec, "No se encontró datos del usuario para actualizar."),
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "No se encontró datos del usuario para actualizar."),
                                 "Excepción WCF en ObtenerDatosActualizar().");
                         if (drDatos.Read())
                         {
@@ -187,7 +186,7 @@ namespace Drarara.Base.Data
                         else
                         {
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.ErrorExec, "No se encontró datos del usuario para actualizar."),
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "No se encontró datos del usuario para actualizar."),
                                  "Excepción WCF en ObtenerDatosActualizar().");
                         }
                     }
@@ -196,7 +195,7 @@ namespace Drarara.Base.Data
                 catch (InvalidOperationException ex)
                 {
                     throw new FaultException<DrararaDataExcepcion>(
-                        new DrararaDataExcepcion(DataExcepcion.ErrorVacio, ex),
+                        new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex),
                         "Excepción WFC en ObtenerDatosActualizarUsuario");
                 }
                 catch (SqlException sqlEx)
@@ -206,11 +205,11 @@ namespace Drarara.Base.Data
                     {
                         case -2: //Tiempo de espera agotado sqlEx.Number = -2
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.ErrorTimeOut, sqlEx),
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, sqlEx),
                                 "Excepción WFC en ObtenerDatosActualizarUsuario()");
                         default:
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.ErrorVacio, sqlEx),
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlEx),
                                 "Excepción WFC en ObtenerDatosActualizarUsuario()");
 
                     }
@@ -240,7 +239,7 @@ namespace Drarara.Base.Data
                     {
                         if (Object.Equals(drDatos, null))
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.ErrorExec, "No se encontró obtener parametros de configuracion."),
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "No se encontró obtener parametros de configuracion."),
                                 "Excepción WCF en ObtenerParametrosSeguridad()");
                         if (drDatos.Read())
                         {
@@ -259,7 +258,7 @@ namespace Drarara.Base.Data
                         else
                         {
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.ErrorExec, "No se encontró obtener parametros de configuracion."),
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "No se encontró obtener parametros de configuracion."),
                                  "Excepción WCF en ObtenerParametrosSeguridad()");
 
                         }
@@ -270,7 +269,7 @@ namespace Drarara.Base.Data
                 catch (InvalidOperationException ex)
                 {
                     throw new FaultException<DrararaDataExcepcion>(
-                        new DrararaDataExcepcion(DataExcepcion.ErrorVacio, ex),
+                        new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex),
                         "Excepción WFC en ObtenerParametrosSeguridad()");
                 }
                 catch (SqlException sqlEx)
@@ -280,11 +279,11 @@ namespace Drarara.Base.Data
                     {
                         case -2: //Tiempo de espera agotado sqlEx.Number = -2
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.ErrorTimeOut, sqlEx),
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, sqlEx),
                                 "Excepción WFC en ObtenerParametrosSeguridad()");
                         default:
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.ErrorVacio, sqlEx),
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlEx),
                                 "Excepción WFC en ObtenerParametrosSeguridad()");
 
                     }
@@ -318,14 +317,14 @@ namespace Drarara.Base.Data
                         {
                             if (dataTable.Rows.Count <= 0)
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.ErrorExec, "No se encontraron registros asociados en MPFijo"),
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "No se encontraron registros asociados en MPFijo"),
                                     "Excepción WFC en ObtenerListaFijo()");
                         }
                     }
                     catch (InvalidOperationException ex)
                     {
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.ErrorVacio, "Excepción general al obtener la lista de fijos", ex),
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "Excepción general al obtener la lista de fijos", ex),
                             "Excepción WFC en ObtenerListaFijo()");
                     }
                     catch (SqlException sqlEx)
@@ -335,11 +334,11 @@ namespace Drarara.Base.Data
                         {
                             case -2: //Tiempo de espera agotado sqlEx.Number = -2
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.ErrorTimeOut, sqlEx),
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, sqlEx),
                                     "Excepción WFC en ObtenerListaFijo()");
                             default:
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.ErrorVacio, sqlEx),
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlEx),
                                     "Excepción WFC en ObtenerListaFijo()");
 
                         }
@@ -353,7 +352,7 @@ namespace Drarara.Base.Data
                             throw faultEx;
                         }
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.ErrorVacio,
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData,
                                 "Excepción general al obtener la lista de fijos", bdEx),
                             "Excepción WFC en ObtenerListaFijo()");
                     }
@@ -386,7 +385,7 @@ namespace Drarara.Base.Data
                     catch (InvalidOperationException ex)
                     {
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.ErrorVacio, "Excepción general al obtener la lista de fijos  con valor entero", ex),
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "Excepción general al obtener la lista de fijos  con valor entero", ex),
                             "Excepción WFC en ObtenerListaFijoInt()");
                     }
                     catch (SqlException sqlEx)
@@ -396,11 +395,11 @@ namespace Drarara.Base.Data
                         {
                             case -2: //Tiempo de espera agotado sqlEx.Number = -2
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.ErrorTimeOut, sqlEx),
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, sqlEx),
                                     "Excepción WFC en ObtenerListaFijoInt()");
                             default:
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.ErrorVacio, sqlEx),
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlEx),
                                     "Excepción WFC en ObtenerListaFijoInt()");
 
                         }
@@ -432,7 +431,7 @@ namespace Drarara.Base.Data
                 catch (InvalidOperationException ex)
                 {
                     throw new FaultException<DrararaDataExcepcion>(
-                        new DrararaDataExcepcion(DataExcepcion.ErrorVacio, "Excepción general al obtener el grupo de reportes", ex),
+                        new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "Excepción general al obtener el grupo de reportes", ex),
                         "Excepción WFC en ObtenerGrupoReportes()");
                 }
                 catch (SqlException sqlEx)
@@ -442,11 +441,11 @@ namespace Drarara.Base.Data
                     {
                         case -2: //Tiempo de espera agotado sqlEx.Number = -2
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.ErrorTimeOut, sqlEx),
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, sqlEx),
                                 "Excepción WFC en ObtenerGrupoReportes()");
                         default:
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.ErrorVacio, sqlEx),
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlEx),
                                 "Excepción WFC en ObtenerGrupoReportes()");
 
                     }
@@ -484,7 +483,7 @@ namespace Drarara.Base.Data
                 catch (InvalidOperationException ex)
                 {
                     throw new FaultException<DrararaDataExcepcion>(
-                        new DrararaDataExcepcion(DataExcepcion.ErrorVacio, "Excepción general al obtener el grupo de reportes por Tipo", ex),
+                        new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "Excepción general al obtener el grupo de reportes por Tipo", ex),
                         "Excepción WFC en ObtenerGrupoReportesTipo()");
                 }
                 catch (SqlException sqlEx)
@@ -494,11 +493,11 @@ namespace Drarara.Base.Data
                     {
                         case -2: //Tiempo de espera agotado sqlEx.Number = -2
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.ErrorTimeOut, sqlEx),
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, sqlEx),
                                 "Excepción WFC en ObtenerGrupoReportesTipo()");
                         default:
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.ErrorVacio, sqlEx),
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlEx),
                                 "Excepción WFC en ObtenerGrupoReportesTipo()");
 
                     }
@@ -527,7 +526,7 @@ namespace Drarara.Base.Data
                         catch (InvalidOperationException ex)
                         {
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.ErrorVacio, "Excepción general al obtener el  reporte", ex),
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "Excepción general al obtener el  reporte", ex),
                                 "Excepción WFC en ObtenerReportes()");
                         }
                         catch (SqlException sqlEx)
@@ -537,11 +536,11 @@ namespace Drarara.Base.Data
                             {
                                 case -2: //Tiempo de espera agotado sqlEx.Number = -2
                                     throw new FaultException<DrararaDataExcepcion>(
-                                        new DrararaDataExcepcion(DataExcepcion.ErrorTimeOut, sqlEx),
+                                        new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, sqlEx),
                                         "Excepción WFC en ObtenerReportes()");
                                 default:
                                     throw new FaultException<DrararaDataExcepcion>(
-                                        new DrararaDataExcepcion(DataExcepcion.ErrorVacio, sqlEx),
+                                        new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlEx),
                                         "Excepción WFC en ObtenerReportes()");
                             }
                         }
@@ -577,7 +576,7 @@ namespace Drarara.Base.Data
                             catch (InvalidOperationException ex)
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.ErrorVacio, "Excepción general al obtener el  reporte", ex),
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "Excepción general al obtener el  reporte", ex),
                                     "Excepción WFC en ObtenerReportes()");
                             }
                             catch (SqlException sqlEx)
@@ -587,11 +586,11 @@ namespace Drarara.Base.Data
                                 {
                                     case -2: //Tiempo de espera agotado sqlEx.Number = -2
                                         throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ErrorTimeOut, sqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, sqlEx),
                                             "Excepción WFC en ObtenerReportes()");
                                     default:
                                         throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ErrorVacio, sqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlEx),
                                             "Excepción WFC en ObtenerReportes()");
                                 }
                             }
@@ -617,7 +616,7 @@ namespace Drarara.Base.Data
                             catch (InvalidOperationException ex)
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.ErrorVacio,
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionData,
                                         "Excepción general al obtener el  reporte", ex),
                                     "Excepción WFC en ObtenerReportes()");
                             }
@@ -628,11 +627,11 @@ namespace Drarara.Base.Data
                                 {
                                     case -2: //Tiempo de espera agotado sqlEx.Number = -2
                                         throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ErrorTimeOut, sqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, sqlEx),
                                             "Excepción WFC en ObtenerReportes()");
                                     default:
                                         throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ErrorVacio, sqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlEx),
                                             "Excepción WFC en ObtenerReportes()");
                                 }
                             }
@@ -707,7 +706,7 @@ namespace Drarara.Base.Data
                                 catch (InvalidOperationException ex)
                                 {
                                     throw new FaultException<DrararaDataExcepcion>(
-                                        new DrararaDataExcepcion(DataExcepcion.ErrorVacio, "Excepción general al obtener el grupo de reportes", ex),
+                                        new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "Excepción general al obtener el grupo de reportes", ex),
                                         "Excepción WFC en EjecutarSPADMI(1)");
                                 }
                                 catch (SqlException sqlEx)
@@ -717,16 +716,16 @@ namespace Drarara.Base.Data
                                     {
                                         case -2: //Tiempo de espera agotado sqlEx.Number = -2
                                             throw new FaultException<DrararaDataExcepcion>(
-                                                new DrararaDataExcepcion(DataExcepcion.ErrorTimeOut, sqlEx),
+                                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, sqlEx),
                                                 "Excepción WFC en EjecutarSPADMI(2)" + sqlEx.Message);
                                         default:
                                             if (sqlError == 50000) //Mensaje legible para el Usuario en el servidor SQL
                                                 throw new FaultException<DrararaDataExcepcion>(
-                                                    new DrararaDataExcepcion(DataExcepcion.ErrorVacio, sqlEx),
+                                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlEx),
                                                     sqlEx.Message);
                                             else
                                                 throw new FaultException<DrararaDataExcepcion>(
-                                                    new DrararaDataExcepcion(DataExcepcion.ErrorVacio, sqlEx),
+                                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlEx),
                                                     "Excepción WFC en EjecutarSPADMI(3)" + sqlEx.Message);
                                     }
                                 }
@@ -789,7 +788,7 @@ namespace Drarara.Base.Data
                             catch (InvalidOperationException ex)
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.ErrorVacio, "Excepción general al obtener el grupo de reportes", ex),
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "Excepción general al obtener el grupo de reportes", ex),
                                     "Excepción WFC en EjecutarSPADMI(6)");
                             }
                             catch (SqlException sqlEx)
@@ -799,16 +798,16 @@ namespace Drarara.Base.Data
                                 {
                                     case -2: //Tiempo de espera agotado sqlEx.Number = -2
                                         throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ErrorTimeOut, sqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, sqlEx),
                                             "Excepción WFC en EjecutarSPADMI(7)" + sqlEx.Message);
                                     default:
                                         if (sqlError == 50000) //Mensaje legible para el Usuario en el servidor SQL
                                             throw new FaultException<DrararaDataExcepcion>(
-                                                new DrararaDataExcepcion(DataExcepcion.ErrorVacio, sqlEx),
+                                                new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlEx),
                                                 sqlEx.Message);
                                         else
                                             throw new FaultException<DrararaDataExcepcion>(
-                                                new DrararaDataExcepcion(DataExcepcion.ErrorVacio, sqlEx),
+                                                new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlEx),
                                                 "Excepción WFC en EjecutarSPADMI(8)" + sqlEx.Message);
                                 }
                             }
@@ -872,7 +871,7 @@ namespace Drarara.Base.Data
                     catch (InvalidOperationException ex)
                     {
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.ErrorVacio, "Excepción general al obtener el grupo de reportes", ex),
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "Excepción general al obtener el grupo de reportes", ex),
                             "Excepción WFC en ObtenerGrupoReportes()");
                     }
                     catch (SqlException sqlEx)
@@ -882,16 +881,16 @@ namespace Drarara.Base.Data
                         {
                             case -2: //Tiempo de espera agotado sqlEx.Number = -2
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.ErrorTimeOut, sqlEx),
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, sqlEx),
                                     "Excepción WFC en ObtenerGrupoReportes()" + sqlEx.Message);
                             default:
                                 if (sqlError == 50000) //Mensaje legible para el Usuario en el servidor SQL
                                     throw new FaultException<DrararaDataExcepcion>(
-                                        new DrararaDataExcepcion(DataExcepcion.ErrorVacio, sqlEx),
+                                        new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlEx),
                                         sqlEx.Message);
                                 else
                                     throw new FaultException<DrararaDataExcepcion>(
-                                        new DrararaDataExcepcion(DataExcepcion.ErrorVacio, sqlEx),
+                                        new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlEx),
                                         "Excepción WFC en ObtenerGrupoReportes()" + sqlEx.Message);
                         }
                     }
@@ -984,7 +983,7 @@ namespace Drarara.Base.Data
                     catch (InvalidOperationException ex)
                     {
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.ErrorVacio, ex),
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex),
                             "Excepción WFC en ObtenerParametrosMpConfiguracion()");
                     }
                     catch (SqlException sqlEx)
@@ -994,11 +993,11 @@ namespace Drarara.Base.Data
                         {
                             case -2: //Tiempo de espera agotado sqlEx.Number = -2
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.ErrorTimeOut, sqlEx),
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, sqlEx),
                                     "Excepción WFC en ObtenerParametrosMpConfiguracion()");
                             default:
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.ErrorVacio, sqlEx),
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlEx),
                                     "Excepción WFC en ObtenerParametrosMpConfiguracion()");
 
                         }

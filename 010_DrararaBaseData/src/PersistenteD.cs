@@ -40,7 +40,7 @@ namespace Drarara.Base.Data
                         // a silent success.
                         if (rows.Equals(0))
                         {
-                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoRecordsAffected), "Excepción WCF en Borrar()");
+                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida), "Excepción WCF en Borrar()");
                         }
                     }
                     catch (SqlException sE)
@@ -48,20 +48,20 @@ namespace Drarara.Base.Data
                         switch (sE.Number)
                         {
                             // Number -2 is the client-side timeout, reported as a lost connection.
-                            case -2: throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoConnection, sE), "Excepción WFC en Borrar()");
+                            case -2: throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, sE), "Excepción WFC en Borrar()");
                             // 547 is a constraint conflict; 44446 is grouped with it as an
                             // integrity violation.
                             case 547:
-                            case 44446: throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ReferentialIntegrity, sE), "Excepción WFC en Borrar()");
+                            case 44446: throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConstraint, sE), "Excepción WFC en Borrar()");
                             default:
                                 // Numbers of 50000 and up are raised by stored procedures, so
                                 // their message goes to the client as the fault reason.
                                 if (sE.Number >= 50000)
                                 {
-                                    throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.UserDefined, sE.Message, sE, sE.Number), sE.Message);
+                                    throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataPersonalizada, sE.Message, sE, sE.Number), sE.Message);
                                 }
                                 // The reason text names Salvar although this is Borrar.
-                                throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Unknown, sE), "Excepción WCF en Salvar()");
+                                throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sE), "Excepción WCF en Salvar()");
                         }
                     }
                 }
@@ -76,7 +76,7 @@ namespace Drarara.Base.Data
         public static void Salvar(IPersistenteBO entidad, IDrararaTokenBO objDraraRaTokenBO, ref IDataBaseBO objDataBaseBO, bool bBuscarDatabaseBO)
         {
             DatabaseTableATR.SqlCommandOperation operacion;
-            if (((IBaseBO)entidad).TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.Agregar)
+            if (((IBaseBO)entidad).TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.Nuevo)
             {
                 operacion = DatabaseTableATR.SqlCommandOperation.Insert;
                 entidad.Co_Us_In = objDraraRaTokenBO.Usuario.Pk_Cod_Usuario;
@@ -106,26 +106,26 @@ namespace Drarara.Base.Data
                     }
                     catch (InvalidOperationException oe)
                     {
-                        throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.CotructorDefaultIncorrecto, oe), "Excepción WCF en Salvar(Salvar-1)");
+                        throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataReflection, oe), "Excepción WCF en Salvar(Salvar-1)");
                     }
                     catch (SqlException sE)
                     {
                         switch (sE.Number)
                         {
-                            case -2: throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoConnection, sE), "Excepción WCF en Salvar(Salvar-2)");
+                            case -2: throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, sE), "Excepción WCF en Salvar(Salvar-2)");
                             // 2601 and 2627 are unique index and primary key violations.
                             case 2601:
-                            case 2627: throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DuplicateKey, sE), "Excepción WCF en Salvar(Salvar-3)");
+                            case 2627: throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataRegistroDuplicado, sE), "Excepción WCF en Salvar(Salvar-3)");
                             // 8152 means a value was too long for its column.
-                            case 8152: throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DataTruncated, sE), "Excepción WCF en Salvar(Salvar-4)");
+                            case 8152: throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataCadenaTruncada, sE), "Excepción WCF en Salvar(Salvar-4)");
                             case 547:
-                            case 44446: throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ReferentialIntegrity, sE), "Excepción WCF en Salvar(Salvar-5)");
+                            case 44446: throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConstraint, sE), "Excepción WCF en Salvar(Salvar-5)");
                             default:
                                 if (sE.Number >= 50000)
                                 {
-                                    throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.UserDefined, sE.Message, sE, sE.Number), sE.Message);
+                                    throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataPersonalizada, sE.Message, sE, sE.Number), sE.Message);
                                 }
-                                throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Unknown, sE), "Excepción WCF en Salvar(Salvar-6)");
+                                throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sE), "Excepción WCF en Salvar(Salvar-6)");
                         }
                     }
                     catch (Exception ex)
@@ -136,7 +136,7 @@ namespace Drarara.Base.Data
                         {
                             throw;
                         }
-                        throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Unknown, ex), "Excepción WCF en Salvar()");
+                        throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WCF en Salvar()");
                     }
                 }
             }
@@ -158,7 +158,7 @@ namespace Drarara.Base.Data
                 // touching one row fails here. MapaBO and UsuarioBO only need one.
                 if (object.Equals(dr, null) || dr.RecordsAffected < minRec)
                 {
-                   throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoRecordsAffected), "Excepción WCF en Salvar(GetObjDataBaseBO-1)");
+                   throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida), "Excepción WCF en Salvar(GetObjDataBaseBO-1)");
                 }
 
                 // An empty result set is tolerated when the caller does not want the stored row
@@ -168,7 +168,7 @@ namespace Drarara.Base.Data
                 {
                     if (bBuscarDatabaseBO)
                     {
-                         throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Unknown, "No se pudo salvar el registro requerido."), "Excepción WCF en Salvar(GetObjDataBaseBO-2)");
+                         throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "No se pudo salvar el registro requerido."), "Excepción WCF en Salvar(GetObjDataBaseBO-2)");
                     }
                 }
 
@@ -184,7 +184,7 @@ namespace Drarara.Base.Data
                     // A new record has no prior modifier, so the modifier fields copy the
                     // inserter; an update keeps the inserter read back and stamps the current user
                     // as modifier.
-                    if (((IBaseBO)entidad).TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.Agregar)
+                    if (((IBaseBO)entidad).TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.Nuevo)
                     {
                         objDataBaseBO.Co_Us_Mo = objDataBaseBO.Co_Us_In;
                         objDataBaseBO.Co_Sucu_Mo = objDataBaseBO.Co_Sucu_In;
@@ -207,7 +207,7 @@ namespace Drarara.Base.Data
         {
             using (SqlConnection cnnSql = SqldatabaseSingleton.GetConexion(objDraraRaTokenBO))
             {
-                using (SqlCommand cmdSql = Instancia.ArmarSqlCommandFromObject<PK>(DatabaseTableATR.SqlCommandOperation.NextCode, pk, cnnSql, false))
+                using (SqlCommand cmdSql = Instancia.ArmarSqlCommandFromObject<PK>(DatabaseTableATR.SqlCommandOperation.ProximoCodigo, pk, cnnSql, false))
                 {
                     try
                     {
@@ -215,7 +215,7 @@ namespace Drarara.Base.Data
                         {
                             if (object.Equals(dr, null) || !dr.Read())
                             {
-                                throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoSeEncontroRegistro, "Obtener Proximo Codigo no se encontró."), "Excepción WCF en ObtenerProximoCodigo().");
+                                throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado, "Obtener Proximo Codigo no se encontró."), "Excepción WCF en ObtenerProximoCodigo().");
                             }
 
                             string result = dr[0].ToString();
@@ -227,14 +227,14 @@ namespace Drarara.Base.Data
                     }
                     catch (InvalidOperationException oe)
                     {
-                        throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.CotructorDefaultIncorrecto, oe), "Excepción WCF en ObtenerProximoCodigo().");
+                        throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataReflection, oe), "Excepción WCF en ObtenerProximoCodigo().");
                     }
                     catch (SqlException sE)
                     {
                         switch (sE.Number)
                         {
-                            case -2: throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoConnection, sE), "Excepción WFC en ObtenerProximoCodigo()");
-                            default: throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Unknown, sE), "Excepción WFC en ObtenerProximoCodigo()");
+                            case -2: throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, sE), "Excepción WFC en ObtenerProximoCodigo()");
+                            default: throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sE), "Excepción WFC en ObtenerProximoCodigo()");
                         }
                     }
                 }

@@ -62,11 +62,11 @@ namespace Drarara.Base.Data
                     }
                     catch (SqlException ex)
                     {
-                        Mensaje.Guardar(ex, System.Diagnostics.EventLogEntryType.Error, DefinicionError.Capa.Datos);
+                        Mensaje.Guardar(ex, System.Diagnostics.EventLogEntryType.Error, DefinicionError.Capa.Data);
                     }
                     catch (InvalidOperationException ex)
                     {
-                        Mensaje.Guardar(ex, System.Diagnostics.EventLogEntryType.Error, DefinicionError.Capa.Datos);
+                        Mensaje.Guardar(ex, System.Diagnostics.EventLogEntryType.Error, DefinicionError.Capa.Data);
                     }
                 }
                 finally
@@ -120,7 +120,7 @@ namespace Drarara.Base.Data
                     {
                         // This fault carries no inner exception, so the original error detail is
                         // not passed on.
-                        throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Desconocido),
+                        throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData),
                 "Excepción WFC en ObtenerPistas()");
                     }
                     catch (SqlException ex)
@@ -128,12 +128,12 @@ namespace Drarara.Base.Data
                         int numero = ex.Number;
                         if (numero == -2)
                         {
-                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.TiempoExpirado, ex),
+                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, ex),
                 "Excepción WFC en ObtenerPistas()");
                         }
                         else
                         {
-                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoManejado, ex),
+                            throw new System.ServiceModel.FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex),
                 "Excepción WFC en ObtenerPistas()");
                         }
                     }

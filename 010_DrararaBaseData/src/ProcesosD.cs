@@ -38,7 +38,7 @@ namespace Drarara.Base.Data
             // or throws a fault.
             using (SqlConnection objConexion = SqldatabaseSingleton.GetConexion(objDraraRaTokenBO))
             using (SqlCommand objSqlCommand = Instancia.ArmarSqlCommandFromObject(
-                DatabaseTableATR.SqlCommandOperation.ObtenerProximoNumero, objeto, objConexion, true))
+                DatabaseTableATR.SqlCommandOperation.ProximoCodigo, objeto, objConexion, true))
             {
                 try
                 {
@@ -51,7 +51,7 @@ namespace Drarara.Base.Data
                     // numbered.
                     if (intResultado <= 0)
                         throw new FaultException<DrararaDataExcepcion>(
-                            new DrararaDataExcepcion(DataExcepcion.ProximoNumeroInvalido,
+                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataProximoCodigo,
                                 "Excepción general producida al llamar ObtenerProximoNumero."),
                                 "Excepción WCF en");
                 }
@@ -61,7 +61,7 @@ namespace Drarara.Base.Data
                     // typed DrararaDataExcepcion rather than a raw exception.
                     throw new FaultException<DrararaDataExcepcion>(
                         new DrararaDataExcepcion(
-                            DataExcepcion.ErrorConConcurrencia, (Exception)DBExcepcion),
+                            DataExcepcion.ExcepcionDataConcurrencia, (Exception)DBExcepcion),
                             "Excepción WCF en ProximoCodigoProceso()");
                 }
                 catch (SqlException SQLExcepcion)
@@ -73,12 +73,12 @@ namespace Drarara.Base.Data
                     {
                         case -2: /* Excepción de time out */
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.ErrorSQLConnection,
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion,
                                     (Exception)SQLExcepcion),
                                     "Excepción WFC en ProximoCodigoProceso()");
                         default:
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.ErrorSQLException,
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionData,
                                     (Exception)SQLExcepcion),
                                     "Excepción WFC en ProximoCodigoProceso()");
                     }

@@ -122,22 +122,22 @@ namespace Drarara.Base.Data
                         switch(ex.Number)
                         {
                             case -2:
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Timeout, ex), "Excepción WFC en ObtenerProximoNumeroEntero()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, ex), "Excepción WFC en ObtenerProximoNumeroEntero()");
                             default:
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Desconocido, ex), "Excepción WFC en ObtenerProximoNumeroEntero()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WFC en ObtenerProximoNumeroEntero()");
                         }
                     }
                     catch (InvalidCastException ex)
                     {
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Desconocido, ex), "Excepción WFC en ObtenerProximoNumeroEntero()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WFC en ObtenerProximoNumeroEntero()");
                     }
                     catch (InvalidOperationException ex)
                     {
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.CierreInesperadoConexionSQL, ex), "Excepción WFC en ObtenerProximoNumeroEntero()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, ex), "Excepción WFC en ObtenerProximoNumeroEntero()");
                     }
                     catch (ArgumentException ex)
                     {
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Desconocido, ex), "Excepción WFC en ObtenerProximoNumeroEntero()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WFC en ObtenerProximoNumeroEntero()");
                     }
                 }
             }

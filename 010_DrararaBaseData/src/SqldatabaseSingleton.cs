@@ -147,7 +147,7 @@ namespace Drarara.Base.Data
 			}
 			catch (Exception ex)
 			{
-				throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Desconocido, ex), "Excepción SqldatabaseSingleton()");
+				throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción SqldatabaseSingleton()");
 			}
 
 			_listaConexionesT = new Dictionary<string, ConexionProfit>();
@@ -311,22 +311,22 @@ namespace Drarara.Base.Data
 					// a password that must be changed; they get their own messages so the client
 					// can tell the user.
 					case 18487:
-						throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorConexion, "Excepción en inicio de sesión, contraseña caducó", ex), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexion(3)");
+						throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, "Excepción en inicio de sesión, contraseña caducó", ex), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexion(3)");
 
 					case 18488:
-						throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorConexion, "Excepción en inicio de sesión, debe cambiar la contraseña", ex), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexion(4)");
+						throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, "Excepción en inicio de sesión, debe cambiar la contraseña", ex), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexion(4)");
 
 					case 1231:
 						throw new FaultException<DrararaDataExcepcion>(
-							new DrararaDataExcepcion(DataExcepcion.ErrorConexion, "Error relacionado con la red o específico de la instancia mientras se establecía una conexión con el servidor SQL Server. No se encontró el servidor o éste no estaba accesible. Compruebe que el nombre de la instancia es correcto y que SQL Server está configurado para admitir conexiones remotas.", ex, 1231), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexion(5)");
+							new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, "Error relacionado con la red o específico de la instancia mientras se establecía una conexión con el servidor SQL Server. No se encontró el servidor o éste no estaba accesible. Compruebe que el nombre de la instancia es correcto y que SQL Server está configurado para admitir conexiones remotas.", ex, 1231), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexion(5)");
 
 					default:
-						throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorConexion, ex), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexion(2) \r" + ex.Message);
+						throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, ex), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexion(2) \r" + ex.Message);
 				}
 			}
 			catch (Exception ex)
 			{
-				throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorConexion, ex), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexion(1) \r" + ex.Message);
+				throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, ex), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexion(1) \r" + ex.Message);
 			}
 		}
 
@@ -386,22 +386,22 @@ namespace Drarara.Base.Data
 				switch (ex.Number)
 				{
 					case 18487:
-						throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorConexion, "Excepción en inicio de sesión, contraseña caducó", ex), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexionNomi(3)");
+						throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, "Excepción en inicio de sesión, contraseña caducó", ex), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexionNomi(3)");
 
 					case 18488:
-						throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorConexion, "Excepción en inicio de sesión, debe cambiar la contraseña", ex), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexionNomi(4)");
+						throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, "Excepción en inicio de sesión, debe cambiar la contraseña", ex), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexionNomi(4)");
 
 					case 1231:
 						throw new FaultException<DrararaDataExcepcion>(
-							new DrararaDataExcepcion(DataExcepcion.ErrorConexion, "Error relacionado con la red o específico de la instancia mientras se establecía una conexión con el servidor SQL Server. No se encontró el servidor o éste no estaba accesible. Compruebe que el nombre de la instancia es correcto y que SQL Server está configurado para admitir conexiones remotas.", ex, 1231), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexionNomi(5)");
+							new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, "Error relacionado con la red o específico de la instancia mientras se establecía una conexión con el servidor SQL Server. No se encontró el servidor o éste no estaba accesible. Compruebe que el nombre de la instancia es correcto y que SQL Server está configurado para admitir conexiones remotas.", ex, 1231), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexionNomi(5)");
 
 					default:
-						throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorConexion, ex), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexionNomi(2) \r" + ex.Message);
+						throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, ex), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexionNomi(2) \r" + ex.Message);
 				}
 			}
 			catch (Exception ex)
 			{
-				throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ErrorConexion, ex), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexionNomi(1) \r" + ex.Message);
+				throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, ex), "Excepción WCF en SqldatabaseSingleton.GetOpenSqlConexionNomi(1) \r" + ex.Message);
 			}
 		}
 

@@ -9,7 +9,7 @@ using Drarara.Base.DefinicionBO;
 using Drarara.Base.DefinicionBO.Atributos;
 using Drarara.Base.DefinicionBO.Atributos.DatabaseTableATR;
 using Drarara.Base.DefinicionBO.Atributos.MetodoATR;
-using Drarara.Base.DefinicionBO.PantalladeBusqueda;
+using static Drarara.Base.DefinicionBO.PantalladeBusqueda;
 using Drarara.Base.ErrorNegocio;
 
 namespace Drarara.Base.Data

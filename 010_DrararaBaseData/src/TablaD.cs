@@ -40,7 +40,7 @@ namespace Drarara.Base.Data
     /// <returns>El objeto requerido con los datos.</returns>
     public static PK ObtenerPrimero(IPKPersistenteBO objPK, IDrararaTokenBO objDraraRaTokenBO)
     {
-      return Instancia.ObtenerGenericoNavegacion(objPK, AuxiliarDefinicionBOBase.BusquedaTabla.Primero, objDraraRaTokenBO);
+      return Instancia.ObtenerGenericoNavegacion(objPK, AuxiliarDefinicionBOBase.BusquedaTabla.ObtenerPrimero, objDraraRaTokenBO);
     }
 
     /// <summary>
@@ -49,7 +49,7 @@ namespace Drarara.Base.Data
     /// <returns>La llave primaria obtenida.</returns>
     public static PK ObtenerPrimero(IDrararaTokenBO objDraraRaTokenBO)
     {
-      return Instancia.ObtenerGenericoNavegacion(AuxiliarDefinicionBOBase.BusquedaTabla.Primero, objDraraRaTokenBO);
+      return Instancia.ObtenerGenericoNavegacion(AuxiliarDefinicionBOBase.BusquedaTabla.ObtenerPrimero, objDraraRaTokenBO);
     }
 
     /// <summary>
@@ -58,7 +58,7 @@ namespace Drarara.Base.Data
     /// </summary>
     public static PK ObtenerPrimeroConFiltro(IPKPersistenteBO objPK, IDrararaTokenBO objDraraRaTokenBO)
     {
-      return Instancia.ObtenerGenericoNavegacion(objPK, AuxiliarDefinicionBOBase.BusquedaTabla.PrimeroFiltro, objDraraRaTokenBO);
+      return Instancia.ObtenerGenericoNavegacion(objPK, AuxiliarDefinicionBOBase.BusquedaTabla.ObtenerPrimeroFiltro, objDraraRaTokenBO);
     }
 
     /// <summary>
@@ -68,7 +68,7 @@ namespace Drarara.Base.Data
     /// <returns>La llave primaria obtenida.</returns>
     public static PK ObtenerUltimo(IPKPersistenteBO objPK, IDrararaTokenBO objDraraRaTokenBO)
     {
-      return Instancia.ObtenerGenericoNavegacion(objPK, AuxiliarDefinicionBOBase.BusquedaTabla.Ultimo, objDraraRaTokenBO);
+      return Instancia.ObtenerGenericoNavegacion(objPK, AuxiliarDefinicionBOBase.BusquedaTabla.ObtenerUltimo, objDraraRaTokenBO);
     }
 
     /// <summary>
@@ -77,7 +77,7 @@ namespace Drarara.Base.Data
     /// <returns>La llave primaria obtenida.</returns>
     public static PK ObtenerUltimo(IDrararaTokenBO objDraraRaTokenBO)
     {
-      return Instancia.ObtenerGenericoNavegacion(AuxiliarDefinicionBOBase.BusquedaTabla.Ultimo, objDraraRaTokenBO);
+      return Instancia.ObtenerGenericoNavegacion(AuxiliarDefinicionBOBase.BusquedaTabla.ObtenerUltimo, objDraraRaTokenBO);
     }
 
     /// <summary>
@@ -86,7 +86,7 @@ namespace Drarara.Base.Data
     /// </summary>
     public static PK ObtenerUltimoConFiltro(IPKPersistenteBO objPK, IDrararaTokenBO objDraraRaTokenBO)
     {
-      return Instancia.ObtenerGenericoNavegacion(objPK, AuxiliarDefinicionBOBase.BusquedaTabla.UltimoFiltro, objDraraRaTokenBO);
+      return Instancia.ObtenerGenericoNavegacion(objPK, AuxiliarDefinicionBOBase.BusquedaTabla.ObtenerUltimoFiltro, objDraraRaTokenBO);
     }
 
     /// <summary>
@@ -96,7 +96,7 @@ namespace Drarara.Base.Data
     /// <returns>La llave primaria obtenida.</returns>
     public static PK ObtenerSiguiente(IPKPersistenteBO objPK, IDrararaTokenBO objDraraRaTokenBO)
     {
-      return Instancia.ObtenerGenericoNavegacion(objPK, AuxiliarDefinicionBOBase.BusquedaTabla.Siguiente, objDraraRaTokenBO);
+      return Instancia.ObtenerGenericoNavegacion(objPK, AuxiliarDefinicionBOBase.BusquedaTabla.ObtenerSiguiente, objDraraRaTokenBO);
     }
 
     /// <summary>
@@ -104,7 +104,7 @@ namespace Drarara.Base.Data
     /// </summary>
     public static PK ObtenerSiguienteFiltro(IPKPersistenteBO objPK, IDrararaTokenBO objDraraRaTokenBO)
     {
-      return Instancia.ObtenerGenericoNavegacion(objPK, AuxiliarDefinicionBOBase.BusquedaTabla.SiguienteFiltro, objDraraRaTokenBO);
+      return Instancia.ObtenerGenericoNavegacion(objPK, AuxiliarDefinicionBOBase.BusquedaTabla.ObtenerSiguienteFiltro, objDraraRaTokenBO);
     }
 
     /// <summary>
@@ -114,7 +114,7 @@ namespace Drarara.Base.Data
     /// <returns>La llave primaria obtenida.</returns>
     public static PK ObtenerAnterior(IPKPersistenteBO objPK, IDrararaTokenBO objDraraRaTokenBO)
     {
-      return Instancia.ObtenerGenericoNavegacion(objPK, AuxiliarDefinicionBOBase.BusquedaTabla.Anterior, objDraraRaTokenBO);
+      return Instancia.ObtenerGenericoNavegacion(objPK, AuxiliarDefinicionBOBase.BusquedaTabla.ObtenerAnterior, objDraraRaTokenBO);
     }
 
     /// <summary>
@@ -122,7 +122,7 @@ namespace Drarara.Base.Data
     /// </summary>
     public static PK ObtenerAnteriorFiltro(IPKPersistenteBO objPK, IDrararaTokenBO objDraraRaTokenBO)
     {
-      return Instancia.ObtenerGenericoNavegacion(objPK, AuxiliarDefinicionBOBase.BusquedaTabla.AnteriorFiltro, objDraraRaTokenBO);
+      return Instancia.ObtenerGenericoNavegacion(objPK, AuxiliarDefinicionBOBase.BusquedaTabla.ObtenerAnteriorFiltro, objDraraRaTokenBO);
     }
 
     /// <summary>
@@ -188,7 +188,7 @@ namespace Drarara.Base.Data
           }
           // This fault is thrown inside the try but is not a SqlException, FormatException or
           // InvalidOperationException, so it reaches the caller unchanged.
-          throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Error_No_encontrodatos_operacion), "Excepción WCF en ObtenerGenericoNavegacion()");
+          throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado), "Excepción WCF en ObtenerGenericoNavegacion()");
         }
       }
       catch (SqlException ex)
@@ -198,21 +198,21 @@ namespace Drarara.Base.Data
           // Number -2 is the client-side timeout, reported as a database that could not be
           // reached.
           case -2:
-            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Error_Noconectadodb, ex), "Excepción WFC en ObtenerGenericoNavegacion()");
+            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, ex), "Excepción WFC en ObtenerGenericoNavegacion()");
           case 201:
           case 8144:
-            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Error_ConectarSql, ex), "Excepción WFC en ObtenerGenericoNavegacion()");
+            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, ex), "Excepción WFC en ObtenerGenericoNavegacion()");
           default:
-            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Sistema_Noerrorsistema, ex), "Excepción WFC en ObtenerGenericoNavegacion()");
+            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WFC en ObtenerGenericoNavegacion()");
         }
       }
       catch (FormatException ex2)
       {
-        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Sistema_Noerrorsistema, ex2), "Excepción WCF en ObtenerGenericoNavegacion()");
+        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex2), "Excepción WCF en ObtenerGenericoNavegacion()");
       }
       catch (InvalidOperationException ex3)
       {
-        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Sistema_Noerrorsistema, ex3), "Excepción WCF en ObtenerGenericoNavegacion()");
+        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex3), "Excepción WCF en ObtenerGenericoNavegacion()");
       }
     }
     #region ProximoConsecutivo
@@ -244,7 +244,7 @@ namespace Drarara.Base.Data
             {
               if (object.Equals(dr, null) || !dr.Read())
               {
-                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.General_NoEncontrado, "No se encontró obtener."), "Excepción WCF en ObtenerConsecutivoProximo()");
+                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado, "No se encontró obtener."), "Excepción WCF en ObtenerConsecutivoProximo()");
               }
 
               // The first two columns of the first row are read by position as the two flags; a
@@ -266,7 +266,7 @@ namespace Drarara.Base.Data
             {
               if (object.Equals(dr, null) || !dr.Read())
               {
-                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.General_NoEncontrado, "No se encontró obtener."), "Excepción WCF en ObtenerConsecutivoProximo()");
+                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado, "No se encontró obtener."), "Excepción WCF en ObtenerConsecutivoProximo()");
               }
 
               Resultado = dr[0].ToString();
@@ -277,25 +277,25 @@ namespace Drarara.Base.Data
             // Any fault raised inside the try, including the two "not found" faults above, is
             // rewrapped here as General_NoEncontrado, so the caller sees the inner fault as the
             // detail and loses its reason text.
-            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.General_NoEncontrado, exWCF));
+            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado, exWCF));
           }
           catch (SqlException ex)
           {
             switch (ex.Number)
             {
               case -2:
-                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Error_Noconectadodb, ex), "Excepción WFC en ObtenerConsecutivoProximo()");
+                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, ex), "Excepción WFC en ObtenerConsecutivoProximo()");
               default:
                 // Error numbers of 50000 and above are the range for messages raised by user code
                 // in SQL Server, so the procedure's own message text and number are passed on to
                 // the caller.
                 if (ex.Number >= 50000)
                 {
-                  throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Error_Integridad_Referencial, ex.Message, ex, ex.Number), ex.Message);
+                  throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConstraint, ex.Message, ex, ex.Number), ex.Message);
                 }
                 else
                 {
-                  throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Sistema_Noerrorsistema, ex), "Excepción WFC en ObtenerConsecutivoProximo()");
+                  throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WFC en ObtenerConsecutivoProximo()");
                 }
             }
           }
@@ -357,14 +357,14 @@ namespace Drarara.Base.Data
             switch (ex.Number)
             {
               case -2:
-                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Error_Noconectadodb, ex), "Excepción WCF en ObtenerXmlConfiguracionAjuste()");
+                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConexion, ex), "Excepción WCF en ObtenerXmlConfiguracionAjuste()");
               // 547 is the constraint conflict number in SQL Server; here it is reported together
               // with 44446 as a foreign key violation.
               case 547:
               case 44446:
-                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Error_Violacionllave_Foranea, ex), "Excepción WCF en ObtenerXmlConfiguracionAjuste()");
+                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConstraint, ex), "Excepción WCF en ObtenerXmlConfiguracionAjuste()");
               default:
-                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.Sistema_Noerrorsistema, ex), "Excepción WCF en ObtenerXmlConfiguracionAjuste()");
+                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WCF en ObtenerXmlConfiguracionAjuste()");
             }
           }
           return listaValoraDevolver;

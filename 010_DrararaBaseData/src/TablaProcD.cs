@@ -28,7 +28,7 @@ namespace Drarara.Base.Data
         public static void Salvar(IPersistenteBO entidad, IDrararaTokenBO objDraraRaTokenBO, ref IDataBaseTablaProcBO objDataBaseBO, bool bBuscarDatabaseBO)
         {   
             DatabaseTableATR.SqlCommandOperation operation;
-            if (entidad.TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.Insert)
+            if (entidad.TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.Nuevo)
             {
                 operation = DatabaseTableATR.SqlCommandOperation.Insert;
                 entidad.Co_Us_In = objDraraRaTokenBO.Usuario.Pk_Cod_Usuario;
@@ -55,7 +55,7 @@ namespace Drarara.Base.Data
                     // procedure is expected to touch at least the target row plus one more.
                     if (Equals(dr, null) || dr.RecordsAffected < 2)
                     {
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoExitenRegistrosAfectados), "Excepción WCF en Salvar()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida), "Excepción WCF en Salvar()");
                     }
                     // With no row returned, the save fails only when the caller asked for the
                     // result object.
@@ -63,7 +63,7 @@ namespace Drarara.Base.Data
                     {
                         if (bBuscarDatabaseBO)
                         {
-                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.SinResultado, "No se pudo salvar el registro requerido."), "Excepción WCF en Salvar()");
+                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado, "No se pudo salvar el registro requerido."), "Excepción WCF en Salvar()");
                         }
                     }
                     if (bBuscarDatabaseBO)
@@ -88,7 +88,7 @@ namespace Drarara.Base.Data
                             objDataBaseBO.PK_objeto = ipro.GetValue(entidad, null).ToString();
                         }
                         // On insert, the modifier is the creator.
-                        if (entidad.TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.Insert)
+                        if (entidad.TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.Nuevo)
                         {
                             objDataBaseBO.Co_Us_Mo = objDataBaseBO.Co_Us_In;
                             objDataBaseBO.Co_Sucu_Mo = objDataBaseBO.Co_Sucu_In;
@@ -102,7 +102,7 @@ namespace Drarara.Base.Data
                 }
                 catch (InvalidOperationException ex)
                 {
-                    throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.OperacionInvalida, ex), "Excepción WCF en Salvar()");
+                    throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida, ex), "Excepción WCF en Salvar()");
                 }
                 catch (SqlException ex)
                 {
@@ -114,14 +114,14 @@ namespace Drarara.Base.Data
                     // 2601 and 2627 to duplicate key, and 8152 to data that is too long.
                     switch (numeroExcepcion)
                     {
-                        case -2: throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.TiempoEsperaConexion, ex), "Excepción WCF en Salvar()");
+                        case -2: throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, ex), "Excepción WCF en Salvar()");
                         case 547:
-                        case 44446: throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ForeignKeyViolacion, ex), "Excepción WCF en Salvar()");
+                        case 44446: throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConstraint, ex), "Excepción WCF en Salvar()");
                         case 2601:
-                        case 2627: throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.IndicesIguales, ex), "Excepción WCF en Salvar()");
-                        case 8152: throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.LongitudCampoInvalido, ex), "Excepción WCF en Salvar()");
+                        case 2627: throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataRegistroDuplicado, ex), "Excepción WCF en Salvar()");
+                        case 8152: throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataCadenaTruncada, ex), "Excepción WCF en Salvar()");
                         default:
-                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoControlada, ex), "Excepción WCF en Salvar()");
+                            throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WCF en Salvar()");
                     }
                 }
                 catch (Exception ex)
@@ -133,7 +133,7 @@ namespace Drarara.Base.Data
                         var nuevaExcepcion = (FaultException<DrararaDataExcepcion>)ex;
                         throw nuevaExcepcion;
                     }
-                    throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NoControlada, ex), "Excepción WCF en Salvar()");
+                    throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WCF en Salvar()");
                 }
             }
         }

@@ -12,7 +12,7 @@ using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
 using Drarara.Base.DefinicionBO.Atributos;
 using Drarara.Base.DefinicionBO.Atributos.DatabaseTableATR;
-using Drarara.Base.DefinicionBO.PantalladeBusqueda;
+using static Drarara.Base.DefinicionBO.PantalladeBusqueda;
 using Drarara.Base.ErrorNegocio;
 
 namespace Drarara.Base.Data
@@ -324,15 +324,6 @@ namespace Drarara.Base.Data
         #endregion
 
         #endregion
-    }
-
-    /// <summary>
-    /// Numeric values are explicit, starting at 1.
-    /// </summary>
-    internal enum Campo
-    {
-        CodigoEmpresa = 1,
-        EmpresaAdmin = 2
     }
 
     public enum ProcesoRengActual

@@ -5,10 +5,9 @@ using System.Linq;
 using System.ServiceModel;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using Drarara.Base.DefinicionError;
 using Drarara.Base.ExcepcionWCF;
-using Drarara.Nomina.BusinessObject;
 
 
 namespace Drarara.Base.Data
@@ -65,19 +64,19 @@ namespace Drarara.Base.Data
                                 // apart from other database errors.
                                 case -2: // Command TimeOut
                                     throw new FaultException<DrararaDataExcepcion>(
-                                                new DrararaDataExcepcion(DataExcepcion.ComandoExpirado, oSqlEx),
+                                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, oSqlEx),
                                                 "Excepción WFC en UsuarioAutenticar()");
                                   
                                 default:
                                     throw new FaultException<DrararaDataExcepcion>(
-                                                new DrararaDataExcepcion(DataExcepcion.ErrorBaseDeDatos, oSqlEx),
+                                                new DrararaDataExcepcion(DataExcepcion.ExcepcionData, oSqlEx),
                                                 "Excepción WFC en UsuarioAutenticar()");
                             }
                         }
                         catch (Exception oEx)
                         {
                              throw new FaultException<DrararaDataExcepcion>(
-                                                                   new DrararaDataExcepcion(DataExcepcion.ErrorBaseDeDatos, oEx),
+                                                                   new DrararaDataExcepcion(DataExcepcion.ExcepcionData, oEx),
                                                                    "Excepción WCF en UsuarioAutenticar()");
                         }
                     
@@ -125,7 +124,7 @@ namespace Drarara.Base.Data
                             if (retorno == 0)
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
-                                        new DrararaDataExcepcion(DataExcepcion.ErrorEnNumeroDeFilasAfectadas), 
+                                        new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida), 
                                         "Excepción WCF en UsuarioActualizarFechaUltimoLogueo()");
                             }
 
@@ -139,7 +138,7 @@ namespace Drarara.Base.Data
                             {
                                 case -2: // Command TimeOut
                                     throw new FaultException<DrararaDataExcepcion>(
-                                                new DrararaDataExcepcion(DataExcepcion.ComandoExpirado, oSqlEx),
+                                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, oSqlEx),
                                                 "Excepción WCF en UsuarioActualizarFechaUltimoLogueo()");
                                  
                                 // 2627 is the duplicate key error for a unique or primary key
@@ -148,24 +147,24 @@ namespace Drarara.Base.Data
                                 case 2627: // Primary Key Violation
                                 case 2601: // Primary Key Violation
                                     throw new FaultException<DrararaDataExcepcion>(
-                                                new DrararaDataExcepcion(DataExcepcion.ViolacionPrimaryKey, oSqlEx),
+                                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataPrimaryKey, oSqlEx),
                                                 "Excepción WCF en UsuarioActualizarFechaUltimoLogueo()");
                                 // 547 is the SQL Server constraint conflict error. It is grouped
                                 // with 44446 and both are reported as ViolacionForeignKey.
                                 case 547: // Foreign Key Violation
                                 case 44446: // Foreign Key Violation
                                     throw new FaultException<DrararaDataExcepcion>(
-                                                new DrararaDataExcepcion(DataExcepcion.ViolacionForeignKey, oSqlEx),
+                                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConstraint, oSqlEx),
                                                 "Excepción WCF en UsuarioActualizarFechaUltimoLogueo()");
                                 // 8152 is raised when a string or binary value would be truncated
                                 // to fit its column.
                                 case 8152: // Cadena Muy Larga
                                     throw new FaultException<DrararaDataExcepcion>(
-                                                new DrararaDataExcepcion(DataExcepcion.CadenaDemasiadoLarga, oSqlEx),
+                                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataCadenaTruncada, oSqlEx),
                                                 "Excepción WCF en UsuarioActualizarFechaUltimoLogueo()");
                                 default:
                                     throw new FaultException<DrararaDataExcepcion>(
-                                                new DrararaDataExcepcion(DataExcepcion.ErrorBaseDeDatos, oSqlEx),
+                                                new DrararaDataExcepcion(DataExcepcion.ExcepcionData, oSqlEx),
                                                 "Excepción WCF en UsuarioActualizarFechaUltimoLogueo()");
                             }
                         }
@@ -206,7 +205,7 @@ namespace Drarara.Base.Data
                         if (retorno == 0)
                         {
                             throw new FaultException<DrararaDataExcepcion>(
-                                        new DrararaDataExcepcion(DataExcepcion.ErrorEnNumeroDeFilasAfectadas),
+                                        new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida),
                                         "Excepción WCF en UsuarioActualizarEstadoUsuario()");
                         }
                         return retorno == 1;
@@ -217,7 +216,7 @@ namespace Drarara.Base.Data
                         {
                             case -2: // Command TimeOut
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ComandoExpirado, oSqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, oSqlEx),
                                             "Excepción WFC en UsuarioActualizarEstadoUsuario()");
                                 
                             // 2627 and 2601 are the duplicate key errors for unique constraints
@@ -225,20 +224,20 @@ namespace Drarara.Base.Data
                             case 2627: // Primary Key Violation
                             case 2601: // Primary Key Violation
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ViolacionPrimaryKey, oSqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataPrimaryKey, oSqlEx),
                                             "Excepción WCF en UsuarioActualizarEstadoUsuario()");
                             case 547: // Foreign Key Violation
                             case 44446: // Foreign Key Violation
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ViolacionForeignKey, oSqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConstraint, oSqlEx),
                                             "Excepción WCF en UsuarioActualizarEstadoUsuario()");
                             case 8152: // Cadena Muy Larga
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.CadenaDemasiadoLarga, oSqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataCadenaTruncada, oSqlEx),
                                             "Excepción WCF en UsuarioActualizarEstadoUsuario()");
                             default:
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ErrorBaseDeDatos, oSqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, oSqlEx),
                                             "Excepción WCF en UsuarioActualizarEstadoUsuario()");
                         }
                     }
@@ -282,7 +281,7 @@ namespace Drarara.Base.Data
                         if (retorno == 0)
                         {
                             throw new FaultException<DrararaDataExcepcion>(
-                                        new DrararaDataExcepcion(DataExcepcion.ErrorEnNumeroDeFilasAfectadas),
+                                        new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida),
                                         "Excepción WCF en UsuarioActualizarNumeroIntentos()");
                         }
                         return retorno == 1;
@@ -293,7 +292,7 @@ namespace Drarara.Base.Data
                         {
                             case -2: // Command TimeOut
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ComandoExpirado, oSqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, oSqlEx),
                                             "Excepción WFC en UsuarioActualizarNumeroIntentos()");
 
                             // 2627 and 2601 are the duplicate key errors for unique constraints
@@ -301,20 +300,20 @@ namespace Drarara.Base.Data
                             case 2627: // Primary Key Violation
                             case 2601: // Primary Key Violation
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ViolacionPrimaryKey, oSqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataPrimaryKey, oSqlEx),
                                             "Excepción WCF en  UsuarioActualizarNumeroIntentos()");
                             case 547: // Foreign Key Violation
                             case 44446: // Foreign Key Violation
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ViolacionForeignKey, oSqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConstraint, oSqlEx),
                                             "Excepción WCF en UsuarioActualizarNumeroIntentos()");
                             case 8152: // Cadena Muy Larga
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.CadenaDemasiadoLarga, oSqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataCadenaTruncada, oSqlEx),
                                             "Excepción WCF en UsuarioActualizarNumeroIntentos()");
                             default:
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ErrorBaseDeDatos, oSqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, oSqlEx),
                                             "Excepción WCF en UsuarioActualizarNumeroIntentos()");
                         }
                     }
@@ -362,7 +361,7 @@ namespace Drarara.Base.Data
                                 {
                                     throw new FaultException<DrararaDataExcepcion>(
                                                 new DrararaDataExcepcion(
-                                                        DataExcepcion.ErrorDeArgumentos,
+                                                        DataExcepcion.ExcepcionDataParametroInvalido,
                                                         "Excepción en UsuarioCambiarContrasenha."),
                                                         "Excepción WCF");
                                 }
@@ -406,7 +405,7 @@ namespace Drarara.Base.Data
                             if (retorno == 0)
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ErrorEnNumeroDeFilasAfectadas),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida),
                                             "Excepción WCF en UsuarioCambiarContrasenha()");
                             }
                             if (retorno == 1)
@@ -417,7 +416,7 @@ namespace Drarara.Base.Data
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
                                             new DrararaDataExcepcion(
-                                                    DataExcepcion.ErrorDeArgumentos,
+                                                    DataExcepcion.ExcepcionDataParametroInvalido,
                                                     "Excepción general producida al Cambiar Contraseña."),
                                             "Excepción WCF en UsuarioCambiarContrasenha()");
                             }
@@ -429,7 +428,7 @@ namespace Drarara.Base.Data
                         {
                             case -2: // Command TimeOut
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ComandoExpirado, oSqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, oSqlEx),
                                             "Excepción WFC en UsuarioCambiarContrasenha()");
                                 
                             // 2627 and 2601 are the duplicate key errors for unique constraints
@@ -437,27 +436,27 @@ namespace Drarara.Base.Data
                             case 2627: // Primary Key Violation
                             case 2601: // Primary Key Violation
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ViolacionPrimaryKey, oSqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataPrimaryKey, oSqlEx),
                                             "Excepción WCF en UsuarioCambiarContrasenha()");
                             case 547: // Foreign Key Violation
                             case 44446: // Foreign Key Violation
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ViolacionForeignKey, oSqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConstraint, oSqlEx),
                                             "Excepción WCF en UsuarioCambiarContrasenha()");
                             case 8152: // Cadena Muy Larga
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.CadenaDemasiadoLarga, oSqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataCadenaTruncada, oSqlEx),
                                             "Excepción WCF en UsuarioCambiarContrasenha()");
                             default:
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ErrorBaseDeDatos, oSqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, oSqlEx),
                                             "Excepción WCF en UsuarioCambiarContrasenha()");
                         }
                     }
                     catch (InvalidOperationException oEx)
                     {
                         throw new FaultException<DrararaDataExcepcion>(
-                                                    new DrararaDataExcepcion(DataExcepcion.ErrorBaseDeDatos, oEx),
+                                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionData, oEx),
                                                     "Excepción WCF en UsuarioCambiarContrasenha()");
                     }
                 }
@@ -504,13 +503,13 @@ namespace Drarara.Base.Data
                             if (retorno == 0)
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ErrorEnNumeroDeFilasAfectadas),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida),
                                             "Excepción WCF en SalvarUsuarioPerfil()");
                             }
                             if (retorno != 1)
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ErrorBaseDeDatos),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData),
                                             "Excepción WCF en SalvarUsuarioPerfil()");
                             }
                         }
@@ -520,7 +519,7 @@ namespace Drarara.Base.Data
                             {
                                 case -2: // Command TimeOut
                                     throw new FaultException<DrararaDataExcepcion>(
-                                                new DrararaDataExcepcion(DataExcepcion.ComandoExpirado, oSqlEx),
+                                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, oSqlEx),
                                                 "Excepción WFC en SalvarUsuarioPerfil()");
                                     
                                 // 2627 and 2601 are the duplicate key errors. Assigning a company
@@ -529,20 +528,20 @@ namespace Drarara.Base.Data
                                 case 2627: // Primary Key Violation
                                 case 2601: // Primary Key Violation
                                     throw new FaultException<DrararaDataExcepcion>(
-                                                new DrararaDataExcepcion(DataExcepcion.ViolacionPrimaryKey, oSqlEx),
+                                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataPrimaryKey, oSqlEx),
                                                 "Excepción WCF en SalvarUsuarioPerfil()");
                                 case 547: // Foreign Key Violation
                                 case 44446: // Foreign Key Violation
                                     throw new FaultException<DrararaDataExcepcion>(
-                                                new DrararaDataExcepcion(DataExcepcion.ViolacionForeignKey, oSqlEx),
+                                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConstraint, oSqlEx),
                                                 "Excepción WCF en SalvarUsuarioPerfil()");
                                 case 8152: // Cadena Muy Larga
                                     throw new FaultException<DrararaDataExcepcion>(
-                                                new DrararaDataExcepcion(DataExcepcion.CadenaDemasiadoLarga, oSqlEx),
+                                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataCadenaTruncada, oSqlEx),
                                                 "Excepción WCF en SalvarUsuarioPerfil()");
                                 default:
                                     throw new FaultException<DrararaDataExcepcion>(
-                                                new DrararaDataExcepcion(DataExcepcion.ErrorBaseDeDatos, oSqlEx),
+                                                new DrararaDataExcepcion(DataExcepcion.ExcepcionData, oSqlEx),
                                                 "Excepción WCF en SalvarUsuarioPerfil()");
                             }
                         }
@@ -582,7 +581,7 @@ namespace Drarara.Base.Data
                         if (retorno != 1)
                         {
                             throw new FaultException<DrararaDataExcepcion>(
-                                        new DrararaDataExcepcion(DataExcepcion.ErrorDeArgumentos, ": Excepción general producida al Borrar un Perfil de Usuario"),
+                                        new DrararaDataExcepcion(DataExcepcion.ExcepcionDataParametroInvalido, ": Excepción general producida al Borrar un Perfil de Usuario"),
                                         "Excepción WCF BorrarUsuarioPerfil()");
                         }
                     }
@@ -592,12 +591,12 @@ namespace Drarara.Base.Data
                         {
                             case -2: // Command TimeOut
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ComandoExpirado, oSqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, oSqlEx),
                                             "Excepción WFC en BorrarUsuarioPerfil()");
                                 
                             default:
                                 throw new FaultException<DrararaDataExcepcion>(
-                                            new DrararaDataExcepcion(DataExcepcion.ErrorBaseDeDatos, oSqlEx),
+                                            new DrararaDataExcepcion(DataExcepcion.ExcepcionData, oSqlEx),
                                             "Excepción WFC en BorrarUsuarioPerfil()");
                         }
                     }
@@ -736,12 +735,12 @@ namespace Drarara.Base.Data
                                 {
                                     case -2: // Command TimeOut
                                         throw new FaultException<DrararaDataExcepcion>(
-                                                        new DrararaDataExcepcion(DataExcepcion.ComandoExpirado, oSqlEx),
+                                                        new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, oSqlEx),
                                                         "Excepción WFC en EmpresaNoAsociadas()");
                                         
                                     default:
                                         throw new FaultException<DrararaDataExcepcion>(
-                                                        new DrararaDataExcepcion(DataExcepcion.ErrorBaseDeDatos, oSqlEx),
+                                                        new DrararaDataExcepcion(DataExcepcion.ExcepcionData, oSqlEx),
                                                         "Excepción WFC en EmpresaNoAsociadas()");
                                 }
                             }
@@ -792,12 +791,12 @@ namespace Drarara.Base.Data
                                 {
                                     case -2: // Command TimeOut
                                         throw new FaultException<DrararaDataExcepcion>(
-                                                        new DrararaDataExcepcion(DataExcepcion.ComandoExpirado, oSqlEx),
+                                                        new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, oSqlEx),
                                                         "Excepción WFC en ListaMapas()");
 
                                     default:
                                         throw new FaultException<DrararaDataExcepcion>(
-                                                        new DrararaDataExcepcion(DataExcepcion.ErrorBaseDeDatos, oSqlEx),
+                                                        new DrararaDataExcepcion(DataExcepcion.ExcepcionData, oSqlEx),
                                                         "Excepción WFC en ListaMapas()");
                                 }
                             }
@@ -852,12 +851,12 @@ namespace Drarara.Base.Data
                                 {
                                     case -2: // Command TimeOut
                                         throw new FaultException<DrararaDataExcepcion>(
-                                                        new DrararaDataExcepcion(DataExcepcion.ComandoExpirado, oSqlEx),
+                                                        new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, oSqlEx),
                                                         "Excepción WFC en ListaEmpresas()");
 
                                     default:
                                         throw new FaultException<DrararaDataExcepcion>(
-                                                        new DrararaDataExcepcion(DataExcepcion.ErrorBaseDeDatos, oSqlEx),
+                                                        new DrararaDataExcepcion(DataExcepcion.ExcepcionData, oSqlEx),
                                                         "Excepción WFC en ListaEmpresas()");
                                 }
                             }

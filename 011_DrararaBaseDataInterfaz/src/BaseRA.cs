@@ -61,8 +61,8 @@ namespace Drarara.Base.Data.Interfaz
                     // The assembly is looked up under the domain's relative search path, not the
                     // working directory, so the file must be deployed beside the application's
                     // other private assemblies.
-                    string path = AppDomain.CurrentDomain.RelativeSearchPath;
-                    _assembly = Assembly.LoadFrom(path + "\\" + nombreDll);
+                    string path = AppDomain.CurrentDomain.RelativeSearchPath ?? AppDomain.CurrentDomain.BaseDirectory;
+                    _assembly = Assembly.LoadFrom(Path.Combine(path, nombreDll));
                     // CreateInstance returns null rather than throwing when the type name is not
                     // found in the assembly. In that case isInstanciable reports false and the
                     // hooks are skipped.
@@ -73,8 +73,8 @@ namespace Drarara.Base.Data.Interfaz
                     // Any load or creation error is swallowed so the data layer keeps working
                     // without rules. The log file is opened without append, so each failure
                     // replaces the previous message.
-                    using (StreamWriter w = new StreamWriter(AppDomain.CurrentDomain.RelativeSearchPath
-                       + @"\ErrorCargandoDll.txt"))
+                    using (StreamWriter w = new StreamWriter(Path.Combine(AppDomain.CurrentDomain.RelativeSearchPath
+                       ?? AppDomain.CurrentDomain.BaseDirectory, "ErrorCargandoDll.txt")))
                     {
                         // The message names both the assembly and the type because either one may
                         // be the cause.
