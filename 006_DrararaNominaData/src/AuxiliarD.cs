@@ -82,7 +82,7 @@ namespace Drarara.Nomina.Data
                     foreach (var objParametroSql in arrParametrosSql)
                     {
                         var parametroSql = comSP.CreateParameter();
-                        parametroSql.ParameterName = objParametroSql.NombreParametro;
+                        parametroSql.ParameterName = objParametroSql.Nombre;
                         if (!Object.Equals(objParametroSql.Valor, null))
                         {
                             parametroSql.Value = objParametroSql.Valor;
@@ -177,10 +177,10 @@ namespace Drarara.Nomina.Data
                 {
                     foreach (var objParametroSql in arrParametrosSql)
                     {
-                        if (objParametroSql.NombreParametro.Trim() != "CommandType")
+                        if (objParametroSql.Nombre.Trim() != "CommandType")
                         {
                             var parametroSql = comSP.CreateParameter();
-                            parametroSql.ParameterName = objParametroSql.NombreParametro;
+                            parametroSql.ParameterName = objParametroSql.Nombre;
                             if (!Object.Equals(objParametroSql.Valor, null))
                             {
                                 parametroSql.Value = objParametroSql.Valor;
