@@ -271,6 +271,16 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         /// <summary>
+        /// Estados del trabajador a los que se aplica el ajuste (ProfitPlusBOR.SeleccionarEstado).
+        /// </summary>
+        public bool Activo { get; set; }
+        public bool Inactivo { get; set; }
+        public bool Liquidado { get; set; }
+        public bool Otro { get; set; }
+        public bool PorLiquidar { get; set; }
+        public bool ParcLiquidado { get; set; }
+
+        /// <summary>
         /// On a fresh instance each string goes from null to String.Empty and raises
         /// PropertyChanged. The decimals are already 0 and raise nothing. The base defaults run
         /// after these assignments.

@@ -20,7 +20,7 @@ namespace Drarara.Nomina.BusinessObject
     [DatabaseColumn("Campo", DatabaseTableATR.ColumnDomain.Char, Size = 8, CRUD = DatabaseTableATR.Navegar, ValorCtte = "co_cargo")]
     [DatabaseTable("SNCARGO")]
     [SoapType(XmlNamespace = "http://ProfitPlus/")]
-    public class CargoBO : TablaBO<PK_CargoBO, CargoBO>, IPKCargoBO
+    public class CargoBO : TablaConRenglonesBO<PK_CargoBO, CargoBO, PK_CargoSueldoBO, CargoSueldoBO>, IPKCargoBO
     {
         /// <summary>
         /// The proxy is excluded from serialization, so a copied or deserialized instance starts
@@ -322,6 +322,16 @@ namespace Drarara.Nomina.BusinessObject
             base.ValoresPorDefecto();
         }
 
+        public override PK_CargoBO ObtenerPk()
+        {
+            return new PK_CargoBO(this);
+        }
+
+        public override void ArmarEventosAlAgregar_ListaRenglones(CargoSueldoBO objeto, bool bSumaMonto)
+        {
+            objeto.eventRenglonCambio += new EventHandler(this.EventHandlerOnPropertyChanged);
+        }
+
         /// <summary>
         /// A new proxy and a new security token are built on every call. The token therefore
         /// reflects DrararaBO.Instancia at the moment of the request, not when this object was
@@ -343,6 +353,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Cargar cargo.
         /// </summary>
         [DatabaseMethod("pSeleccionarCargo", TipoOperacion = DatabaseTableATR.Buscar)]
+        [DatabaseMethod("pSeleccionarRenglonesCargo", TipoOperacion = DatabaseTableATR.BuscarRenglones)]
         protected override CargoBO ArmarObtenerObjeto(PK_CargoBO objPk_Cargo)
         {
             // The result is a new CargoBO deserialized from the reply. This instance's fields are

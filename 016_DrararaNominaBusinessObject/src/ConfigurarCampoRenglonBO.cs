@@ -77,6 +77,14 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
+        // Auditoría del renglón: ProfitPlusBOR los lee de la consulta y guarda Trasnfe y Revisado.
+        public string Co_Us_In { get; set; }
+        public DateTime Fe_Us_In { get; set; }
+        public string Co_Us_Mo { get; set; }
+        public DateTime Fe_Us_Mo { get; set; }
+        public char Trasnfe { get; set; }
+        public char Revisado { get; set; }
+
         public override void ValoresPorDefecto()
         {
             // Goes through the setters, so each reset raises both change events whenever the old

@@ -282,6 +282,12 @@ namespace Drarara.Nomina.BusinessObject
             get { return this.objContrato.Campo8; }
             set { if (this.objContrato.Campo8 != value.Trim()) { this.objContrato.Campo8 = value.Trim(); OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo8")); } }
         }
+
+        [DatabaseTableATR.DatabaseColumn("co_us_mo", DatabaseTableATR.ColumnDomain.Char, Size = 6, CRUD = 6)]
+        public string Co_Us_Mo { get; set; }
+
+        [DatabaseTableATR.DatabaseColumn("fe_us_mo", DatabaseTableATR.ColumnDomain.DateTime, CRUD = 2)]
+        public DateTime Fe_Us_Mo { get; set; }
         #endregion
 
         #region Propiedades instanciadas

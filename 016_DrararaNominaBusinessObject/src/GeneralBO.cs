@@ -183,7 +183,10 @@ namespace Drarara.Nomina.BusinessObject
         {
             Ninguno = 1,
             Trabajador = 2,
-            Global = 3
+            Global = 3,
+            CntrCostos = 4,
+            CtaGastos = 5,
+            GlobalCostosGastos = 6
         }
 
         public enum EstadoNomina

@@ -417,6 +417,15 @@ namespace Drarara.Nomina.BusinessObject
                 mensajeInformativo = value;
             }
         }
+
+        /// <summary>
+        /// Estado de la licencia que deja la validación (ProfitPlusBOR): demo hasta que una licencia válida lo cambie
+        /// </summary>
+        public bool IsDemo { get; set; } = true;
+        public bool IsLicenciaDeprecated { get; set; }
+        public bool ExisteListaNegra { get; set; }
+        public string TipoLicenLplus { get; set; }
+        public bool ExpiracionLicenT { get; set; }
         #region IPKGenericoBO implementation
 
         /// <summary>

@@ -35,6 +35,12 @@ namespace Drarara.Nomina.BusinessObject
             set { pk_Co_Feriado = value; }
         }
 
+        /// <summary>
+        /// Mes y año del calendario que se pide; ProfitPlusBOR los pasa al objeto leído.
+        /// </summary>
+        public int Mes { get; set; }
+        public int Anho { get; set; }
+
         public override void ValoresPorDefectoPk()
         {
             Pk_Co_Calen = string.Empty;

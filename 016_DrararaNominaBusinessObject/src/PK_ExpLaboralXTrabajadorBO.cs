@@ -28,9 +28,15 @@ namespace Drarara.Nomina.BusinessObject
             set { pk_Cod_Emp = value; }
         }
 
+        /// <summary>
+        /// Numero de pantalla (como PK_ExpAcademicaXTrabajadorBO)
+        /// </summary>
+        public int pPantalla { get; set; }
+
         public override void ValoresPorDefectoPk()
         {
             Pk_Cod_Emp = string.Empty;
+            pPantalla = 1;
             Marca_Tiempo = new byte[8];
         }
     }

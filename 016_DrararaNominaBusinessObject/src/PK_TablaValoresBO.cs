@@ -8,6 +8,8 @@ namespace Drarara.Nomina.BusinessObject
     /// TablaValoresTrabajadorBO.
     /// </summary>
     [Serializable]
+    [DatabaseTable("SNTABLA")]
+    [DatabaseColumn("Columna1", ColumnDomain.Integer, CRUD = DatabaseTableATR.ProximoCodigo, ValorCtte = "co_tabla")]
     public class PK_TablaValoresBO : ProfitPlusPkBO<PK_TablaValoresBO>
     {
         private int pk_Co_Tabla;
@@ -16,7 +18,13 @@ namespace Drarara.Nomina.BusinessObject
         {
         }
 
+        public PK_TablaValoresBO(TablaValoresBO objTablaValoresBO)
+            : base(objTablaValoresBO)
+        {
+        }
+
         [DatabaseColumn("Co_Tabla", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Select)]
+        [DatabaseColumn("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         [DatabaseColumn("Co_TablaOri", ColumnDomain.Integer, IsPk = true, CRUD = (int)CRUD.Delete)]
         public int Pk_Co_Tabla
         {

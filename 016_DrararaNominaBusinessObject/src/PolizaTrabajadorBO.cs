@@ -41,6 +41,11 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
+        /// <summary>
+        /// Campo del trabajador al que Exportar (ProfitPlusBOR) suma el monto de cada renglón.
+        /// </summary>
+        public string Trab_Campo { get; set; }
+
         public override void ValoresPorDefecto()
         {
             pk_num_contrpol = 0;

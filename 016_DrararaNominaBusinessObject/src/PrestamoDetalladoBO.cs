@@ -436,6 +436,31 @@ namespace Drarara.Nomina.BusinessObject
             objeto.ReiniciarObjetoViejo();
         }
 
+        /// <summary>
+        /// Restricciones del préstamo con su trabajador (ProfitPlusBOR, al guardar): 1 su status no es A, PL ni O
+        /// (inactivo, parcialmente liquidado o liquidado); 2 Fecha_Pres anterior a su ingreso; 3 SuspenFecha anterior al
+        /// último cierre (fec_ult) de su contrato; 0 ninguna. En el servidor (bEsServidor) consulta con el token dado.
+        /// </summary>
+        public int ValidarRestricciones(DrararaTokenBO objDrararaTokenBO, bool bEsServidor)
+        {
+            GenericoBO objGenerico = new GenericoBO();
+            objGenerico.TokenActual = bEsServidor ? objDrararaTokenBO : null;
+            System.Data.DataTable dt = objGenerico.EjecutarSpDataSet("sp_executesql",
+                new ParametroSql("@stmt", "select e.status, e.fecha_ing, c.fec_ult from snemple e left join sncont c on c.co_cont = e.co_cont where e.cod_emp = @sCod_Emp"),
+                new ParametroSql("@params", "@sCod_Emp char(17)"),
+                new ParametroSql("@sCod_Emp", Cod_Emp)).Tables[0];
+            if (dt.Rows.Count == 0)
+                return 0;
+            System.Data.DataRow dr = dt.Rows[0];
+            if (!new[] { "A", "PL", "O" }.Contains(dr["status"].ToString().Trim()))
+                return 1;
+            if (Fecha_Pres < (DateTime)dr["fecha_ing"])
+                return 2;
+            if (SuspenFecha != null && dr["fec_ult"] != DBNull.Value && SuspenFecha < (DateTime)dr["fec_ult"])
+                return 3;
+            return 0;
+        }
+
         [DatabaseMethod("pObtenerProximoNumero", TipoOperacion = DatabaseTableATR.ProximoCodigo)]
         public override string ArmarProximoCodigo(string sPrefijo)
         {

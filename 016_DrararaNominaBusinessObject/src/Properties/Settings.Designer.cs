@@ -96,6 +96,15 @@ namespace Drarara.Nomina.BusinessObject.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("CampoTrabajador.asmx")]
+        public string Drarara_Nomina_BusinessObject_CampoTrabajadorServices_CampoTrabajador {
+            get {
+                return ((string)(this["Drarara_Nomina_BusinessObject_CampoTrabajadorServices_CampoTrabajador"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("CampoValores.asmx")]
         public string Drarara_Nomina_BusinessObject_CampoValoresServices_CampoValores {
             get {
@@ -118,6 +127,24 @@ namespace Drarara.Nomina.BusinessObject.Properties {
         public string Drarara_Nomina_BusinessObject_CargoServices_Cargo {
             get {
                 return ((string)(this["Drarara_Nomina_BusinessObject_CargoServices_Cargo"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("CerrarNomina.asmx")]
+        public string Drarara_Nomina_BusinessObject_CerrarNominaServices_CerrarNomina {
+            get {
+                return ((string)(this["Drarara_Nomina_BusinessObject_CerrarNominaServices_CerrarNomina"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("ComprobanteDiario.asmx")]
+        public string Drarara_Nomina_BusinessObject_ComprobanteDiarioServices_ComprobanteDiario {
+            get {
+                return ((string)(this["Drarara_Nomina_BusinessObject_ComprobanteDiarioServices_ComprobanteDiario"]));
             }
         }
         
@@ -150,6 +177,15 @@ namespace Drarara.Nomina.BusinessObject.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("Constante.asmx")]
+        public string Drarara_Nomina_BusinessObject_ConstanteServices_Constante {
+            get {
+                return ((string)(this["Drarara_Nomina_BusinessObject_ConstanteServices_Constante"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("Contabilizacion.asmx")]
         public string Drarara_Nomina_BusinessObject_ContabilizacionServices_Contabilizacion {
             get {
@@ -172,6 +208,24 @@ namespace Drarara.Nomina.BusinessObject.Properties {
         public string Drarara_Nomina_BusinessObject_ControlPolizaServices_ControlPoliza {
             get {
                 return ((string)(this["Drarara_Nomina_BusinessObject_ControlPolizaServices_ControlPoliza"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("CuentaContable.asmx")]
+        public string Drarara_Nomina_BusinessObject_CuentaContableContServices_CuentaContable {
+            get {
+                return ((string)(this["Drarara_Nomina_BusinessObject_CuentaContableContServices_CuentaContable"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("CuentaIntegracion.asmx")]
+        public string Drarara_Nomina_BusinessObject_CuentaIntegracionContServices_CuentaIntegracion {
+            get {
+                return ((string)(this["Drarara_Nomina_BusinessObject_CuentaIntegracionContServices_CuentaIntegracion"]));
             }
         }
         
@@ -240,6 +294,24 @@ namespace Drarara.Nomina.BusinessObject.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("EvaluacionDesempenoXTrabajador.asmx")]
+        public string Drarara_Nomina_BusinessObject_EvaluacionDesempenoXTrabajadorServices_EvaluacionDesempenoXTrabajador {
+            get {
+                return ((string)(this["Drarara_Nomina_BusinessObject_EvaluacionDesempenoXTrabajadorServices_EvaluacionDesempenoXTrabajador"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("ExpAcademicaXTrabajador.asmx")]
+        public string Drarara_Nomina_BusinessObject_ExpAcademicaXTrabajadorServices_ExpAcademicaXTrabajador {
+            get {
+                return ((string)(this["Drarara_Nomina_BusinessObject_ExpAcademicaXTrabajadorServices_ExpAcademicaXTrabajador"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("ExpLaboralXTrabajador.asmx")]
         public string Drarara_Nomina_BusinessObject_ExpLaboralXTrabajadorServices_ExpLaboralXTrabajador {
             get {
@@ -289,6 +361,15 @@ namespace Drarara.Nomina.BusinessObject.Properties {
         public string Drarara_Nomina_BusinessObject_GenBeneficioSocialServices_GenBeneficioSocial {
             get {
                 return ((string)(this["Drarara_Nomina_BusinessObject_GenBeneficioSocialServices_GenBeneficioSocial"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("GenerarNomina.asmx")]
+        public string Drarara_Nomina_BusinessObject_GenerarNominaServices_GenerarNomina {
+            get {
+                return ((string)(this["Drarara_Nomina_BusinessObject_GenerarNominaServices_GenerarNomina"]));
             }
         }
         
@@ -438,6 +519,24 @@ namespace Drarara.Nomina.BusinessObject.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("ReglaIntegracion.asmx")]
+        public string Drarara_Nomina_BusinessObject_ReglaIntegracionServices_ReglaIntegracion {
+            get {
+                return ((string)(this["Drarara_Nomina_BusinessObject_ReglaIntegracionServices_ReglaIntegracion"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("RelacionesXGrupo.asmx")]
+        public string Drarara_Nomina_BusinessObject_RelacionesXGrupoServices_RelacionesXGrupo {
+            get {
+                return ((string)(this["Drarara_Nomina_BusinessObject_RelacionesXGrupoServices_RelacionesXGrupo"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("RelacionTrabajadorConcepto.asmx")]
         public string Drarara_Nomina_BusinessObject_RelacionTrabajadorConceptoServices_RelacionTrabajadorConcepto {
             get {
@@ -483,6 +582,33 @@ namespace Drarara.Nomina.BusinessObject.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("SeguridadIndustrialXTrabajador.asmx")]
+        public string Drarara_Nomina_BusinessObject_SeguridadIndustrialXTrabajadorServices_SeguridadIndustrialXTrabajador {
+            get {
+                return ((string)(this["Drarara_Nomina_BusinessObject_SeguridadIndustrialXTrabajadorServices_SeguridadIndustrialXTrabajador"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("TablaValores.asmx")]
+        public string Drarara_Nomina_BusinessObject_TablaValoresServices_TablaValores {
+            get {
+                return ((string)(this["Drarara_Nomina_BusinessObject_TablaValoresServices_TablaValores"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("TarifaISLR.asmx")]
+        public string Drarara_Nomina_BusinessObject_TarifaISRLServices_TarifaISLR {
+            get {
+                return ((string)(this["Drarara_Nomina_BusinessObject_TarifaISRLServices_TarifaISLR"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("TipoAusencia.asmx")]
         public string Drarara_Nomina_BusinessObject_TipoAusenciaServices_TipoAusencia {
             get {
@@ -514,6 +640,15 @@ namespace Drarara.Nomina.BusinessObject.Properties {
         public string Drarara_Nomina_BusinessObject_TipoFichaServices_TipoFicha {
             get {
                 return ((string)(this["Drarara_Nomina_BusinessObject_TipoFichaServices_TipoFicha"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("TipoPrestamo.asmx")]
+        public string Drarara_Nomina_BusinessObject_TipoPrestamoServices_TipoPrestamo {
+            get {
+                return ((string)(this["Drarara_Nomina_BusinessObject_TipoPrestamoServices_TipoPrestamo"]));
             }
         }
         
@@ -577,6 +712,15 @@ namespace Drarara.Nomina.BusinessObject.Properties {
         public string Drarara_Nomina_BusinessObject_UbicacionServices_Ubicacion {
             get {
                 return ((string)(this["Drarara_Nomina_BusinessObject_UbicacionServices_Ubicacion"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("UnidadTributaria.asmx")]
+        public string Drarara_Nomina_BusinessObject_UnidadTributariaServices_UnidadTributaria {
+            get {
+                return ((string)(this["Drarara_Nomina_BusinessObject_UnidadTributariaServices_UnidadTributaria"]));
             }
         }
         
