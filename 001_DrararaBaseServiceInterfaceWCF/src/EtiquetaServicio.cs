@@ -1,8 +1,6 @@
 using System.Web;
 using System.ServiceModel;
 using Drarara.Base.ServiceInterface;
-using Drarara.Base.Common;
-using Drarara.Base.Modelo;
 using System.Web.Services;
 using System.ServiceModel.Channels;
 namespace Drarara.Base.ServiceInterfaceWCF
@@ -12,7 +10,7 @@ namespace Drarara.Base.ServiceInterfaceWCF
 	/// EtiquetaSVC members.
 	/// </summary>
 	[ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
-	public class EtiquetaServicio : EtiquetaSVC, IEtiquetaServicio
+	public class EtiquetaServicio : EtiquetaSVC, IEtiquetaSC
 	{
 	}
 }

@@ -1,8 +1,6 @@
 using System.Web;
 using System.ServiceModel;
 using Drarara.Base.ServiceInterface;
-using Drarara.Base.Common;
-using Drarara.Base.Modelo;
 using System.Web.Services;
 using System.ServiceModel.Channels;
 namespace Drarara.Base.ServiceInterfaceWCF
@@ -12,7 +10,7 @@ namespace Drarara.Base.ServiceInterfaceWCF
 	/// between calls.
 	/// </summary>
 	[ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
-	public class ExportarRegistroServicio : ExportarRegistroSVC, IExportarRegistroServicio
+	public class ExportarRegistroServicio : ExportarRegistroSVC, IExportarRegistroSC
 	{
 	}
 }

@@ -1,8 +1,6 @@
 using System.Web;
 using System.ServiceModel;
 using Drarara.Base.ServiceInterface;
-using Drarara.Base.Common;
-using Drarara.Base.Modelo;
 using System.Web.Services;
 using System.ServiceModel.Channels;
 namespace Drarara.Base.ServiceInterfaceWCF
@@ -11,7 +9,7 @@ namespace Drarara.Base.ServiceInterfaceWCF
 	/// A new IFComboSVC instance per request keeps instance state from leaking between clients.
 	/// </summary>
 	[ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
-	public class IFComboServicio : IFComboSVC, IIFComboServicio
+	public class IFComboServicio : IFComboSVC, IIFComboSC
 	{
 	}
 }

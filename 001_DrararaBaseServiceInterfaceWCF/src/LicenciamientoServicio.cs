@@ -1,8 +1,6 @@
 using System.Web;
 using System.ServiceModel;
 using Drarara.Base.ServiceInterface;
-using Drarara.Base.Common;
-using Drarara.Base.Modelo;
 using System.Web.Services;
 using System.ServiceModel.Channels;
 namespace Drarara.Base.ServiceInterfaceWCF
@@ -12,7 +10,7 @@ namespace Drarara.Base.ServiceInterfaceWCF
 	/// survives to the next call.
 	/// </summary>
 	[ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
-	public class LicenciamientoServicio : LicenciamientoSVC, ILicenciamientoServicio
+	public class LicenciamientoServicio : LicenciamientoSVC, ILicenciamientoSC
 	{
 	}
 }

@@ -1,8 +1,6 @@
 using System.Web;
 using System.ServiceModel;
 using Drarara.Base.ServiceInterface;
-using Drarara.Base.Common;
-using Drarara.Base.Modelo;
 using System.Web.Services;
 using System.ServiceModel.Channels;
 namespace Drarara.Base.ServiceInterfaceWCF
@@ -11,7 +9,7 @@ namespace Drarara.Base.ServiceInterfaceWCF
 	/// Each call builds a fresh instance, so ListaReportesSVC fields hold no state across requests.
 	/// </summary>
 	[ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
-	public class ListaReportesServicio : ListaReportesSVC, IListaReportesServicio
+	public class ListaReportesServicio : ListaReportesSVC, IListaReportesSC
 	{
 	}
 }

@@ -1,8 +1,6 @@
 using System.Web;
 using System.ServiceModel;
 using Drarara.Base.ServiceInterface;
-using Drarara.Base.Common;
-using Drarara.Base.Modelo;
 using System.Web.Services;
 using System.ServiceModel.Channels;
 namespace Drarara.Base.ServiceInterfaceWCF
@@ -11,7 +9,7 @@ namespace Drarara.Base.ServiceInterfaceWCF
 	/// One instance per request, so MapaSVC instance fields are never shared between callers.
 	/// </summary>
 	[ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
-	public class MapaServicio : MapaSVC, IMapaServicio
+	public class MapaServicio : MapaSVC, IMapaSC
 	{
 	}
 }

@@ -1,18 +1,16 @@
 using System.Web;
 using System.ServiceModel;
 using Drarara.Base.ServiceInterface;
-using Drarara.Base.Common;
-using Drarara.Base.Modelo;
 using System.Web.Services;
 using System.ServiceModel.Channels;
 namespace Drarara.Base.ServiceInterfaceWCF
 {
 	/// <summary>
-	/// Per-call instancing; the inherited SemaforoSVC members satisfy ISemaforoServicio, so this
+	/// Per-call instancing; the inherited SemaforoSVC members satisfy ISemaforoSC, so this
 	/// body stays empty.
 	/// </summary>
 	[ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
-	public class SemaforoServicio : SemaforoSVC, ISemaforoServicio
+	public class SemaforoServicio : SemaforoSVC, ISemaforoSC
 	{
 	}
 }

@@ -1,8 +1,6 @@
 using System.Web;
 using System.ServiceModel;
 using Drarara.Base.ServiceInterface;
-using Drarara.Base.Common;
-using Drarara.Base.Modelo;
 using System.Web.Services;
 using System.ServiceModel.Channels;
 namespace Drarara.Base.ServiceInterfaceWCF
@@ -12,7 +10,7 @@ namespace Drarara.Base.ServiceInterfaceWCF
 	/// never outlive one request.
 	/// </summary>
 	[ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
-	public class UnidadTributariaServicio : UnidadTributariaSVC, IUnidadTributariaServicio
+	public class UnidadTributariaServicio : UnidadTributariaSVC, IUnidadTributariaSC
 	{
 	}
 }

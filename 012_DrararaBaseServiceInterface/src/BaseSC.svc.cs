@@ -1,10 +1,7 @@
 using System.ServiceModel.Activation;
 using System.Xml.Serialization;
-using Microsoft.Data.Services.Client;
-using Drarara.Base.BusinessObjectsRules.Interfaz;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 using Drarara.Seguridad;
 using Drarara.Base.ExcepcionWCF;
 using System.ServiceModel;

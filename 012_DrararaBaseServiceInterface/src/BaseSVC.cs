@@ -6,13 +6,11 @@ using System.ServiceModel.Activation;
 using System.Threading;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.BusinessObjectsRules;
-using Drarara.Base.BusinessObjectsRules.Interfaz;
 using Drarara.Base.DefinicionBO;
 using Drarara.Base.ExcepcionWCF;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz.Interfaces;
+using Drarara.Base.Data.Interfaz.Interfaz;
 using Drarara.Base.Data;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 using Drarara.Base.DefinicionError;
 
 namespace Drarara.Base.ServiceInterface
@@ -261,7 +259,7 @@ namespace Drarara.Base.ServiceInterface
                     if (string.IsNullOrEmpty(tokenBO.Empresa.Cod_Empresa) ||
                         (!usuario.EstadoUsuario.Equals('A') && string.IsNullOrEmpty(usuario.AdLogin)))
                     {
-                        throw new FaultException<DrararaServiceExcepcion>(new DrararaServiceExcepcion(ServiceExcepcion.USUARIO_NO_AUTORIZADO));
+                        throw new FaultException<DrararaServiceExcepcion>(new DrararaServiceExcepcion(ServiceExcepcion.UsuarioNoAutorizado));
                     }
                     IMapaBO objMapa = null;
 
@@ -295,7 +293,7 @@ namespace Drarara.Base.ServiceInterface
                         {
                             if (!ValidarMapa(pPropiedad, objMapa))
                             {
-                                throw new FaultException<DrararaServiceExcepcion>(new DrararaServiceExcepcion(ServiceExcepcion.USUARIO_NO_AUTORIZADO, "El Usuario no posee permisos para realizar operaciones en la Pantalla."), "ExcepcionUsuarioNoAutorizado8888");
+                                throw new FaultException<DrararaServiceExcepcion>(new DrararaServiceExcepcion(ServiceExcepcion.UsuarioNoAutorizado, "El Usuario no posee permisos para realizar operaciones en la Pantalla."), "ExcepcionUsuarioNoAutorizado8888");
                             }
                         }
                     }
@@ -359,7 +357,7 @@ namespace Drarara.Base.ServiceInterface
             using (var conn = SqldatabaseSingleton.GetConexion(pObjDrararaTokenBO))
             {
                 var tmp = _reqAdicional;
-                tmp.AntesObtenerObjeto(ref pObjPk, pObjDrararaTokenBO, conn);
+                tmp.AntesObtenerObjeto(pObjPk, default(OBJ), pObjDrararaTokenBO, conn);
             }
         }
 
@@ -374,13 +372,30 @@ namespace Drarara.Base.ServiceInterface
             using (var conn = SqldatabaseSingleton.GetConexion(pObjDrararaTokenBO))
             {
                 var tmp = _reqAdicional;
-                tmp.DespuesObtenerObjeto(ref pObjBo, pObjDrararaTokenBO, conn);
+                tmp.DespuesObtenerObjeto(pObjBo, pObjDrararaTokenBO, conn);
             }
         }
 
         public virtual OBJ ArmarObtenerObjeto(PK pk, IDrararaTokenBO tokenBO)
         {
             throw new NotImplementedException("Método 'ArmarObtenerObjeto(PK pk, IDrararaTokenBO tokenBO)' no implementado");
+        }
+
+        public object[] ObtenerObjeto(object[] sPk_ObjetoBOXml, object[] tokenBOXml)
+        {
+            try
+            {
+                IDrararaTokenBO tokenBO = InicializarServicio(IdPropiedadesPantalla.BaseConsulta, tokenBOXml);
+
+                var proceso = new Thread(ConsultaProceso);
+                var semaforo = new Semaforo();
+                semaforo.Procesar(new ObjProceso(tokenBO.Empresa.Pk_Cod_Empresa, proceso, new object[] { tokenBO, sPk_ObjetoBOXml }, tokenBO.Critico, tokenBO.Usuario.Pk_Cod_Usuario, "Consultando", tokenBO.NombreMaquina, tokenBO.Ticks, tokenBO.UsuariosPermitidos));
+
+                if (!Object.Equals(Errores, null)) throw Errores;
+
+                return Entidad.ConvertirAPaquete();
+            }
+            finally { Errores = null; }
         }
 
         private void ConsultaProceso(object inf)

@@ -1,9 +1,8 @@
 using System;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 using System.ServiceModel;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz;
-using Drarara.Base.ServiceInterface.Base;
+using Drarara.Base.Data.Interfaz;
 using Drarara.Base.DefinicionError;
 using Drarara.Base.BusinessObjectsRules;
 using Drarara.Base.ExcepcionWCF;
@@ -21,37 +20,37 @@ namespace Drarara.Base.ServiceInterface
         
         public override ICampoAdicionalBO ArmarObtenerPrimero(IDrararaTokenBO tokenBO)
         {
-            return TablaBOR<CampoAdicionalBOR, IPKCampoAdicionalBO, ICampoAdicionalBO, BusinessObjectsRules.Interfaz.CampoAdicionalRA>.ObtenerPrimero(tokenBO);
+            return TablaBOR<CampoAdicionalBOR, IPKCampoAdicionalBO, ICampoAdicionalBO, Data.Interfaz.CampoAdicionalRA>.ObtenerPrimero(tokenBO);
         }
         public override ICampoAdicionalBO ArmarObtenerUltimo(IDrararaTokenBO tokenBO)
         {
-            return TablaBOR<CampoAdicionalBOR, IPKCampoAdicionalBO, ICampoAdicionalBO, BusinessObjectsRules.Interfaz.CampoAdicionalRA>.ObtenerUltimo(tokenBO);
+            return TablaBOR<CampoAdicionalBOR, IPKCampoAdicionalBO, ICampoAdicionalBO, Data.Interfaz.CampoAdicionalRA>.ObtenerUltimo(tokenBO);
         }
         public override ICampoAdicionalBO ArmarObtenerSiguiente(IPKCampoAdicionalBO pk, IDrararaTokenBO tokenBO)
         {
-            return TablaBOR<CampoAdicionalBOR, IPKCampoAdicionalBO, ICampoAdicionalBO, BusinessObjectsRules.Interfaz.CampoAdicionalRA>.ObtenerSiguiente(pk, tokenBO);
+            return TablaBOR<CampoAdicionalBOR, IPKCampoAdicionalBO, ICampoAdicionalBO, Data.Interfaz.CampoAdicionalRA>.ObtenerSiguiente(pk, tokenBO);
         }
         public override ICampoAdicionalBO ArmarObtenerAnterior(IPKCampoAdicionalBO pk, IDrararaTokenBO tokenBO)
         {
-            return TablaBOR<CampoAdicionalBOR, IPKCampoAdicionalBO, ICampoAdicionalBO, BusinessObjectsRules.Interfaz.CampoAdicionalRA>.ObtenerAnterior(pk, tokenBO);
+            return TablaBOR<CampoAdicionalBOR, IPKCampoAdicionalBO, ICampoAdicionalBO, Data.Interfaz.CampoAdicionalRA>.ObtenerAnterior(pk, tokenBO);
         }
         public override ICampoAdicionalBO ArmarObtenerObjeto(IPKCampoAdicionalBO pk, IDrararaTokenBO tokenBO)
         {
-            return BaseBOR<CampoAdicionalBOR, IPKCampoAdicionalBO, ICampoAdicionalBO, BusinessObjectsRules.Interfaz.CampoAdicionalRA>.ObtenerObjeto(pk, tokenBO);
+            return BaseBOR<CampoAdicionalBOR, IPKCampoAdicionalBO, ICampoAdicionalBO, Data.Interfaz.CampoAdicionalRA>.ObtenerObjeto(pk, tokenBO);
         }
         public override IDataBaseBO ArmarActualizar(ICampoAdicionalBO obj, IDrararaTokenBO tokenBO)
         {
-            return PersistenteBOR<CampoAdicionalBOR, IPKCampoAdicionalBO, ICampoAdicionalBO, BusinessObjectsRules.Interfaz.CampoAdicionalRA>.Actualizar(obj, tokenBO);
+            return PersistenteBOR<CampoAdicionalBOR, IPKCampoAdicionalBO, ICampoAdicionalBO, Data.Interfaz.CampoAdicionalRA>.Actualizar(obj, tokenBO);
         }
        
         public override string ArmarObtenerProximoCodigo(string strCodigo, IDrararaTokenBO tokenBO)
         {
-            return TablaBOR<GrupoCampoBOR, IPKGrupoCampoBO, IGrupoCampoBO, BusinessObjectsRules.Interfaz.GrupoCampoRA>.ObtenerProximoNumero("saAdiCampo", "co_AdiCampo", strCodigo, 8, tokenBO);
+            return TablaBOR<GrupoCampoBOR, IPKGrupoCampoBO, IGrupoCampoBO, Data.Interfaz.GrupoCampoRA>.ObtenerProximoNumero("saAdiCampo", "co_AdiCampo", strCodigo, 8, tokenBO);
         }
         protected override void ValoresPorDefectoInt()
         {
-            this.Pantalla = (int)IdPropiedadesPantalla.Valor_CampoAdicional  ;
-            this.Modulo = (int)IdPropiedadesModulos.Valor_Configuracion ;
+            this.Pantalla = (int)IdPantallaBase.CampoAdicional  ;
+            this.Modulo = 12;
         }
         
         /// <summary>

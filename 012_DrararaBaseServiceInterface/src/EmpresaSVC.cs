@@ -9,8 +9,8 @@ using Drarara.Base.Data;
 using Drarara.Base.DefinicionBO;
 using Drarara.Base.DefinicionError;
 using Drarara.Base.ExcepcionWCF;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using Drarara.Base.Data.Interfaz;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 
 namespace Drarara.Base.ServiceInterface
 {
@@ -55,12 +55,12 @@ namespace Drarara.Base.ServiceInterface
 
         public UserEstate AutorizarUsuarioEmpresa(Object[] objPkEmpresaBO, string codProducto, Object[] objTokenBO)
         {
-            UserEstate blnRetorno = UserEstate.AccesoInvalido;
+            UserEstate blnRetorno = UserEstate.NoAutorizado;
             var pkEmpresaBO = AuxiliarBase.Deserializar<IPKEmpresaBO>(objPkEmpresaBO);
             int NroEmpresa = BuscarStringSegundoNivel(pkEmpresaBO.Pk_Cod_Empresa, 0, codProducto, objTokenBO);
             if (NroEmpresa != -1)
             {
-                blnRetorno = UserEstate.AccesoValido;
+                blnRetorno = UserEstate.Activo;
             }
             return blnRetorno;
         }

@@ -1,8 +1,8 @@
 using System;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 using System.ServiceModel;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz;
+using Drarara.Base.Data.Interfaz;
 using Drarara.Base.Data;
 
 namespace Drarara.Base.ServiceInterface
@@ -44,7 +44,7 @@ namespace Drarara.Base.ServiceInterface
 
             IPKEtiquetaBO pkbo = (IPKEtiquetaBO)AuxiliarBase.Deserializar<IPKEtiquetaBO>(pkEtiquetaBO);
             //Procesar Data Devuelve Paquete
-            return AuxiliarBase.Serializar(EtiquetaD.ObtenerListaEtiqueta(pkbo, iTokenBO, DefinicionBO.DatabaseTableATR.SqlCommandOperation.ObtenerNext));
+            return AuxiliarBase.Serializar(EtiquetaD.ObtenerListaEtiqueta(pkbo, iTokenBO, DefinicionBO.DatabaseTableATR.SqlCommandOperation.Buscar));
         }    
     
         public string ObtenerValorEtiqueta(string codProducto, string codEtiqueta, string codIdioma, object[] tokenBO)

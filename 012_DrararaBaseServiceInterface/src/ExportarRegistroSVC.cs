@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz;
+using Drarara.Base.Data.Interfaz;
 using Drarara.Base.DefinicionBO;
 using Drarara.Base.BusinessObjectsRules;
-using Drarara.Base.ExcepcionWCF.Interfaz;
 using Drarara.Base.Logger;
-using Microsoft.Data.Services.Client;
 using Drarara.Base.ExcepcionWCF;
 using Drarara.Base.BusinessObjects;
 

@@ -1,7 +1,7 @@
 using System.ServiceModel;
 using Drarara.Base.BusinessObjectsRules;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz;
+using Drarara.Base.Data.Interfaz;
 
 namespace Drarara.Base.ServiceInterface
 {

@@ -1,11 +1,9 @@
 using System;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 using System.Xml.Serialization;
 using Drarara.Base.ServiceInterface;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz;
 using System.ServiceModel.Activation;
-using Drarara.Base.DefinicionBO.ValueObject;
 using System.ServiceModel;
 using Drarara.Base.DefinicionError;
 using Drarara.Base.ExcepcionWCF;

@@ -4,7 +4,7 @@ using System.Data;
 using System.ServiceModel;
 using System.Text;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 using Drarara.Base.ExcepcionWCF;
 using Drarara.Base.ServiceInterface.Interfaces;
 

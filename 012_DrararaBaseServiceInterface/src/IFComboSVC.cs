@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Drarara.Base.Data;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz;
+using Drarara.Base.Data.Interfaz;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
 using System.ServiceModel;
@@ -26,7 +26,7 @@ namespace Drarara.Base.ServiceInterface
             IFiltroBO objFiltro = AuxiliarBase.Deserializar<IFiltroBO>(filtroBO);
             BaseIFComboD sql = new BaseIFComboD();
 
-            List<object> coleccionObjetos = sql.ObtenerListadoDatos(objFiltro, token);
+            List<IBaseBO> coleccionObjetos = sql.ObtenerListadoDatos(objFiltro, token);
 
 
             return AuxiliarBase.Serializar(coleccionObjetos);

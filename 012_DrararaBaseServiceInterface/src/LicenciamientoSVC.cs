@@ -5,8 +5,8 @@ using Drarara.Base.ServiceInterface.Interfaces;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.BusinessObjectsRules;
 using Drarara.Base.DefinicionError;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using Drarara.Base.Data.Interfaz;
 
 namespace Drarara.Base.ServiceInterface
 {

@@ -5,15 +5,14 @@ using Drarara.Base.ServiceInterface;
 using Drarara.Base.ServiceInterface.Interfaces;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.BusinessObjectsRules;
-using Drarara.Base.BusinessObjectsRules.Interfaz;
 using Drarara.Base.DefinicionError;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using Drarara.Base.Data.Interfaz;
 
 namespace Drarara.Base.ServiceInterface
 {
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
-    public class ListaReportesSVC : PersistenteSVC<IPKListaReportesBO, IListaReportesBO, ListaReporteRA>, IListaReportesSC
+    public class ListaReportesSVC : PersistenteSVC<IPKListaReportesBO, IListaReportesBO, ListaReportesRA>, IListaReportesSC
     {
         public override IListaReportesBO ArmarObtenerObjeto(IPKListaReportesBO pk, IDrararaTokenBO tokenBO)
         {

@@ -1,7 +1,7 @@
 using System;
 using Drarara.Base.BusinessObjectsRules;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz;
+using Drarara.Base.Data.Interfaz;
 using System.ServiceModel;
 
 namespace Drarara.Base.ServiceInterface

@@ -4,7 +4,7 @@ using Drarara.Base.DefinicionBO;
 using Drarara.Base.Data;
 using Drarara.Base.ServiceInterface;
 using Drarara.Base.ServiceInterface.Interfaces;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz;
+using Drarara.Base.Data.Interfaz;
 
 namespace Drarara.Base.ServiceInterface
 {

@@ -364,7 +364,7 @@ namespace Drarara.Base.ServiceInterface
             }
             catch (Exception ex)
             {
-                Mensaje.Guardar(ex, EventLogEntryType.Error, Capa.ServiceInterface);
+                Mensaje.Guardar(ex, EventLogEntryType.Error, Capa.Service);
             }
         }
 
@@ -593,7 +593,7 @@ namespace Drarara.Base.ServiceInterface
             }
             catch (Exception e)
             {
-                Mensaje.Guardar(e, EventLogEntryType.Error, Capa.ServiceInterface);
+                Mensaje.Guardar(e, EventLogEntryType.Error, Capa.Service);
             }
         }
 
@@ -637,7 +637,7 @@ namespace Drarara.Base.ServiceInterface
             }
             catch (Exception e)
             {
-                Mensaje.Guardar(e, EventLogEntryType.Error, Capa.ServiceInterface);
+                Mensaje.Guardar(e, EventLogEntryType.Error, Capa.Service);
             }
         }
 

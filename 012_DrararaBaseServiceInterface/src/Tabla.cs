@@ -2,9 +2,9 @@ using System;
 using System.ServiceModel;
 using Drarara.Base.DefinicionBO;
 using Drarara.Base.ServiceInterface.Interfaces;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz.Interfaces;
+using Drarara.Base.Data.Interfaz.Interfaz;
 using Drarara.Base.DefinicionError;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 using Drarara.Base.Logger;
 
 namespace Drarara.Base.ServiceInterface
@@ -18,7 +18,7 @@ namespace Drarara.Base.ServiceInterface
     public abstract class Tabla<TPK, TOBJ, TRA> : PersistenteSVC<TPK, TOBJ, TRA>, ITablaSC
         where TPK : IPKPersistenteBO
         where TOBJ : ITablaBO
-        where TRA : ITablaRA<TPK, TOBJ>, new()
+        where TRA : IBaseRA<TPK, TOBJ>, new()
     {
         /// <summary>
         /// Acceso a primer registro.
@@ -49,6 +49,30 @@ namespace Drarara.Base.ServiceInterface
         /// <param name="tokenBO">Identificador utilizado por el WCF para validar si tiene acceso.</param>
         /// <returns>Retorna el objeto asociado a la PK.</returns>
         public abstract TOBJ ArmarObtenerAnterior(TPK pk, IDrararaTokenBO tokenBO);
+
+        public Object[] ObtenerPrimero(Object[] tokenBOXml)
+        {
+            IDrararaTokenBO tokenBO = InicializarServicio(IdPropiedadesPantalla.Navegacion, tokenBOXml);
+            return ArmarObtenerPrimero(tokenBO).ConvertirAPaquete();
+        }
+
+        public Object[] ObtenerUltimo(Object[] tokenBOXml)
+        {
+            IDrararaTokenBO tokenBO = InicializarServicio(IdPropiedadesPantalla.Navegacion, tokenBOXml);
+            return ArmarObtenerUltimo(tokenBO).ConvertirAPaquete();
+        }
+
+        public Object[] ObtenerSiguiente(Object[] sPkObjetoBOXml, Object[] tokenBOXml)
+        {
+            IDrararaTokenBO tokenBO = InicializarServicio(IdPropiedadesPantalla.Navegacion, tokenBOXml);
+            return ArmarObtenerSiguiente(AuxiliarBase.Deserializar<TPK>(sPkObjetoBOXml), tokenBO).ConvertirAPaquete();
+        }
+
+        public Object[] ObtenerAnterior(Object[] sPkObjetoBOXml, Object[] tokenBOXml)
+        {
+            IDrararaTokenBO tokenBO = InicializarServicio(IdPropiedadesPantalla.Navegacion, tokenBOXml);
+            return ArmarObtenerAnterior(AuxiliarBase.Deserializar<TPK>(sPkObjetoBOXml), tokenBO).ConvertirAPaquete();
+        }
 
         /// <summary>
         /// Próximo código.

@@ -1,6 +1,6 @@
 using System;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz.Interfaces;
+using Drarara.Base.Data.Interfaz.Interfaz;
 using Drarara.Base.ServiceInterface.Interfaces;
 
 namespace Drarara.Base.ServiceInterface
@@ -14,7 +14,7 @@ namespace Drarara.Base.ServiceInterface
     public abstract class TablaPkSVC<TPK, TOBJ, TRA> : PersistenteSVC<TPK, TOBJ, TRA>, ITablaPkSC
         where TPK : IPKPersistenteBO
         where TOBJ : ITablaBO
-        where TRA : ITablaPkRA<TPK, TOBJ>, new()
+        where TRA : IBaseRA<TPK, TOBJ>, new()
     {
         /// <summary>
         /// 
@@ -49,6 +49,30 @@ namespace Drarara.Base.ServiceInterface
         public abstract TOBJ ArmarObtenerAnterior(TPK pk, IDrararaTokenBO tokenBO);
         
         #region ITablaPkSC Members
+
+        public object[] ObtenerPrimeroConPK(object[] sPkObjetoBOXml, object[] tokenBOXml)
+        {
+            IDrararaTokenBO token = InicializarServicio(AuxiliarDefinicionBOBase.IdPropiedadesPantalla.Navegacion, tokenBOXml);
+            return ArmarObtenerPrimeroConPK(AuxiliarBase.Deserializar<TPK>(sPkObjetoBOXml), token).ConvertirAPaquete();
+        }
+
+        public object[] ObtenerUltimoConPK(object[] sPkObjetoBOXml, object[] tokenBOXml)
+        {
+            IDrararaTokenBO token = InicializarServicio(AuxiliarDefinicionBOBase.IdPropiedadesPantalla.Navegacion, tokenBOXml);
+            return ArmarObtenerUltimoConPK(AuxiliarBase.Deserializar<TPK>(sPkObjetoBOXml), token).ConvertirAPaquete();
+        }
+
+        public object[] ObtenerSiguiente(object[] sPkObjetoBOXml, object[] tokenBOXml)
+        {
+            IDrararaTokenBO token = InicializarServicio(AuxiliarDefinicionBOBase.IdPropiedadesPantalla.Navegacion, tokenBOXml);
+            return ArmarObtenerSiguiente(AuxiliarBase.Deserializar<TPK>(sPkObjetoBOXml), token).ConvertirAPaquete();
+        }
+
+        public object[] ObtenerAnterior(object[] sPkObjetoBOXml, object[] tokenBOXml)
+        {
+            IDrararaTokenBO token = InicializarServicio(AuxiliarDefinicionBOBase.IdPropiedadesPantalla.Navegacion, tokenBOXml);
+            return ArmarObtenerAnterior(AuxiliarBase.Deserializar<TPK>(sPkObjetoBOXml), token).ConvertirAPaquete();
+        }
 
         /// <summary>
         /// 

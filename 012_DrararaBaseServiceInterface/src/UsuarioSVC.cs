@@ -1,9 +1,8 @@
 using System;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 using Drarara.Base.DefinicionBO;
 using System.ServiceModel;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz;
-using Drarara.Base.ServiceInterface.Base;
+using Drarara.Base.Data.Interfaz;
 using Drarara.Base.BusinessObjectsRules;
 using Drarara.Base.Data;
 
@@ -81,33 +80,33 @@ namespace Drarara.Base.ServiceInterface
 
         public override IUsuarioBO ArmarObtenerPrimero(IDrararaTokenBO tokenBO)
         {
-            return TablaBOR<UsuarioBOR, IPKUsuarioBO, IUsuarioBO, BusinessObjectsRules.Interfaz.UsuarioRA>.ObtenerPrimero(tokenBO);
+            return TablaBOR<UsuarioBOR, IPKUsuarioBO, IUsuarioBO, Data.Interfaz.UsuarioRA>.ObtenerPrimero(tokenBO);
         }
         public override IUsuarioBO ArmarObtenerUltimo(IDrararaTokenBO tokenBO)
         {
-            return TablaBOR<UsuarioBOR, IPKUsuarioBO, IUsuarioBO, BusinessObjectsRules.Interfaz.UsuarioRA>.ObtenerUltimo(tokenBO);
+            return TablaBOR<UsuarioBOR, IPKUsuarioBO, IUsuarioBO, Data.Interfaz.UsuarioRA>.ObtenerUltimo(tokenBO);
         }
         public override IUsuarioBO ArmarObtenerSiguiente(IPKUsuarioBO pk, IDrararaTokenBO tokenBO)
         {
-            return TablaBOR<UsuarioBOR, IPKUsuarioBO, IUsuarioBO, BusinessObjectsRules.Interfaz.UsuarioRA>.ObtenerSiguiente(pk, tokenBO);
+            return TablaBOR<UsuarioBOR, IPKUsuarioBO, IUsuarioBO, Data.Interfaz.UsuarioRA>.ObtenerSiguiente(pk, tokenBO);
         }
         public override IUsuarioBO ArmarObtenerAnterior(IPKUsuarioBO pk, IDrararaTokenBO tokenBO)
         {
-            return TablaBOR<UsuarioBOR, IPKUsuarioBO, IUsuarioBO, BusinessObjectsRules.Interfaz.UsuarioRA>.ObtenerAnterior(pk, tokenBO);
+            return TablaBOR<UsuarioBOR, IPKUsuarioBO, IUsuarioBO, Data.Interfaz.UsuarioRA>.ObtenerAnterior(pk, tokenBO);
         }
         public override IUsuarioBO ArmarObtenerObjeto(IPKUsuarioBO pk, IDrararaTokenBO tokenBO)
         {
-            return BaseBOR<UsuarioBOR, IPKUsuarioBO, IUsuarioBO, BusinessObjectsRules.Interfaz.UsuarioRA>.ObtenerObjeto(pk, tokenBO);
+            return BaseBOR<UsuarioBOR, IPKUsuarioBO, IUsuarioBO, Data.Interfaz.UsuarioRA>.ObtenerObjeto(pk, tokenBO);
         }
         public override IDataBaseBO ArmarActualizar(IUsuarioBO obj, IDrararaTokenBO tokenBO)
         {
-            return PersistenteBOR<UsuarioBOR, IPKUsuarioBO, IUsuarioBO, BusinessObjectsRules.Interfaz.UsuarioRA>.Actualizar(obj, tokenBO);
+            return PersistenteBOR<UsuarioBOR, IPKUsuarioBO, IUsuarioBO, Data.Interfaz.UsuarioRA>.Actualizar(obj, tokenBO);
         }
 
         protected override void  ValoresPorDefectoInt()
         {
-            this.Pantalla = (int)IdPropiedadesPantalla.Valor_Usuario;
-            this.Modulo = (int)IdPropiedadesModulos.Valor_Configuracion ;
+            this.Pantalla = (int)IdPantallaBase.Usuario;
+            this.Modulo = 12;
         }
 
         /// <summary>
@@ -156,7 +155,7 @@ namespace Drarara.Base.ServiceInterface
 
         public override string ArmarObtenerProximoCodigo(string strCodigo, IDrararaTokenBO tokenBO)
         {
-            return TablaBOR<UsuarioBOR, IPKUsuarioBO, IUsuarioBO, BusinessObjectsRules.Interfaz.UsuarioRA>.ObtenerProximoNumero("MpUsuario", "cod_Usuario", strCodigo, 20, tokenBO);      
+            return TablaBOR<UsuarioBOR, IPKUsuarioBO, IUsuarioBO, Data.Interfaz.UsuarioRA>.ObtenerProximoNumero("MpUsuario", "cod_Usuario", strCodigo, 20, tokenBO);      
         }
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.ServiceModel;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 using Drarara.Base.ExcepcionWCF;
 
 namespace Drarara.Base.ServiceInterface.Interfaces

@@ -2,7 +2,6 @@
 
 using System.ServiceModel;
 using Drarara.Base.ExcepcionWCF;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz;
 
 #endregion
 

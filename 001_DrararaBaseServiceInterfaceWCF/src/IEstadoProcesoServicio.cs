@@ -1,0 +1,11 @@
+using System.ServiceModel;
+
+namespace Drarara.Base.ServiceInterfaceWCF
+{
+    [ServiceContract]
+    public interface IEstadoProcesoServicio
+    {
+        [OperationContract]
+        void DoWork();
+    }
+}

@@ -1,0 +1,9 @@
+using System.ServiceModel;
+
+namespace Drarara.Base.ServiceInterface
+{
+    [ServiceContract]
+    public interface IUnidadTributariaSC : ITablaSC
+    {
+    }
+}
