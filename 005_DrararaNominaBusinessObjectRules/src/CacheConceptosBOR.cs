@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Business;
 using Drarara.Nomina.BusinessObject;
 using System.Reflection;
 using Drarara.Nomina.Objeto.Usuario;

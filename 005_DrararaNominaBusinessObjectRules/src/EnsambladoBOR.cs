@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 using Drarara.Nomina.BusinessObject;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Business;
 using Drarara.Nomina.Exceptions;
 
 namespace Drarara.Nomina.BusinessObjectRules

@@ -110,12 +110,12 @@ namespace Drarara.Nomina.BusinessObjectRules
                                     // 2K8
                                     if (strSistema.Equals("NO20"))
                                     {
-                                        objLicenciamiento.Tipo_Licencia = GeneralBO.TipoLicencia.Estandar;
-                                        ObjDrararaTokenBO.TipoLicencia = GeneralBO.TipoLicencia.Estandar;
-                                        objLicenciamiento.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.editNone;
-                                        ObjDrararaTokenBO.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.editNone;
-                                        objLicenciamiento.MaximoEmpresas = GeneralBO.MaximoEmpresas.editNone;
-                                        ObjDrararaTokenBO.MaximoEmpresas = GeneralBO.MaximoEmpresas.editNone;
+                                        objLicenciamiento.Tipo_Licencia = GeneralBO.TipoLicencia.Corporativa;
+                                        ObjDrararaTokenBO.TipoLicencia = GeneralBO.TipoLicencia.Corporativa;
+                                        objLicenciamiento.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.OP;
+                                        ObjDrararaTokenBO.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.OP;
+                                        objLicenciamiento.MaximoEmpresas = GeneralBO.MaximoEmpresas.OP;
+                                        ObjDrararaTokenBO.MaximoEmpresas = GeneralBO.MaximoEmpresas.OP;
                                     }
                                     else
                                     { //2K12
@@ -126,20 +126,20 @@ namespace Drarara.Nomina.BusinessObjectRules
                                         switch (strFrases[4].ToUpper())
                                         {
                                             case "OP": // Ilimitada
-                                                objLicenciamiento.Tipo_Licencia = GeneralBO.TipoLicencia.Estandar;
-                                                ObjDrararaTokenBO.TipoLicencia = GeneralBO.TipoLicencia.Estandar;
-                                                objLicenciamiento.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.editNone;
-                                                ObjDrararaTokenBO.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.editNone;
-                                                objLicenciamiento.MaximoEmpresas = GeneralBO.MaximoEmpresas.editNone;
-                                                ObjDrararaTokenBO.MaximoEmpresas = GeneralBO.MaximoEmpresas.editNone;
+                                                objLicenciamiento.Tipo_Licencia = GeneralBO.TipoLicencia.Corporativa;
+                                                ObjDrararaTokenBO.TipoLicencia = GeneralBO.TipoLicencia.Corporativa;
+                                                objLicenciamiento.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.OP;
+                                                ObjDrararaTokenBO.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.OP;
+                                                objLicenciamiento.MaximoEmpresas = GeneralBO.MaximoEmpresas.OP;
+                                                ObjDrararaTokenBO.MaximoEmpresas = GeneralBO.MaximoEmpresas.OP;
                                                 break;
                                             case "10":
                                                 objLicenciamiento.Tipo_Licencia = GeneralBO.TipoLicencia.Profesional;
                                                 ObjDrararaTokenBO.TipoLicencia = GeneralBO.TipoLicencia.Profesional;
-                                                objLicenciamiento.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.edit10;
-                                                ObjDrararaTokenBO.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.edit10;
-                                                objLicenciamiento.MaximoEmpresas = GeneralBO.MaximoEmpresas.edit10;
-                                                ObjDrararaTokenBO.MaximoEmpresas = GeneralBO.MaximoEmpresas.edit10;
+                                                objLicenciamiento.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.Diez;
+                                                ObjDrararaTokenBO.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.Diez;
+                                                objLicenciamiento.MaximoEmpresas = GeneralBO.MaximoEmpresas.Diez;
+                                                ObjDrararaTokenBO.MaximoEmpresas = GeneralBO.MaximoEmpresas.Diez;
                                                 break;
                                             default:
                                                 // Licencias deprecated
@@ -150,12 +150,12 @@ namespace Drarara.Nomina.BusinessObjectRules
                                                     objLicenciamiento.IsLicenciaDeprecated = true;
                                                 }
                                                 // Se turna como licencia plus no limitado
-                                                objLicenciamiento.Tipo_Licencia = GeneralBO.TipoLicencia.Plus;
-                                                ObjDrararaTokenBO.TipoLicencia = GeneralBO.TipoLicencia.Plus;
-                                                objLicenciamiento.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.edit1;
-                                                ObjDrararaTokenBO.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.edit1;
-                                                objLicenciamiento.MaximoEmpresas = GeneralBO.MaximoEmpresas.editNone;
-                                                ObjDrararaTokenBO.MaximoEmpresas = GeneralBO.MaximoEmpresas.editNone;
+                                                objLicenciamiento.Tipo_Licencia = GeneralBO.TipoLicencia.Desktop;
+                                                ObjDrararaTokenBO.TipoLicencia = GeneralBO.TipoLicencia.Desktop;
+                                                objLicenciamiento.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.Uno;
+                                                ObjDrararaTokenBO.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.Uno;
+                                                objLicenciamiento.MaximoEmpresas = GeneralBO.MaximoEmpresas.OP;
+                                                ObjDrararaTokenBO.MaximoEmpresas = GeneralBO.MaximoEmpresas.OP;
                                                 objLicenciamiento.IsLicenciaDeprecated = true; // Sin limites de Tipo
                                                 break;
                                         }
@@ -172,12 +172,12 @@ namespace Drarara.Nomina.BusinessObjectRules
                                     {
                                         objLicenciamiento.IsLicenciaDeprecated = true;
                                     }
-                                    objLicenciamiento.Tipo_Licencia = GeneralBO.TipoLicencia.Plus;
-                                    ObjDrararaTokenBO.TipoLicencia = GeneralBO.TipoLicencia.Plus;
-                                    objLicenciamiento.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.edit1;
-                                    ObjDrararaTokenBO.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.edit1;
-                                    objLicenciamiento.MaximoEmpresas = GeneralBO.MaximoEmpresas.editNone;
-                                    ObjDrararaTokenBO.MaximoEmpresas = GeneralBO.MaximoEmpresas.editNone;
+                                    objLicenciamiento.Tipo_Licencia = GeneralBO.TipoLicencia.Desktop;
+                                    ObjDrararaTokenBO.TipoLicencia = GeneralBO.TipoLicencia.Desktop;
+                                    objLicenciamiento.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.Uno;
+                                    ObjDrararaTokenBO.UsuariosPermitidos = GeneralBO.NroUsuariosPermitidos.Uno;
+                                    objLicenciamiento.MaximoEmpresas = GeneralBO.MaximoEmpresas.OP;
+                                    ObjDrararaTokenBO.MaximoEmpresas = GeneralBO.MaximoEmpresas.OP;
                                     objLicenciamiento.IsLicenciaDeprecated = true; // Sin limites de Tipo
                                     break;
                                 }
@@ -217,12 +217,12 @@ namespace Drarara.Nomina.BusinessObjectRules
                 objLicenciamiento.EdicionBD = DataEstatica.ValidarEdicionBD(ObjDrararaTokenBO);
 
                 // EdicionBD Valida o no
-                if (objLicenciamiento.Tipo_Licencia != GeneralBO.TipoLicencia.Demo &&
+                if (objLicenciamiento.Tipo_Licencia != GeneralBO.TipoLicencia.NoLicenciado &&
                     !string.IsNullOrEmpty(strSistema) && !strSistema.Equals("NO20") &&
                     objLicenciamiento.Tipo_Licencia == GeneralBO.TipoLicencia.Profesional)
                 {
                     //No valida lo de la edicion para menos de 2000
-                    if (objLicenciamiento.EdicionBD != GeneralBO.EdicionBD.D2005 && objLicenciamiento.EdicionBD != GeneralBO.EdicionBD.SQLExpress)
+                    if (objLicenciamiento.EdicionBD != GeneralBO.EdicionBD.Personal_Desktop && objLicenciamiento.EdicionBD != GeneralBO.EdicionBD.Express)
                         objLicenciamiento.EdicionBDValida = false;
                 }
             }
@@ -326,12 +326,11 @@ namespace Drarara.Nomina.BusinessObjectRules
             string sCadenaSerial = objLicenciamientoBO.Serial.Trim();
 
             assemblyRecurso = Assembly.GetExecutingAssembly();
-            // The list is read from a resource embedded in this assembly, so changing it requires
-            // a rebuild.
-            srReader = new StreamReader(assemblyRecurso.GetManifestResourceStream("Drarara.Nomina.BusinessObjectRules.ListaNegra.txt"));
-
             try
             {
+                // The list is read from a resource embedded in this assembly, so changing it
+                // requires a rebuild.
+                srReader = new StreamReader(assemblyRecurso.GetManifestResourceStream("Drarara.Nomina.BusinessObjectRules.ListaNegra.txt"));
                 while (srReader.Peek() != -1)
                 {
                     sCadena = srReader.ReadLine();
@@ -428,7 +427,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             {
                 // Only saving fills objDataBaseBO. After a delete, the caller gets the empty
                 // instance created above.
-                DataEstatica.Salvar<GrupoCampoBO>(objGrupoCampoBO, ObjDrararaTokenBO, out objDataBaseBO, true);
+                DataEstatica.Salvar<GrupoCampoBO>(objGrupoCampoBO, ObjDrararaTokenBO, ref objDataBaseBO, true);
             }
 
             return objDataBaseBO;
@@ -510,7 +509,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             else        //Salvar
             {
                 // Only saving fills objDataBaseBO. A delete returns the fresh, empty DataBaseBO.
-                DataEstatica.Salvar<UbicacionBO>(objUbicacionBO, ObjDrararaTokenBO, out objDataBaseBO, true);
+                DataEstatica.Salvar<UbicacionBO>(objUbicacionBO, ObjDrararaTokenBO, ref objDataBaseBO, true);
             }
 
             return objDataBaseBO;
@@ -530,7 +529,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             {
                 // This call passes false as the last argument, where the field group and location
                 // saves pass true.
-                DataEstatica.Salvar<TarifaIslrRenglonBO>(objTarifaIslrRenglon, ObjDrararaTokenBO, out objDataBaseBO, false);
+                DataEstatica.Salvar<TarifaIslrRenglonBO>(objTarifaIslrRenglon, ObjDrararaTokenBO, ref objDataBaseBO, false);
             }
 
             // The row is marked as updated after either a delete or a save. It is not marked if

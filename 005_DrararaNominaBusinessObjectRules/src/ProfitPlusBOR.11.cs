@@ -1,7 +1,8 @@
 using Drarara.Nomina.BusinessObject;
+using PistaBO = Drarara.Base.BusinessObjects.PistaBO;
 using Drarara.Nomina.Data;
 using Drarara.Nomina.Exceptions;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Business;
 using Drarara.Seguridad;
 using System;
 using System.Data;
@@ -21,23 +22,23 @@ namespace Drarara.Nomina.BusinessObjectRules
             {
                 throw new DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema("El código del empleado no puede ser guardado en blanco.", "SE30ISLR01"), 1110);
             }
-            // A header marked Borrado is neither saved nor deleted here, and an empty DataBaseBO
+            // A header marked Eliminado is neither saved nor deleted here, and an empty DataBaseBO
             // is returned.
-            if (objEvaluacionDesempenoXTrabajadorBO.Estado != GeneralBO.Estado.Borrado)
+            if (objEvaluacionDesempenoXTrabajadorBO.Estado != GeneralBO.Estado.Eliminado)
             {
                 // The header and all its children share one scope, so a failure in any child save
                 // undoes the header save as well.
                 using (var transaction = new TransactionScope(TransactionScopeOption.Required, new TimeSpan(1, 50, 00)))
                 {
-                    DataEstatica.Salvar(objEvaluacionDesempenoXTrabajadorBO, ObjDrararaTokenBO, out objRetorno);
+                    DataEstatica.Salvar(objEvaluacionDesempenoXTrabajadorBO, ObjDrararaTokenBO, ref objRetorno);
 
                     // Deleted child rows are handled before the remaining ones, so their row
                     // numbers are released before ObtenerRenglonQueOcupa and the later saves run.
                     for (var i = 0; i < objEvaluacionDesempenoXTrabajadorBO.NumeroDeHijosEliminados(); i++)
                     {
                         var renglonDependienteBOR = objEvaluacionDesempenoXTrabajadorBO.ObtenerRenglonEliminado(i);
-                        Actualizar(renglonDependienteBOR, ObjDrararaTokenBO);
-                        ObtenerRenglonQueOcupa(renglonDependienteBOR.Original.Pk_Reng_Num,
+                        Actualizar<EvaluacionDesempenoRenglonBO, DataBaseBO>(renglonDependienteBOR, ObjDrararaTokenBO);
+                        ObtenerRenglonQueOcupa<PK_EvaluacionDesempenoXTrabajadorBO, EvaluacionDesempenoXTrabajadorBO, PK_EvaluacionDesempenoRenglonBO, EvaluacionDesempenoRenglonBO>(renglonDependienteBOR.Original.Pk_Reng_Num,
                             objEvaluacionDesempenoXTrabajadorBO, ObjDrararaTokenBO);
                     }
 
@@ -47,10 +48,10 @@ namespace Drarara.Nomina.BusinessObjectRules
                     for (var i = (objEvaluacionDesempenoXTrabajadorBO.NumeroDeHijos() - 1); i >= 0; i--)
                     {
                         var renglonDependienteBOR = objEvaluacionDesempenoXTrabajadorBO.ObtenerRenglon(i);
-                        if (renglonDependienteBOR.TipoObjeto == GeneralBO.TipoObjeto.Relacion && renglonDependienteBOR.Estado !=
-                        GeneralBO.Estado.Borrado && !renglonDependienteBOR.Actualizado)
+                        if (renglonDependienteBOR.TipoObjeto == GeneralBO.TipoObjeto.Viejo && renglonDependienteBOR.Estado !=
+                        GeneralBO.Estado.Eliminado && !renglonDependienteBOR.Actualizado)
                         {
-                            Actualizar(renglonDependienteBOR, ObjDrararaTokenBO);
+                            Actualizar<EvaluacionDesempenoRenglonBO, DataBaseBO>(renglonDependienteBOR, ObjDrararaTokenBO);
                         }
                     }
                     // Composition children are saved after the relation children, and always,
@@ -58,10 +59,10 @@ namespace Drarara.Nomina.BusinessObjectRules
                     for (var i = (objEvaluacionDesempenoXTrabajadorBO.NumeroDeHijos() - 1); i >= 0; i--)
                     {
                         var renglonDependienteBOR = objEvaluacionDesempenoXTrabajadorBO.ObtenerRenglon(i);
-                        if (renglonDependienteBOR.TipoObjeto == GeneralBO.TipoObjeto.Composicion &&
-                            renglonDependienteBOR.Estado != GeneralBO.Estado.Borrado)
+                        if (renglonDependienteBOR.TipoObjeto == GeneralBO.TipoObjeto.Nuevo &&
+                            renglonDependienteBOR.Estado != GeneralBO.Estado.Eliminado)
                         {
-                            Actualizar(renglonDependienteBOR, ObjDrararaTokenBO);
+                            Actualizar<EvaluacionDesempenoRenglonBO, DataBaseBO>(renglonDependienteBOR, ObjDrararaTokenBO);
                         }
                     }
                     transaction.Complete();
@@ -77,7 +78,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static DataBaseBO ArmarActualizar(ExpLaboralRenglonBO objExpLaboralRenglon, DrararaTokenBO ObjDrararaTokenBO)
         {
             var objRetorno = new DataBaseBO();
-            if (objExpLaboralRenglon.Estado == GeneralBO.Estado.Borrado)
+            if (objExpLaboralRenglon.Estado == GeneralBO.Estado.Eliminado)
             {
                 // The delete uses the key built from Original, so a row whose key fields were
                 // edited is still found by its stored key.
@@ -88,7 +89,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             {
                 // The extra false argument is passed to Salvar here but not in the header and
                 // assignment saves.
-                DataEstatica.Salvar(objExpLaboralRenglon, ObjDrararaTokenBO, out objRetorno, false);
+                DataEstatica.Salvar(objExpLaboralRenglon, ObjDrararaTokenBO, ref objRetorno, false);
             }
             // Marks the row as done so a parent's later pass will not save it again.
             objExpLaboralRenglon.Actualizado = true;
@@ -106,14 +107,14 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static DataBaseBO ArmarActualizar(ControlPolizaRenglonBO objControlPolizaRenglon, DrararaTokenBO ObjDrararaTokenBO)
         {
             var objRetorno = new DataBaseBO();
-            if (objControlPolizaRenglon.Estado == GeneralBO.Estado.Borrado)
+            if (objControlPolizaRenglon.Estado == GeneralBO.Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_ControlPolizaRenglonBO, ControlPolizaRenglonBO>(
                     new PK_ControlPolizaRenglonBO(objControlPolizaRenglon.Original), ObjDrararaTokenBO);
             }
             else
             {
-                DataEstatica.Salvar(objControlPolizaRenglon, ObjDrararaTokenBO, out objRetorno, false);
+                DataEstatica.Salvar(objControlPolizaRenglon, ObjDrararaTokenBO, ref objRetorno, false);
             }
             objControlPolizaRenglon.Actualizado = true;
             return objRetorno;
@@ -160,14 +161,14 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static DataBaseBO ArmarActualizar(AsignacionConceptoBO objAsignacionConceptoBO, DrararaTokenBO ObjDrararaTokenBO)
         {
             var objRetorno = new DataBaseBO();
-            if (objAsignacionConceptoBO.Estado == GeneralBO.Estado.Borrado)
+            if (objAsignacionConceptoBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_AsignacionConceptoBO, AsignacionConceptoBO>(
                         new PK_AsignacionConceptoBO(objAsignacionConceptoBO.Original), ObjDrararaTokenBO);
             }
             else
             {
-                DataEstatica.Salvar(objAsignacionConceptoBO, ObjDrararaTokenBO, out objRetorno);
+                DataEstatica.Salvar(objAsignacionConceptoBO, ObjDrararaTokenBO, ref objRetorno);
             }
             return objRetorno;
         }

@@ -1,6 +1,6 @@
 using System;
 using Drarara.Nomina.BusinessObject;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Business;
 using System.Data;
 using Drarara.Nomina.Exceptions;
 using Drarara.Nomina.Data;
@@ -131,7 +131,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 
                 //si la tabla es persistente en la base de datos
                 //Es persistente ya que las tablas esporadicas no se deben de guardar en la base de datos, sino que se deben de tener en memoria
-                if (objTablaValoresBO.TipoObjeto == GeneralBO.TipoObjeto.Persistente)
+                if (objTablaValoresBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo)
                 {
                     objDTablaValoresBO = DataEstatica.ObtenerListaDelObjeto<PK_TablaValoresRenglonBO, TablaValoresRenglonBO, PK_TablaValoresBO, TablaValoresBO>(objDTablaValoresBO,ObjDrararaTokenBO);
                 }
@@ -145,7 +145,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                     // Deleted persistent rows are also re-pointed so their delete reaches the
                     // right table.
                     if (objTablaValoresRenglonBO.Original.Pk_Co_Tabla != objTablaValoresBO.Pk_Co_Tabla 
-                        || objTablaValoresRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Persistente
+                        || objTablaValoresRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo
                         && objTablaValoresRenglonBO.Estado == GeneralBO.Estado.Eliminado)
                     {
                         objTablaValoresRenglonBO.Original.Pk_Co_Tabla = objTablaValoresBO.Pk_Co_Tabla;
@@ -156,7 +156,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                 for (int i = 0; i < objTablaValoresBO.NumeroDeHijosEliminados(); i++)
                 {
                     TablaValoresRenglonBO objTablaValoresRenglonBO = objTablaValoresBO.ObtenerRenglonEliminado(i);
-                    if (objTablaValoresRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Persistente)
+                    if (objTablaValoresRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo)
                     {
                         // Pk_Reng_Num is numbered from 1 and the list is indexed from 0, so row
                         // number 3 is read at index 2. The row is taken from the copy freshly
@@ -190,7 +190,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                 {
                     TablaValoresRenglonBO objTablaValoresRenglonBO = objTablaValoresBO.ObtenerRenglon(i);
                     objTablaValoresRenglonBO.Pk_Co_Tabla = objTablaValoresBO.Pk_Co_Tabla;
-                    if (objTablaValoresRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Persistente && objTablaValoresRenglonBO.Estado != GeneralBO.Estado.Eliminado)
+                    if (objTablaValoresRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo && objTablaValoresRenglonBO.Estado != GeneralBO.Estado.Eliminado)
                     {
                         if (!objTablaValoresRenglonBO.Actualizado)
                         {
@@ -205,7 +205,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                 {
                     TablaValoresRenglonBO objTablaValoresRenglonBO = objTablaValoresBO.ObtenerRenglon(i);
                     objTablaValoresRenglonBO.Pk_Co_Tabla = objTablaValoresBO.Pk_Co_Tabla;
-                    if (objTablaValoresRenglonBO.TipoObjeto != GeneralBO.TipoObjeto.Persistente && objTablaValoresRenglonBO.Estado != GeneralBO.Estado.Eliminado)
+                    if (objTablaValoresRenglonBO.TipoObjeto != GeneralBO.TipoObjeto.Viejo && objTablaValoresRenglonBO.Estado != GeneralBO.Estado.Eliminado)
                     {
                         DataEstatica.Salvar<TablaValoresRenglonBO>(objTablaValoresRenglonBO,ObjDrararaTokenBO, ref objDataBaseBO, false);
                     }

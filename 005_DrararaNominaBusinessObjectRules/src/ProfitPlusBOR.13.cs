@@ -1,15 +1,12 @@
 using System;
 using System.Transactions;
 using System.Data.SqlClient;
-using Drarara.Nomina.Base.Security;
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Data;
-using Drarara.Nomina.Exceptions.Data;
+using Drarara.Exceptions.Data;
 using Drarara.Nomina.Logger;
-using Drarara.Nomina.Exceptions.Business;
-using Drarara.Nomina.Exceptions.Security;
+using Drarara.Exceptions.Business;
 using Drarara.Nomina.Exceptions;
-using Drarara.Nomina.Utilities.Conversiones;
 
 namespace Drarara.Nomina.BusinessObjectRules
 {
@@ -36,7 +33,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         {
             DataBaseBO ObjDataBaseBO = new DataBaseBO();
 
-            if (objRequisicionDePersonalBO.Estado == GeneralBO.Estado.Eliminar)
+            if (objRequisicionDePersonalBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 // Deletion is looked up by the key in Original, the values as they were loaded, so
                 // a key edited since then does not point the delete at another row.
@@ -170,7 +167,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         {
             DataBaseBO ObjDataBaseBO = new DataBaseBO();
             //PASO 2: Vallida la transacción
-            if (objGenBeneficioSocialBO.Estado == GeneralBO.Estado.Eliminar)
+            if (objGenBeneficioSocialBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 // A run that is closed, or has a nonzero Inte_Num (tied to a transfer), cannot be
                 // deleted. The check comes before any write, so nothing is changed when it fails.
@@ -182,13 +179,13 @@ namespace Drarara.Nomina.BusinessObjectRules
 
             // A run with no lines cannot be saved. Deletes are exempt, since their lines are
             // removed just below.
-            if (objGenBeneficioSocialBO.NumeroDeHijos() == 0 && objGenBeneficioSocialBO.Estado != GeneralBO.Estado.Eliminar)
+            if (objGenBeneficioSocialBO.NumeroDeHijos() == 0 && objGenBeneficioSocialBO.Estado != GeneralBO.Estado.Eliminado)
             {
                 throw new DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema("No se puede guardar la generación de beneficio social sin beneficios asignados.", "SE30ISLR02"), 1110);
             }
 
 
-            if (objGenBeneficioSocialBO.Estado == GeneralBO.Estado.Eliminar)
+            if (objGenBeneficioSocialBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 // Lines are marked for removal before the transaction opens, so the run and its
                 // lines are deleted together inside the same transaction.
@@ -201,9 +198,9 @@ namespace Drarara.Nomina.BusinessObjectRules
             using (TransactionScope transactionScope = new TransactionScope(TransactionScopeOption.Required, new TimeSpan(1, 50, 0)))
             {
                 // Taken before the loop, because the loop itself writes to Pk_Co_GenBenSocial.
-                bool preConsecutivo = objGenBeneficioSocialBO.Pk_Co_GenBenSocial != 0 && objGenBeneficioSocialBO.Estado != GeneralBO.Estado.Eliminar;
+                bool preConsecutivo = objGenBeneficioSocialBO.Pk_Co_GenBenSocial != 0 && objGenBeneficioSocialBO.Estado != GeneralBO.Estado.Eliminado;
 
-                while (objGenBeneficioSocialBO.Pk_Co_GenBenSocial == 0 && objGenBeneficioSocialBO.Estado != GeneralBO.Estado.Eliminar)
+                while (objGenBeneficioSocialBO.Pk_Co_GenBenSocial == 0 && objGenBeneficioSocialBO.Estado != GeneralBO.Estado.Eliminado)
                 {
                     objGenBeneficioSocialBO = DataEstatica.ObtenerProximoConsecutivoProc(objGenBeneficioSocialBO, ObjDrararaTokenBO);
 
@@ -225,13 +222,13 @@ namespace Drarara.Nomina.BusinessObjectRules
                 }
 
                 // Salva por si habia cargado el consecutivo
-                if (preConsecutivo && objGenBeneficioSocialBO.Estado != GeneralBO.Estado.Eliminar)
+                if (preConsecutivo && objGenBeneficioSocialBO.Estado != GeneralBO.Estado.Eliminado)
                 {
                     // Salva un objeto GenBeneficioSocial
                     DataEstatica.Salvar(objGenBeneficioSocialBO, ObjDrararaTokenBO, ref ObjDataBaseBO);
                 }
 
-                if (objGenBeneficioSocialBO.Estado == GeneralBO.Estado.Eliminar)
+                if (objGenBeneficioSocialBO.Estado == GeneralBO.Estado.Eliminado)
                 {
                     DataEstatica.Borrar<PK_GenBeneficioSocialBO, GenBeneficioSocialBO>(new PK_GenBeneficioSocialBO(objGenBeneficioSocialBO.Original), ObjDrararaTokenBO);
                 }

@@ -148,7 +148,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             }
             else
             {
-                throw new Exceptions.Business.DrararaBusinessException("GenBeneficioSocialBOR", "Debe crear un beneficio social, para poder Generar Beneficios Sociales.", 5000);
+                throw new Drarara.Exceptions.Business.DrararaBusinessException("GenBeneficioSocialBOR", "Debe crear un beneficio social, para poder Generar Beneficios Sociales.", 5000);
             }
             return objGenBeneficioSocialBO;
         }
@@ -180,7 +180,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 
                     DataBaseBO objDataBaseBO = new DataBaseBO();
                     DataEstatica.Salvar<GenBeneficioSocialBO>(objGenBeneficioSocialBO, ObjDrararaTokenBO, ref objDataBaseBO, true);
-                    objGenBeneficioSocialBO.ActualizarObjetoBaseDesdeObjeto(objDataBaseBO);
+                    objGenBeneficioSocialBO.ActualizarObjetoBaseDesdeObjeto(objDataBaseBO, true);
                     // The saved state becomes the new baseline, so later change tracking compares
                     // against what is now stored.
                     objGenBeneficioSocialBO.ReiniciarObjetoViejo();
@@ -319,7 +319,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             // A run whose Inte_Num is already set on the object is refused before any query runs.
             if (objGenBeneficioSocialBO.Inte_Num != 0)
             {
-                throw new Exceptions.Business.DrararaBusinessException("GenBeneficioSocialBOR", "El registro se encuentra asociado a una Transferencia con Profit Administrativo, no se podrá reabrir el registro.", 5001);
+                throw new Drarara.Exceptions.Business.DrararaBusinessException("GenBeneficioSocialBOR", "El registro se encuentra asociado a una Transferencia con Profit Administrativo, no se podrá reabrir el registro.", 5001);
             }
             GenericoBO objGenericoBO = new GenericoBO();
             objGenericoBO.NombreSp = "pActualizarCamposGenBeneficioSocial";

@@ -49,7 +49,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             if (objReglaIntegracionBO.Estado == GeneralBO.Estado.Eliminado)
                 DataEstatica.Borrar<PK_ReglaIntegracionBO, ReglaIntegracionBO>(new PK_ReglaIntegracionBO(objReglaIntegracionBO.Original), ObjDrararaTokenBO);
             else
-                DataEstatica.Salvar<ReglaIntegracionBO>(objReglaIntegracionBO, ObjDrararaTokenBO, out oDatabaseBO, true);
+                DataEstatica.Salvar<ReglaIntegracionBO>(objReglaIntegracionBO, ObjDrararaTokenBO, ref oDatabaseBO, true);
 
             return oDatabaseBO;
         }
@@ -70,7 +70,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             if (objMapaBO.Estado == GeneralBO.Estado.Eliminado)
                 DataEstatica.Borrar<PK_MapaBO, MapaBO>(new PK_MapaBO(objMapaBO.Original), ObjDrararaTokenBOMaster);
             else
-                DataEstatica.Salvar<MapaBO>(objMapaBO, ObjDrararaTokenBOMaster, out oDatabaseBO, true);
+                DataEstatica.Salvar<MapaBO>(objMapaBO, ObjDrararaTokenBOMaster, ref oDatabaseBO, true);
 
             return oDatabaseBO;
         }
@@ -143,7 +143,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             {
                 // Unlike the other ArmarActualizar overloads, this Salvar call passes no trailing
                 // true argument.
-                DataEstatica.Salvar<TablaValoresRenglonBO>(objTablaValoresRenglon, ObjDrararaTokenBO, out oDataBaseBO);
+                DataEstatica.Salvar<TablaValoresRenglonBO>(objTablaValoresRenglon, ObjDrararaTokenBO, ref oDataBaseBO);
             }
 
             // Set on both the delete and the save path, so callers can see the row was processed
@@ -270,7 +270,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 
                         // The first overlapping pair found stops validation; later overlaps are
                         // not reported.
-                        throw new Exceptions.Business.DrararaBusinessException("BOR",
+                        throw new Drarara.Exceptions.Business.DrararaBusinessException("BOR",
                                 GeneralBOMetodos.MensajeSistema(
                                 "El rango del renglón " + index.ToString().Trim() + " contiene valores del rango del renglón " + i.ToString().Trim() + ".", 
                                 "SE30ISLR03"), 1110);

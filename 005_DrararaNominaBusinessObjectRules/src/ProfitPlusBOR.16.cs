@@ -9,9 +9,8 @@ namespace Drarara.Nomina.BusinessObjectRules
     using System.Transactions;
     using Drarara.Nomina.BusinessObject;
     using Drarara.Nomina.Data;
-    using Drarara.Nomina.Exceptions.Business;
-    using Drarara.Nomina.Exceptions.Data;
-    using Drarara.Nomina.Exceptions.Interfaz;
+    using Drarara.Exceptions.Business;
+    using Drarara.Exceptions.Data;
 
     /// <summary>
     /// Clase estática que se usa para migrar aplicaciones que están hechas con profitPlus (sistema anterior a drarara).
@@ -45,13 +44,13 @@ namespace Drarara.Nomina.BusinessObjectRules
             if (objTarifaIslrBO.NumeroDeHijos() == 0 && objTarifaIslrBO.Estado == GeneralBO.Estado.Modificado)
             {
                 // An empty set of rows is rejected only when the state is Modificado. A table in
-                // the Borrado state may have zero rows.
+                // the Eliminado state may have zero rows.
                 throw new DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema("No se puede salvar una tarifa I.S.L.R. sin renglones", "SE30ISLR02"), 0x456);
             }
             //Validar que el renglon no tenga datos de los que se guardan en los renglones
             ValidarRangoRenglones(objTarifaIslrBO);
             //Borrar
-            if (objTarifaIslrBO.Estado == GeneralBO.Estado.Borrado)
+            if (objTarifaIslrBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 // For a deleted rate table, its rows are marked as eliminated here, before the
                 // transaction starts. The eliminated-rows loop below then removes them from the
@@ -64,17 +63,17 @@ namespace Drarara.Nomina.BusinessObjectRules
             {
                 #region Tarifa_IslrBO
                 //Actualizar(Se evalúa el estado de objeto sólo para actualizarlo)
-                if (objTarifaIslrBO.Estado != GeneralBO.Estado.Borrado)
+                if (objTarifaIslrBO.Estado != GeneralBO.Estado.Eliminado)
                 {
                     try
                     {
                         // A missing-primary-key error from the data layer is turned into a
                         // business message about a duplicate code or type.
-                        DataEstatica.Salvar<TarifaIslrBO>(objTarifaIslrBO, ObjDrararaTokenBO, out retorno, true);
+                        DataEstatica.Salvar<TarifaIslrBO>(objTarifaIslrBO, ObjDrararaTokenBO, ref retorno, true);
                     }
                     catch (DrararaDataMissingPrimaryKeyException)
                     {
-                        throw new DrararaConstraintException("ProfitPlusBOR", "ArmarActualizar", "No se puede actualizar el registro ya que existe un registro con el mismo código ó con el mismo tipo.\n\n");
+                        throw new DrararaConstraintException("ProfitPlusBOR", "ArmarActualizar", "No se puede actualizar el registro ya que existe un registro con el mismo código ó con el mismo tipo.\n\n", 1110);
                     }
                     catch { throw; }
                 }
@@ -91,7 +90,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                 // eliminated rows against.
                 TarifaIslrBO objtarifaalmacenada = new TarifaIslrBO(objPkTarifaAlmacenada);
                 // Only a persistent rate table has rows in the database to load.
-                if (objTarifaIslrBO.TipoObjeto == GeneralBO.TipoObjeto.Persistente)
+                if (objTarifaIslrBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo)
                 {
                     objtarifaalmacenada = DataEstatica.ObtenerListaDelObjeto<PK_TarifaIslrRenglonBO, TarifaIslrRenglonBO, PK_TarifaIslrBO, TarifaIslrBO>(objtarifaalmacenada, ObjDrararaTokenBO);
                 }
@@ -99,7 +98,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                 for (int i = 0; i < objTarifaIslrBO.NumeroDeHijos(); i++)
                 {
                     TarifaIslrRenglonBO renglon = objTarifaIslrBO.ObtenerRenglon(i);
-                    if (renglon.TipoObjeto == GeneralBO.TipoObjeto.Persistente && renglon.Estado == GeneralBO.Estado.Modificado)
+                    if (renglon.TipoObjeto == GeneralBO.TipoObjeto.Viejo && renglon.Estado == GeneralBO.Estado.Modificado)
                     {
                         // A modified persistent row gets the parent's current code as its original
                         // key. If the table's code was changed, the row then keeps its link to the
@@ -111,7 +110,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                 for (int i = 0; i < objTarifaIslrBO.NumeroDeHijosEliminados(); i++)
                 {
                     TarifaIslrRenglonBO elimrenglon = objTarifaIslrBO.ObtenerRenglonEliminado(i);
-                    if (elimrenglon.TipoObjeto == GeneralBO.TipoObjeto.Persistente)
+                    if (elimrenglon.TipoObjeto == GeneralBO.TipoObjeto.Viejo)
                     {
                         // se obtiene el renglon de la tarifa
                         TarifaIslrRenglonBO ren = objtarifaalmacenada.ObtenerRenglon(elimrenglon.Original.Pk_Reng_Num - 1);
@@ -141,9 +140,9 @@ namespace Drarara.Nomina.BusinessObjectRules
                 while (--i1 >= 0)
                 {
                     TarifaIslrRenglonBO renglon = objTarifaIslrBO.ObtenerRenglon(i1);
-                    // A row added in this session is NoPersistente, so this pass skips it. Those
+                    // A row added in this session is Nuevo, so this pass skips it. Those
                     // rows are inserted by the next loop, after the updates.
-                    if (renglon.TipoObjeto == GeneralBO.TipoObjeto.Persistente && renglon.Estado == GeneralBO.Estado.Modificado && !renglon.Actualizado)
+                    if (renglon.TipoObjeto == GeneralBO.TipoObjeto.Viejo && renglon.Estado == GeneralBO.Estado.Modificado && !renglon.Actualizado)
                     {
                         Actualizar<TarifaIslrRenglonBO, DataBaseBO>(renglon, ObjDrararaTokenBO);
                     }
@@ -154,14 +153,14 @@ namespace Drarara.Nomina.BusinessObjectRules
                     TarifaIslrRenglonBO renglon = objTarifaIslrBO.ObtenerRenglon(i);
                     // New rows are inserted last, once the deletions and updates have settled the
                     // row numbering.
-                    if (renglon.TipoObjeto == GeneralBO.TipoObjeto.NoPersistente && renglon.Estado == GeneralBO.Estado.Modificado)
+                    if (renglon.TipoObjeto == GeneralBO.TipoObjeto.Nuevo && renglon.Estado == GeneralBO.Estado.Modificado)
                     {
                         Actualizar<TarifaIslrRenglonBO, DataBaseBO>(renglon, ObjDrararaTokenBO);
                     }
                 }
                 #endregion
                 //Borrar
-                if (objTarifaIslrBO.Estado == GeneralBO.Estado.Borrado)
+                if (objTarifaIslrBO.Estado == GeneralBO.Estado.Eliminado)
                 {
                     // The header row is deleted last, after its rows. It uses the key of the
                     // original object, so it still matches the stored code even if the code was
@@ -192,13 +191,13 @@ namespace Drarara.Nomina.BusinessObjectRules
             //Creando la instancia de salida
             DataBaseBO retorno = new DataBaseBO();
 
-            if (objResumenRequisicionPersonalRenglonBO.Estado == GeneralBO.Estado.Borrado)
+            if (objResumenRequisicionPersonalRenglonBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_ResumenRequisicionPersonalRenglonBO, ResumenRequisicionPersonalRenglonBO>(new PK_ResumenRequisicionPersonalRenglonBO(objResumenRequisicionPersonalRenglonBO.Original), ObjDrararaTokenBO);
             }
             else
             {
-                DataEstatica.Salvar<ResumenRequisicionPersonalRenglonBO>(objResumenRequisicionPersonalRenglonBO, ObjDrararaTokenBO, out retorno, false);
+                DataEstatica.Salvar<ResumenRequisicionPersonalRenglonBO>(objResumenRequisicionPersonalRenglonBO, ObjDrararaTokenBO, ref retorno, false);
             }
             // This marks the row as processed, whether it was deleted or saved. The tax-table save
             // loop checks Actualizado to skip such rows, so this flag looks like the same guard
@@ -222,13 +221,13 @@ namespace Drarara.Nomina.BusinessObjectRules
             //Creando la instancia de salida
             DataBaseBO retorno = new DataBaseBO();
 
-            if (objDotacionRenglon.Estado == GeneralBO.Estado.Borrado)
+            if (objDotacionRenglon.Estado == GeneralBO.Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_DotacionRenglonBO, DotacionRenglonBO>(new PK_DotacionRenglonBO(objDotacionRenglon.Original), ObjDrararaTokenBO);
             }
             else
             {
-                DataEstatica.Salvar<DotacionRenglonBO>(objDotacionRenglon, ObjDrararaTokenBO, out retorno, false);
+                DataEstatica.Salvar<DotacionRenglonBO>(objDotacionRenglon, ObjDrararaTokenBO, ref retorno, false);
             }
             // This marks the row as processed so that a later pass over the same object does not
             // save it again.
@@ -330,13 +329,13 @@ namespace Drarara.Nomina.BusinessObjectRules
             //Creando la instancia de salida
             DataBaseBO retorno = new DataBaseBO();
 
-            if (objReciboPdfGenBO.Estado == GeneralBO.Estado.Borrado)
+            if (objReciboPdfGenBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_ReciboPdfGenBO, ReciboPdfGenBO>(new PK_ReciboPdfGenBO(objReciboPdfGenBO.Original), ObjDrararaTokenBO);
             }
             else
             {
-                DataEstatica.Salvar<ReciboPdfGenBO>(objReciboPdfGenBO, ObjDrararaTokenBO, out retorno, true);
+                DataEstatica.Salvar<ReciboPdfGenBO>(objReciboPdfGenBO, ObjDrararaTokenBO, ref retorno, true);
             }
             return retorno;
         }

@@ -2,8 +2,7 @@ using System;
 using Drarara.Nomina.Data;
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Logger;
-using Drarara.Nomina.Exceptions.Security;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Business;
 using System.Transactions;
 using System.Data;
 
@@ -176,7 +175,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             else
             {
                 //Se valida que el prestamo detallado no este vacio en las ctas/abonos
-                if (objPrestamoDetalladoBO.CantidadCuotasEnLista < 1 && objPrestamoDetalladoBO.CantidadAbonosEnLista < 1 && objPrestamoDetalladoBO.Estado == GeneralBO.Estado.Nuevo)
+                if (objPrestamoDetalladoBO.CantidadCuotasEnLista < 1 && objPrestamoDetalladoBO.CantidadAbonosEnLista < 1 && objPrestamoDetalladoBO.Estado == GeneralBO.Estado.Modificado)
                 {
                     // Only a new loan with neither quotas nor payments is rejected. An existing
                     // loan may be saved with both lists empty.
@@ -248,22 +247,22 @@ namespace Drarara.Nomina.BusinessObjectRules
                         DataEstatica.Borrar<PK_PrestamoDetalladoRenglonBO, PrestamoDetalladoRenglonBO>(new PK_PrestamoDetalladoRenglonBO(objPrestamoDetalladoRenglonBO), ObjDrararaTokenBO);
                     }
 
-                    // Walks backwards. Only lines that are both Real and Nuevo are written here;
-                    // Real lines in other states are not saved by this method.
+                    // Walks backwards. Only lines that are both Viejo and Modificado are written here;
+                    // Viejo lines in other states are not saved by this method.
                     for (int i = objPrestamoDetalladoBO.NumeroDeHijos() - 1; i >= 0; i--)
                     {
                         PrestamoDetalladoRenglonBO objPrestamoDetalladoRenglonBO = objPrestamoDetalladoBO.ObtenerRenglon(i);
-                        if (objPrestamoDetalladoRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Real && objPrestamoDetalladoRenglonBO.Estado == GeneralBO.Estado.Nuevo)
+                        if (objPrestamoDetalladoRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo && objPrestamoDetalladoRenglonBO.Estado == GeneralBO.Estado.Modificado)
                         {
                             DataEstatica.Salvar(objPrestamoDetalladoRenglonBO, ObjDrararaTokenBO, ref objDataBaseBO, false);
                         }
                     }
 
-                    // Fantasma lines are saved whatever their Estado, after all Real inserts.
+                    // Nuevo lines are saved whatever their Estado, after all Viejo updates.
                     for (int i = 0; i < objPrestamoDetalladoBO.NumeroDeHijos(); i++)
                     {
                         PrestamoDetalladoRenglonBO objPrestamoDetalladoRenglonBO = objPrestamoDetalladoBO.ObtenerRenglon(i);
-                        if (objPrestamoDetalladoRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Fantasma)
+                        if (objPrestamoDetalladoRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Nuevo)
                         {
                             DataEstatica.Salvar(objPrestamoDetalladoRenglonBO, ObjDrararaTokenBO, ref objDataBaseBO, false);
                         }
@@ -407,7 +406,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                         // Actualizado == false skips lines already written during this save. For
                         // example, ArmarActualizar for policy lines sets that flag after writing a
                         // line.
-                        if (objEntrevistaRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Real && objEntrevistaRenglonBO.Estado == GeneralBO.Estado.Nuevo && objEntrevistaRenglonBO.Actualizado == false)
+                        if (objEntrevistaRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo && objEntrevistaRenglonBO.Estado == GeneralBO.Estado.Modificado && objEntrevistaRenglonBO.Actualizado == false)
                         {
 
                             {
@@ -420,9 +419,9 @@ namespace Drarara.Nomina.BusinessObjectRules
                     for (int i = objEntrevistaBO.NumeroDeHijos() - 1; i >= 0; i--)
                     {
                         EntrevistaRenglonBO objEntrevistaRenglonBO = objEntrevistaBO.ObtenerRenglon(i);
-                        // Unlike the loan save, Fantasma interview lines are written only when
+                        // Unlike the loan save, Nuevo interview lines are written only when
                         // their Estado is Nuevo.
-                        if (objEntrevistaRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Fantasma && objEntrevistaRenglonBO.Estado == GeneralBO.Estado.Nuevo)
+                        if (objEntrevistaRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Nuevo && objEntrevistaRenglonBO.Estado == GeneralBO.Estado.Modificado)
                         {
 
                             {

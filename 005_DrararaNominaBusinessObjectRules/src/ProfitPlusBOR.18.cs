@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Data;
-using Drarara.Nomina.Exceptions.BO;
 using System.Transactions;
 
 namespace Drarara.Nomina.BusinessObjectRules

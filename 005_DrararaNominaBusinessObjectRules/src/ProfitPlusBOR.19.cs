@@ -6,9 +6,9 @@ using System.Data;
 using System.DirectoryServices.AccountManagement;
 
 using Drarara.Nomina.BusinessObject;
-using Drarara.Nomina.Exceptions.Business;
-using Drarara.Nomina.Exceptions.Data;
-using Drarara.Nomina.Exceptions.General;
+using PistaBO = Drarara.Base.BusinessObjects.PistaBO;
+using Drarara.Exceptions.Business;
+using Drarara.Exceptions.Data;
 using Drarara.Nomina.Objeto;
 using Drarara.Nomina.Data;
 using Drarara.Nomina.Logger;
@@ -59,14 +59,14 @@ namespace Drarara.Nomina.BusinessObjectRules
             // database.
             if (campoValoresBO.Pk_Co_Var == string.Empty)
             {
-                throw new DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema("El código de la tabla de valores no puede ser guardado en blanco.", "SE30ISLR01"), (int)DrararaException.Types.General.General.Generic);
+                throw new DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema("El código de la tabla de valores no puede ser guardado en blanco.", "SE30ISLR01"), 1110);
             }
 
             // Only a new table needs at least one line. An existing table with zero lines passes
             // this check and simply saves no lines and writes no audit entries.
-            if (campoValoresBO.NumeroDeHijos() == 0 && campoValoresBO.Estado == GeneralBO.Estado.Nuevo)
+            if (campoValoresBO.NumeroDeHijos() == 0 && campoValoresBO.Estado == GeneralBO.Estado.Modificado)
             {
-                throw new DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema("No se puede salvar una tabla de valores sin renglones", "SE30ISLR02"), (int)DrararaException.Types.General.General.Generic);
+                throw new DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema("No se puede salvar una tabla de valores sin renglones", "SE30ISLR02"), 1110);
             }
 
             // Only the line saves run inside this scope. TransactionScopeOption.Required joins a
@@ -82,9 +82,9 @@ namespace Drarara.Nomina.BusinessObjectRules
                     // Lines are read by index from the last one down to the first, so the write
                     // order is the reverse of the list order.
                     CampoValoresRenglonBO objCampoValoresRenglonBO = campoValoresBO.ObtenerRenglon(i);
-                    // Lines of any other TipoObjeto are skipped, and so are lines marked Borrado.
+                    // Lines of any other TipoObjeto are skipped, and so are lines marked Eliminado.
                     // This loop never issues a delete.
-                    if (objCampoValoresRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.BusinessObject && objCampoValoresRenglonBO.Estado != GeneralBO.Estado.Borrado)
+                    if (objCampoValoresRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo && objCampoValoresRenglonBO.Estado != GeneralBO.Estado.Eliminado)
                     {
                         // Passes false as the last flag, while the header-level saves of concept,
                         // course plan and document type pass true. The ref argument collects the
@@ -102,11 +102,11 @@ namespace Drarara.Nomina.BusinessObjectRules
             //////////*********************INICIO DE SALVADO DE PISTAS BO******************///////////////
 
             //La pista es otro BO que va ligado al bo que esta actualizar en esta operación.
-            foreach (CampoValoresRenglonBO itemRenglon in campoValoresBO.ObtenerListaRenglonesInterna().Where(renglon => renglon.Estado != GeneralBO.Estado.Borrado).ToList<CampoValoresRenglonBO>())
+            foreach (CampoValoresRenglonBO itemRenglon in campoValoresBO.ObtenerListaRenglonesInterna().Where(renglon => renglon.Estado != GeneralBO.Estado.Eliminado).ToList<CampoValoresRenglonBO>())
             {
                 // Audit entries are written after the scope has been disposed, so they are not
                 // part of the line transaction. There is one entry for each line not marked
-                // Borrado, always with operation type 'M'.
+                // Eliminado, always with operation type 'M'.
                 PistaBO objPistaBO = new PistaBO();
                 objPistaBO.Maquina = drararaTokenBO.NombreMaquina;
                 objPistaBO.Usuario_id = drararaTokenBO.Usuario.Pk_Cod_Usuario;
@@ -185,7 +185,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             // result is not merged into the returned DataBaseBO.
             foreach (FechaCalendarioRotativoBO objFechaCalendarioRotativoBO in objCalendarioTrabajadorBO.Lista_Fechas)
             {
-                if (objFechaCalendarioRotativoBO.Estado != GeneralBO.Estado.Viejo)
+                if (objFechaCalendarioRotativoBO.Estado != GeneralBO.Estado.Inicial)
                 {
                     ArmarActualizar(objFechaCalendarioRotativoBO, ObjDrararaTokenBO);
                 }
@@ -302,7 +302,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         static DataBaseBO ArmarActualizar(ConceptoBO objConceptoBO, DrararaTokenBO ObjDrararaTokenBO)
         {
             DataBaseBO objDataBaseBO = new DataBaseBO();
-            if (objConceptoBO.Estado == GeneralBO.Estado.Borrado)
+            if (objConceptoBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 // The delete key is built from Original rather than from the current values. This
                 // way, a key edited before deletion still targets the stored row.
@@ -310,7 +310,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             }
             else
             {
-                // Saves any state other than Borrado with the flag set to true, the same as the
+                // Saves any state other than Eliminado with the flag set to true, the same as the
                 // course plan and document type saves.
                 DataEstatica.Salvar(objConceptoBO, ObjDrararaTokenBO, ref objDataBaseBO, true);
             }
@@ -408,7 +408,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         static DataBaseBO ArmarActualizar(PlanifCursoBO objPlanifCursoBO, DrararaTokenBO ObjDrararaTokenBO)
         {
             DataBaseBO objDataBaseBO = new DataBaseBO();
-            if (objPlanifCursoBO.Estado == GeneralBO.Estado.Borrado)
+            if (objPlanifCursoBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 // Deletes by the key taken from Original, so edits made to key fields before
                 // deletion do not change which row is removed.
@@ -434,9 +434,9 @@ namespace Drarara.Nomina.BusinessObjectRules
         static DataBaseBO ArmarActualizar(EntrevistaRenglonBO objEntrevistaRenglon, DrararaTokenBO ObjDrararaTokenBO)
         {
             DataBaseBO objDataBaseBO = new DataBaseBO();
-            if (objEntrevistaRenglon.Estado == GeneralBO.Estado.Borrado)
+            if (objEntrevistaRenglon.Estado == GeneralBO.Estado.Eliminado)
             {
-                // Deletes by the key taken from Original, for the same reason as the other Borrado
+                // Deletes by the key taken from Original, for the same reason as the other Eliminado
                 // branches.
                 DataEstatica.Borrar<PK_EntrevistaRenglonBO, EntrevistaRenglonBO>(new PK_EntrevistaRenglonBO(objEntrevistaRenglon.Original), ObjDrararaTokenBO);
             }
@@ -463,7 +463,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         static DataBaseBO ArmarActualizar(TasaBO objTasa, DrararaTokenBO ObjDrararaTokenBO)
         {
             DataBaseBO objDataBaseBO = new DataBaseBO();
-            if (objTasa.Estado == GeneralBO.Estado.Borrado)
+            if (objTasa.Estado == GeneralBO.Estado.Eliminado)
             {
                 // Deletes by the key taken from Original.
                 DataEstatica.Borrar<PK_TasaBO, TasaBO>(new PK_TasaBO(objTasa.Original), ObjDrararaTokenBO);
@@ -580,7 +580,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         static DataBaseBO ArmarActualizar(TipoDocumentoDigitalBO objTipoDocumentoDigitalBO, DrararaTokenBO ObjDrararaTokenBO)
         {
             DataBaseBO objDataBaseBO = new DataBaseBO();
-            if (objTipoDocumentoDigitalBO.Estado == GeneralBO.Estado.Borrado)
+            if (objTipoDocumentoDigitalBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 // Deletes by the key taken from Original, so a changed key does not redirect the
                 // delete.

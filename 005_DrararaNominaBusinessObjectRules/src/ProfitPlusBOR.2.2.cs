@@ -1,7 +1,6 @@
 using Drarara.Nomina.BusinessObject;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Business;
 using Drarara.Nomina.Data;
-using Drarara.BusinessObject;
 namespace Drarara.Nomina.BusinessObjectRules
 {
     public static partial class ProfitPlusBOR
@@ -72,7 +71,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static DataBaseBO ArmarActualizar(BeneficioSocialBO objBeneficioSocialBO, DrararaTokenBO ObjDrararaTokenBO)
         {
             DataBaseBO objRes = new DataBaseBO();
-            if (objBeneficioSocialBO.Estado == GeneralBO.Estado.EliminadoFisico)
+            if (objBeneficioSocialBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 // The key is built from Original, not from the current values.
                 DataEstatica.Borrar<PK_BeneficioSocialBO, BeneficioSocialBO>(new PK_BeneficioSocialBO (objBeneficioSocialBO.Original), ObjDrararaTokenBO);
@@ -81,7 +80,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             else
 
             {
-                DataEstatica.Salvar(objBeneficioSocialBO, ObjDrararaTokenBO, out objRes, true);
+                DataEstatica.Salvar(objBeneficioSocialBO, ObjDrararaTokenBO, ref objRes, true);
             }
 
             return objRes;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Data;
-using Drarara.Nomina.Exceptions.BO;
 using System.Text;
 using System.Transactions;
 
@@ -18,7 +17,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         /// </summary>
         private static ConfigurarCampoBO ArmarObtenerObjeto(PK_ConfigurarCampoBO objPk_ConfigurarCampoBO, DrararaTokenBO ObjDrararaTokenBO)
         {
-            ConfigurarCampoBO objConfigurarCampoBO = DataEstatica.ObtenerObjeto(objPk_ConfigurarCampoBO, ObjDrararaTokenBO);
+            ConfigurarCampoBO objConfigurarCampoBO = DataEstatica.ObtenerObjeto<PK_ConfigurarCampoBO, ConfigurarCampoBO>(objPk_ConfigurarCampoBO, ObjDrararaTokenBO);
 
             objConfigurarCampoBO.InicializarListaRenglones();
             ArmarListaConfigurarCampo(objConfigurarCampoBO, ObjDrararaTokenBO);
@@ -35,9 +34,9 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static ConfigurarCampoBO ArmarObtenerPrimero(PK_ConfigurarCampoBO objPk_ConfigurarCampoBO, DrararaTokenBO ObjDrararaTokenBO)
         {
 
-            objPk_ConfigurarCampoBO = DataEstatica.ObtenerPrimero(objPk_ConfigurarCampoBO, ObjDrararaTokenBO);
+            objPk_ConfigurarCampoBO = DataEstatica.ObtenerPrimero<PK_ConfigurarCampoBO, ConfigurarCampoBO>(objPk_ConfigurarCampoBO, ObjDrararaTokenBO);
 
-            ConfigurarCampoBO objConfigurarCampoBO = DataEstatica.ObtenerObjeto(objPk_ConfigurarCampoBO, ObjDrararaTokenBO);
+            ConfigurarCampoBO objConfigurarCampoBO = DataEstatica.ObtenerObjeto<PK_ConfigurarCampoBO, ConfigurarCampoBO>(objPk_ConfigurarCampoBO, ObjDrararaTokenBO);
 
             objConfigurarCampoBO.InicializarListaRenglones();
             ArmarListaConfigurarCampo(objConfigurarCampoBO, ObjDrararaTokenBO);
@@ -50,9 +49,9 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static ConfigurarCampoBO ArmarObtenerUltimo(PK_ConfigurarCampoBO objPk_ConfigurarCampoBO, DrararaTokenBO ObjDrararaTokenBO)
         {
 
-            objPk_ConfigurarCampoBO = DataEstatica.ObtenerUltimo(objPk_ConfigurarCampoBO, ObjDrararaTokenBO);
+            objPk_ConfigurarCampoBO = DataEstatica.ObtenerUltimo<PK_ConfigurarCampoBO, ConfigurarCampoBO>(objPk_ConfigurarCampoBO, ObjDrararaTokenBO);
 
-            ConfigurarCampoBO objConfigurarCampoBO = DataEstatica.ObtenerObjeto(objPk_ConfigurarCampoBO, ObjDrararaTokenBO);
+            ConfigurarCampoBO objConfigurarCampoBO = DataEstatica.ObtenerObjeto<PK_ConfigurarCampoBO, ConfigurarCampoBO>(objPk_ConfigurarCampoBO, ObjDrararaTokenBO);
 
             objConfigurarCampoBO.InicializarListaRenglones();
             ArmarListaConfigurarCampo(objConfigurarCampoBO, ObjDrararaTokenBO);
@@ -65,9 +64,9 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static ConfigurarCampoBO ArmarObtenerSiguiente(PK_ConfigurarCampoBO objPk_ConfigurarCampoBO, DrararaTokenBO ObjDrararaTokenBO)
         {
 
-            objPk_ConfigurarCampoBO = DataEstatica.ObtenerSiguiente(objPk_ConfigurarCampoBO, ObjDrararaTokenBO);
+            objPk_ConfigurarCampoBO = DataEstatica.ObtenerSiguiente<PK_ConfigurarCampoBO, ConfigurarCampoBO>(objPk_ConfigurarCampoBO, ObjDrararaTokenBO);
 
-            ConfigurarCampoBO objConfigurarCampoBO = DataEstatica.ObtenerObjeto(objPk_ConfigurarCampoBO, ObjDrararaTokenBO);
+            ConfigurarCampoBO objConfigurarCampoBO = DataEstatica.ObtenerObjeto<PK_ConfigurarCampoBO, ConfigurarCampoBO>(objPk_ConfigurarCampoBO, ObjDrararaTokenBO);
 
             objConfigurarCampoBO.InicializarListaRenglones();
             ArmarListaConfigurarCampo(objConfigurarCampoBO, ObjDrararaTokenBO);
@@ -80,9 +79,9 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static ConfigurarCampoBO ArmarObtenerAnterior(PK_ConfigurarCampoBO objPk_ConfigurarCampoBO, DrararaTokenBO ObjDrararaTokenBO)
         {
 
-            objPk_ConfigurarCampoBO = DataEstatica.ObtenerAnterior(objPk_ConfigurarCampoBO, ObjDrararaTokenBO);
+            objPk_ConfigurarCampoBO = DataEstatica.ObtenerAnterior<PK_ConfigurarCampoBO, ConfigurarCampoBO>(objPk_ConfigurarCampoBO, ObjDrararaTokenBO);
 
-            ConfigurarCampoBO objConfigurarCampoBO = DataEstatica.ObtenerObjeto(objPk_ConfigurarCampoBO, ObjDrararaTokenBO);
+            ConfigurarCampoBO objConfigurarCampoBO = DataEstatica.ObtenerObjeto<PK_ConfigurarCampoBO, ConfigurarCampoBO>(objPk_ConfigurarCampoBO, ObjDrararaTokenBO);
 
             objConfigurarCampoBO.InicializarListaRenglones();
             ArmarListaConfigurarCampo(objConfigurarCampoBO, ObjDrararaTokenBO);
@@ -103,7 +102,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             if (objConfigurarCampoBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 // Uses the original key, since the current key may have been edited since loading.
-                DataEstatica.Borrar(new PK_ConfigurarCampoBO(objConfigurarCampoBO.Original), ObjDrararaTokenBO);
+                DataEstatica.Borrar<PK_ConfigurarCampoBO, ConfigurarCampoBO>(new PK_ConfigurarCampoBO(objConfigurarCampoBO.Original), ObjDrararaTokenBO);
             }
             else
             {
@@ -129,14 +128,14 @@ namespace Drarara.Nomina.BusinessObjectRules
                                             }
                         }, ObjDrararaTokenBO);
 
-                        // The && binds tighter than ||, so every Real row is saved and a Virtual
+                        // The && binds tighter than ||, so every new row is saved and a stored
                         // row only when it is new.
                         for (int i = 0; i < objConfigurarCampoBO.NumeroDeHijos(); i++)
                         {
                             ConfigurarCampoRenglonBO objConfigurarCampoRenglonBO = objConfigurarCampoBO.ObtenerRenglon(i);
 
-                            if (objConfigurarCampoRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Real || objConfigurarCampoRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Virtual &&
-                                objConfigurarCampoRenglonBO.Estado == GeneralBO.Estado.Nuevo)
+                            if (objConfigurarCampoRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Nuevo || objConfigurarCampoRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo &&
+                                objConfigurarCampoRenglonBO.Estado == GeneralBO.Estado.Modificado)
                             {
                                 ProfitPlusBOR.Actualizar<ConfigurarCampoRenglonBO, DataBaseBO>(objConfigurarCampoRenglonBO, ObjDrararaTokenBO);
                             }
@@ -227,9 +226,9 @@ namespace Drarara.Nomina.BusinessObjectRules
                     objConfigurarCampoRenglonBO.Original = (ConfigurarCampoRenglonBO)objConfigurarCampoRenglonBO.Clonar();
                     // The copy's own Original is cleared so originals do not chain.
                     objConfigurarCampoRenglonBO.Original.Original = null;
-                    // Loaded rows are marked Virtual; on save a Virtual row is written back only
+                    // Loaded rows are marked Viejo; on save a stored row is written back only
                     // when it is new.
-                    objConfigurarCampoRenglonBO.TipoObjeto = GeneralBO.TipoObjeto.Virtual;
+                    objConfigurarCampoRenglonBO.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
 
                     objConfigurarCampoRenglonBO.Desactivar_OnPropertyChanged = false;
                     // The parent's notifications are muted while the row is added so adding a

@@ -10,12 +10,11 @@ using System.Transactions;
 using Drarara.Nomina.Data;
 using Drarara.Nomina.Logger;
 using Drarara.Nomina.Exceptions; 
-using Drarara.Nomina.Exceptions.Business;
-using Drarara.Nomina.Exceptions.Data;
+using Drarara.Exceptions.Business;
+using Drarara.Exceptions.Data;
 using Drarara.Nomina.BusinessObject;
-using Drarara.Nomina.BusinessObject.Util;
-using Drarara.Nomina.BusinessObject.GeneralBO;
-using Drarara.Seguridad.ActiveDirectory;
+using PistaBO = Drarara.Base.BusinessObjects.PistaBO;
+using static Drarara.Nomina.BusinessObject.GeneralBO;
 using Drarara.Seguridad;
 
 #endregion
@@ -48,9 +47,9 @@ namespace Drarara.Nomina.BusinessObjectRules
                 Estado oEstado = (Estado)oInfoPropiedad.GetValue(ObjetoBO, null);
                 oInfoPropiedad = tipo.GetProperty("TipoObjeto");
                 TipoObjeto oTipoObjeto = (TipoObjeto)oInfoPropiedad.GetValue(ObjetoBO, null);
-                // A field-by-field diff is built only for an already existing object in Normal
+                // A field-by-field diff is built only for an already existing object in Modificado
                 // state. New and logically deleted objects get an empty field list here.
-                if (oTipoObjeto == TipoObjeto.ObjetoExistente && oEstado == Estado.Normal)
+                if (oTipoObjeto == TipoObjeto.Viejo && oEstado == Estado.Modificado)
                 {
                     campos = ArmarCamposPista<T>(ObjetoBO);
                 }
@@ -62,11 +61,11 @@ namespace Drarara.Nomina.BusinessObjectRules
                 objPista.Pk_Tabla = GeneralBOMetodos.ObtenerTabla(ObjetoBO);
                 // A new object is always recorded as 'I', even if its state is also
                 // EliminadoLogicamente. Deletion is only checked after that.
-                if (oTipoObjeto == TipoObjeto.ObjetoNuevo)
+                if (oTipoObjeto == TipoObjeto.Nuevo)
                 {
                     objPista.Tipo_op = 'I';
                 }
-                else if (oEstado == Estado.EliminadoLogicamente)
+                else if (oEstado == Estado.Eliminado)
                 {
                     objPista.Tipo_op = 'E';
                 }
@@ -458,6 +457,36 @@ namespace Drarara.Nomina.BusinessObjectRules
             return objTR;
         }
 
+        /// <summary>
+        /// Once a stored row has been deleted, the stored row that the document now numbers
+        /// iRenglon is saved under that number; the number it held before is then free for the
+        /// row that follows, and so on down the list. Each row saved here is marked Actualizado.
+        /// </summary>
+        private static void ObtenerRenglonQueOcupa<PK, OBJ, PKR, OBJR>(int iRenglon, OBJ objPadre, DrararaTokenBO ObjDrararaTokenBO)
+            where OBJR : BaseBO, new()
+        {
+            PropertyInfo numero = typeof(OBJR).GetProperty("Pk_Reng_Num");
+            PropertyInfo original = typeof(OBJR).GetProperty("Original");
+            int iNumeroHijos = (int)typeof(OBJ).GetMethod("NumeroDeHijos").Invoke(objPadre, null);
+            for (int i = 0; i < iNumeroHijos; i++)
+            {
+                OBJR renglon = (OBJR)typeof(OBJ).GetMethod("ObtenerRenglon").Invoke(objPadre, new object[] { i });
+                object renglonOriginal = original.GetValue(renglon, null);
+                if ((int)numero.GetValue(renglon, null) != iRenglon || renglonOriginal == null ||
+                    !TipoObjeto.Viejo.Equals(typeof(OBJR).GetProperty("TipoObjeto").GetValue(renglon, null)) ||
+                    (bool)typeof(OBJR).GetProperty("Actualizado").GetValue(renglon, null))
+                {
+                    continue;
+                }
+                int iRenglonAnterior = (int)numero.GetValue(renglonOriginal, null);
+                if (iRenglonAnterior == iRenglon) { return; }
+                Actualizar<OBJR, DataBaseBO>(renglon, ObjDrararaTokenBO);
+                typeof(OBJR).GetProperty("Actualizado").SetValue(renglon, true, null);
+                ObtenerRenglonQueOcupa<PK, OBJ, PKR, OBJR>(iRenglonAnterior, objPadre, ObjDrararaTokenBO);
+                return;
+            }
+        }
+
         #endregion
 
         #region Codigo
@@ -690,7 +719,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 
             // A deletion uses the key taken from Original, so a key edited on the current instance
             // does not pick the row to delete.
-            if (objPersona.Estado == Estado.EliminadoLogicamente)
+            if (objPersona.Estado == Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_PersonaBO, PersonaBO>(new PK_PersonaBO(objPersona.Original), ObjDrararaTokenBO);
             }

@@ -1,8 +1,9 @@
 namespace Drarara.Nomina.BusinessObjectRules
 {
     using Drarara.Nomina.BusinessObject;
+    using PistaBO = Drarara.Base.BusinessObjects.PistaBO;
     using Drarara.Nomina.Data;
-    using Drarara.Nomina.Exceptions.Business;
+    using Drarara.Exceptions.Business;
     using Drarara.Nomina.Objeto.Usuario;
     using System;
     using System.Collections.Generic;
@@ -61,9 +62,9 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static DataBaseBO ArmarActualizar(CandidatoBO objCandidatoBO, DrararaTokenBO ObjDrararaTokenBO)
         {
             DataBaseBO objReturn = new DataBaseBO();
-            // A candidate marked Borrado is deleted by a key built from its Original values, so a
+            // A candidate marked Eliminado is deleted by a key built from its Original values, so a
             // key edited before deletion still finds the stored record.
-            if (objCandidatoBO.Estado == GeneralBO.Estado.Borrado)
+            if (objCandidatoBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_CandidatoBO, CandidatoBO>(new PK_CandidatoBO(objCandidatoBO.Original), ObjDrararaTokenBO);
             }
@@ -86,7 +87,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             {
                 objTrabajadorValoresBO = ObtenerListaVariables(ObjDrararaTokenBO, objTrabajadorValoresBO);
             } 
-            catch (Exceptions.Data.DrararaDataNotFoundException)
+            catch (Drarara.Exceptions.Data.DrararaDataNotFoundException)
             { }
             return objTrabajadorValoresBO;
         }
@@ -123,8 +124,8 @@ namespace Drarara.Nomina.BusinessObjectRules
         { }
 
         /// <summary>
-        /// Saves only detail rows whose state is Local inside one transaction, then writes one
-        /// audit-trail entry per Local row after the transaction has completed.
+        /// Saves only detail rows whose state is Modificado inside one transaction, then writes one
+        /// audit-trail entry per Modificado row after the transaction has completed.
         /// </summary>
         public static DataBaseBO ArmarActualizar(TrabajadorValoresBO trabajadorValoresBO, DrararaTokenBO drararaTokenBO)
         {
@@ -134,9 +135,9 @@ namespace Drarara.Nomina.BusinessObjectRules
             {
                 throw new DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema("El código de la tabla de valores no puede ser guardado en blanco.", "SE30ISLR01"), 1110);
             }
-            // An empty table is rejected only while its state is Local; in other states an empty
+            // An empty table is rejected only while its state is Modificado; in other states an empty
             // row list passes this check.
-            if (trabajadorValoresBO.NumeroDeHijos() == 0 && trabajadorValoresBO.Estado == GeneralBO.Estado.Local)
+            if (trabajadorValoresBO.NumeroDeHijos() == 0 && trabajadorValoresBO.Estado == GeneralBO.Estado.Modificado)
             {
                 throw new DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema("No se puede salvar una tabla de valores sin renglones", "SE30ISLR02"), 1110);
             }
@@ -152,8 +153,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                 for (int i = trabajadorValoresBO.NumeroDeHijos() - 1; i >= 0; i--)
                 {
                     TrabajadorValoresRenglonBO objRenglon = trabajadorValoresBO.ObtenerRenglon(i);
-                    if (objRenglon.TipoObjeto == GeneralBO.TipoObjeto.TipoDetalle &&
-                        objRenglon.Estado == GeneralBO.Estado.Local)
+                    if (objRenglon.TipoObjeto == GeneralBO.TipoObjeto.Viejo &&
+                        objRenglon.Estado == GeneralBO.Estado.Modificado)
                     {
                         // The last argument is false here, while the candidate save passes true.
                         DataEstatica.Salvar<TrabajadorValoresRenglonBO>(objRenglon, drararaTokenBO, ref objReturn, false);
@@ -166,7 +167,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 
             // Pista
             IEnumerable<TrabajadorValoresRenglonBO> query = from renglon in trabajadorValoresBO.ObtenerListaRenglonesInterna()
-                                                            where renglon.Estado == GeneralBO.Estado.Local
+                                                            where renglon.Estado == GeneralBO.Estado.Modificado
                                                             select renglon;
 
             List<TrabajadorValoresRenglonBO> modificados = query.ToList<TrabajadorValoresRenglonBO>();
@@ -206,7 +207,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             {
                 objTrabajadorValoresBO = DataEstatica.ObtenerListaDelObjeto<PK_TrabajadorValoresRenglonBO, TrabajadorValoresRenglonBO, PK_TrabajadorValoresBO, TrabajadorValoresBO>(objTrabajadorValoresBO, ObjDrararaTokenBO);
             }
-            catch (Exceptions.Data.DrararaDataNotFoundException)
+            catch (Drarara.Exceptions.Data.DrararaDataNotFoundException)
             { }
             catch (Exception Ex)
             {

@@ -3,9 +3,11 @@ using System.Data;
 using System.Linq;
 using Drarara.Nomina;
 using Drarara.Nomina.BusinessObject;
+using ExportarRegistroBO = Drarara.Base.BusinessObjects.ExportarRegistroBO;
+using EstadoProcesoBO = Drarara.BusinessObject.EstadoProcesoBO;
 using Drarara.Nomina.Exceptions;
-using Drarara.Nomina.Exceptions.Business;
-using Drarara.Nomina.Exceptions.Data;
+using Drarara.Exceptions.Business;
+using Drarara.Exceptions.Data;
 using System.Transactions;
 using Drarara.Seguridad;
 
@@ -315,9 +317,9 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 ReglaIntegracionBO obj = new ReglaIntegracionBO();
                                 obj = (ReglaIntegracionBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
                                 obj.Original = obj;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 Actualizar<ReglaIntegracionBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
                                 obj = null;
@@ -326,8 +328,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 CampoAdicionalBO obj = new CampoAdicionalBO();
                                 obj = (CampoAdicionalBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<CampoAdicionalBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -337,10 +339,10 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 TrabajadorBO obj = new TrabajadorBO();
                                 obj = (TrabajadorBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
                                 obj.ReasignarConceptos = false;
                                 obj.Original = obj;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 Actualizar<TrabajadorBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
                                 obj = null;
@@ -349,8 +351,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 BancoBO obj = new BancoBO();
                                 obj = (BancoBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<BancoBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -360,8 +362,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 CalendarioBO obj = new CalendarioBO();
                                 obj = (CalendarioBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<CalendarioBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -371,8 +373,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 CargoBO obj = new CargoBO();
                                 obj = (CargoBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<CargoBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -382,8 +384,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 CampoTrabajadorBO obj = new CampoTrabajadorBO();
                                 obj = (CampoTrabajadorBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<CampoTrabajadorBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -393,8 +395,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 ContratoBO obj = new ContratoBO();
                                 obj = (ContratoBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<ContratoBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -404,8 +406,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 DepartamentoBO obj = new DepartamentoBO();
                                 obj = (DepartamentoBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<DepartamentoBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -415,8 +417,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 TipoFichaBO obj = new TipoFichaBO();
                                 obj = (TipoFichaBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<TipoFichaBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -426,8 +428,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 UbicacionBO obj = new UbicacionBO();
                                 obj = (UbicacionBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<UbicacionBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -437,8 +439,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 ConceptoBO obj = new ConceptoBO();
                                 obj = (ConceptoBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<ConceptoBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -448,8 +450,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 GrupoConceptoBO obj = new GrupoConceptoBO();
                                 obj = (GrupoConceptoBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<GrupoConceptoBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -459,8 +461,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 AsignacionConceptoBO obj = new AsignacionConceptoBO();
                                 obj = (AsignacionConceptoBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<AsignacionConceptoBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -470,8 +472,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 ConstanteBO obj = new ConstanteBO();
                                 obj = (ConstanteBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<ConstanteBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -481,8 +483,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 AgrupacionBO obj = new AgrupacionBO();
                                 obj = (AgrupacionBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<AgrupacionBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -492,8 +494,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 CampoTrabajadorBO obj = new CampoTrabajadorBO();
                                 obj = (CampoTrabajadorBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<CampoTrabajadorBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -503,8 +505,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 VacacionBO obj = new VacacionBO();
                                 obj = (VacacionBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<VacacionBO, DataBaseProcBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -514,8 +516,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 NovedadesPorDiaBO obj = new NovedadesPorDiaBO();
                                 obj = (NovedadesPorDiaBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<NovedadesPorDiaBO, DataBaseProcBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -525,8 +527,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 NovedadesPorHoraBO obj = new NovedadesPorHoraBO();
                                 obj = (NovedadesPorHoraBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<NovedadesPorHoraBO, DataBaseProcBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -536,8 +538,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 AjusteDeValorXCampoBO obj = new AjusteDeValorXCampoBO();
                                 obj = (AjusteDeValorXCampoBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<AjusteDeValorXCampoBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -547,8 +549,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 TrabajadorValoresBO obj = new TrabajadorValoresBO();
                                 obj = (TrabajadorValoresBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<TrabajadorValoresBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -558,8 +560,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 CampoValoresBO obj = new CampoValoresBO();
                                 obj = (CampoValoresBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<CampoValoresBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -569,8 +571,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 UnidadTributariaBO obj = new UnidadTributariaBO();
                                 obj = (UnidadTributariaBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<UnidadTributariaBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -580,8 +582,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 TipoPrestamoBO obj = new TipoPrestamoBO();
                                 obj = (TipoPrestamoBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<TipoPrestamoBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -591,8 +593,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 TipoAusenciaBO obj = new TipoAusenciaBO();
                                 obj = (TipoAusenciaBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<TipoAusenciaBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -602,8 +604,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 TipoBeneficioSocialBO obj = new TipoBeneficioSocialBO();
                                 obj = (TipoBeneficioSocialBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<TipoBeneficioSocialBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -613,8 +615,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 EmpresaDeServicioBO obj = new EmpresaDeServicioBO();
                                 obj = (EmpresaDeServicioBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<EmpresaDeServicioBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -624,8 +626,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 CandidatoBO obj = new CandidatoBO();
                                 obj = (CandidatoBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<CandidatoBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -635,8 +637,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 CursoBO obj = new CursoBO();
                                 obj = (CursoBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<CursoBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -646,8 +648,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 PlanifCursoBO obj = new PlanifCursoBO();
                                 obj = (PlanifCursoBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<PlanifCursoBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -657,8 +659,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 TipoCursoBO obj = new TipoCursoBO();
                                 obj = (TipoCursoBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<TipoCursoBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;
@@ -668,8 +670,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 GrupoCampoBO obj = new GrupoCampoBO();
                                 obj = (GrupoCampoBO)ArmarObjetoFromDr(obj, dr, false, ObjDrararaTokenBO);
-                                obj.TipoObjeto = GeneralBO.TipoObjeto.Actualizar;
-                                obj.Estado = GeneralBO.Estado.MOD;
+                                obj.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
+                                obj.Estado = GeneralBO.Estado.Modificado;
                                 obj.Original = obj;
                                 Actualizar<GrupoCampoBO, DataBaseBO>(obj, ObjDrararaTokenBO);
                                 obj.Original = null;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using Drarara.Nomina.BusinessObject;
 using System.Reflection;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Business;
 using System.ComponentModel;
 using System.Data;
 using System.Transactions;
@@ -11,7 +11,7 @@ using Drarara.Nomina.Data;
 using Drarara.Nomina.Objeto.Usuario;
 using System.Data.Common;
 using Drarara.Nomina.Exceptions;
-using Drarara.Nomina.BusinessObject.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 namespace Drarara.Nomina.BusinessObjectRules
 {
     public static partial class ProfitPlusBOR
@@ -151,8 +151,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                                         }
                                     }
                                     break;
-                                case ColumnDomain.DateTimeNull:
-                                case ColumnDomain.DateNoNull:
+                                case ColumnDomain.DateTime:
+                                case ColumnDomain.SmallDateTime:
                                     if ((dr[columnAtr.ColumnName] is DBNull && columnAtr.Nullable))
                                     {
                                         // Null is assigned here, so the target property must
@@ -164,7 +164,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                                         AtributoPropiedad.SetValue(ObjBusinessObject, Convert.ToDateTime(dr[columnAtr.ColumnName]), null);
                                     }
                                     break;
-                                case ColumnDomain.Int:
+                                case ColumnDomain.Integer:
                                     if ((dr[columnAtr.ColumnName] is DBNull && columnAtr.Nullable))
                                     {
                                         AtributoPropiedad.SetValue(ObjBusinessObject, 0, null);
@@ -174,10 +174,10 @@ namespace Drarara.Nomina.BusinessObjectRules
                                         AtributoPropiedad.SetValue(ObjBusinessObject, Convert.ToInt32(dr[columnAtr.ColumnName]), null);
                                     }
                                     break;
-                                case ColumnDomain.Double:
+                                case ColumnDomain.Decimal:
                                     if ((dr[columnAtr.ColumnName] is DBNull && columnAtr.Nullable))
                                     {
-                                        // The Double domain is stored as decimal, so the zero for
+                                        // The Decimal domain is stored as decimal, so the zero for
                                         // a nullable null is a decimal zero to match the property
                                         // type.
                                         AtributoPropiedad.SetValue(ObjBusinessObject, (decimal)0, null);
@@ -187,7 +187,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                                         AtributoPropiedad.SetValue(ObjBusinessObject, Convert.ToDecimal(dr[columnAtr.ColumnName]), null);
                                     }
                                     break;
-                                case ColumnDomain.Money:
+                                case ColumnDomain.TimeStamp:
                                     //Conversion de monedas
                                     if (!(dr[columnAtr.ColumnName] is DBNull))
                                     {
@@ -270,11 +270,11 @@ namespace Drarara.Nomina.BusinessObjectRules
 
             // A policy control number of zero is rejected before any transaction opens, so nothing
             // is written for it.
-            if (objPolizaTrabajadorBO.Pk_Num_ContrPol == 0) throw new Drarara.Nomina.Exceptions.Business.DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema("El numero del control de póliza no puede ser 0.", "SE30ISLR01"), 1110);
+            if (objPolizaTrabajadorBO.Pk_Num_ContrPol == 0) throw new Drarara.Exceptions.Business.DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema("El numero del control de póliza no puede ser 0.", "SE30ISLR01"), 1110);
 
-            // An object still in its Original state has no changes and returns an empty result
-            // without opening a transaction.
-            if (objPolizaTrabajadorBO.Estado != GeneralBO.Estado.Original)
+            // An object marked Eliminado is not written and returns an empty result without
+            // opening a transaction.
+            if (objPolizaTrabajadorBO.Estado != GeneralBO.Estado.Eliminado)
             {
                 // The scope allows up to 1 hour 50 minutes, so the header and every line are saved
                 // or rolled back together.
@@ -299,7 +299,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                     for (int i = objPolizaTrabajadorBO.NumeroDeHijos() - 1; i >= 0; i--)
                     {
                         PolizaTrabajadorRenglonBO objDirPro = objPolizaTrabajadorBO.ObtenerRenglon(i);
-                        if (objDirPro.TipoObjeto == GeneralBO.TipoObjeto.Instanciado && objDirPro.Estado == GeneralBO.Estado.Nuevo) // Si el estado es nuevo quiere decir que es un objeto instanciado
+                        if (objDirPro.TipoObjeto == GeneralBO.TipoObjeto.Nuevo && objDirPro.Estado == GeneralBO.Estado.Modificado) // Si el estado es nuevo quiere decir que es un objeto instanciado
                         {
                             // Lines already saved during the deletion step carry the Actualizado
                             // flag and are not saved a second time.
@@ -314,9 +314,9 @@ namespace Drarara.Nomina.BusinessObjectRules
                     for (int i = objPolizaTrabajadorBO.NumeroDeHijos() - 1; i >= 0; i--)
                     {
                         PolizaTrabajadorRenglonBO objDirPro = objPolizaTrabajadorBO.ObtenerRenglon(i);
-                        // Only lines that were loaded from the database and remain unchanged are
-                        // saved here; new lines were handled in the previous loop.
-                        if (objDirPro.TipoObjeto == GeneralBO.TipoObjeto.Original && objDirPro.Estado == GeneralBO.Estado.Original)
+                        // Only modified lines loaded from the database are saved here; new lines were
+                        // handled in the previous loop.
+                        if (objDirPro.TipoObjeto == GeneralBO.TipoObjeto.Viejo && objDirPro.Estado == GeneralBO.Estado.Modificado)
                         {
                             Actualizar<PolizaTrabajadorRenglonBO, DataBaseBO>(objDirPro, ObjDrararaTokenBO);
                         }
@@ -372,20 +372,20 @@ namespace Drarara.Nomina.BusinessObjectRules
                             }
                             else
                             {
-                                throw new Drarara.Nomina.Exceptions.Business.DrararaBusinessException("PolizaTrabajadorBOR", "No es posible realizar la transferencia, el trabajador " + item.Cod_Emp + " no tiene asociado el campo " + objPolizaTrabajadorBO.Trab_Campo + ".", 5000);
+                                throw new Drarara.Exceptions.Business.DrararaBusinessException("PolizaTrabajadorBOR", "No es posible realizar la transferencia, el trabajador " + item.Cod_Emp + " no tiene asociado el campo " + objPolizaTrabajadorBO.Trab_Campo + ".", 5000);
             
                             }
                         }
                     }
                     else
                     {
-                        throw new Drarara.Nomina.Exceptions.Business.DrararaBusinessException("PolizaTrabajadorBOR", "Debe asignar un valor en el Campo del Trabajador de Control de Pólizas antes de realizar la transferencia.", 5000);
+                        throw new Drarara.Exceptions.Business.DrararaBusinessException("PolizaTrabajadorBOR", "Debe asignar un valor en el Campo del Trabajador de Control de Pólizas antes de realizar la transferencia.", 5000);
                     }
                     
                 }
                 else
                 {
-                    throw new Drarara.Nomina.Exceptions.Business.DrararaBusinessException("PolizaTrabajadorBOR", "No existe registros para importar los datos.", 5000);
+                    throw new Drarara.Exceptions.Business.DrararaBusinessException("PolizaTrabajadorBOR", "No existe registros para importar los datos.", 5000);
                 };
                 // Complete is reached only after all employees were updated.
                 TS.Complete();

@@ -1,10 +1,10 @@
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Data;
-using Drarara.Nomina.Exceptions.Data;
+using Drarara.Exceptions.Data;
 using System.Data;
 using System.Transactions;
 using System;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Business;
 
 
 
@@ -73,7 +73,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                     {
                         CargoSueldoBO objCargoSueldoBO = objCargoBO.ObtenerRenglon(i);
 
-                        if (objCargoSueldoBO.TipoObjeto == GeneralBO.TipoObjeto.Original
+                        if (objCargoSueldoBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo
                             && objCargoSueldoBO.Estado == GeneralBO.Estado.Modificado
                             && !objCargoSueldoBO.Actualizado)
                         {

@@ -5,8 +5,8 @@ using System.DirectoryServices.AccountManagement;
 using System.Transactions;
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Data;
-using Drarara.Nomina.Exceptions.Business;
-using Drarara.Nomina.Exceptions.Data;
+using Drarara.Exceptions.Business;
+using Drarara.Exceptions.Data;
 using Drarara.Nomina.Logger;
 
 #endregion
@@ -21,7 +21,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             // A modified control with no lines is rejected before any transaction opens; new or
             // deleted controls are not checked here.
             if (objControlPolizaBO.NumeroDeHijos() == 0 &&
-                objControlPolizaBO.Estado == GeneralBO.Estado.MODIFICADO)
+                objControlPolizaBO.Estado == GeneralBO.Estado.Modificado)
             {
                 //No se puede salvar un control de póliza si no tiene renglones
                 throw new DrararaBusinessException("BOR",
@@ -31,7 +31,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             }
             // Lines are dropped in memory first, so the deletion path below deletes only the
             // header through its original key.
-            if (objControlPolizaBO.Estado == GeneralBO.Estado.ELIMINADO)
+            if (objControlPolizaBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 objControlPolizaBO.Eliminar_TodosRenglones();
             }
@@ -43,12 +43,12 @@ namespace Drarara.Nomina.BusinessObjectRules
                 // True only for a new, non-deleted control that enters the numbering loop; such a
                 // control is saved inside the loop, so the save below is skipped for it to avoid
                 // inserting it twice.
-                var esEliminado = objControlPolizaBO.Pk_Num_Contrpol == 0 && objControlPolizaBO.Estado != GeneralBO.Estado.ELIMINADO;
+                var esEliminado = objControlPolizaBO.Pk_Num_Contrpol == 0 && objControlPolizaBO.Estado != GeneralBO.Estado.Eliminado;
                 // Retries until an insert succeeds: each pass takes the next consecutive number
                 // and tries to save, and a duplicate key resets the number to zero so the loop
                 // asks again. A control that already has a number, or is being deleted, never
                 // enters.
-                while (objControlPolizaBO.Pk_Num_Contrpol == 0 && objControlPolizaBO.Estado != GeneralBO.Estado.ELIMINADO)
+                while (objControlPolizaBO.Pk_Num_Contrpol == 0 && objControlPolizaBO.Estado != GeneralBO.Estado.Eliminado)
                 {
                     objControlPolizaBO = DataEstatica.ObtenerProximoConsecutivoProc(objControlPolizaBO, ObjDrararaTokenBO);
                     try
@@ -64,11 +64,11 @@ namespace Drarara.Nomina.BusinessObjectRules
                 }
 
                 // Covers controls that already had a number and are being modified.
-                if (!esEliminado && objControlPolizaBO.Estado != GeneralBO.Estado.ELIMINADO)
+                if (!esEliminado && objControlPolizaBO.Estado != GeneralBO.Estado.Eliminado)
                 {
                     DataEstatica.Salvar(objControlPolizaBO, ObjDrararaTokenBO, ref objDataBaseBO, true);
                 }
-                if (objControlPolizaBO.Estado == GeneralBO.Estado.ELIMINADO)
+                if (objControlPolizaBO.Estado == GeneralBO.Estado.Eliminado)
                 {
                     // Uses the original key so a control whose key was edited is deleted by the
                     // value stored in the database.
@@ -82,7 +82,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 
                     // Only an already stored control has database lines to load; a new one keeps
                     // the empty copy built above.
-                    if (objControlPolizaBO.TipoObjeto == GeneralBO.TipoObjeto.PERSISTENTE)
+                    if (objControlPolizaBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo)
                     {
                         try
                         {
@@ -98,8 +98,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                     for (int i = 0; i < objControlPolizaBO.NumeroDeHijos(); i++)
                     {
                         var objControlPolizaRenglonBO = objControlPolizaBO.ObtenerRenglon(i);
-                        if (objControlPolizaRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.PERSISTENTE &&
-                            objControlPolizaRenglonBO.Estado == GeneralBO.Estado.MODIFICADO)
+                        if (objControlPolizaRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo &&
+                            objControlPolizaRenglonBO.Estado == GeneralBO.Estado.Modificado)
                         {
                             objControlPolizaRenglonBO.Original.Pk_Num_Contrpol =
                                 objControlPolizaBO.Pk_Num_Contrpol;
@@ -111,7 +111,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                     for (int i = 0; i < objControlPolizaBO.NumeroDeHijosEliminados(); i++)
                     {
                         var objControlPolizaRenglonBO = objControlPolizaBO.ObtenerRenglonEliminado(i);
-                        if (objControlPolizaRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.PERSISTENTE)
+                        if (objControlPolizaRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo)
                         {
                             // Line numbers start at 1 while the list is zero-based: line 3 maps to
                             // index 2 of the freshly loaded database copy.
@@ -141,8 +141,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                     {
                         var objControlPolizaRenglonBO = objControlPolizaBO.ObtenerRenglon(j--);
                         objControlPolizaRenglonBO.Pk_Num_Contrpol = objControlPolizaBO.Pk_Num_Contrpol;
-                        if (objControlPolizaRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.PERSISTENTE
-                            && objControlPolizaRenglonBO.Estado == GeneralBO.Estado.MODIFICADO
+                        if (objControlPolizaRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo
+                            && objControlPolizaRenglonBO.Estado == GeneralBO.Estado.Modificado
                             && objControlPolizaRenglonBO.Actualizado == false)
                         {
                             Actualizar<ControlPolizaRenglonBO, DataBaseBO>(objControlPolizaRenglonBO,
@@ -155,8 +155,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                     {
                         var objControlPolizaRenglonBO = objControlPolizaBO.ObtenerRenglon(i);
                         objControlPolizaRenglonBO.Pk_Num_Contrpol = objControlPolizaBO.Pk_Num_Contrpol;
-                        if (objControlPolizaRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.NUEVO &&
-                            objControlPolizaRenglonBO.Estado == GeneralBO.Estado.MODIFICADO)
+                        if (objControlPolizaRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Nuevo &&
+                            objControlPolizaRenglonBO.Estado == GeneralBO.Estado.Modificado)
                         {
                             Actualizar<ControlPolizaRenglonBO, DataBaseBO>(objControlPolizaRenglonBO,
                                                                            ObjDrararaTokenBO);
@@ -268,7 +268,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         {
             DrararaTokenBO objLocalDrararaTokenBO = ObjDrararaTokenBO.ObtenerTokenMasterProfit();
             var objDataBaseDO = new DataBaseBO();
-            if (objUsuarioBO.Estado == GeneralBO.Estado.ELIMINADO)
+            if (objUsuarioBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_UsuarioBO, UsuarioBO>(new PK_UsuarioBO(objUsuarioBO.Original), objLocalDrararaTokenBO);
             }
@@ -282,7 +282,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static UsuarioBO ArmarObtenerObjeto(PK_UsuarioBO objPk_Usuario, DrararaTokenBO ObjDrararaTokenBO)
         {
             var objUsuarioBO = new UsuarioBO();
-            objUsuarioBO = DataEstatica.ObtenerObjeto(objPk_Usuario, ObjDrararaTokenBO.ObtenerTokenMasterProfit());
+            objUsuarioBO = DataEstatica.ObtenerObjeto<PK_UsuarioBO, UsuarioBO>(objPk_Usuario, ObjDrararaTokenBO.ObtenerTokenMasterProfit());
             return (objUsuarioBO);
         }
         private static UsuarioBO ArmarObtenerPrimero(PK_UsuarioBO objPk_Usuario, DrararaTokenBO ObjDrararaTokenBO)
@@ -291,38 +291,38 @@ namespace Drarara.Nomina.BusinessObjectRules
             var objUsuarioBO = new UsuarioBO();
             // Moves the key to the first record, then loads the full user for it; the last, next
             // and previous variants follow the same two steps.
-            objPk_Usuario = DataEstatica.ObtenerPrimero(objPk_Usuario, objLocalDrararaTokenBO);
-            objUsuarioBO = DataEstatica.ObtenerObjeto(objPk_Usuario, objLocalDrararaTokenBO);
+            objPk_Usuario = DataEstatica.ObtenerPrimero<PK_UsuarioBO, UsuarioBO>(objPk_Usuario, objLocalDrararaTokenBO);
+            objUsuarioBO = DataEstatica.ObtenerObjeto<PK_UsuarioBO, UsuarioBO>(objPk_Usuario, objLocalDrararaTokenBO);
             return (objUsuarioBO);
         }
         private static UsuarioBO ArmarObtenerUltimo(PK_UsuarioBO objPk_Usuario, DrararaTokenBO ObjDrararaTokenBO)
         {
             DrararaTokenBO objLocalDrararaTokenBO = ObjDrararaTokenBO.ObtenerTokenMasterProfit();
             var objUsuarioBO = new UsuarioBO();
-            objPk_Usuario = DataEstatica.ObtenerUltimo(objPk_Usuario, objLocalDrararaTokenBO);
-            objUsuarioBO = DataEstatica.ObtenerObjeto(objPk_Usuario, objLocalDrararaTokenBO);
+            objPk_Usuario = DataEstatica.ObtenerUltimo<PK_UsuarioBO, UsuarioBO>(objPk_Usuario, objLocalDrararaTokenBO);
+            objUsuarioBO = DataEstatica.ObtenerObjeto<PK_UsuarioBO, UsuarioBO>(objPk_Usuario, objLocalDrararaTokenBO);
             return (objUsuarioBO);
         }
         private static UsuarioBO ArmarObtenerSiguiente(PK_UsuarioBO objPk_Usuario, DrararaTokenBO ObjDrararaTokenBO)
         {
             DrararaTokenBO objLocalDrararaTokenBO = ObjDrararaTokenBO.ObtenerTokenMasterProfit();
             var objUsuarioBO = new UsuarioBO();
-            objPk_Usuario = DataEstatica.ObtenerSiguiente(objPk_Usuario, objLocalDrararaTokenBO);
-            objUsuarioBO = DataEstatica.ObtenerObjeto(objPk_Usuario, objLocalDrararaTokenBO);
+            objPk_Usuario = DataEstatica.ObtenerSiguiente<PK_UsuarioBO, UsuarioBO>(objPk_Usuario, objLocalDrararaTokenBO);
+            objUsuarioBO = DataEstatica.ObtenerObjeto<PK_UsuarioBO, UsuarioBO>(objPk_Usuario, objLocalDrararaTokenBO);
             return (objUsuarioBO);
         }
         private static UsuarioBO ArmarObtenerAnterior(PK_UsuarioBO objPk_Usuario, DrararaTokenBO ObjDrararaTokenBO)
         {
             DrararaTokenBO objLocalDrararaTokenBO = ObjDrararaTokenBO.ObtenerTokenMasterProfit();
             var objUsuarioBO = new UsuarioBO();
-            objPk_Usuario = DataEstatica.ObtenerAnterior(objPk_Usuario, objLocalDrararaTokenBO);
-            objUsuarioBO = DataEstatica.ObtenerObjeto(objPk_Usuario, objLocalDrararaTokenBO);
+            objPk_Usuario = DataEstatica.ObtenerAnterior<PK_UsuarioBO, UsuarioBO>(objPk_Usuario, objLocalDrararaTokenBO);
+            objUsuarioBO = DataEstatica.ObtenerObjeto<PK_UsuarioBO, UsuarioBO>(objPk_Usuario, objLocalDrararaTokenBO);
             return (objUsuarioBO);
         }
         private static bool ValidarSalvar(UsuarioBO objUsuarioBO, DrararaTokenBO ObjDrararaTokenBO)
         {
             // A new user needs either a password or a domain login; having either one is enough.
-            if (objUsuarioBO.TipoObjeto == GeneralBO.TipoObjeto.NUEVO &&
+            if (objUsuarioBO.TipoObjeto == GeneralBO.TipoObjeto.Nuevo &&
                 string.IsNullOrEmpty(objUsuarioBO.Pk_Password) &&
                 string.IsNullOrEmpty(objUsuarioBO.Ad_Login.Trim()))
             {

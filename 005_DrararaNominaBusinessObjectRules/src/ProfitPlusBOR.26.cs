@@ -5,8 +5,8 @@ namespace Drarara.Nomina.BusinessObjectRules
     using System.Transactions;
     using Drarara.Nomina.BusinessObject;
     using Drarara.Nomina.Data;
-    using Drarara.Nomina.Exceptions.Business;
-    using Drarara.Nomina.Exceptions.Data;
+    using Drarara.Exceptions.Business;
+    using Drarara.Exceptions.Data;
 
     /// <summary>
     /// Profit Plus BOR.
@@ -56,10 +56,10 @@ namespace Drarara.Nomina.BusinessObjectRules
  
             DataBaseBO objDataBaseBO = new DataBaseBO();
 
-            // A record in state Aprobado is treated here as one to delete, using the key taken
+            // A record in state Eliminado is treated here as one to delete, using the key taken
             // from Original rather than the current values. Every other state goes to the
             // numbering and save path.
-            if (objTransferirAlAdminBO.Estado == GeneralBO.Estado.Aprobado)
+            if (objTransferirAlAdminBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_TransferirAlAdminBO, TransferirAlAdminBO>(new PK_TransferirAlAdminBO(objTransferirAlAdminBO.Original), ObjDrararaTokenBO);
             }
@@ -205,20 +205,20 @@ namespace Drarara.Nomina.BusinessObjectRules
                 throw new DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema("El código de la planificacion no puede ser guardado en blanco.", "SE30ISLR01"), 1110);
             }
 
-            // When the parent is in state Aprobado, nothing is written at all and an empty
+            // When the parent is in state Eliminado, nothing is written at all and an empty
             // DataBaseBO is returned. Unlike the other entities, this path does not delete the
             // parent record.
-            if (objTrabajadorXCursoBO.Estado != GeneralBO.Estado.Aprobado)
+            if (objTrabajadorXCursoBO.Estado != GeneralBO.Estado.Eliminado)
             {
                 // All of the parent and line changes run under one Required scope, so they join a
                 // transaction the caller already has, or start one if there is none. If any step
                 // throws, Complete is never reached and none of the changes are committed.
                 using (TransactionScope objTransactionScope = new TransactionScope(TransactionScopeOption.Required, new TimeSpan(1, 50, 0)))
                 {
-                    // The parent is saved only when its state is Pendiente. Other states that are
-                    // not Aprobado still go through the line loops below without saving the
+                    // The parent is saved only when its state is Modificado. Other states that are
+                    // not Eliminado still go through the line loops below without saving the
                     // parent.
-                    if (objTrabajadorXCursoBO.Estado.Equals(GeneralBO.Estado.Pendiente))
+                    if (objTrabajadorXCursoBO.Estado.Equals(GeneralBO.Estado.Modificado))
                     {
                         DataEstatica.Salvar<TrabajadorXCursoBO>(objTrabajadorXCursoBO, ObjDrararaTokenBO, ref objDataBaseBO, true);
                     }
@@ -239,8 +239,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                     for (int i = objTrabajadorXCursoBO.NumeroDeHijos() - 1; i >= 0; i--)
                     {
                         TrabajadorXCursoRenglonBO objTrabajadorXCursoRenglonBO = objTrabajadorXCursoBO.ObtenerRenglon(i);
-                        if ((objTrabajadorXCursoRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Detalle) &&
-                            (objTrabajadorXCursoRenglonBO.Estado == GeneralBO.Estado.Pendiente) && (!objTrabajadorXCursoRenglonBO.Actualizado))
+                        if ((objTrabajadorXCursoRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo) &&
+                            (objTrabajadorXCursoRenglonBO.Estado == GeneralBO.Estado.Modificado) && (!objTrabajadorXCursoRenglonBO.Actualizado))
                         {
                             // Actualizar - el proveedor del TrabajadorXCurso se encarga de saber que tipo de operacion se le aplica a este renglón
                             Actualizar<TrabajadorXCursoRenglonBO, DataBaseBO>(objTrabajadorXCursoRenglonBO, ObjDrararaTokenBO);
@@ -251,8 +251,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                     for (int i = objTrabajadorXCursoBO.NumeroDeHijos() - 1; i >= 0; i--)
                     {
                         TrabajadorXCursoRenglonBO objTrabajadorXCursoRenglonBO = objTrabajadorXCursoBO.ObtenerRenglon(i);
-                        if ((objTrabajadorXCursoRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Operativo) &&
-                            (objTrabajadorXCursoRenglonBO.Estado == GeneralBO.Estado.Pendiente))
+                        if ((objTrabajadorXCursoRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Nuevo) &&
+                            (objTrabajadorXCursoRenglonBO.Estado == GeneralBO.Estado.Modificado))
                         {
                             // Actualizar - el proveedor del TrabajadorXCurso se encarga de saber que tipo de operacion se le aplica a este renglón
                             Actualizar<TrabajadorXCursoRenglonBO, DataBaseBO>(objTrabajadorXCursoRenglonBO, ObjDrararaTokenBO);
@@ -280,7 +280,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         {
             DataBaseBO objDataBaseBO = new DataBaseBO();
 
-            if (objPolizaFamiliarRenglon.Estado == GeneralBO.Estado.Aprobado)
+            if (objPolizaFamiliarRenglon.Estado == GeneralBO.Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_PolizaFamiliarRenglonBO, PolizaFamiliarRenglonBO>(new PK_PolizaFamiliarRenglonBO(objPolizaFamiliarRenglon.Original), ObjDrararaTokenBO);
             }
@@ -309,7 +309,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static DataBaseProcBO ArmarActualizar(GenBeneficioSocialRenglonesBO objGenBeneficioSocialRenglones, DrararaTokenBO ObjDrararaTokenBO)
         {
             DataBaseBO objDataBaseBO = new DataBaseBO();
-            if (objGenBeneficioSocialRenglones.Estado == GeneralBO.Estado.Aprobado)
+            if (objGenBeneficioSocialRenglones.Estado == GeneralBO.Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_GenBeneficioSocialRenglonesBO, GenBeneficioSocialRenglonesBO>(new PK_GenBeneficioSocialRenglonesBO(objGenBeneficioSocialRenglones.Original), ObjDrararaTokenBO);
             }
@@ -358,9 +358,9 @@ namespace Drarara.Nomina.BusinessObjectRules
             }
 
             objFeriadoBOObjetoEncontrado.ObjetoConfigurador = objFeriadoRecurrente;
-            // The holiday is reset as a Detalle object after it is loaded and its configurator is
+            // The holiday is reset as a stored (Viejo) object after it is loaded and its configurator is
             // attached.
-            objFeriadoBOObjetoEncontrado.ReiniciarObjeto(GeneralBO.TipoObjeto.Detalle);
+            objFeriadoBOObjetoEncontrado.ReiniciarObjetoViejo();
 
             return objFeriadoBOObjetoEncontrado;
         }
@@ -455,9 +455,9 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static DataBaseBO ArmarActualizar(CampoTrabajadorBO objCampoTrabajadorBO, DrararaTokenBO ObjDrararaTokenBO)
         {
             DataBaseBO objDataBaseBO = new DataBaseBO();
-            // Aprobado marks a record to delete, using the key from Original. Any other state
+            // Eliminado marks a record to delete, using the key from Original. Any other state
             // saves the record.
-            if (objCampoTrabajadorBO.Estado == GeneralBO.Estado.Aprobado)
+            if (objCampoTrabajadorBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_CampoTrabajadorBO, CampoTrabajadorBO>(new PK_CampoTrabajadorBO(objCampoTrabajadorBO.Original), ObjDrararaTokenBO);
             }
@@ -485,7 +485,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static DataBaseBO ArmarActualizar(UnidadTributariaBO objUnidadTributariaBO, DrararaTokenBO ObjDrararaTokenBO)
         {
             DataBaseBO objDataBaseBO = new DataBaseBO();
-            if (objUnidadTributariaBO.Estado == GeneralBO.Estado.Aprobado)
+            if (objUnidadTributariaBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_UnidadTributariaBO, UnidadTributariaBO>(new PK_UnidadTributariaBO(objUnidadTributariaBO.Original), ObjDrararaTokenBO);
             }

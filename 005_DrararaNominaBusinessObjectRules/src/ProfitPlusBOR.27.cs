@@ -4,8 +4,8 @@ using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Data;
 using System.Transactions;
 using Drarara.Nomina.Objeto.Usuario;
-using Drarara.Nomina.Exceptions.Business;
-using Drarara.Nomina.Exceptions.Data;
+using Drarara.Exceptions.Business;
+using Drarara.Exceptions.Data;
 using Drarara.Seguridad;
 using Drarara.Nomina.Exceptions;
 using Drarara.Nomina.Logger;
@@ -100,12 +100,12 @@ namespace Drarara.Nomina.BusinessObjectRules
 
 			// An active receipt must have at least one line; an eliminated receipt with no lines
 			// passes this check.
-			if(objReciboBO.NumeroDeHijos() == 0 && objReciboBO.Estado == TipoEstado.Activo)
+			if(objReciboBO.NumeroDeHijos() == 0 && objReciboBO.Estado == GeneralBO.Estado.Modificado)
 			{
-			    throw new DrararaBusinessException(TipoArchivo.BOR.ToString(), GeneralBOMetodos.MensajeSistema("No se puede salvar un recibo sin renglones","SE30ISLR02"), 1110);			
+			    throw new DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema("No se puede salvar un recibo sin renglones","SE30ISLR02"), 1110);			
 			}
 
-			if(objReciboBO.Estado == TipoEstado.Eliminado)
+			if(objReciboBO.Estado == GeneralBO.Estado.Eliminado)
 			{
 			    // Lines of an eliminated receipt are removed from the object before the
 			    // transaction, so the delete below works on a receipt without lines.
@@ -115,16 +115,16 @@ namespace Drarara.Nomina.BusinessObjectRules
 			// ITEM 6
 			using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required,TimeSpan.Zero))
 		    {
-				// cambioEnBase is false for an eliminated receipt or one whose TipoObjeto is
-				// Objeto; every line update below receives this same flag.
-				bool cambioEnBase = objReciboBO.Estado != TipoEstado.Eliminado && (objReciboBO.TipoObjeto != TipoObjeto.Objeto);
-				bool modificar = objReciboBO.Pk_Reci_Num == 0 && objReciboBO.Estado != TipoEstado.Eliminado;
+				// cambioEnBase is false for an eliminated receipt or a new one; every line update
+				// below receives this same flag.
+				bool cambioEnBase = objReciboBO.Estado != GeneralBO.Estado.Eliminado && (objReciboBO.TipoObjeto != GeneralBO.TipoObjeto.Nuevo);
+				bool modificar = objReciboBO.Pk_Reci_Num == 0 && objReciboBO.Estado != GeneralBO.Estado.Eliminado;
 
 				// Numbering loop: a receipt with Pk_Reci_Num 0 takes the next consecutive and
 				// keeps it only if no stored receipt has that key. A taken number is reset to 0 so
 				// the loop asks again; for example, if 15 already exists, 15 is dropped and 16 is
 				// tried. An eliminated receipt never enters.
-				while (objReciboBO.Pk_Reci_Num == 0 && objReciboBO.Estado != TipoEstado.Eliminado)
+				while (objReciboBO.Pk_Reci_Num == 0 && objReciboBO.Estado != GeneralBO.Estado.Eliminado)
 				{
 					objReciboBO = DataEstatica.ObtenerProximoConsecutivoProc<ReciboBO>(objReciboBO, ObjDrararaTokenBO);
 					
@@ -146,12 +146,12 @@ namespace Drarara.Nomina.BusinessObjectRules
 				
 				// modificar was captured before numbering, so a receipt that was just numbered and
 				// saved in the loop is not saved a second time here.
-				if (!modificar && objReciboBO.Estado != TipoEstado.Eliminado)
+				if (!modificar && objReciboBO.Estado != GeneralBO.Estado.Eliminado)
 				{
 					DataEstatica.Salvar<ReciboBO>(objReciboBO, ObjDrararaTokenBO, ref objDataBaseBO, true);               					
 				}
 
-				if (objReciboBO.Estado == TipoEstado.Eliminado)
+				if (objReciboBO.Estado == GeneralBO.Estado.Eliminado)
 				{
 					// The delete uses the key taken from Original, that is, the receipt as it was
 					// loaded.
@@ -162,10 +162,10 @@ namespace Drarara.Nomina.BusinessObjectRules
 					// Armar objeto Viejo
 					PK_ReciboBO pkReciboBOViejo = new PK_ReciboBO(objReciboBO);
 					// ReciboBOViejo holds the stored lines of the receipt; they are read only when
-					// the receipt's TipoObjeto is Seguridad, and Paso 1 looks up removed lines in
+					// the receipt is a stored one (Viejo), and Paso 1 looks up removed lines in
 					// that list.
 					ReciboBO ReciboBOViejo = new ReciboBO(pkReciboBOViejo);
-					if (objReciboBO.TipoObjeto == TipoObjeto.Seguridad)
+					if (objReciboBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo)
 						ReciboBOViejo = DataEstatica.ObtenerListaDelObjeto<PK_NominaBO, NominaBO, PK_ReciboBO, ReciboBO>(ReciboBOViejo, ObjDrararaTokenBO);
 
 					// Paso 0
@@ -175,7 +175,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 						// Paso 0: existing active lines get the receipt's number in Original as
 						// well, so their old key matches a receipt that may have just been
 						// numbered.
-						if (renglonActivo.TipoObjeto == TipoObjeto.Seguridad && renglonActivo.Estado == TipoEstado.Activo)
+						if (renglonActivo.TipoObjeto == GeneralBO.TipoObjeto.Viejo && renglonActivo.Estado == GeneralBO.Estado.Modificado)
 						{
 							renglonActivo.Original.Pk_Reci_Num = objReciboBO.Pk_Reci_Num;
 						}
@@ -185,7 +185,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 					for (int i = 0; i < objReciboBO.NumeroDeHijosEliminados(); i++)
 					{
 						NominaBO NominaBOEliminado = objReciboBO.ObtenerRenglonEliminado(i);
-						if (NominaBOEliminado.TipoObjeto == TipoObjeto.Seguridad)
+						if (NominaBOEliminado.TipoObjeto == GeneralBO.TipoObjeto.Viejo)
 						{
 							// Line numbers start at 1 while list positions start at 0, so line 3
 							// is found at index 2.
@@ -208,7 +208,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 					{
 						NominaBO NominaBO = objReciboBO.ObtenerRenglon(i);
 						NominaBO.Pk_Reci_Num = objReciboBO.Pk_Reci_Num;
-						if(NominaBO.TipoObjeto == TipoObjeto.Seguridad && NominaBO.Estado == TipoEstado.Activo && !NominaBO.Actualizado)
+						if(NominaBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo && NominaBO.Estado == GeneralBO.Estado.Modificado && !NominaBO.Actualizado)
 						{
 							Actualizar<NominaBO, DataBaseBO>(NominaBO, ObjDrararaTokenBO, cambioEnBase);
 						}
@@ -219,7 +219,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 					{
 						NominaBO NominaBO = objReciboBO.ObtenerRenglon(i);
 						NominaBO.Pk_Reci_Num = objReciboBO.Pk_Reci_Num;
-						if(NominaBO.TipoObjeto == TipoObjeto.Objeto && NominaBO.Estado == TipoEstado.Activo)
+						if(NominaBO.TipoObjeto == GeneralBO.TipoObjeto.Nuevo && NominaBO.Estado == GeneralBO.Estado.Modificado)
 						{
 							Actualizar<NominaBO, DataBaseBO>(NominaBO, ObjDrararaTokenBO, cambioEnBase);
 						}

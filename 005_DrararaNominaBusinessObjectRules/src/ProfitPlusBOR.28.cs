@@ -4,8 +4,8 @@ using System.Linq;
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Data;
 using System.Transactions;
-using Drarara.Nomina.Exceptions.Data;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Data;
+using Drarara.Exceptions.Business;
 using Drarara.Nomina.Logger;
 using System.Data;
 using Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent;
@@ -21,7 +21,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         {
             DataBaseBO objDataBaseBO = new DataBaseBO();
 
-            if (objCerrarNominaBO.Estado == GeneralBO.Estado.Borrar)
+            if (objCerrarNominaBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_CerrarNominaBO, CerrarNominaBO>(
                     new PK_CerrarNominaBO(objCerrarNominaBO.Original), ObjDrararaTokenBO);
@@ -31,11 +31,11 @@ namespace Drarara.Nomina.BusinessObjectRules
                 // isUpdate is taken before the key loop below fills Pk_Co_CerNomi, so it is true
                 // only for a record that already had a key; a new record is saved inside the loop
                 // and not saved again below.
-                bool isUpdate = objCerrarNominaBO.Pk_Co_CerNomi != 0 && objCerrarNominaBO.Estado != ProfitPlusPersistenteBO<PK_CerrarNominaBO, CerrarNominaBO>.Estado.Borrar;
+                bool isUpdate = objCerrarNominaBO.Pk_Co_CerNomi != 0 && objCerrarNominaBO.Estado != GeneralBO.Estado.Eliminado;
                 // Retries until a key sticks: if the saved key is reported missing, the key is
                 // reset to zero and a fresh consecutive is requested on the next pass. The loop
                 // has no retry limit, so a save that keeps failing this way never ends.
-                while (objCerrarNominaBO.Pk_Co_CerNomi == 0 && objCerrarNominaBO.Estado != ProfitPlusPersistenteBO<PK_CerrarNominaBO, CerrarNominaBO>.Estado.Borrar)
+                while (objCerrarNominaBO.Pk_Co_CerNomi == 0 && objCerrarNominaBO.Estado != GeneralBO.Estado.Eliminado)
                 {
                     // Each attempt gets its own scope, so fetching the consecutive and saving with
                     // it commit together; the timeout is 1 hour 50 minutes.
@@ -63,7 +63,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 
                 // Only records that arrived with a key are saved here; the Estado test repeats the
                 // one already inside isUpdate.
-                if (isUpdate && objCerrarNominaBO.Estado != ProfitPlusPersistenteBO<PK_CerrarNominaBO, CerrarNominaBO>.Estado.Borrar)
+                if (isUpdate && objCerrarNominaBO.Estado != GeneralBO.Estado.Eliminado)
                 {
                     DataEstatica.Salvar<CerrarNominaBO>(objCerrarNominaBO, ObjDrararaTokenBO, ref objDataBaseBO, true);
                 }
@@ -212,7 +212,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         {
             DataBaseBO objDataBaseBO = new DataBaseBO();
 
-            if (objCampoAdicionalBO.Estado == CampoAdicionalBO.Estado.Borrar)
+            if (objCampoAdicionalBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 // Deletion uses the key from Original, so a key edited on the current object does
                 // not change which row is removed.
@@ -244,7 +244,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             DataBaseBO objDataBaseBO = new DataBaseBO();
 
             // The delete key is built from Original, not from the current values.
-            if (objSeguridadIndustrialRenglon.Estado == SeguridadIndustrialRenglonBO.Estado.Borrar)
+            if (objSeguridadIndustrialRenglon.Estado == GeneralBO.Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_SeguridadIndustrialRenglonBO, SeguridadIndustrialRenglonBO>(new PK_SeguridadIndustrialRenglonBO(
                     objSeguridadIndustrialRenglon.Original), ObjDrararaTokenBO);
@@ -350,7 +350,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 
             DataBaseBO objDataBaseBO = new DataBaseBO();
 
-            if (objNovedadesPorDiaBO.Estado == NovedadesPorDiaBO.Estado.Borrar)
+            if (objNovedadesPorDiaBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_NovedadesPorDiaBO, NovedadesPorDiaBO>(new PK_NovedadesPorDiaBO(
                     objNovedadesPorDiaBO.Original), ObjDrararaTokenBO);
@@ -405,7 +405,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 
             // The date and overlap checks apply only to inserts and edits; deletes skip straight
             // to the receipt checks.
-            if (objNovedadesPorDiaBO.Estado != NovedadesPorDiaBO.Estado.Borrar)
+            if (objNovedadesPorDiaBO.Estado != GeneralBO.Estado.Eliminado)
             {
 
                 // Equal dates are allowed, so a single-day record with Desde equal to Hasta
@@ -444,11 +444,11 @@ namespace Drarara.Nomina.BusinessObjectRules
                 }
             }
 
-            // The receipt and closed-period checks run only for Privado objects; other object
+            // The receipt and closed-period checks run only for stored (Viejo) objects; other object
             // types skip them.
-            if (objNovedadesPorDiaBO.TipoObjeto == GeneralBO.TipoObjeto.Privado)
+            if (objNovedadesPorDiaBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo)
             {
-                if (objNovedadesPorDiaBO.Estado == NovedadesPorDiaBO.Estado.Borrar)
+                if (objNovedadesPorDiaBO.Estado == GeneralBO.Estado.Eliminado)
                 {
                     // Query is cleared first because the same GenericoBO is reused for each
                     // statement.
@@ -470,7 +470,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 
                 // Edits are blocked too when the record is on a receipt whose contract and
                 // emission date match the end date of a row in SNCERNOMI.
-                if (objNovedadesPorDiaBO.Estado == NovedadesPorDiaBO.Estado.Borrar || objNovedadesPorDiaBO.Estado == NovedadesPorDiaBO.Estado.Modificado)
+                if (objNovedadesPorDiaBO.Estado == GeneralBO.Estado.Eliminado || objNovedadesPorDiaBO.Estado == GeneralBO.Estado.Modificado)
                 {
                     objGenericoBO.Query.Remove(0, objGenericoBO.Query.Length);
                     objGenericoBO.Query.Append("SELECT COUNT(*) as numero FROM SNNOMI N INNER JOIN SNRECIBO R ON R.RECI_NUM = N.RECI_NUM INNER JOIN SNCERNOMI C ON C.FEC_FIN = R.FEC_EMIS AND C.CO_CONT = R.CO_CONT WHERE N.co_novedad_dia = " + objNovedadesPorDiaBO.Pk_Co_Novedad_Dia);
@@ -544,7 +544,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             {
                 // On delete, the header itself is not removed here; only the dates marked as
                 // changed are processed.
-                if (objCalendarioFijoBO.Estado != CalendarioFijoBO.Estado.Borrar)
+                if (objCalendarioFijoBO.Estado != GeneralBO.Estado.Eliminado)
                 {
                     DataEstatica.Salvar<CalendarioFijoBO>(objCalendarioFijoBO, ObjDrararaTokenBO, ref objDataBaseBO, false);
                 }
@@ -553,7 +553,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                 {
                     // Only dates whose state has changed are persisted; unchanged dates cause no
                     // database work.
-                    if (FechaCalendarioFijoActual.Estado != CalendarioFijoBO.Estado.NoHaCambiado)
+                    if (FechaCalendarioFijoActual.Estado != GeneralBO.Estado.Inicial)
                     {
                         // The DataBaseBO returned for each date is discarded; only the header's
                         // DataBaseBO is returned.

@@ -244,7 +244,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             // as constructed.
             DataBaseBO ObjDataBaseBO = new DataBaseBO();
 
-            if (objCursoBO.Estado == GeneralBO.Estado.Borrado)
+            if (objCursoBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 // The delete key is built from Original rather than the current values. That way
                 // the stored row is removed even if the key fields were edited before deleting.
@@ -252,7 +252,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             }
             else
             {
-                // Every state other than Borrado goes through Salvar, with the fourth argument
+                // Every state other than Eliminado goes through Salvar, with the fourth argument
                 // fixed to true.
                 DataEstatica.Salvar(objCursoBO, ObjDrararaTokenBO, ref ObjDataBaseBO, true);
             }
@@ -331,7 +331,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         {
             DataBaseBO ObjDataBaseBO = new DataBaseBO();
 
-            if (objCalendarioBO.Estado == GeneralBO.Estado.Borrado)
+            if (objCalendarioBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 // The key comes from Original, so an edited key still deletes the row that was
                 // read.
@@ -339,7 +339,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             }
             else
             {
-                // Every state other than Borrado is saved. The DataBaseBO result is only filled on
+                // Every state other than Eliminado is saved. The DataBaseBO result is only filled on
                 // this path.
                 DataEstatica.Salvar(objCalendarioBO, ObjDrararaTokenBO, ref ObjDataBaseBO, true);
             }
@@ -426,14 +426,14 @@ namespace Drarara.Nomina.BusinessObjectRules
             // On the delete path this is returned as constructed.
             DataBaseBO ObjDataBaseBO = new DataBaseBO();
 
-            if (objTipoBeneficioSocialBO.Estado == GeneralBO.Estado.Borrado)
+            if (objTipoBeneficioSocialBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 // The delete uses the key rebuilt from Original, not the current fields.
                 DataEstatica.Borrar<PK_TipoBeneficioSocialBO, TipoBeneficioSocialBO>(new PK_TipoBeneficioSocialBO(objTipoBeneficioSocialBO.Original), ObjDrararaTokenBO);
             }
             else
             {
-                // Every state other than Borrado is saved, and ObjDataBaseBO is filled through
+                // Every state other than Eliminado is saved, and ObjDataBaseBO is filled through
                 // ref.
                 DataEstatica.Salvar(objTipoBeneficioSocialBO, ObjDrararaTokenBO, ref ObjDataBaseBO, true);
             }

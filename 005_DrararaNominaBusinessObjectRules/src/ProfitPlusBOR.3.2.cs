@@ -1,7 +1,6 @@
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Data;
-using Drarara.Nomina.Exceptions.BO;
-using Drarara.Nomina.Exceptions.Data;
+using Drarara.Exceptions.Data;
 
 namespace Drarara.Nomina.BusinessObjectRules
 {
@@ -42,9 +41,9 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static CampoValoresBO ArmarObtenerPrimero(PK_CampoValoresBO objPK_CampoValoresBO, DrararaTokenBO ObjDrararaTokenBO)
         {
 
-            objPK_CampoValoresBO = DataEstatica.ObtenerPrimero(objPK_CampoValoresBO, ObjDrararaTokenBO);
+            objPK_CampoValoresBO = DataEstatica.ObtenerPrimero<PK_CampoValoresBO, CampoValoresBO>(objPK_CampoValoresBO, ObjDrararaTokenBO);
 
-            CampoValoresBO objCampoValoresBO = DataEstatica.ObtenerObjeto(objPK_CampoValoresBO, ObjDrararaTokenBO);
+            CampoValoresBO objCampoValoresBO = DataEstatica.ObtenerObjeto<PK_CampoValoresBO, CampoValoresBO>(objPK_CampoValoresBO, ObjDrararaTokenBO);
 
             return objCampoValoresBO;
         }
@@ -57,9 +56,9 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static CampoValoresBO ArmarObtenerUltimo(PK_CampoValoresBO objPK_CampoValoresBO, DrararaTokenBO ObjDrararaTokenBO)
         {
 
-            objPK_CampoValoresBO = DataEstatica.ObtenerUltimo(objPK_CampoValoresBO, ObjDrararaTokenBO);
+            objPK_CampoValoresBO = DataEstatica.ObtenerUltimo<PK_CampoValoresBO, CampoValoresBO>(objPK_CampoValoresBO, ObjDrararaTokenBO);
 
-            CampoValoresBO objCampoValoresBO = DataEstatica.ObtenerObjeto(objPK_CampoValoresBO, ObjDrararaTokenBO);
+            CampoValoresBO objCampoValoresBO = DataEstatica.ObtenerObjeto<PK_CampoValoresBO, CampoValoresBO>(objPK_CampoValoresBO, ObjDrararaTokenBO);
 
 
             return objCampoValoresBO;
@@ -73,9 +72,9 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static CampoValoresBO ArmarObtenerSiguiente(PK_CampoValoresBO objPK_CampoValoresBO, DrararaTokenBO ObjDrararaTokenBO)
         {
 
-            objPK_CampoValoresBO = DataEstatica.ObtenerSiguiente(objPK_CampoValoresBO, ObjDrararaTokenBO);
+            objPK_CampoValoresBO = DataEstatica.ObtenerSiguiente<PK_CampoValoresBO, CampoValoresBO>(objPK_CampoValoresBO, ObjDrararaTokenBO);
 
-            CampoValoresBO objCampoValoresBO = DataEstatica.ObtenerObjeto(objPK_CampoValoresBO, ObjDrararaTokenBO);
+            CampoValoresBO objCampoValoresBO = DataEstatica.ObtenerObjeto<PK_CampoValoresBO, CampoValoresBO>(objPK_CampoValoresBO, ObjDrararaTokenBO);
 
 
             return objCampoValoresBO;

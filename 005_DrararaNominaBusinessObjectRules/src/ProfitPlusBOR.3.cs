@@ -1,7 +1,6 @@
 using Drarara.Nomina.BusinessObject;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Business;
 using Drarara.Nomina.Data;
-using Drarara.BusinessObject;
 
 namespace Drarara.Nomina.BusinessObjectRules
 {
@@ -69,7 +68,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static DataBaseBO ArmarActualizar(TipoCursoBO objTipoCursoBO, DrararaTokenBO ObjDrararaTokenBO)
         {
             DataBaseBO objRes = new DataBaseBO();
-            if (objTipoCursoBO.Estado == GeneralBO.Estado.EliminadoFisico)
+            if (objTipoCursoBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_TipoCursoBO, TipoCursoBO>(new PK_TipoCursoBO (objTipoCursoBO.Original), ObjDrararaTokenBO);
             }
@@ -77,7 +76,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             else
 
             {
-                DataEstatica.Salvar(objTipoCursoBO, ObjDrararaTokenBO, out objRes, true);
+                DataEstatica.Salvar(objTipoCursoBO, ObjDrararaTokenBO, ref objRes, true);
             }
 
             return objRes;

@@ -2,7 +2,7 @@ using System;
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.BusinessObject.CuentaContableContServices;
 using Drarara.Nomina.Data;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Business;
 using Drarara.Nomina.Objeto.Usuario.Funciones;
 namespace Drarara.Nomina.BusinessObjectRules
 {
@@ -20,11 +20,11 @@ namespace Drarara.Nomina.BusinessObjectRules
             {
                 throw new DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema("El código del empleado no puede ser guardado en blanco.", "SE30ISLR01"), 1110);
             }
-            else if (objSeguridadIndustrialXTrabajadorBO.Estado != GeneralBO.Estado.Borrado)
+            else if (objSeguridadIndustrialXTrabajadorBO.Estado != GeneralBO.Estado.Eliminado)
             {
                 // The header, the deletions and both line passes share one scope. Any exception
                 // skips Complete, and every write is rolled back.
-                using (System.Transactions.TransactionScope Scope = GeneralBOMetodos.CrearTransaccion())
+                using (System.Transactions.TransactionScope Scope = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required, new TimeSpan(1, 50, 0)))
                 {
                     // Envía a grabar el encabezado
                     DataEstatica.Salvar<SeguridadIndustrialXTrabajadorBO>(objSeguridadIndustrialXTrabajadorBO, ObjDrararaTokenBO, ref objDataBaseBO,true);
@@ -44,8 +44,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                     {
                         SeguridadIndustrialRenglonBO objSeguridadIndustrialRenglonIterar = (SeguridadIndustrialRenglonBO)objSeguridadIndustrialXTrabajadorBO.ObtenerRenglon(i);
                         //se actualiza primero la conformacion
-                        if(objSeguridadIndustrialRenglonIterar.TipoObjeto == GeneralBO.TipoObjeto.SeguridadRenglonePersona
-                            && objSeguridadIndustrialRenglonIterar.Estado == GeneralBO.Estado.Nuevo
+                        if(objSeguridadIndustrialRenglonIterar.TipoObjeto == GeneralBO.TipoObjeto.Viejo
+                            && objSeguridadIndustrialRenglonIterar.Estado == GeneralBO.Estado.Modificado
                             && objSeguridadIndustrialRenglonIterar.Actualizado == false)
                             Actualizar<SeguridadIndustrialRenglonBO, DataBaseBO>(objSeguridadIndustrialRenglonIterar, ObjDrararaTokenBO);
                     }
@@ -53,8 +53,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                     for (int i = objSeguridadIndustrialXTrabajadorBO.NumeroDeHijos() - 1; i >= 0; i--)
                     {
                         SeguridadIndustrialRenglonBO objSeguridadIndustrialRenglonIterar = (SeguridadIndustrialRenglonBO)objSeguridadIndustrialXTrabajadorBO.ObtenerRenglon(i);
-                        if (objSeguridadIndustrialRenglonIterar.TipoObjeto == GeneralBO.TipoObjeto.SeguridadRenglonePartidasPlan
-                            && objSeguridadIndustrialRenglonIterar.Estado != GeneralBO.Estado.Borrado)
+                        if (objSeguridadIndustrialRenglonIterar.TipoObjeto == GeneralBO.TipoObjeto.Nuevo
+                            && objSeguridadIndustrialRenglonIterar.Estado != GeneralBO.Estado.Eliminado)
                             Actualizar<SeguridadIndustrialRenglonBO, DataBaseBO>(objSeguridadIndustrialRenglonIterar, ObjDrararaTokenBO);
                     }
                     Scope.Complete();
@@ -67,7 +67,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static DataBaseBO ArmarActualizar(ExpAcademicaRenglonBO objExpAcademicaRenglon, DrararaTokenBO ObjDrararaTokenBO)
         {
             DataBaseBO objDataBaseBO = new DataBaseBO();
-            if (objExpAcademicaRenglon.Estado == GeneralBO.Estado.Borrado)
+            if (objExpAcademicaRenglon.Estado == GeneralBO.Estado.Eliminado)
             {
                 // The key is built from the Original values, so the row removed is the one as it
                 // was loaded, even if key fields were edited.
@@ -136,11 +136,10 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static DataBaseBO ArmarActualizar(DepartamentoBO objDepartamentoBO, DrararaTokenBO ObjDrararaTokenBO)
         {
             DataBaseBO objDataBaseBO = new DataBaseBO();
-            if (objDepartamentoBO.Estado == GeneralBO.Estado.Borrado)
+            if (objDepartamentoBO.Estado == GeneralBO.Estado.Eliminado)
             {
-                // Deletion uses the Original department and company codes, not the values
-                // currently being edited.
-                DataEstatica.Borrar<PK_DepartamentoBO, DepartamentoBO>(new PK_DepartamentoBO(objDepartamentoBO.Original.Pk_Cod_Dep, objDepartamentoBO.Original.Pk_Cod_Emp), ObjDrararaTokenBO);
+                // Deletion uses the Original key, not the values currently being edited.
+                DataEstatica.Borrar<PK_DepartamentoBO, DepartamentoBO>(new PK_DepartamentoBO(objDepartamentoBO.Original), ObjDrararaTokenBO);
             }
             else
             {
@@ -192,10 +191,10 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static DataBaseBO ArmarActualizar(ContratoBO objContratoBO, DrararaTokenBO ObjDrararaTokenBO)
         {
             DataBaseBO objDataBaseBO = new DataBaseBO();
-            if (objContratoBO.Estado == GeneralBO.Estado.Borrado)
+            if (objContratoBO.Estado == GeneralBO.Estado.Eliminado)
             {
-                // Deletion uses the Original contract number and company code.
-                DataEstatica.Borrar<PK_ContratoBO, ContratoBO>(new PK_ContratoBO(objContratoBO.Original.Pk_Num_Con, objContratoBO.Original.Pk_Cod_Emp), ObjDrararaTokenBO);
+                // Deletion uses the Original key.
+                DataEstatica.Borrar<PK_ContratoBO, ContratoBO>(new PK_ContratoBO(objContratoBO.Original), ObjDrararaTokenBO);
             }
             else
             {
@@ -251,7 +250,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static DataBaseProcBO ArmarActualizar(ContabilizacionBO objContabilizacionBO, DrararaTokenBO ObjDrararaTokenBO)
         {
             DataBaseBO objDataBaseBO = new DataBaseBO();
-            if (objContabilizacionBO.Estado == GeneralBO.Estado.Borrado)
+            if (objContabilizacionBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 //Verifica si la contabilización ya fue procesada
                 if(objContabilizacionBO.Numcom!=0 || DateTime.Compare(objContabilizacionBO.Feccom, new DateTime(1900, 1, 1)) != 0)
@@ -262,7 +261,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                 {
                     // The key comes from Original, so edits to the key fields in memory do not
                     // change which record is removed.
-                    DataEstatica.Borrar<PK_ContabilizacionBO, ContabilizacionBO>(new PK_ContabilizacionBO(objContabilizacionBO.Original.Pk_Cont_Num), ObjDrararaTokenBO);
+                    DataEstatica.Borrar<PK_ContabilizacionBO, ContabilizacionBO>(new PK_ContabilizacionBO(objContabilizacionBO.Original), ObjDrararaTokenBO);
                 }
                 
             }
@@ -272,10 +271,10 @@ namespace Drarara.Nomina.BusinessObjectRules
                 // saved inside the retry loop, so it must not be saved a second time below. For
                 // example, number 0 gives false and one save in the loop, while number 57 gives
                 // true and one save at the end.
-                bool GuardarEncabezado = objContabilizacionBO.Pk_Cont_Num == 0 && objContabilizacionBO.Estado != GeneralBO.Estado.Borrado ? false : true;
+                bool GuardarEncabezado = objContabilizacionBO.Pk_Cont_Num == 0 && objContabilizacionBO.Estado != GeneralBO.Estado.Eliminado ? false : true;
                 //Repite la obtención del consecutivo y la grabación del encabezado mientras exista 
                 //una exepción de clave duplicada
-                while (objContabilizacionBO.Pk_Cont_Num == 0 && objContabilizacionBO.Estado != GeneralBO.Estado.Borrado)
+                while (objContabilizacionBO.Pk_Cont_Num == 0 && objContabilizacionBO.Estado != GeneralBO.Estado.Eliminado)
                 {
                     // Each attempt gets its own scope, with a timeout of 1 hour 50 minutes and no
                     // fixed isolation level. The consecutive lookup and the save therefore commit
@@ -292,7 +291,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                         {
                             DataEstatica.Salvar<ContabilizacionBO>(objContabilizacionBO, ObjDrararaTokenBO, ref objDataBaseBO, true);
                         }
-                        catch (Drarara.Nomina.Exceptions.Data.DrararaDataMissingPrimaryKeyException)
+                        catch (Drarara.Exceptions.Data.DrararaDataMissingPrimaryKeyException)
                         {
                             // Resetting the number to 0 is the only thing that keeps the loop
                             // going after a clash. Without it, the loop would exit holding a
@@ -304,7 +303,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                         transaccion.Complete();
                     }
                 }
-                if (GuardarEncabezado && objContabilizacionBO.Estado != GeneralBO.Estado.Borrado)
+                if (GuardarEncabezado && objContabilizacionBO.Estado != GeneralBO.Estado.Eliminado)
                     DataEstatica.Salvar<ContabilizacionBO>(objContabilizacionBO, ObjDrararaTokenBO, ref objDataBaseBO,true);
             }
             // Callers receive the posting number, which for a new posting is the one assigned in

@@ -11,8 +11,17 @@ namespace Drarara.Nomina.BusinessObjectRules
 
     using Drarara.BusinessObject;
     using Drarara.Nomina.BusinessObject;
-    using Drarara.Nomina.Exceptions.Business;
+    using Drarara.Exceptions.Business;
     using GeneralBO = Drarara.Nomina.BusinessObject.GeneralBO;
+    using GeneralBOMetodos = Drarara.Nomina.BusinessObject.GeneralBOMetodos;
+    using ContabilizacionBO = Drarara.Nomina.BusinessObject.ContabilizacionBO;
+    using ParametrosEmpresaBO = Drarara.Nomina.BusinessObject.ParametrosEmpresaBO;
+    using DataBaseBO = Drarara.Nomina.BusinessObject.DataBaseBO;
+    using BaseBO = Drarara.Nomina.BusinessObject.BaseBO;
+    using GenericoBO = Drarara.Nomina.BusinessObject.GenericoBO;
+    using DrararaTokenBOXml = Drarara.BusinessObject.DrararaTokenBOXml;
+    using PK_ParametrosEmpresaBO = Drarara.Nomina.BusinessObject.PK_ParametrosEmpresaBO;
+    using ParametroSql = Drarara.Nomina.BusinessObject.ParametroSql;
     #endregion
 
     /// <summary>
@@ -191,7 +200,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                 // The edition compatibility check runs only when Serial is not "2.0".
                 if (!objContabilizacion.Serial.Equals("2.0"))
                 {
-                    if (objToken.TipoLicencia == Drarara.BusinessObject.GeneralBO.TipoLicencia.Profit && ObjDrararaTokenBO.TipoLicencia == GeneralBO.TipoLicencia.Nomina_Empresarial)
+                    if (objToken.TipoLicencia == Drarara.BusinessObject.GeneralBO.TipoLicencia.Profesional && ObjDrararaTokenBO.TipoLicencia == GeneralBO.TipoLicencia.Corporativa)
                     {
                         throw new Exception("La edición de Nómina que posee no es compatible con la edición de Contabilidad que desea integrar");
                     }
@@ -370,7 +379,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                                                                                                         new Drarara.Nomina.Objeto.Usuario.Funciones.FuncionesBase(ObjDrararaTokenBO),
                                                                                                         objTra.ObjetoUsuario(),
                                                                                                         objUbicacion.ObjetoUsuario(),
-                                                                                                        objDepartamento.ObjetoUsuario(),
+                                                                                                        objDepartamento.ObjetoDepartamento(),
                                                                                                         objContrato.ObjetoContrato()
                                                                                                         );
                             //Se crea la instancia de la regla de negocio y se invoca su metodo para inicializar sus propiedades
@@ -466,8 +475,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                                 // with 60% and 40% of it.
                                 String aaa;
                                 // para poder agrupar por centros de costo o cuentas de gasto, necesito separar el centro de costo de la cuenta de gasto
-                                if (objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Renglon || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Centro ||
-                                    objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.P_Cen_Cue_Gas)
+                                if (objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Ninguno || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.CntrCostos ||
+                                    objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.GlobalCostosGastos)
                                 {
                                     aaa = (string)EnsambladoBOR.InvocarMetodo("DistribucionCentros", InstanciaRegla);
                                     if (string.IsNullOrEmpty(aaa))
@@ -502,8 +511,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                                 #region Cuentas de Gasto
                                 prop = "CuentaGasto";
                                 String aaa2;
-                                if (objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Renglon || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Gasto ||
-                                    objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.P_Cen_Cue_Gas)
+                                if (objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Ninguno || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.CtaGastos ||
+                                    objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.GlobalCostosGastos)
                                 {
                                     // The expense account comes from the rule only in the modes
                                     // that keep it apart. Otherwise the account's own expense
@@ -601,7 +610,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                                         // In any mode other than by line, rows with equal keys are
                                         // summed into the first row stored for that key. Only that
                                         // first row gets a voucher line number.
-                                        if (objContabilizacion.Agrupam != GeneralBO.CriterioAgrupacion.Renglon)
+                                        if (objContabilizacion.Agrupam != GeneralBO.CriterioAgrupacion.Ninguno)
                                         {
                                             AgrupaTrabajador llaveAgrupa = new AgrupaTrabajador();
                                             AgrupaGlobal llaveAgrupaGlobal = new AgrupaGlobal();
@@ -632,12 +641,12 @@ namespace Drarara.Nomina.BusinessObjectRules
                                                 llaveAgrupaGlobal.Co_Cuenta = objDiarioRen.Co_Cue;
                                                 // The centre is part of the key only in the Centro
                                                 // and P_Cen_Cue_Gas modes.
-                                                llaveAgrupaGlobal.Co_Centro = objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Centro || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.P_Cen_Cue_Gas 
+                                                llaveAgrupaGlobal.Co_Centro = objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.CntrCostos || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.GlobalCostosGastos 
                                                                                 ? split1[d].Split(';')[0] 
                                                                                 : string.Empty;
                                                 // The expense account is part of the key only in the
                                                 // Gasto and P_Cen_Cue_Gas modes.
-                                                llaveAgrupaGlobal.Co_CtaGasto = objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Gasto || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.P_Cen_Cue_Gas ? aaa2 : string.Empty;
+                                                llaveAgrupaGlobal.Co_CtaGasto = objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.CtaGastos || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.GlobalCostosGastos ? aaa2 : string.Empty;
                                                 if (objDiarioRen.Monto_D != 0)
                                                 {
                                                     llaveAgrupaGlobal.Columna = "D";
@@ -733,7 +742,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                                                                                                             new Drarara.Nomina.Objeto.Usuario.Funciones.FuncionesBase(ObjDrararaTokenBO),
                                                                                                             objTra.ObjetoUsuario(),
                                                                                                             objUbicacion.ObjetoUsuario(),
-                                                                                                            objDepartamento.ObjetoUsuario(),
+                                                                                                            objDepartamento.ObjetoDepartamento(),
                                                                                                             objContrato.ObjetoContrato()
                                                                                                             );
                                 //Se crea la instancia de la regla de negocio y se invoca su método para inicializar sus propiedades
@@ -803,8 +812,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                                     #region Cálculo de Centros de Costo
                                     prop = "DistribucionCentros";
                                     String aaa;
-                                    if (objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Renglon || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Centro ||
-                                    objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.P_Cen_Cue_Gas)
+                                    if (objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Ninguno || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.CntrCostos ||
+                                    objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.GlobalCostosGastos)
                                     {
                                         aaa = (string)EnsambladoBOR.InvocarMetodo("DistribucionCentros", InstanciaRegla);
                                         if (string.IsNullOrEmpty(aaa))
@@ -821,8 +830,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                                     #region Cálculo de Cuentas de Gasto
                                     prop = "CuentaGasto";
                                     String aaa2;
-                                    if (objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Renglon || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Gasto ||
-                                    objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.P_Cen_Cue_Gas)
+                                    if (objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Ninguno || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.CtaGastos ||
+                                    objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.GlobalCostosGastos)
                                     {
                                         aaa2 = (string)EnsambladoBOR.InvocarMetodo("CuentaGasto", InstanciaRegla);
                                     }
@@ -898,7 +907,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                                             {
                                                 throw new DrararaBusinessException("ContabilizacionBOR", "Para el renglon " + objNom.Pk_Reng_Num + " del recibo " + recibo["reci_num"].ToString() + ". Aplicando regla #" + llaveRegla.ToString() + ". No se definió el centro de costo.", 3000);
                                             }
-                                            if (objContabilizacion.Agrupam != GeneralBO.CriterioAgrupacion.Renglon)
+                                            if (objContabilizacion.Agrupam != GeneralBO.CriterioAgrupacion.Ninguno)
                                             {
                                                 AgrupaTrabajador llaveAgrupa = new AgrupaTrabajador();
                                                 AgrupaGlobal llaveAgrupaGlobal = new AgrupaGlobal();
@@ -921,8 +930,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                                                     objDiarioRen.Descri = string.Empty;
                                                     llaveAgrupaGlobal.Co_Trab = string.Empty;
                                                     llaveAgrupaGlobal.Co_Cuenta = objDiarioRen.Co_Cue;
-                                                    llaveAgrupaGlobal.Co_Centro = objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Centro || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.P_Cen_Cue_Gas ? split1[d].Split(';')[0] : string.Empty;
-                                                    llaveAgrupaGlobal.Co_CtaGasto = objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Gasto || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.P_Cen_Cue_Gas ? aaa2 : string.Empty;
+                                                    llaveAgrupaGlobal.Co_Centro = objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.CntrCostos || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.GlobalCostosGastos ? split1[d].Split(';')[0] : string.Empty;
+                                                    llaveAgrupaGlobal.Co_CtaGasto = objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.CtaGastos || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.GlobalCostosGastos ? aaa2 : string.Empty;
                                                     if (objDiarioRen.Monto_D != 0)
                                                     {
                                                         llaveAgrupaGlobal.Columna = "D";
@@ -1159,7 +1168,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                                 objContModificable = (ContabilizacionBO)objContabilizacion.Clonar();
                                 objContModificable.Pk_Cont_Num = 0;
                                 objContModificable.Numcom = 0;
-                                objContModificable.TipoObjeto = GeneralBO.TipoObjeto.Sql;
+                                objContModificable.TipoObjeto = GeneralBO.TipoObjeto.Nuevo;
                                 objContModificable.Estado = GeneralBO.Estado.Modificado;
                                 objDiario = new ComprobanteDiarioBO();
                                 RecibosMarcar = new System.ComponentModel.BindingList<ReciboBO>();

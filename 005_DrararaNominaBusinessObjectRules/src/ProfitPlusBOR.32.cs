@@ -15,6 +15,12 @@ using BaseBO = Drarara.Nomina.BusinessObject.BaseBO;
 using GeneralBO = Drarara.Nomina.BusinessObject.GeneralBO;
 using DrararaTokenBO = Drarara.Nomina.BusinessObject.DrararaTokenBO;
 using DataBaseBO = Drarara.Nomina.BusinessObject.DataBaseBO;
+using GeneralBOMetodos = Drarara.Nomina.BusinessObject.GeneralBOMetodos;
+using ContabilizacionBO = Drarara.Nomina.BusinessObject.ContabilizacionBO;
+using ParametrosEmpresaBO = Drarara.Nomina.BusinessObject.ParametrosEmpresaBO;
+using GenericoBO = Drarara.Nomina.BusinessObject.GenericoBO;
+using DrararaTokenBOXml = Drarara.BusinessObject.DrararaTokenBOXml;
+using PK_ParametrosEmpresaBO = Drarara.Nomina.BusinessObject.PK_ParametrosEmpresaBO;
 
 
 namespace Drarara.Nomina.BusinessObjectRules

@@ -4,7 +4,7 @@ using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Objeto.Usuario;
 using Drarara.Nomina.Data;
 using System.Transactions;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Business;
 using Drarara.Seguridad;
 
 namespace Drarara.Nomina.BusinessObjectRules
@@ -31,14 +31,14 @@ namespace Drarara.Nomina.BusinessObjectRules
             if (objExpAcademicaXTrabajadorBO.Pk_Cod_Emp == string.Empty)
             { throw new DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema("El código del empleado no puede ser guardado en blanco.", "SE30ISLR01"), 1110); }
 
-            // New rows in Normal state take the header's screen id before anything is saved. The
+            // New rows in Modificado state take the header's screen id before anything is saved. The
             // loop bound is read from the internal row list, while the later loops use
             // NumeroDeHijos.
             for (int i = 0; (i < objExpAcademicaXTrabajadorBO.ObtenerListaRenglonesInterna().Count); i++)
             {
                 ExpAcademicaRenglonBO renglon = objExpAcademicaXTrabajadorBO.ObtenerRenglon(i);
 
-                if ((renglon.TipoObjeto == GeneralBO.TipoObjeto.Nuevo) && (renglon.Estado == GeneralBO.Estado.Normal))
+                if ((renglon.TipoObjeto == GeneralBO.TipoObjeto.Nuevo) && (renglon.Estado == GeneralBO.Estado.Modificado))
                 { renglon.pIDPantalla = objExpAcademicaXTrabajadorBO.pPantalla; }
             }
             // When the header is marked Eliminado, nothing is written and an empty DataBaseBO is
@@ -74,7 +74,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                         renglon.pIDPantalla = objExpAcademicaXTrabajadorBO.pPantalla;
                         // The Actualizado check skips new rows that another step in this call has
                         // already persisted, so the same row is not inserted twice.
-                        if ((renglon.TipoObjeto == GeneralBO.TipoObjeto.Nuevo) && (renglon.Estado == GeneralBO.Estado.Normal) && (!renglon.Actualizado))
+                        if ((renglon.TipoObjeto == GeneralBO.TipoObjeto.Nuevo) && (renglon.Estado == GeneralBO.Estado.Modificado) && (!renglon.Actualizado))
                         { Actualizar<ExpAcademicaRenglonBO, DataBaseBO>(renglon, ObjDrararaTokenBO); }
                     }
                     // Existing rows are updated last, after the deletes and inserts have settled
@@ -82,7 +82,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                     for (int i = objExpAcademicaXTrabajadorBO.NumeroDeHijos() - 1; i >= 0; i--)
                     {
                         ExpAcademicaRenglonBO renglon = objExpAcademicaXTrabajadorBO.ObtenerRenglon(i);
-                        if ((renglon.TipoObjeto == GeneralBO.TipoObjeto.Existente) && (renglon.Estado == GeneralBO.Estado.Normal))
+                        if ((renglon.TipoObjeto == GeneralBO.TipoObjeto.Viejo) && (renglon.Estado == GeneralBO.Estado.Modificado))
                         {
                             renglon.pIDPantalla = objExpAcademicaXTrabajadorBO.pPantalla;
                             Actualizar<ExpAcademicaRenglonBO, DataBaseBO>(renglon, ObjDrararaTokenBO);
@@ -180,13 +180,13 @@ namespace Drarara.Nomina.BusinessObjectRules
                     for (int i = objDotacionXTrabajadorBO.NumeroDeHijos() - 1; i >= 0; i--)
                     {
                         DotacionRenglonBO renglon = objDotacionXTrabajadorBO.ObtenerRenglon(i);
-                        if ((renglon.TipoObjeto == GeneralBO.TipoObjeto.Nuevo) && (renglon.Estado == GeneralBO.Estado.Normal) && (!renglon.Actualizado))
+                        if ((renglon.TipoObjeto == GeneralBO.TipoObjeto.Nuevo) && (renglon.Estado == GeneralBO.Estado.Modificado) && (!renglon.Actualizado))
                         { Actualizar<DotacionRenglonBO, DataBaseBO>(renglon, ObjDrararaTokenBO); }
                     }
                     for (int i = objDotacionXTrabajadorBO.NumeroDeHijos() - 1; i >= 0; i--)
                     {
                         DotacionRenglonBO renglon = objDotacionXTrabajadorBO.ObtenerRenglon(i);
-                        if ((renglon.TipoObjeto == GeneralBO.TipoObjeto.Existente) && (renglon.Estado == GeneralBO.Estado.Normal))
+                        if ((renglon.TipoObjeto == GeneralBO.TipoObjeto.Viejo) && (renglon.Estado == GeneralBO.Estado.Modificado))
                         { Actualizar<DotacionRenglonBO, DataBaseBO>(renglon, ObjDrararaTokenBO); }
                     }
                     transaccion.Complete();

@@ -7,8 +7,8 @@ namespace Drarara.Nomina.BusinessObjectRules
     using Drarara.Nomina.BusinessObject;
     using Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent;
     using Drarara.Nomina.Data;
-    using Drarara.Nomina.Exceptions.Business;
-    using Drarara.Nomina.Exceptions.Data;
+    using Drarara.Exceptions.Business;
+    using Drarara.Exceptions.Data;
 
     public static partial class ProfitPlusBOR
     {
@@ -26,9 +26,9 @@ namespace Drarara.Nomina.BusinessObjectRules
 
             // A deleted object is removed by the key built from Original, not from the current
             // values, so an edited key still deletes the stored row.
-            if (objNomina.Estado == GeneralBO.Estado.Borrado)
+            if (objNomina.Estado == GeneralBO.Estado.Eliminado)
             {
-                DataEstatica.Borrar(new PK_NominaBO(objNomina.Original), ObjDrararaTokenBO);
+                DataEstatica.Borrar<PK_NominaBO, NominaBO>(new PK_NominaBO(objNomina.Original), ObjDrararaTokenBO);
             }
             else
             {
@@ -50,7 +50,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             GenericoBO objGenericoBO = new GenericoBO();
             objGenericoBO.TokenActual = ObjDrararaTokenBO;
             // Web licenses skip the employee-count check entirely and always return true.
-            if (ObjDrararaTokenBO.TipoLicencia != GeneralBO.TipoLicencia.Web)
+            if (ObjDrararaTokenBO.TipoLicencia != GeneralBO.TipoLicencia.Corporativa)
             {
                 // The count is the larger of two figures: the most distinct employees found in
                 // receipts for any one emission date, and the employees with STATUS 'A'. For
@@ -76,7 +76,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                     int limite = 15;
                     switch (ObjDrararaTokenBO.TipoLicencia)
                     {
-                        case GeneralBO.TipoLicencia.Starter: limite = 50; break;
+                        case GeneralBO.TipoLicencia.SmallBusiness: limite = 50; break;
                         default: break;
                     }
                     // Non-demo licenses fail only when the count is strictly above the limit, so
@@ -218,22 +218,22 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static DataBaseProcBO ArmarActualizar(GenerarNominaBO objGenerarNominaBO, DrararaTokenBO ObjDrararaTokenBO)
         {
             DataBaseBO objDataBaseBO = new DataBaseBO();
-            if (objGenerarNominaBO.Estado == GeneralBO.Estado.Borrado)
+            if (objGenerarNominaBO.Estado == GeneralBO.Estado.Eliminado)
             {
-                DataEstatica.Borrar(new PK_GenerarNominaBO(objGenerarNominaBO.Original), ObjDrararaTokenBO);
+                DataEstatica.Borrar<PK_GenerarNominaBO, GenerarNominaBO>(new PK_GenerarNominaBO(objGenerarNominaBO.Original), ObjDrararaTokenBO);
             }
             else
             {
                 // This records whether a new consecutive was needed before the loop changes
                 // Pk_Co_GenNomi. It lets the final save below run only for records that already
                 // had a code, so a new record is not saved twice.
-                bool ProxConsecutivo = (objGenerarNominaBO.Pk_Co_GenNomi == 0 && objGenerarNominaBO.Estado != GeneralBO.Estado.Borrado);
+                bool ProxConsecutivo = (objGenerarNominaBO.Pk_Co_GenNomi == 0 && objGenerarNominaBO.Estado != GeneralBO.Estado.Eliminado);
 
                 // The loop repeats until a consecutive is saved successfully. Each pass takes the
                 // next consecutive and tries to save inside its own transaction. If another
                 // process already used that code, the key is reset to 0 and the loop tries again
                 // with a fresh number.
-                while (objGenerarNominaBO.Pk_Co_GenNomi == 0 && objGenerarNominaBO.Estado != GeneralBO.Estado.Borrado)
+                while (objGenerarNominaBO.Pk_Co_GenNomi == 0 && objGenerarNominaBO.Estado != GeneralBO.Estado.Eliminado)
                 {
                     // The timeout is 1 hour 50 minutes. The isolation level is left unspecified so
                     // it follows the ambient transaction.
@@ -257,7 +257,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 
                 // Existing records, with a nonzero code on entry, are saved here. New ones were
                 // already saved inside the loop.
-                if (!ProxConsecutivo && objGenerarNominaBO.Estado != GeneralBO.Estado.Borrado)
+                if (!ProxConsecutivo && objGenerarNominaBO.Estado != GeneralBO.Estado.Eliminado)
                 {
                     DataEstatica.Salvar(objGenerarNominaBO, ObjDrararaTokenBO, ref objDataBaseBO, true);
                 }
@@ -387,9 +387,9 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static DataBaseBO ArmarActualizar(EmpresaDeServicioBO objEmpresaDeServicioBO, DrararaTokenBO ObjDrararaTokenBO)
         {
             DataBaseBO objDataBaseBO = new DataBaseBO();
-            if (objEmpresaDeServicioBO.Estado == GeneralBO.Estado.Borrado)
+            if (objEmpresaDeServicioBO.Estado == GeneralBO.Estado.Eliminado)
             {
-                DataEstatica.Borrar(new PK_EmpresaDeServicioBO(objEmpresaDeServicioBO.Original), ObjDrararaTokenBO);
+                DataEstatica.Borrar<PK_EmpresaDeServicioBO, EmpresaDeServicioBO>(new PK_EmpresaDeServicioBO(objEmpresaDeServicioBO.Original), ObjDrararaTokenBO);
             }
             else
             {
@@ -494,7 +494,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             }
 
 			// In Borrado state nothing is written here and an empty result is returned.
-			if (objResumenRequisicionPersonalBO.Estado != GeneralBO.Estado.Borrado)
+			if (objResumenRequisicionPersonalBO.Estado != GeneralBO.Estado.Eliminado)
 			{
 				// The header and all of its lines are saved in one transaction with a timeout of 1
 				// hour 50 minutes. A failure in any line rolls back the header too.
@@ -522,10 +522,10 @@ namespace Drarara.Nomina.BusinessObjectRules
 					{
 						ResumenRequisicionPersonalRenglonBO objResumenRequisicionPersonalRenglonBO = objResumenRequisicionPersonalBO.ObtenerRenglon(indice);
 
-						// Lines of type Anterior are written in a first pass, and lines of type
-						// Posterior in a second pass. Lines already marked Actualizado, for
+						// Stored (Viejo) lines are written in a first pass, and new (Nuevo)
+						// lines in a second pass. Lines already marked Actualizado, for
 						// example by the step above, are skipped so they are not written twice.
-						if (objResumenRequisicionPersonalRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Anterior &&
+						if (objResumenRequisicionPersonalRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo &&
 							objResumenRequisicionPersonalRenglonBO.Estado == GeneralBO.Estado.Modificado &&
 							!objResumenRequisicionPersonalRenglonBO.Actualizado)
 						{
@@ -533,13 +533,13 @@ namespace Drarara.Nomina.BusinessObjectRules
 						}
 					}
 
-					// This second pass runs after every Anterior line is done. Both passes walk
+					// This second pass runs after every stored line is done. Both passes walk
 					// from the last index down to the first.
 					for (int indice = objResumenRequisicionPersonalBO.NumeroDeHijos() - 1; indice >= 0; indice--)
 					{
 						ResumenRequisicionPersonalRenglonBO objResumenRequisicionPersonalRenglonBO = objResumenRequisicionPersonalBO.ObtenerRenglon(indice);
 
-						if (objResumenRequisicionPersonalRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Posterior &&
+						if (objResumenRequisicionPersonalRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Nuevo &&
 							objResumenRequisicionPersonalRenglonBO.Estado == GeneralBO.Estado.Modificado)
 						{
 							Actualizar<ResumenRequisicionPersonalRenglonBO, DataBaseBO>(objResumenRequisicionPersonalRenglonBO, ObjDrararaTokenBO);

@@ -5,8 +5,8 @@ using System.ComponentModel;
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Data;
 using Drarara.Nomina.Logger;
-using Drarara.Nomina.Exceptions.Business;
-using Drarara.Nomina.Exceptions.Data;
+using Drarara.Exceptions.Business;
+using Drarara.Exceptions.Data;
 
 namespace Drarara.Nomina.BusinessObjectRules
 {
@@ -311,7 +311,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                         PolizaFamiliarRenglonBO objPolizaFamiliarRenglonBOTemp;
                         objPolizaFamiliarRenglonBOTemp = objPolizaFamiliarBO.ObtenerRenglon(i);
 
-                        if (objPolizaFamiliarRenglonBOTemp.TipoObjeto == GeneralBO.TipoObjeto.ObjetoBD)
+                        if (objPolizaFamiliarRenglonBOTemp.TipoObjeto == GeneralBO.TipoObjeto.Viejo)
                         {
                             // Lines already marked Actualizado were written earlier in this save
                             // and are skipped so they are not written twice.
@@ -333,7 +333,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 
                         // New lines are written only after existing ones are updated, and only
                         // when their state is Modificado.
-                        if (objPolizaFamiliarRenglonBOTemp.TipoObjeto == GeneralBO.TipoObjeto.ObjetoNuevo)
+                        if (objPolizaFamiliarRenglonBOTemp.TipoObjeto == GeneralBO.TipoObjeto.Nuevo)
                         {
                             if (objPolizaFamiliarRenglonBOTemp.Estado == GeneralBO.Estado.Modificado)
                             {
@@ -456,16 +456,6 @@ namespace Drarara.Nomina.BusinessObjectRules
 
                 Scope.Complete();
             }
-        }
-
-        /// <summary>
-        /// Duplica las comillas simples de un valor para usarlo dentro de un literal de texto SQL.
-        /// </summary>
-        private static string EscaparTextoSql(object valor)
-        {
-            // Null becomes an empty string; O'Brien becomes O''Brien, which SQL reads back as one
-            // quote.
-            return Convert.ToString(valor).Replace("'", "''");
         }
 
         /// <summary>

@@ -4,22 +4,17 @@ using System.Windows.Forms;
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Data;
 using Drarara.Nomina.Exceptions;
-using Drarara.Security.Services;
 using System.Data;
 using System.Data.SqlClient;
-using Drarara.Nomina.BusinessObject.Planificacion;
 using System.Resources;
 using System.Reflection;
 using System.Transactions;
-using Drarara.Nomina.Seguridad;
-using Drarara.Nomina.Planificacion.BOR;
 
 using System.DirectoryServices.AccountManagement;
 using System.Configuration;
 using System.DirectoryServices;
 using System.Web;
 using Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent;
-using the_Adjuster.Extras.Financieros;
 using System.IO;
 using System.CodeDom.Compiler;
 using Microsoft.CSharp;
@@ -129,7 +124,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             {
                 // Reflection wraps anything the extractor throws in a TargetInvocationException,
                 // so the inner message is the one that explains the failure.
-                RetObj = mi.Invoke(null, new object[] { objSqlConnection, objExtraerDatosBO.ParametrosExtractor, objExtraerDatosBO.ParametrosGenerador, SqldatabaseSingletonD.SiniCatalogo });
+                RetObj = mi.Invoke(null, new object[] { objSqlConnection, objExtraerDatosBO.ObtenerParametrosExtractor(), objExtraerDatosBO.ObtenerParametrosGenerador(), SqldatabaseSingletonD.SiniCatalogo });
             }
             catch (Exception ex1)
             {
@@ -166,7 +161,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         {
             
                 // Looks up the key of the first record, then loads the full object for that key.
-                objPk_DocumentoDigitalBO = DataEstatica.ObtenerGenerico<PK_DocumentoDigitalBO, DocumentoDigitalBO, PK_DocumentoDigitalBO>(objPk_DocumentoDigitalBO, Convert.ToInt32(GeneralBO.BusquedaTabla.Primero), ObjDrararaTokenBO);
+                objPk_DocumentoDigitalBO = DataEstatica.ObtenerGenerico<PK_DocumentoDigitalBO, DocumentoDigitalBO, PK_DocumentoDigitalBO>(objPk_DocumentoDigitalBO, Convert.ToInt32(GeneralBO.BusquedaTabla.ObtenerPrimero), ObjDrararaTokenBO);
            
                 DocumentoDigitalBO objDocumentoDigitalBO = DataEstatica.ObtenerObjeto<PK_DocumentoDigitalBO, DocumentoDigitalBO>(objPk_DocumentoDigitalBO, ObjDrararaTokenBO);
             
@@ -174,7 +169,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         }
         private static DocumentoDigitalBO ArmarObtenerUltimo(PK_DocumentoDigitalBO objPk_DocumentoDigitalBO, DrararaTokenBO ObjDrararaTokenBO)
         {
-            objPk_DocumentoDigitalBO = DataEstatica.ObtenerGenerico<PK_DocumentoDigitalBO, DocumentoDigitalBO, PK_DocumentoDigitalBO>(objPk_DocumentoDigitalBO, Convert.ToInt32(GeneralBO.BusquedaTabla.Ultimo), ObjDrararaTokenBO);
+            objPk_DocumentoDigitalBO = DataEstatica.ObtenerGenerico<PK_DocumentoDigitalBO, DocumentoDigitalBO, PK_DocumentoDigitalBO>(objPk_DocumentoDigitalBO, Convert.ToInt32(GeneralBO.BusquedaTabla.ObtenerUltimo), ObjDrararaTokenBO);
             DocumentoDigitalBO objDocumentoDigitalBO = DataEstatica.ObtenerObjeto<PK_DocumentoDigitalBO, DocumentoDigitalBO>(objPk_DocumentoDigitalBO, ObjDrararaTokenBO);
             return objDocumentoDigitalBO;
         }
@@ -184,7 +179,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             {
                 // Navigating past the end raises an exception here, and it is answered with the
                 // last record.
-                objPk_DocumentoDigitalBO = DataEstatica.ObtenerGenerico<PK_DocumentoDigitalBO, DocumentoDigitalBO, PK_DocumentoDigitalBO>(objPk_DocumentoDigitalBO, Convert.ToInt32(GeneralBO.BusquedaTabla.Siguiente), ObjDrararaTokenBO);
+                objPk_DocumentoDigitalBO = DataEstatica.ObtenerGenerico<PK_DocumentoDigitalBO, DocumentoDigitalBO, PK_DocumentoDigitalBO>(objPk_DocumentoDigitalBO, Convert.ToInt32(GeneralBO.BusquedaTabla.ObtenerSiguiente), ObjDrararaTokenBO);
                 DocumentoDigitalBO objDocumentoDigitalBO = DataEstatica.ObtenerObjeto<PK_DocumentoDigitalBO, DocumentoDigitalBO>(objPk_DocumentoDigitalBO, ObjDrararaTokenBO);
                 return objDocumentoDigitalBO;
             }
@@ -199,7 +194,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             try
             {
                 // Navigating before the start falls back to the first record in the same way.
-                objPk_DocumentoDigitalBO = DataEstatica.ObtenerGenerico<PK_DocumentoDigitalBO, DocumentoDigitalBO, PK_DocumentoDigitalBO>(objPk_DocumentoDigitalBO, Convert.ToInt32(GeneralBO.BusquedaTabla.Anterior), ObjDrararaTokenBO);
+                objPk_DocumentoDigitalBO = DataEstatica.ObtenerGenerico<PK_DocumentoDigitalBO, DocumentoDigitalBO, PK_DocumentoDigitalBO>(objPk_DocumentoDigitalBO, Convert.ToInt32(GeneralBO.BusquedaTabla.ObtenerAnterior), ObjDrararaTokenBO);
                 DocumentoDigitalBO objDocumentoDigitalBO = DataEstatica.ObtenerObjeto<PK_DocumentoDigitalBO, DocumentoDigitalBO>(objPk_DocumentoDigitalBO, ObjDrararaTokenBO);
                 return objDocumentoDigitalBO;
             }
@@ -213,7 +208,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             var dbBO = new DataBaseBO();
             // A deletion uses the key from Original, so it removes the row as it was loaded even
             // if key fields were edited.
-            if (objDocumentoDigitalBO.Estado == GeneralBO.Estado.Eliminar)
+            if (objDocumentoDigitalBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_DocumentoDigitalBO, DocumentoDigitalBO>(new PK_DocumentoDigitalBO(objDocumentoDigitalBO.Original), ObjDrararaTokenBO);
                 return dbBO;
@@ -261,16 +256,16 @@ namespace Drarara.Nomina.BusinessObjectRules
             {
                 // A header marked for deletion is not saved, but its child rows are still
                 // processed.
-                if (objCalendarioRotativoBO.Estado != GeneralBO.Estado.Eliminar)
+                if (objCalendarioRotativoBO.Estado != GeneralBO.Estado.Eliminado)
                     DataEstatica.Salvar(objCalendarioRotativoBO, ObjDrararaTokenBO, ref dbBO, false);
 
-                // Child rows left Neutro are unchanged and are skipped.
+                // Child rows left Inicial are unchanged and are skipped.
                 foreach (FechaCalendarioRotativoBO objFecha in objCalendarioRotativoBO.Lista_Fechas)
-                    if (objFecha.Estado != GeneralBO.Estado.Neutro)
+                    if (objFecha.Estado != GeneralBO.Estado.Inicial)
                         ArmarActualizar(objFecha, ObjDrararaTokenBO);
 
                 foreach (CalendarioTrabajadorBO objCalTrab in objCalendarioRotativoBO.Trabajadores)
-                    if (objCalTrab.Estado != GeneralBO.Estado.Neutro)
+                    if (objCalTrab.Estado != GeneralBO.Estado.Inicial)
                         ArmarActualizar(objCalTrab, ObjDrararaTokenBO);
 
                 scope.Complete();
@@ -312,7 +307,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 
         private static Boolean EsFeriadoModificadoOEliminado(FeriadoBO feriado)
         {
-            return feriado.Estado == GeneralBO.Estado.Modificar || feriado.Estado == GeneralBO.Estado.Eliminar;
+            return feriado.Estado == GeneralBO.Estado.Modificado || feriado.Estado == GeneralBO.Estado.Eliminado;
         }
 
         
@@ -320,48 +315,14 @@ namespace Drarara.Nomina.BusinessObjectRules
 
         private static Boolean EsCampoValoresRenglonModificado(CampoValoresRenglonBO renglon)
         {
-            return renglon.Estado == GeneralBO.Estado.Modificar;
+            return renglon.Estado == GeneralBO.Estado.Modificado;
         }
 
         private static Boolean EsTrabajadorValoresRenglonModificado(TrabajadorValoresRenglonBO renglon)
         {
-            return renglon.Estado == GeneralBO.Estado.Modificar;
+            return renglon.Estado == GeneralBO.Estado.Modificado;
         }
 
-
-        public struct AgrupaTrabajador
-        {
-            public string Co_Trab;
-            public string Co_Cuenta;
-            public string Columna;
-
-            public AgrupaTrabajador(string pCo_Trab, string pCo_Cuenta, string pColumna)
-            {
-                Co_Trab = pCo_Trab;
-                Co_Cuenta = pCo_Cuenta;
-                Columna = pColumna;
-            }
-        }
-        public struct AgrupaGlobal
-        {
-            public string Co_Trab;
-            public string Co_Cuenta;
-            public string Co_Centro;
-            public string Co_CtaGasto;
-
-            public string Columna;
-
-            public AgrupaGlobal(string pCo_Trab, string pCo_Cuenta, string pCo_Centro, string pCo_CtaGasto, string pColumna)
-            {
-                Co_Trab = pCo_Trab;
-                Co_Cuenta = pCo_Cuenta;
-                Columna = pColumna;
-
-                Co_Centro = pCo_Centro;
-                Co_CtaGasto = pCo_CtaGasto;
-
-            }
-        }
 
         private static Dictionary<string, Drarara.BusinessObject.CuentaContableBO> _Cuentas = new Dictionary<string, Drarara.BusinessObject.CuentaContableBO>();
 

@@ -1,9 +1,8 @@
 using System;
 using Drarara.Nomina.BusinessObject;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Business;
 using Drarara.Nomina.Data;
-using Drarara.BusinessObject;
-using Drarara.Nomina.Exceptions.Data;
+using Drarara.Exceptions.Data;
 using System.Transactions;
 
 namespace Drarara.Nomina.BusinessObjectRules
@@ -77,7 +76,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         {
             ValidarPermitirCambios(ObjDrararaTokenBO, objNovedadesPorHoraBO);
             DataBaseBO objRes = new DataBaseBO();
-            if (objNovedadesPorHoraBO.Estado == GeneralBO.Estado.EliminadoFisico)
+            if (objNovedadesPorHoraBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_NovedadesPorHoraBO, NovedadesPorHoraBO>(new PK_NovedadesPorHoraBO (objNovedadesPorHoraBO.Original), ObjDrararaTokenBO);
             }
@@ -97,7 +96,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                             objNovedadesPorHoraBO = DataEstatica.ObtenerProximoConsecutivoProc(objNovedadesPorHoraBO, ObjDrararaTokenBO);
                             try
                             {
-                                DataEstatica.Salvar(objNovedadesPorHoraBO, ObjDrararaTokenBO, out objRes, true);
+                                DataEstatica.Salvar(objNovedadesPorHoraBO, ObjDrararaTokenBO, ref objRes, true);
                             }
                             catch (DrararaDataMissingPrimaryKeyException)
                             {
@@ -112,7 +111,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                 else
                 {
                     // An entry that already has a number is saved as it is.
-                    DataEstatica.Salvar(objNovedadesPorHoraBO, ObjDrararaTokenBO, out objRes, true);
+                    DataEstatica.Salvar(objNovedadesPorHoraBO, ObjDrararaTokenBO, ref objRes, true);
                 }
             }
             // The number given to the entry is returned to the caller along with the save result.

@@ -3,10 +3,9 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using Drarara.Nomina.BusinessObject;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Business;
 using Drarara.Nomina.Data;
-using Drarara.BusinessObject;
-using Drarara.Nomina.Exceptions.Data;
+using Drarara.Exceptions.Data;
 using Drarara.Nomina.Logger;
 using Drarara.Seguridad;
 using System.Transactions;
@@ -70,7 +69,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 
                         // Only rows already in the database, active and not yet marked as updated
                         // are handled here; new rows wait for the next loop.
-                        if (objPersonaBO.TipoObjeto == GeneralBO.TipoObjeto.ObjetoDB && objPersonaBO.Estado == GeneralBO.Estado.Activo && !objPersonaBO.Actualizado)
+                        if (objPersonaBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo && objPersonaBO.Estado == GeneralBO.Estado.Modificado && !objPersonaBO.Actualizado)
                         {
                             // When the member's group code changed, the policy row that points to
                             // the old group must follow it to the new one.
@@ -107,7 +106,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                                                 // Row numbers in the table start at 1 and the list
                                                 // index starts at 0, so row 3 is read from index 2.
                                                 PolizaFamiliarRenglonBO objPolizaFamiliarRenglonBO = objPolizaFamiliarBO.ObtenerListaRenglonesInterna()[(Int32)dt1.Rows[0][1] - 1];
-                                                objPolizaFamiliarRenglonBO.TipoObjeto = GeneralBO.TipoObjeto.ObjetoDB;
+                                                objPolizaFamiliarRenglonBO.TipoObjeto = GeneralBO.TipoObjeto.Viejo;
                                                 // The original keys are set to the old group,
                                                 // contract and row so the update finds the stored
                                                 // row, while the current key carries the new group.
@@ -149,7 +148,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                     {
                         PersonaBO objPersonaBO = objGrupoFamiliarBO.ObtenerRenglon(i);
 
-                        if (objPersonaBO.TipoObjeto == GeneralBO.TipoObjeto.AgregadoDB && objPersonaBO.Estado == GeneralBO.Estado.Activo)
+                        if (objPersonaBO.TipoObjeto == GeneralBO.TipoObjeto.Nuevo && objPersonaBO.Estado == GeneralBO.Estado.Modificado)
                         {
 
                             ProfitPlusBOR.Actualizar<PersonaBO, DataBaseBO>(objPersonaBO, ObjDrararaTokenBO);

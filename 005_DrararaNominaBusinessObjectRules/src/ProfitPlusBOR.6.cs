@@ -4,10 +4,8 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using Drarara.Nomina.BusinessObject;
-using Drarara.Nomina.BusinessObjectRules.Configuracion;
 using Drarara.Nomina.Data;
-using Drarara.Nomina.Exceptions.Business;
-using Drarara.Seguridad.Interfaces;
+using Drarara.Exceptions.Business;
 
 namespace Drarara.Nomina.BusinessObjectRules
 {
@@ -28,7 +26,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             DataTable dtsSource = null;
             // Date order, overlap and hour checks apply only when the record is not being deleted;
             // a deletion skips straight to the receipt and closed-payroll checks.
-            if (objNovedadesPorHoraBO.Estado != GeneralBO.Estado.Inactivo)
+            if (objNovedadesPorHoraBO.Estado != GeneralBO.Estado.Eliminado)
             {
                 if (objNovedadesPorHoraBO.Hasta < objNovedadesPorHoraBO.Desde)
                 {
@@ -78,10 +76,10 @@ namespace Drarara.Nomina.BusinessObjectRules
             }
 
             //1. SI ES UN ORIGEN DE DATOS
-            if (objNovedadesPorHoraBO.TipoObjeto == GeneralBO.TipoObjeto.Original)
+            if (objNovedadesPorHoraBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo)
             {
                 //1.1 VALIDAR SI NO ES UNA ELIMINACION
-                if (objNovedadesPorHoraBO.Estado == GeneralBO.Estado.Inactivo)
+                if (objNovedadesPorHoraBO.Estado == GeneralBO.Estado.Eliminado)
                 {
                     objDatos.Query.Remove(0, objDatos.Query.Length);
                     // Single quotes are doubled because the key is written straight into the SQL
@@ -96,7 +94,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 
                 // Both deletion and modification are blocked once the linked receipt's emission
                 // date matches the end date of a closed payroll for the same contract.
-                if (objNovedadesPorHoraBO.Estado == GeneralBO.Estado.Inactivo || objNovedadesPorHoraBO.Estado == GeneralBO.Estado.Activo)
+                if (objNovedadesPorHoraBO.Estado == GeneralBO.Estado.Eliminado || objNovedadesPorHoraBO.Estado == GeneralBO.Estado.Modificado)
                 {
                     //1.2 VALIDAR QUE LA NOMINA NO ESTE CERRADA
                     objDatos.Query.Remove(0, objDatos.Query.Length);
@@ -118,12 +116,12 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static DataBaseBO ArmarActualizar(FechaCalendarioFijoBO objFechaCalendarioFijoBO, DrararaTokenBO ObjDrararaTokenBO)
         {
             DataBaseBO objDataBaseBO = new DataBaseBO();
-            if (objFechaCalendarioFijoBO.Estado == GeneralBO.Estado.Inactivo)
+            if (objFechaCalendarioFijoBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 DataEstatica.Borrar<PK_FechaCalendarioFijoBO, FechaCalendarioFijoBO>(new PK_FechaCalendarioFijoBO(objFechaCalendarioFijoBO), ObjDrararaTokenBO);
             }
             else
-                if (objFechaCalendarioFijoBO.Estado == GeneralBO.Estado.Activo)
+                if (objFechaCalendarioFijoBO.Estado == GeneralBO.Estado.Modificado)
                 {
                     if (objFechaCalendarioFijoBO.TipoObjeto == GeneralBO.TipoObjeto.Nuevo)
                     {
@@ -142,9 +140,9 @@ namespace Drarara.Nomina.BusinessObjectRules
                         if (objFechaCalendarioFijoBO.ObjetoConfigurador != null)
                         {
                             // For recurring frequencies the current date is saved as is before
-                            // stepping ahead. SinRecurrencia instead saves only dates whose
+                            // stepping ahead. Frequency 0 (no recurrence) instead saves only dates whose
                             // weekday is enabled, so it is handled inside its own case.
-                            if (objFechaCalendarioFijoBO.ObjetoConfigurador.Frecuencia != LaboralRecurrenteBO.FrecuenciaTipo.SinRecurrencia)
+                            if (objFechaCalendarioFijoBO.ObjetoConfigurador.Frecuencia != 0)
                             {
                                 if (ValidarFecha(objFechaCalendarioFijoBO, ObjDrararaTokenBO))
                                 {
@@ -154,7 +152,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 
                             switch (objFechaCalendarioFijoBO.ObjetoConfigurador.Frecuencia)
                             {
-                                case LaboralRecurrenteBO.FrecuenciaTipo.SinRecurrencia:
+                                case 0:
                                     {
                                         if (objFechaCalendarioFijoBO.ObjetoConfigurador.ObtenerDiaSemana(objFechaCalendarioFijoBO.Pk_Fecha.DayOfWeek))
                                         {
@@ -172,20 +170,20 @@ namespace Drarara.Nomina.BusinessObjectRules
 
                                     break;
 
-                                case LaboralRecurrenteBO.FrecuenciaTipo.Quincenal:
+                                case 1:
                                     // A fixed 15-day step, not half a month: starting on 1 March
                                     // it gives 16 March, then 31 March, then 15 April.
                                     objFechaCalendarioFijoBO.Pk_Fecha = objFechaCalendarioFijoBO.Pk_Fecha.AddDays(15);
                                     break;
 
-                                case LaboralRecurrenteBO.FrecuenciaTipo.Mensual:
+                                case 2:
                                     // AddMonths clamps to the last valid day, so a series starting
                                     // on 31 January continues 29 or 28 February and then 28 or 29
                                     // March, staying on that earlier day.
                                     objFechaCalendarioFijoBO.Pk_Fecha = objFechaCalendarioFijoBO.Pk_Fecha.AddMonths(1);
                                     break;
 
-                                case LaboralRecurrenteBO.FrecuenciaTipo.Anual:
+                                case 3:
                                     objFechaCalendarioFijoBO.Pk_Fecha = objFechaCalendarioFijoBO.Pk_Fecha.AddYears(1);
                                     break;
                             }
@@ -260,8 +258,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                         Pk_Fecha = objFecha.Pk_Fecha
                     });
 
-                    objNuevaFecha.Estado = GeneralBO.Estado.Inactivo;
-                    // This recursive call takes the Inactivo branch, which deletes and returns
+                    objNuevaFecha.Estado = GeneralBO.Estado.Eliminado;
+                    // This recursive call takes the Eliminado branch, which deletes and returns
                     // without looping, so it cannot recurse further.
                     ArmarActualizar(objNuevaFecha, objDrararaToken);
                 }
@@ -272,7 +270,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static DataBaseBO ArmarActualizar(TrabajadorValoresRenglonBO objTrabajadorValoresRenglon, DrararaTokenBO ObjDrararaTokenBO)
         {
             DataBaseBO objDataBaseBO = new DataBaseBO();
-            if (objTrabajadorValoresRenglon.Estado == GeneralBO.Estado.Inactivo)
+            if (objTrabajadorValoresRenglon.Estado == GeneralBO.Estado.Eliminado)
             {
                 // The key comes from Original so the row deleted is the one stored, even if key
                 // fields were edited.

@@ -3,7 +3,7 @@ using Drarara.Nomina.BusinessObject;
 using System.Data;
 using Drarara.Nomina.Data;
 using Drarara.Nomina.Exceptions;
-using Drarara.Nomina.Exceptions.Business;
+using Drarara.Exceptions.Business;
 
 
 namespace Drarara.Nomina.BusinessObjectRules
@@ -91,12 +91,12 @@ namespace Drarara.Nomina.BusinessObjectRules
             if (objExpLaboralXTrabajadorBO.Pk_Cod_Emp == string.Empty)
                 throw new DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema("El código del empleado no puede ser guardado en blanco.", "SE30ISLR01"), 1110);
 
-            // Modified backup (Respaldo) lines take the screen id from the header before anything
+            // Modified stored (Viejo) lines take the screen id from the header before anything
             // is saved.
             for (int j = 0; j < objExpLaboralXTrabajadorBO.ObtenerListaRenglonesInterna().Count; j++)
             {
                 ExpLaboralRenglonBO objExpLaboralRenglonBO = objExpLaboralXTrabajadorBO.ObtenerRenglon(j);
-                if (objExpLaboralRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Respaldo && objExpLaboralRenglonBO.Estado == GeneralBO.Estado.Modificado)
+                if (objExpLaboralRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo && objExpLaboralRenglonBO.Estado == GeneralBO.Estado.Modificado)
                 {
                     objExpLaboralRenglonBO.pIDPantalla = objExpLaboralXTrabajadorBO.pPantalla;
                 }
@@ -125,7 +125,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                     {
                         ExpLaboralRenglonBO objExpLaboralRenglonBO = objExpLaboralXTrabajadorBO.ObtenerRenglon(j);
                         objExpLaboralRenglonBO.pIDPantalla = objExpLaboralXTrabajadorBO.pPantalla;
-                        if (objExpLaboralRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Respaldo && objExpLaboralRenglonBO.Estado == GeneralBO.Estado.Modificado && !objExpLaboralRenglonBO.Actualizado)
+                        if (objExpLaboralRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo && objExpLaboralRenglonBO.Estado == GeneralBO.Estado.Modificado && !objExpLaboralRenglonBO.Actualizado)
                         {
                             Actualizar<ExpLaboralRenglonBO, DataBaseBO>(objExpLaboralRenglonBO, ObjDrararaTokenBO);
                         }
@@ -134,7 +134,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                     for (int j = objExpLaboralXTrabajadorBO.NumeroDeHijos() - 1; j >= 0; j--)
                     {
                         ExpLaboralRenglonBO objExpLaboralRenglonBO = objExpLaboralXTrabajadorBO.ObtenerRenglon(j);
-                        if (objExpLaboralRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Electronico && objExpLaboralRenglonBO.Estado == GeneralBO.Estado.Modificado)
+                        if (objExpLaboralRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Nuevo && objExpLaboralRenglonBO.Estado == GeneralBO.Estado.Modificado)
                         {
                             objExpLaboralRenglonBO.pIDPantalla = objExpLaboralXTrabajadorBO.pPantalla;
                             Actualizar<ExpLaboralRenglonBO, DataBaseBO>(objExpLaboralRenglonBO, ObjDrararaTokenBO);
@@ -159,9 +159,9 @@ namespace Drarara.Nomina.BusinessObjectRules
             {
                 if (objFechaCalendarioRotativoBO.Estado == GeneralBO.Estado.Modificado)
                 {
-                    if (objFechaCalendarioRotativoBO.TipoObjeto == GeneralBO.TipoObjeto.Electronico)
+                    if (objFechaCalendarioRotativoBO.TipoObjeto == GeneralBO.TipoObjeto.Nuevo)
                     {
-                        // New (Electronico) dates get the next code before the loop, so every date
+                        // New (Nuevo) dates get the next code before the loop, so every date
                         // saved in the loop reuses this same Pk_Co_Fecha.
                         objFechaCalendarioRotativoBO.Pk_Co_Fecha = int.Parse(ObtenerProximoCodigo(objFechaCalendarioRotativoBO, string.Empty, ObjDrararaTokenBO));
                     }
@@ -230,7 +230,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         /// </summary>
         private static bool ValidarFecha(FechaCalendarioRotativoBO objFecha, DrararaTokenBO objDrararaToken)
         {
-            if (objFecha.TipoObjeto == GeneralBO.TipoObjeto.Electronico && !objFecha.Feriado)
+            if (objFecha.TipoObjeto == GeneralBO.TipoObjeto.Nuevo && !objFecha.Feriado)
             {
                 // Text values go through EscaparTextoSql because the query is built by
                 // concatenation; the date comes from ObtenerFechaSql.

@@ -4,7 +4,7 @@ using System.Transactions;
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.Data;
 using NomBusinessObjet = Drarara.Nomina.BusinessObject;
-using NomMensaje = Drarara.Nomina.Exceptions;
+using NomMensaje = Drarara.Exceptions;
 using System.Data;
 
 namespace Drarara.Nomina.BusinessObjectRules
@@ -437,7 +437,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                         {
                             NomBusinessObjet.TasaBO objTasaBO = objMonedaBO.ObtenerRenglon(n);
 
-                            if (objTasaBO.TipoObjeto == GeneralBO.TipoObjeto.Registro && objTasaBO.Estado == GeneralBO.Estado.Creado && !objTasaBO.Actualizado)
+                            if (objTasaBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo && objTasaBO.Estado == GeneralBO.Estado.Modificado && !objTasaBO.Actualizado)
                                 Actualizar<NomBusinessObjet.TasaBO, DataBaseBO>(objTasaBO, ObjDrararaTokenBO);
                         }
 
@@ -446,7 +446,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                         {
                             NomBusinessObjet.TasaBO objTasaBO = objMonedaBO.ObtenerRenglon(n);
 
-                            if (objTasaBO.TipoObjeto == GeneralBO.TipoObjeto.Temporal && objTasaBO.Estado == GeneralBO.Estado.Creado)
+                            if (objTasaBO.TipoObjeto == GeneralBO.TipoObjeto.Nuevo && objTasaBO.Estado == GeneralBO.Estado.Modificado)
                                 Actualizar<NomBusinessObjet.TasaBO, DataBaseBO>(objTasaBO, ObjDrararaTokenBO);
                         }
 

@@ -140,8 +140,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                     for (var iNroR = objContratoPrecedenciaBO.NumeroDeHijos() - 1; iNroR >= 0; iNroR--)
                     {
                         var objContratoPrecedenciaRenglonBO = objContratoPrecedenciaBO.ObtenerRenglon(iNroR);
-                        if (objContratoPrecedenciaRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Detalle &&
-                            objContratoPrecedenciaRenglonBO.Estado == GeneralBO.Estado.Nuevo &&
+                        if (objContratoPrecedenciaRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Viejo &&
+                            objContratoPrecedenciaRenglonBO.Estado == GeneralBO.Estado.Modificado &&
                             !objContratoPrecedenciaRenglonBO.Actualizado)
                         {
                             Actualizar<ContratoPrecedenciaRenglonBO, DataBaseBO>(objContratoPrecedenciaRenglonBO, ObjDrararaTokenBO);
@@ -154,8 +154,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                     for (var iNroR = 0; iNroR < objContratoPrecedenciaBO.NumeroDeHijos(); iNroR++)
                     {
                         var objContratoPrecedenciaRenglonBO = objContratoPrecedenciaBO.ObtenerRenglon(iNroR);
-                        if (objContratoPrecedenciaRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.DetalleAdicional &&
-                            objContratoPrecedenciaRenglonBO.Estado == GeneralBO.Estado.Nuevo)
+                        if (objContratoPrecedenciaRenglonBO.TipoObjeto == GeneralBO.TipoObjeto.Nuevo &&
+                            objContratoPrecedenciaRenglonBO.Estado == GeneralBO.Estado.Modificado)
                         {
                             Actualizar<ContratoPrecedenciaRenglonBO, DataBaseBO>(objContratoPrecedenciaRenglonBO, ObjDrararaTokenBO);
                         }
@@ -235,7 +235,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         {
             var dtbBaseBO = new DataBaseBO();
 
-            if (objCargoSueldo.Estado == GeneralBO.Estado.Borrado)
+            if (objCargoSueldo.Estado == GeneralBO.Estado.Eliminado)
             {
                 // The key is built from Original so that a record whose key fields were edited is
                 // still found by its stored key.
@@ -335,7 +335,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static DataBaseBO ArmarActualizar(TipoPrestamoBO objTipoPrestamoBO, DrararaTokenBO ObjDrararaTokenBO)
         {
             var dtbBaseBO = new DataBaseBO();
-            if (objTipoPrestamoBO.Estado == GeneralBO.Estado.Borrado)
+            if (objTipoPrestamoBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 var pk_TipoPrestamoBO = new PK_TipoPrestamoBO(objTipoPrestamoBO.Original);
                 DataEstatica.Borrar<PK_TipoPrestamoBO, TipoPrestamoBO>(pk_TipoPrestamoBO, ObjDrararaTokenBO);

@@ -8,9 +8,10 @@ using System.Reflection;
 using System.Text;
 using System.Transactions;
 using Drarara.Nomina.BusinessObject;
+using PistaBO = Drarara.Base.BusinessObjects.PistaBO;
 using Drarara.Nomina.Data;
-using Drarara.Nomina.Exceptions.Business;
-using Drarara.Nomina.Exceptions.Data;
+using Drarara.Exceptions.Business;
+using Drarara.Exceptions.Data;
 using Drarara.Nomina.Logger;
 using Drarara.Seguridad;
 using Drarara.Nomina.Objeto.Usuario;
@@ -57,16 +58,16 @@ namespace Drarara.Nomina.BusinessObjectRules
             // The licence limit is checked only for records that are kept, never for deletions. In
             // demo mode only real-data records count against the limit; outside demo mode every
             // save is checked.
-            if (objTrabajadorBO.Estado != GeneralBO.Estado.Borrado)
+            if (objTrabajadorBO.Estado != GeneralBO.Estado.Eliminado)
             {
-                if ((ObjDrararaTokenBO.IsDemo && objTrabajadorBO.TipoObjeto == GeneralBO.TipoObjeto.DatosReales) ||
+                if ((ObjDrararaTokenBO.IsDemo && objTrabajadorBO.TipoObjeto == GeneralBO.TipoObjeto.Nuevo) ||
                     !ObjDrararaTokenBO.IsDemo)
                 {
                     ValidarLicenciaXTrabajador(ObjDrararaTokenBO, false);
                 }
             }
             DataBaseBO objTR = new DataBaseBO();
-            if (objTrabajadorBO.Estado == GeneralBO.Estado.Borrado)
+            if (objTrabajadorBO.Estado == GeneralBO.Estado.Eliminado)
             {
                 // Deletion goes by the key built from Original, so a record whose key was edited
                 // in memory is removed under the key it was loaded with.
@@ -253,7 +254,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                                                         // The cast expects an int; a course with no rows
                                                         // yields a null maximum.
                                                         itemRenglonesBO.Pk_Reng_Num = (int)dataTableTemporal.Rows[0][0] + total;
-                                                        itemRenglonesBO.TipoObjeto = GeneralBO.TipoObjeto.DatosReales;
+                                                        itemRenglonesBO.TipoObjeto = GeneralBO.TipoObjeto.Nuevo;
                                                         total++;
                                                     }
                                                 }
@@ -322,7 +323,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                     // Payroll items are reassigned only for real data and only when the caller
                     // asked. The flag is then set back to true so the next save of this object
                     // reassigns by default.
-                    if (objTrabajadorBO.TipoObjeto == GeneralBO.TipoObjeto.DatosReales && objTrabajadorBO.ReasignarConceptos)
+                    if (objTrabajadorBO.TipoObjeto == GeneralBO.TipoObjeto.Nuevo && objTrabajadorBO.ReasignarConceptos)
                     {
                         ReasignarConceptosPorTrabajador(objTrabajadorBO.Pk_Cod_Emp, true, ObjDrararaTokenBO);
                     }

@@ -28,6 +28,11 @@ namespace Drarara.Nomina.BusinessObject
         [NonSerialized()]
         public DrararaTokenBOXml objDrararaTokenBOXml = new DrararaTokenBOXml();
 
+        /// <summary>
+        /// Token del proceso en curso en el servidor (la contabilización lo fija y lo limpia al terminar).
+        /// </summary>
+        public static DrararaTokenBO objDrararaTokenBO;
+
         #endregion
 
         public String ConvertirAXml()

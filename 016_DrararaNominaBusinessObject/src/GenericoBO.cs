@@ -149,5 +149,52 @@ namespace Drarara.Nomina.BusinessObject
             objTokenAdmin.Ticks = TokenActual.Ticks;
             return objTokenAdmin;
         }
+
+        /// <summary>
+        /// Token de contabilidad: la sesión de Drarara.BusinessObject (su licencia, que TestConexion(1)
+        /// valida) con la empresa contable (Emp_Imp) y el usuario (Login) de los parámetros de la empresa.
+        /// </summary>
+        public Drarara.BusinessObject.DrararaTokenBO CrearTokenContab()
+        {
+            PK_ParametrosEmpresaBO objPk = new PK_ParametrosEmpresaBO();
+            objPk.Pk_Cod_Emp = TokenActual.Empresa.Pk_Cod_Empresa;
+            ParametrosEmpresaBO objParametros = new ParametrosEmpresaBO(objPk).ObtenerObjeto(objPk);
+
+            Drarara.BusinessObject.DrararaTokenBO objTokenContab = new Drarara.BusinessObject.DrararaTokenBO(Drarara.BusinessObject.DrararaBO.Instancia);
+            objTokenContab.Usuario = new Drarara.BusinessObject.UsuarioBO();
+            objTokenContab.Usuario.Pk_Cod_Usuario = objParametros.Login;
+            objTokenContab.Empresa = new Drarara.BusinessObject.EmpresaBO();
+            objTokenContab.Empresa.Pk_Cod_Emp = objParametros.Emp_Imp;
+            objTokenContab.VersionAplicacion = TokenActual.VersionAplicacion;
+            objTokenContab.Ticks = TokenActual.Ticks;
+            return objTokenContab;
+        }
+
+        /// <summary>
+        /// Prueba la conexión con el sistema integrado (1: contabilidad) validando su licencia; el
+        /// error del servicio se lanza.
+        /// </summary>
+        public void TestConexion(int iSistema)
+        {
+            if (iSistema == 1)
+                new Drarara.BusinessObject.LicenciamientoBO().ValidarLicenciamiento();
+        }
+
+        /// <summary>
+        /// Ejecuta la consulta en contabilidad y devuelve su primera tabla.
+        /// </summary>
+        public DataTable ObtenerGenericoContab(StringBuilder sbQuery)
+        {
+            return new Drarara.BusinessObject.GenericoBO(sbQuery.ToString(), false, CrearTokenContab(), false).ObtenerDataset().Tables[0];
+        }
+
+        /// <summary>
+        /// Ejecuta el procedimiento almacenado en contabilidad con sus parámetros.
+        /// </summary>
+        public DataSet ObtenerGenericoSPContab(string sNombreSp, ParametroSql[] arrParametros)
+        {
+            return new Drarara.BusinessObject.GenericoBO(string.Empty, false, CrearTokenContab(), false).EjecutarSpDataSet(sNombreSp,
+                Array.ConvertAll(arrParametros, p => new Drarara.BusinessObject.ParametroSql(p.Nombre, p.Valor)));
+        }
     }
 }

@@ -110,15 +110,10 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         /// <summary>
-        /// Deja el objeto como recién creado (los campos de un OBJ nuevo y sus valores por defecto)
-        /// para volver a usarlo.
+        /// Deja el objeto con sus valores por defecto, como recién creado, para volver a usarlo.
         /// </summary>
         public void Dispose()
         {
-            OBJ nuevo = new OBJ();
-            for (Type tipo = GetType(); tipo != typeof(ProfitPlusPersistenteBO<PK, OBJ>); tipo = tipo.BaseType)
-                foreach (FieldInfo campo in tipo.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    campo.SetValue(this, campo.GetValue(nuevo));
             ValoresPorDefecto();
         }
 

@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using Drarara.Nomina.BusinessObject;
-using Drarara.Nomina.Exceptions;
-using Drarara.Nomina.Exceptions.Business;
+using EstadoProcesoBO = Drarara.BusinessObject.EstadoProcesoBO;
+using Drarara.Exceptions;
+using Drarara.Exceptions.Business;
 using System.Transactions;
 using System.Linq;
 
@@ -283,7 +284,7 @@ namespace Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent
                                         objPrestamoDetallado.ObjetoPrestamoDetallado(),
                                         objPrestamoDetalladoRenglon.ObjetoPrestamoDetalladoRenglon(),
                                         objDepartamentoBO.ObjetoDepartamento(),
-                                        objUbicacionBO.ObjetoUbicacion(),
+                                        objUbicacionBO.ObjetoUsuario(),
                                         new Objeto.Usuario.Funciones.FuncionesBase(ObjDrararaTokenBO)
                                     );
 
@@ -368,7 +369,7 @@ namespace Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent
 
                     objContrato.Co_Us_Mo = objCerrarNominaBO.Co_Us_Mo;
                     objContrato.Fe_Us_Mo = System.DateTime.Today;
-                    objContrato.Estado = GeneralBO.Estado.Valida;
+                    objContrato.Estado = GeneralBO.Estado.Modificado;
 
                     // Guarda el contrato
                     ActualizarContrato(objContrato, ObjDrararaTokenBO);
@@ -593,7 +594,7 @@ namespace Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent
                                         objPrestamoDetallado.ObjetoPrestamoDetallado(),
                                         objPrestamoDetalladoRenglon.ObjetoPrestamoDetalladoRenglon(),
                                         objDepartamentoBO.ObjetoDepartamento(),
-                                        objUbicacionBO.ObjetoUbicacion(),
+                                        objUbicacionBO.ObjetoUsuario(),
                                         new Objeto.Usuario.Funciones.FuncionesBase(ObjDrararaTokenBO)
                                     );
 
@@ -677,7 +678,7 @@ namespace Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent
                     objContrato.Fec_Ult = dtFecha_Hasta;
                     objContrato.Co_Us_Mo = objCerrarNominaBO.Co_Us_Mo;
                     objContrato.Fe_Us_Mo = System.DateTime.Today;
-                    objContrato.Estado = GeneralBO.Estado.Valida;
+                    objContrato.Estado = GeneralBO.Estado.Modificado;
 
                     // Guarda el contrato
                     ActualizarContrato(objContrato, ObjDrararaTokenBO);

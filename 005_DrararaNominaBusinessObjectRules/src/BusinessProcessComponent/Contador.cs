@@ -38,7 +38,7 @@ namespace Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent
                     sw.WriteLine(" ");
                     // Only the formatted line is written; the three arguments after it are format
                     // arguments with no placeholder, so they are ignored.
-                    sw.WriteLine( String.Format("Duracion del Proceso {0}: {1} segundos. {2}", _nombreProceso, finalizar.Subtract(_iniciar).TotalSeconds, InformacionAdiciona), "Cronometro", 1000, Configuracion.TipoMensaje.Proceso);
+                    sw.WriteLine( String.Format("Duracion del Proceso {0}: {1} segundos. {2}", _nombreProceso, finalizar.Subtract(_iniciar).TotalSeconds, InformacionAdiciona), "Cronometro", 1000, Configuracion.TipoMensaje.Informacion);
                 }
                 catch
                 {

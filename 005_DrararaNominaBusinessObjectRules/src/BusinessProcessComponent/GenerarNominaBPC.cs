@@ -6,8 +6,9 @@ using System.Linq;
 using System.Transactions;
 
 using Drarara.Nomina.BusinessObject;
-using Drarara.Nomina.Exceptions;
-using Drarara.Nomina.Exceptions.Business;
+using EstadoProcesoBO = Drarara.BusinessObject.EstadoProcesoBO;
+using Drarara.Exceptions;
+using Drarara.Exceptions.Business;
 using Drarara.Nomina.Objeto.Usuario;
 using Drarara.Nomina.Objeto.Usuario.Funciones;
 using Drarara.Nomina.Logger;
@@ -399,7 +400,7 @@ namespace Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent
 
                                     var Parametros = new ParametrosConstructorBO(row["co_conce"].ToString().Trim(), false, objGenerarNominaBO.DtFecha_Ini, objGenerarNominaBO.DtFecha_Fin, objGenerarNominaBO.DtFecha_Emis_Rec, objTrabajador.ObjetoUsuario(), Contrato.ObjetoContrato(),
                                                                                 objVacacion.ObjetoVacacion(), objNovedadesPorDiaBO.ObjetoNovedadPorDia(), objNovedadesPorHoraBO.ObjetoNovedadPorHora(), objPrestamoActual.ObjetoPrestamoActual(), objPrestamoDetallado.ObjetoPrestamoDetallado(),
-                                                                                objPrestamoDetalladoRenglon.ObjetoPrestamoDetalladoRenglon(), objDepartamento.ObjetoDepartamento(), objUbicacion.ObjetoUbicacion(), new FuncionesBase(ObjDrararaTokenBO));
+                                                                                objPrestamoDetalladoRenglon.ObjetoPrestamoDetalladoRenglon(), objDepartamento.ObjetoDepartamento(), objUbicacion.ObjetoUsuario(), new FuncionesBase(ObjDrararaTokenBO));
 
                                     // The base object is given the context of this row before the
                                     // concept class is created. The concept classes are expected
@@ -633,7 +634,7 @@ namespace Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent
                         throw new DrararaBusinessException("ProcesarNominaBPC", "El proceso de nómina no generó recibos.", 3001);
                     }
 
-                    objGenerarNominaBO.EstadoNomina = GeneralBO.EstadoNomina.Generado;
+                    objGenerarNominaBO.EstadoNomina = GeneralBO.EstadoNomina.Generada;
                     ProfitPlusBOR.Actualizar<GenerarNominaBO, DataBaseProcBO>(objGenerarNominaBO, ObjDrararaTokenBO);
 
                     trWork.Complete();
@@ -735,7 +736,7 @@ namespace Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent
                                 lpk_Recibo.Marca_Tiempo = (byte[])reg2["validador"];
                                 ReciboBO elimRecibo = new ReciboBO(lpk_Recibo);
                                 elimRecibo.Original = elimRecibo;
-                                elimRecibo.Estado = GeneralBO.Estado.Eliminando;
+                                elimRecibo.Estado = GeneralBO.Estado.Eliminado;
 
                                 if (!(ProfitPlusBOR.ProcesoEjecutandose == null))
                                 {
@@ -754,7 +755,7 @@ namespace Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent
 
                         // Once the payslips are removed, the payroll goes back to the Calculado
                         // state, inside the same transaction.
-                        objGenerarNominaBO.EstadoNomina = GeneralBO.EstadoNomina.Calculado;
+                        objGenerarNominaBO.EstadoNomina = GeneralBO.EstadoNomina.Ninguno;
 
                         ProfitPlusBOR.Actualizar<GenerarNominaBO, DataBaseProcBO>(objGenerarNominaBO, objDrararaTokenBO);
 
