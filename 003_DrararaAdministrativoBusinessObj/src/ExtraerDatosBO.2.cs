@@ -3,8 +3,7 @@ using Drarara.Base.DefinicionBO;
 using Drarara.Administrativo.DefinicionBO;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.CadenasTexto;
-using Drarara.Base.BusinessObjects.AuxiliarBaseBO;
-using Drarara.Base.DatosBD;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using System.Linq;
 
 
@@ -13,17 +12,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// <summary>
     /// Clase de Businesobject que representa la tabla de BD MPEXTDAT
     /// </summary>
-    [Serializable]
-    [DatabaseTable("MPEXTDAT")]
-    [DatabaseColumn("Col_XtDat", ColumnDomain.Null, 0, false, ColumnCrud.Only_Query)]
-    [DatabaseColumn("Co_ExtDat", ColumnDomain.VarChar, 6, false, ColumnCrud.Filter | ColumnCrud.Navegation | ColumnCrud.Validation)]
-    [DatabaseColumn("Mod_ExtDat", ColumnDomain.VarChar, 20, false, ColumnCrud.Insert | ColumnCrud.Update | ColumnCrud.Delete | ColumnCrud.Filter|ColumnCrud.Validation )]
-    [DatabaseColumn("Ide_Ext", ColumnDomain.VarChar, 20, false, ColumnCrud.Insert | ColumnCrud.Update | ColumnCrud.Delete | ColumnCrud.Filter|ColumnCrud.Validation )]
-    [DatabaseColumn("TipConsExtDat", ColumnDomain.VarChar, 50, false, ColumnCrud.Only_Query)]
-    [DatabaseColumn("ConSelDatEx", ColumnDomain.VarChar, 1000, false, ColumnCrud.Insert | ColumnCrud.Update | ColumnCrud.Delete | ColumnCrud.Filter | ColumnCrud.Validation)]
-
-    [DatabaseColumn("Campo", ColumnDomain.GroupByClause, 0, false, ColumnCrud.Only_Query)]
-    public class ExtraerDatosBO : ManejaConcurrenciaBO, IExtraerDatosBO
+    public partial class ExtraerDatosBO : IExtraerDatosBO
     {
         #region Cod_ExtDat
         /// <summary>
@@ -35,34 +24,13 @@ namespace Drarara.Administrativo.BusinessObjects
         protected string ide_Ext = String.Empty;
         protected string mod_ExtDat = String.Empty;
         protected string col_XtDat = String.Empty;
-        #endregion        
-        #region Constructor
         /// <summary>
-        /// Create new instance of ...
+        /// Query definitions given to the record; Col_XtDat works out its column from them.
         /// </summary>
-        public ExtraerDatosBO()
-        { 
-
-        }
-        
-        #endregion
+        public string[] Definicion_De_Consultas { get; set; } = new string[0];
+        #endregion        
         #region Propiedades
-        [DatabaseColumnAttribute("Co_ExtDat", ColumnDomain.VarChar, 6, false, ColumnCrud.Filter)]
-        public new string Co_ExtDat
-        {
-            get
-            {
-                return _pk_co_extdat;
-            }
-            set
-            {
-                if (_pk_co_extdat != value)
-                {
-                    _pk_co_extdat = value;
-                }
-            }
-        }
-        [DatabaseColumnAttribute("Mod_ExtDat", ColumnDomain.VarChar, 20, false, ColumnCrud.Insert | ColumnCrud.Update | ColumnCrud.Delete | ColumnCrud.Filter | ColumnCrud.Validation)]
+        [DatabaseColumnAttribute("Mod_ExtDat", ColumnDomain.VarChar, 20, Nullable = false, CRUD = Crear | Actualizar | Eliminar | Buscar)]
         public string Mod_ExtDat
         {
             get { return mod_ExtDat; }
@@ -74,7 +42,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 }
             }
         }
-        [DatabaseColumnAttribute("Ide_Ext", ColumnDomain.VarChar, 20, false, ColumnCrud.Insert | ColumnCrud.Update | ColumnCrud.Delete | ColumnCrud.Filter | ColumnCrud.Validation)]
+        [DatabaseColumnAttribute("Ide_Ext", ColumnDomain.VarChar, 20, Nullable = false, CRUD = Crear | Actualizar | Eliminar | Buscar)]
         public string Ide_Ext
         {
             get
@@ -86,7 +54,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 ide_Ext = value;
             }
         }
-        [DatabaseColumnAttribute("Col_XtDat", ColumnDomain.Null, 0, false, ColumnCrud.Only_Query)]
+        [DatabaseColumnAttribute("Col_XtDat", ColumnDomain.VarChar, 0, Nullable = false, CRUD = Buscar)]
         public string Col_XtDat
         {
             get
@@ -119,7 +87,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
       
-        [DatabaseColumnAttribute("TipConsExtDat", ColumnDomain.VarChar, 50, false, ColumnCrud.Only_Query)]
+        [DatabaseColumnAttribute("TipConsExtDat", ColumnDomain.VarChar, 50, Nullable = false, CRUD = Buscar)]
         public string TipConsExtDat
         {
             get
@@ -141,7 +109,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }      
 
-        [DatabaseColumnAttribute("ConSelDatEx", ColumnDomain.VarChar, 1000, false, ColumnCrud.Insert | ColumnCrud.Update | ColumnCrud.Delete | ColumnCrud.Filter | ColumnCrud.Validation)]
+        [DatabaseColumnAttribute("ConSelDatEx", ColumnDomain.VarChar, 1000, Nullable = false, CRUD = Crear | Actualizar | Eliminar | Buscar)]
         public string ConSelDatEx
         {
             get

@@ -21,7 +21,7 @@ namespace Drarara.Administrativo.BusinessObjects
     [Serializable]
     [DatabaseTable("MPEXTDAT", IsMasterProfit = true)]
     [DatabaseColumn("Campo", ColumnDomain.Char, Size = 30, CRUD = ProximoCodigo)]
-    public class ExtraerDatosBO : BaseBO, IExtraerDatosBO
+    public partial class ExtraerDatosBO : BaseBO, IExtraerDatosBO
     {
         #region Constructores
 

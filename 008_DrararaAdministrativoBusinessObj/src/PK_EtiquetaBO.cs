@@ -53,7 +53,7 @@ namespace Drarara.Administrativo.BusinessObject
         /// Constructor por a partir del objeto refrente a la tabla
         /// </summary>
         /// <param name="objEtiquetaBO">Objeto de la tabla</param> 
-        public PK_EtiquetaBO( EtiquetaBO objEtiquetaBO ) : base( ( object )objEtiquetaBO )
+        public PK_EtiquetaBO( Drarara.BusinessObject.EtiquetaBO objEtiquetaBO ) : base( ( object )objEtiquetaBO )
         {
         }
         #endregion

@@ -7,13 +7,12 @@ using System.ServiceModel.Channels;
 using System.Threading;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.BusinessObjectsRules;
-using Drarara.Base.BusinessObjectsRules.Interfaz;
+using Drarara.Base.Data.Interfaz.Interfaz;
 using Drarara.Base.Data;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 using Drarara.Base.ExcepcionWCF;
 using Drarara.Base.ServiceInterface.Interfaces;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz.Interfaces;
 
 namespace Drarara.Base.ServiceInterface
 {
@@ -104,12 +103,12 @@ namespace Drarara.Base.ServiceInterface
             catch (ArgumentNullException argumentNullException)
             {
                 throw new FaultException<DrararaServiceExcepcion>(
-                    new DrararaServiceExcepcion(ServiceExcepcion.UsuarioNoExiste, argumentNullException), "Excepción WCF en UsuarioAutenticado()");
+                    new DrararaServiceExcepcion(ServiceExcepcion.ArgumentNullException, argumentNullException), "Excepción WCF en UsuarioAutenticado()");
             }
             catch (SynchronizationLockException synchronizationLockException)
             {
                 throw new FaultException<DrararaServiceExcepcion>(
-                    new DrararaServiceExcepcion(ServiceExcepcion.Sincronizacion, synchronizationLockException), "Excepción WCF en UsuarioAutenticado()");
+                    new DrararaServiceExcepcion(ServiceExcepcion.SynchronizationLockException, synchronizationLockException), "Excepción WCF en UsuarioAutenticado()");
             }
             finally
             {
@@ -135,17 +134,17 @@ namespace Drarara.Base.ServiceInterface
             catch (ArgumentNullException argumentNullException)
             {
                 throw new FaultException<DrararaServiceExcepcion>(
-					new DrararaServiceExcepcion(ServiceExcepcion.UsuarioNoExiste, argumentNullException), "Excepción WCF en ActualizarUsuarioAplicacion()");
+					new DrararaServiceExcepcion(ServiceExcepcion.ArgumentNullException, argumentNullException), "Excepción WCF en ActualizarUsuarioAplicacion()");
             }
             catch (ArgumentException argumentException)
             {
                 throw new FaultException<DrararaServiceExcepcion>(
-					new DrararaServiceExcepcion(ServiceExcepcion.UsuarioYaExiste, argumentException), "Excepción WCF en ActualizarUsuarioAplicacion()");
+					new DrararaServiceExcepcion(ServiceExcepcion.ArgumentException, argumentException), "Excepción WCF en ActualizarUsuarioAplicacion()");
             }
             catch (SynchronizationLockException synchronizationLockException)
             {
                 throw new FaultException<DrararaServiceExcepcion>(
-					new DrararaServiceExcepcion(ServiceExcepcion.Sincronizacion, synchronizationLockException), "Excepción WCF en ActualizarUsuarioAplicacion()");
+					new DrararaServiceExcepcion(ServiceExcepcion.SynchronizationLockException, synchronizationLockException), "Excepción WCF en ActualizarUsuarioAplicacion()");
             }
             finally
             {
@@ -168,17 +167,17 @@ namespace Drarara.Base.ServiceInterface
             catch (ArgumentNullException argumentNullException)
             {
                 throw new FaultException<DrararaServiceExcepcion>(
-					new DrararaServiceExcepcion(ServiceExcepcion.UsuarioNoExiste, argumentNullException), "Excepción WCF en BorrarUsuarioAplicacion()");
+					new DrararaServiceExcepcion(ServiceExcepcion.ArgumentNullException, argumentNullException), "Excepción WCF en BorrarUsuarioAplicacion()");
             }
             catch (SynchronizationLockException synchronizationLockException)
             {
                 throw new FaultException<DrararaServiceExcepcion>(
-					new DrararaServiceExcepcion(ServiceExcepcion.Sincronizacion, synchronizationLockException), "Excepción WCF en BorrarUsuarioAplicacion()");
+					new DrararaServiceExcepcion(ServiceExcepcion.SynchronizationLockException, synchronizationLockException), "Excepción WCF en BorrarUsuarioAplicacion()");
             }
             catch (Exception exception)
             {
                 throw new FaultException<DrararaServiceExcepcion>(
-					new DrararaServiceExcepcion(ServiceExcepcion.UsuarioYaExiste, exception), "Excepción WCF en BorrarUsuarioAplicacion()");
+					new DrararaServiceExcepcion(ServiceExcepcion.ArgumentException, exception), "Excepción WCF en BorrarUsuarioAplicacion()");
             }
             finally
             {
@@ -192,9 +191,9 @@ namespace Drarara.Base.ServiceInterface
             {
                 return;
             }
-            if (!UsuarioBOR.UsuarioAutenticar(tokenBO))
+            if (!UsuarioBOR.UsuarioAutenticar(tokenBO.Usuario, tokenBO))
             {
-                throw new FaultException<DrararaServiceExcepcion>(new DrararaServiceExcepcion(ServiceExcepcion.UsuarioNoAutenticado), "No se pudo validar el usuario");
+                throw new FaultException<DrararaServiceExcepcion>(new DrararaServiceExcepcion(ServiceExcepcion.UsuarioNoAutorizado), "No se pudo validar el usuario");
             }
             var objUsuario = UsuarioBOR.ObtenerObjeto(tokenBO.Usuario, tokenBO);
             objUsuario.Autenticado = true;
@@ -213,7 +212,7 @@ namespace Drarara.Base.ServiceInterface
             catch (ArgumentNullException argumentNullException)
             {
                 throw new FaultException<DrararaServiceExcepcion>(
-					new DrararaServiceExcepcion(ServiceExcepcion.MapaNoExisteEnMemoria, argumentNullException), "Excepción WCF en MapaCargado()");
+					new DrararaServiceExcepcion(ServiceExcepcion.ExceptionClaveMapa, argumentNullException), "Excepción WCF en MapaCargado()");
             }
         }
 
@@ -235,12 +234,12 @@ namespace Drarara.Base.ServiceInterface
             catch (ArgumentNullException argumentNullException)
             {
                 throw new FaultException<DrararaServiceExcepcion>(
-					new DrararaServiceExcepcion(ServiceExcepcion.MapaNoExisteEnMemoria, argumentNullException), "Excepción WCF en ActualizarMapaAplicacion()");
+					new DrararaServiceExcepcion(ServiceExcepcion.ExceptionClaveMapa, argumentNullException), "Excepción WCF en ActualizarMapaAplicacion()");
             }
             catch (SynchronizationLockException synchronizationLockException)
             {
                 throw new FaultException<DrararaServiceExcepcion>(
-					new DrararaServiceExcepcion(ServiceExcepcion.Sincronizacion, synchronizationLockException), "Excepción WCF en ActualizarMapaAplicacion()");
+					new DrararaServiceExcepcion(ServiceExcepcion.SynchronizationLockException, synchronizationLockException), "Excepción WCF en ActualizarMapaAplicacion()");
             }
             finally
             {
@@ -259,12 +258,12 @@ namespace Drarara.Base.ServiceInterface
             catch (ArgumentNullException argumentNullException)
             {
                 throw new FaultException<DrararaServiceExcepcion>(
-					new DrararaServiceExcepcion(ServiceExcepcion.MapaNoExisteEnMemoria, argumentNullException), "Excepción WCF en BorrarMapaAplicacion()");
+					new DrararaServiceExcepcion(ServiceExcepcion.ExceptionClaveMapa, argumentNullException), "Excepción WCF en BorrarMapaAplicacion()");
             }
             catch (SynchronizationLockException synchronizationLockException)
             {
                 throw new FaultException<DrararaServiceExcepcion>(
-					new DrararaServiceExcepcion(ServiceExcepcion.Sincronizacion, synchronizationLockException), "Excepción WCF en BorrarMapaAplicacion()");
+					new DrararaServiceExcepcion(ServiceExcepcion.SynchronizationLockException, synchronizationLockException), "Excepción WCF en BorrarMapaAplicacion()");
             }
             finally
             {
@@ -314,7 +313,7 @@ namespace Drarara.Base.ServiceInterface
             catch (NullReferenceException nullReferenceException)
             {
                 throw new FaultException<DrararaServiceExcepcion>(
-					new DrararaServiceExcepcion(ServiceExcepcion.ParametroNulo, nullReferenceException), "Excepción WCF en ValidarAutorizacionUsuario()");
+					new DrararaServiceExcepcion(ServiceExcepcion.NullReferenceException, nullReferenceException), "Excepción WCF en ValidarAutorizacionUsuario()");
             }
         }
 
@@ -377,7 +376,7 @@ namespace Drarara.Base.ServiceInterface
             var token = _auxiliarBase.Deserializar<IDrararaTokenBO>(objDrararaTokenBO);
             using (var conexion = SqldatabaseSingleton.GetConexion(token))
             {
-                requestTO.AntesObtenerObjeto(ref pk, token, conexion);
+                requestTO.AntesObtenerObjeto(pk, default(TOBJ), token, conexion);
             }
         }
 
@@ -397,8 +396,22 @@ namespace Drarara.Base.ServiceInterface
             var token = _auxiliarBase.Deserializar<IDrararaTokenBO>(objDrararaTokenBO);
             using (var conexion = SqldatabaseSingleton.GetConexion(token))
             {
-                requestTO.DespuesObtenerObjeto(ref objBo2, token, conexion);
+                requestTO.DespuesObtenerObjeto(objBo2, token, conexion);
             }
+        }
+
+        public object[] ObtenerObjeto(object[] sPkObjetoBOXml, object[] tokenBOXml, int contexto)
+        {
+            try
+            {
+                var tokenBO = InicializarServicio(IdPropiedadesPantalla.BaseConsulta, tokenBOXml);
+                var proceso = new Thread(ConsultaProceso);
+                var semaforo = new Semaforo();
+                semaforo.Procesar(new ObjProceso(tokenBO.Empresa.Pk_Cod_Empresa, proceso, new object[] { tokenBO, sPkObjetoBOXml, contexto }, tokenBO.Critico, tokenBO.Usuario.Pk_Cod_Usuario, "Consultando", tokenBO.NombreMaquina, tokenBO.Ticks, tokenBO.UsuariosPermitidos));
+                if (!Object.Equals(Errores, null)) throw Errores;
+                return Entidad.ConvertirAPaquete();
+            }
+            finally { Errores = null; }
         }
 
         /// <summary>

@@ -1,10 +1,10 @@
 using System;
 using System.ServiceModel;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 using Drarara.Base.ServiceInterface.Interfaces;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz.Interfaces;
 using System.Threading;
+using Drarara.Base.Data.Interfaz.Interfaz;
 
 namespace Drarara.Base.ServiceInterface
 {

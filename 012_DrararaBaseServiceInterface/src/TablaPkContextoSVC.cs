@@ -1,9 +1,9 @@
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
+using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.ServiceInterface.Interfaces;
-using Drarara.Base.ServiceInterfaceWCF.Interfaz.Interfaces;
 using System;
+using Drarara.Base.Data.Interfaz.Interfaz;
 
 namespace Drarara.Base.ServiceInterface
 {
@@ -17,7 +17,7 @@ namespace Drarara.Base.ServiceInterface
     public abstract class TablaPkContextoSVC<TPK, TOBJ, TRA> : PersistenteContextoSVC<TPK, TOBJ, TRA>, ITablaPkContextoSC
         where TPK : IPKPersistenteBO
         where TOBJ : ITablaBO
-        where TRA : ITablaPkContextoRA<TPK, TOBJ>, new()
+        where TRA : IBaseRA<TPK, TOBJ>, new()
     {
         /// <summary>
         /// Acceso a primer registro.
@@ -51,6 +51,30 @@ namespace Drarara.Base.ServiceInterface
         /// <returns>Retorna el objeto asociado a la PK.</returns>
         public abstract TOBJ ArmarObtenerAnterior(TPK pk, IDrararaTokenBO tokenBO, Int32 contexto);
 
+        public object[] ObtenerPrimeroConPK(object[] sPkObjetoBOXml, object[] tokenBOXml, Int32 contexto)
+        {
+            var tokenBO = InicializarServicio(IdPropiedadesPantalla.Navegacion, tokenBOXml);
+            return ArmarObtenerPrimeroConPK(_auxiliarBase.Deserializar<TPK>(sPkObjetoBOXml), tokenBO, contexto).ConvertirAPaquete();
+        }
+
+        public object[] ObtenerUltimoConPK(object[] sPkObjetoBOXml, object[] tokenBOXml, Int32 contexto)
+        {
+            var tokenBO = InicializarServicio(IdPropiedadesPantalla.Navegacion, tokenBOXml);
+            return ArmarObtenerUltimoConPK(_auxiliarBase.Deserializar<TPK>(sPkObjetoBOXml), tokenBO, contexto).ConvertirAPaquete();
+        }
+
+        public object[] ObtenerSiguiente(object[] sPkObjetoBOXml, object[] tokenBOXml, Int32 contexto)
+        {
+            var tokenBO = InicializarServicio(IdPropiedadesPantalla.Navegacion, tokenBOXml);
+            return ArmarObtenerSiguiente(_auxiliarBase.Deserializar<TPK>(sPkObjetoBOXml), tokenBO, contexto).ConvertirAPaquete();
+        }
+
+        public object[] ObtenerAnterior(object[] sPkObjetoBOXml, object[] tokenBOXml, Int32 contexto)
+        {
+            var tokenBO = InicializarServicio(IdPropiedadesPantalla.Navegacion, tokenBOXml);
+            return ArmarObtenerAnterior(_auxiliarBase.Deserializar<TPK>(sPkObjetoBOXml), tokenBO, contexto).ConvertirAPaquete();
+        }
+
         /// <summary>
         /// Próximo código.
         /// </summary>
@@ -60,7 +84,7 @@ namespace Drarara.Base.ServiceInterface
         /// <returns>Retorna el Código.</returns>
         public String ObtenerProximoCodigo(String codigo, object[] tokenSer, Int32 contexto)
         {
-            var tokenBO = InicializarServicio(IdPropiedadesPantalla.BaseAcceso, tokenSer);
+            var tokenBO = InicializarServicio(IdPropiedadesPantalla.Lectura, tokenSer);
             return ArmarObtenerProximoCodigo(codigo, tokenBO, contexto);
         }
 
