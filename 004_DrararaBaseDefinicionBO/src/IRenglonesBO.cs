@@ -10,6 +10,12 @@ namespace Drarara.Base.DefinicionBO
     {
         Boolean Actualizado { get; set; }
         /// <summary>
+        /// Set by the data layer on lines it has already saved in its ordered (recursive) pass, so
+        /// the plain pass does not save them again.
+        /// </summary>
+        Boolean EsRenglonHijo { get; set; }
+        Boolean? EsRenglonRepetido { get; set; }
+        /// <summary>
         /// Same single-character review and transfer flags as ITablaBO carries on the header.
         /// </summary>
         char Revisado { get; set; }

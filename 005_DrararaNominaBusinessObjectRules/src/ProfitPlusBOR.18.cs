@@ -40,11 +40,11 @@ namespace Drarara.Nomina.BusinessObjectRules
             {
                 // Only new or deleted dates are touched; unchanged or modified ones are left as
                 // they are in the database.
-                IEnumerable<FeriadoBO> objIEnumerableFeriadoBO = objAsignacionFeriadoBO.Lista_Fechas.Where(feriado => feriado.Estado == GeneralBO.Estado.Nuevo || feriado.Estado == GeneralBO.Estado.Eliminado);
+                IEnumerable<FeriadoBO> objIEnumerableFeriadoBO = objAsignacionFeriadoBO.Lista_Fechas.Where(feriado => feriado.TipoObjeto == GeneralBO.TipoObjeto.Nuevo || feriado.Estado == GeneralBO.Estado.Eliminado);
 
                 foreach (FeriadoBO objFeriadoBO in objIEnumerableFeriadoBO)
                 {
-                    if (objFeriadoBO.TipoObjeto == GeneralBO.TipoObjeto.Real && objFeriadoBO.Estado != GeneralBO.Estado.Eliminado)
+                    if (objFeriadoBO.TipoObjeto == GeneralBO.TipoObjeto.Nuevo && objFeriadoBO.Estado != GeneralBO.Estado.Eliminado)
                     {
                         // A code of zero means no code has been assigned yet, so the next one is
                         // taken; the returned string must parse as an int or the save throws.
@@ -66,7 +66,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                             DataEstatica.Salvar(objFeriadoBO, ObjDrararaTokenBO, ref objDataBaseBO, false);
                         }
                     }
-                    else if (objFeriadoBO.Estado == GeneralBO.Estado.Nuevo)
+                    else if (objFeriadoBO.Estado != GeneralBO.Estado.Eliminado)
                     {
                         // Unlike the branch above, the date is never advanced here, so each pass
                         // saves the same date.
@@ -79,7 +79,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                     {
                         // Deletes through the date's key and does not go through the objDataBaseBO
                         // result.
-                        DataEstatica.Borrar(new PK_FeriadoBO(objFeriadoBO), ObjDrararaTokenBO);
+                        DataEstatica.Borrar<PK_FeriadoBO, FeriadoBO>(new PK_FeriadoBO(objFeriadoBO), ObjDrararaTokenBO);
                     }
                 }
 

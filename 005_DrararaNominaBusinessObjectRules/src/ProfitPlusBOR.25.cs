@@ -98,7 +98,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 
                 if (numErrores > 0)
                 {
-                    throw new Drarara.Exceptions.Business.DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema("El recibo " + dr.Pk_Reci_Num + " tiene datos adminstrativos vacios", "SE30ISLR02"), (int)ConstantesBO.enumMensaje.Error);
+                    throw new Drarara.Exceptions.Business.DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema("El recibo " + dr.Pk_Reci_Num + " tiene datos adminstrativos vacios", "SE30ISLR02"), (int)GeneralBO.TipoMensaje.Error);
                 }
             }
 
@@ -341,7 +341,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                                         break;
                                 }
                                 //si existe algun error en cada comprobante mostrar el error
-                                throw new Drarara.Exceptions.Business.DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema(sRespuesta, "SE30ISLR02"), (int)ConstantesBO.enumMensaje.Error);
+                                throw new Drarara.Exceptions.Business.DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema(sRespuesta, "SE30ISLR02"), (int)GeneralBO.TipoMensaje.Error);
                         }
 
                         //Obtener los Recibos para Transferir
@@ -416,7 +416,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                                         break;
                                 }
                                 //si existe algun error en cada comprobante mostrar el error
-                                throw new Drarara.Exceptions.Business.DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema(sRespuesta, "SE30ISLR02"), (int)ConstantesBO.enumMensaje.Error);
+                                throw new Drarara.Exceptions.Business.DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema(sRespuesta, "SE30ISLR02"), (int)GeneralBO.TipoMensaje.Error);
                             
                         }
 
@@ -447,7 +447,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             catch (Exception Ex)
             {
 
-                throw new Drarara.Exceptions.Business.DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema(Ex.Message, "SE30ISLR02"), (int)ConstantesBO.enumMensaje.Error);
+                throw new Drarara.Exceptions.Business.DrararaBusinessException("BOR", GeneralBOMetodos.MensajeSistema(Ex.Message, "SE30ISLR02"), (int)GeneralBO.TipoMensaje.Error);
 
             }            
         

@@ -52,6 +52,10 @@ namespace Drarara.Base.BusinessObjects
          set;
       }
 
+      public bool EsRenglonHijo { get; set; }
+
+      public bool? EsRenglonRepetido { get; set; }
+
       [DatabaseTableATR.DatabaseColumnAttribute("REVISADO", DatabaseTableATR.ColumnDomain.Char, Size = 1, Nullable = true)]
       public char Revisado
       {

@@ -41,16 +41,16 @@ namespace Drarara.Base.Data
             using (SqlConnection sqlCnn = SqldatabaseSingleton.GetConexion(objDraraRaTokenBO))
             {
                 I dataTemplate = Instancia;
-                using (SqlCommand sqlCmdObject = dataTemplate.ArmarSqlCommandFromObject(DatabaseTableATR.SqlCommandOperation.Obtener, padre, sqlCnn, false))
+                using (SqlCommand sqlCmdObject = dataTemplate.ArmarSqlCommandFromObject(DatabaseTableATR.SqlCommandOperation.BuscarRenglones, padre, sqlCnn, false))
                 {
                     try
                     {
                         using (SqlDataReader reader = sqlCmdObject.ExecuteReader())
                         {
                             // A missing reader, or a batch that reports zero affected rows, is
-                            // reported as NotFound before any line is read.
+                            // reported as ExcepcionDataNoEncontrado before any line is read.
                             if (object.Equals(reader, null) || reader.RecordsAffected.Equals(0))
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.NotFound, "Obtener genérico no se encontró el objeto."), "Excepción WCF en ObtenerListaDelObjeto()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado, "Obtener genérico no se encontró el objeto."), "Excepción WCF en ObtenerListaDelObjeto()");
                             // Both lists are replaced, not appended to, so calling this again on
                             // the same header does not duplicate lines.
                             padre.Renglones1 = new ListaRenglonesBO<IOBJRGL1>();
@@ -84,18 +84,18 @@ namespace Drarara.Base.Data
                     }
                     catch (InvalidOperationException ex)
                     {
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DataModelFault, ex), "Excepción WCF en ObtenerListaDelObjeto()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataReflection, ex), "Excepción WCF en ObtenerListaDelObjeto()");
                     }
                     catch (SqlException sqlExc)
                     {
                         // Only a timeout gets its own fault kind here. Every other SQL error
-                        // number maps to DataAccessFault.
+                        // number maps to ExcepcionData.
                         switch (sqlExc.Number)
                         {
                             case (int)ProviderBaseSqlExc.Timeout:
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ServerTimeout, sqlExc), "Excepción WFC en ObtenerListaDelObjeto()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, sqlExc), "Excepción WFC en ObtenerListaDelObjeto()");
                             default:
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DataAccessFault, sqlExc), "Excepción WFC en ObtenerListaDelObjeto()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlExc), "Excepción WFC en ObtenerListaDelObjeto()");
                         }
                     }
                 }
@@ -125,9 +125,9 @@ namespace Drarara.Base.Data
         }
 
         /// <summary>
-        /// Assigns an update order to each row of pArrayPosiciones. A row whose FechaInicial is not
-        /// below its FechaFinal is numbered at once. Otherwise the first later row whose
-        /// FechaInicial equals this FechaFinal is numbered first, through recursion, so it gets the
+        /// Assigns an update order to each row of pArrayPosiciones. A row whose ViejoRengNum is not
+        /// below its NuevoRengNum is numbered at once. Otherwise the first later row whose
+        /// ViejoRengNum equals this NuevoRengNum is numbered first, through recursion, so it gets the
         /// lower number. Example: row0 (1,5), row1 (5,5) and a counter of 0 give row1 = 0, row0 =
         /// 1, and the counter ends at 2.
         /// </summary>
@@ -136,10 +136,10 @@ namespace Drarara.Base.Data
             bool Hijo;
             int i;
 
-            if (pArrayPosiciones[pPosicion, (int)EArrayPosiciones.FechaInicial] >=
-                 pArrayPosiciones[pPosicion, (int)EArrayPosiciones.FechaFinal])
+            if (pArrayPosiciones[pPosicion, (int)TipoDatoPosicion.ViejoRengNum] >=
+                 pArrayPosiciones[pPosicion, (int)TipoDatoPosicion.NuevoRengNum])
             {
-                pArrayPosiciones[pPosicion, (int)EArrayPosiciones.OrdenActualizacion] = pOrdenActualizacion++;
+                pArrayPosiciones[pPosicion, (int)TipoDatoPosicion.PosicionActualizacion] = pOrdenActualizacion++;
             }
             else
             {
@@ -149,7 +149,7 @@ namespace Drarara.Base.Data
                 // TamanhoMaximo.
                 for (i = pPosicion + 1; i < TamanhoMaximo; i++)
                 {
-                    if (pArrayPosiciones[pPosicion, (int)EArrayPosiciones.FechaFinal] == pArrayPosiciones[i, (int)EArrayPosiciones.FechaInicial])
+                    if (pArrayPosiciones[pPosicion, (int)TipoDatoPosicion.NuevoRengNum] == pArrayPosiciones[i, (int)TipoDatoPosicion.ViejoRengNum])
                     {
                         Hijo = true;
                         break;
@@ -161,7 +161,7 @@ namespace Drarara.Base.Data
                 }
                 // The counter is post-incremented, so each call uses the current value and leaves
                 // the next free number in pOrdenActualizacion.
-                pArrayPosiciones[pPosicion, (int)EArrayPosiciones.OrdenActualizacion] = pOrdenActualizacion++;
+                pArrayPosiciones[pPosicion, (int)TipoDatoPosicion.PosicionActualizacion] = pOrdenActualizacion++;
             }
         }
 
@@ -187,6 +187,58 @@ namespace Drarara.Base.Data
             {
                 SalvarRenglon(renglon, objDraraRaTokenBO, list);
             }
+            return list;
+        }
+
+        /// <summary>
+        /// Saves first the lines read from the database whose number changed, in the order
+        /// OrdenarArreglo gives (a line moving to a higher number waits for the line that holds
+        /// that number), and marks them EsRenglonRepetido so that SalvarLista does not save them again.
+        /// </summary>
+        private static List<IDataBaseProcBO<IPKRGL>> SalvarListaRecursiva<T>(IListaRenglonesBO<T> listaRenglonesBO, IDrararaTokenBO objDraraRaTokenBO) where T : IRenglonesBO
+        {
+            List<IDataBaseProcBO<IPKRGL>> list = new List<IDataBaseProcBO<IPKRGL>>();
+            List<T> renglones = listaRenglonesBO.Lista.Where(w => w.TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.Viejo &&
+                w.Original is IRenglonesBO original && original.Pk_Reng_Num != w.Pk_Reng_Num).ToList();
+            int[,] arrayPosiciones = new int[renglones.Count, 3];
+            for (int i = 0; i < renglones.Count; i++)
+            {
+                arrayPosiciones[i, (int)TipoDatoPosicion.ViejoRengNum] = ((IRenglonesBO)renglones[i].Original).Pk_Reng_Num;
+                arrayPosiciones[i, (int)TipoDatoPosicion.NuevoRengNum] = renglones[i].Pk_Reng_Num;
+                arrayPosiciones[i, (int)TipoDatoPosicion.PosicionActualizacion] = -1;
+            }
+            int ordenActualizacion = 0;
+            for (int i = 0; i < renglones.Count; i++)
+            {
+                if (arrayPosiciones[i, (int)TipoDatoPosicion.PosicionActualizacion] < 0)
+                    OrdenarArreglo(i, ref ordenActualizacion, ref arrayPosiciones, renglones.Count);
+            }
+            foreach (int i in Enumerable.Range(0, renglones.Count).OrderBy(i => arrayPosiciones[i, (int)TipoDatoPosicion.PosicionActualizacion]))
+            {
+                DataBaseProcBO<IPKRGL> updDataBaseProcBO = new DataBaseProcBO<IPKRGL>();
+                IDataBaseBO dataBaseBO = updDataBaseProcBO.PropDataBaseBO;
+                Salvar((IPersistenteBO)renglones[i], objDraraRaTokenBO, ref dataBaseBO, true);
+                updDataBaseProcBO.PkObjeto = (IPKRGL)typeof(PKRGL).GetConstructor(new Type[] { typeof(T) }).Invoke(new object[] { renglones[i] });
+                updDataBaseProcBO.PropDataBaseBO = dataBaseBO;
+                list.Add(updDataBaseProcBO);
+                renglones[i].EsRenglonRepetido = true;
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Deletes each line of the list, keeping the key of each one.
+        /// </summary>
+        private static List<IDataBaseProcBO<IPKRGL>> BorrarListaRecursiva(IListaRenglonesBO<IOBJRGL1> listaRenglonesBO, IDrararaTokenBO objDraraRaTokenBO)
+        {
+            List<IDataBaseProcBO<IPKRGL>> list = new List<IDataBaseProcBO<IPKRGL>>();
+            listaRenglonesBO.Lista.ForEach(renglon => BorrarRenglon(renglon, objDraraRaTokenBO, list));
+            return list;
+        }
+        private static List<IDataBaseProcBO<IPKRGL>> BorrarListaRecursiva(IListaRenglonesBO<IOBJRGL2> listaRenglonesBO, IDrararaTokenBO objDraraRaTokenBO)
+        {
+            List<IDataBaseProcBO<IPKRGL>> list = new List<IDataBaseProcBO<IPKRGL>>();
+            listaRenglonesBO.Lista.ForEach(renglon => BorrarRenglon(renglon, objDraraRaTokenBO, list));
             return list;
         }
 
@@ -265,13 +317,13 @@ namespace Drarara.Base.Data
                         using (SqlDataReader r = sqlCmdObject.ExecuteReader())
                         {
                             // Fewer than two affected rows in the batch is treated as a failed
-                            // update and reported as ComandoNulo.
+                            // update and reported as ExcepcionDataOperacionInvalida.
                             if (object.Equals(r, null) || r.RecordsAffected < 2)
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ComandoNulo), "Excepción WCF en ActualizarEncabezado()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida), "Excepción WCF en ActualizarEncabezado()");
                             // The command must also return a row. Without one, the save counts as
                             // failed even though rows were affected.
                             if (!r.Read())
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DataAccessFault, "No se pudo salvar el registro requerido."), "Excepción WCF en ActualizarEncabezado()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "No se pudo salvar el registro requerido."), "Excepción WCF en ActualizarEncabezado()");
                             I dataTemplateObjetoDb = Instancia;
                             objDataBaseBO = dataTemplateObjetoDb.ArmarObjetoFromDr(objDataBaseBO, r, false);
                             // The modifying user and branch are copied from the entity after the
@@ -283,28 +335,28 @@ namespace Drarara.Base.Data
                     }
                     catch (SqlException sqlExc)
                     {
-                        // Duplicate-key numbers map to DuplicateInUniqueIndex, and
-                        // reference-constraint numbers map to UpdateDeleteExists. Any number not
-                        // listed falls to DataAccessFault.
+                        // Duplicate-key numbers map to ExcepcionDataRegistroDuplicado, and
+                        // reference-constraint numbers map to ExcepcionDataConstraint. Any number not
+                        // listed falls to ExcepcionData.
                         switch (sqlExc.Number)
                         {
                             case (int)ProviderBaseSqlExc.Timeout:
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ServerTimeout, sqlExc), "Excepción WCF en ActualizarEncabezado()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, sqlExc), "Excepción WCF en ActualizarEncabezado()");
                             case (int)ProviderBaseSqlExc.DuplicateKeyInIndexWithIgnoreDup:
                             case (int)ProviderBaseSqlExc.DuplicateKeyInIndex:
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DuplicateInUniqueIndex, sqlExc), "Excepción WCF en ActualizarEncabezado()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataRegistroDuplicado, sqlExc), "Excepción WCF en ActualizarEncabezado()");
                             case (int)ProviderBaseSqlExc.ReferenceConstraintMatch:
                             case (int)ProviderBaseSqlExc.UpdateDeleteExists:
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.UpdateDeleteExists, sqlExc), "Excepción WCF en ActualizarEncabezado()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConstraint, sqlExc), "Excepción WCF en ActualizarEncabezado()");
                             case (int)ProviderBaseSqlExc.ConversionErrorWhenTryingMoveSmallDatetimeToDateField:
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ConversionDateTime, sqlExc), "Excepción WCF en ActualizarEncabezado()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataParametroInvalido, sqlExc), "Excepción WCF en ActualizarEncabezado()");
                             default:
-                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DataAccessFault, sqlExc), "Excepción WCF en ActualizarEncabezado()");
+                                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, sqlExc), "Excepción WCF en ActualizarEncabezado()");
                         }
                     }
                     catch (InvalidOperationException ex)
                     {
-                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.DataModelFault, ex), "Excepción WCF en ActualizarEncabezado()");
+                        throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionDataReflection, ex), "Excepción WCF en ActualizarEncabezado()");
                     }
                 }
             }

@@ -6,11 +6,8 @@ using System.ServiceModel;
 using Drarara.Base.ExcepcionWCF;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.Atributos;
-using Drarara.Base.DefinicionBO.Atributos.DatabaseTableATR;
-using Drarara.Base.DefinicionBO.Atributos.MetodoATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using static Drarara.Base.DefinicionBO.PantalladeBusqueda;
-using Drarara.Base.ErrorNegocio;
 
 namespace Drarara.Base.Data
 {
@@ -44,7 +41,7 @@ namespace Drarara.Base.Data
         /// </summary>
         /// <param name="padre">Objeto padre</param>
         /// <returns>Objeto padre con sus renglones, o null si no se encontró</returns>
-        public new static IOBJ ObtenerListaDelObjeto(IOBJ padre, IDrararaTokenBO objDraraRaTokenBO, IMetodoATR metodoATR)
+        public new static IOBJ ObtenerListaDelObjeto(IOBJ padre, IDrararaTokenBO objDraraRaTokenBO, DatabaseMethodAttribute metodoATR)
         {
             // Stays null when no rows are found, so callers must check for null instead of
             // catching a not-found fault.
@@ -52,9 +49,9 @@ namespace Drarara.Base.Data
 
             using (SqlConnection sqlCnn = SqldatabaseSingleton.GetConexion(objDraraRaTokenBO))
             {
-                // The command uses padre's key with an InnerJoin to select its detail rows.
+                // The command uses padre's key with BuscarRenglones to select its detail rows.
                 SqlCommand sqlCmd =
-                    Instancia.ArmarSqlCommandFromObject(SqlCommandOperation.InnerJoin, padre, sqlCnn, false);
+                    Instancia.ArmarSqlCommandFromObject(SqlCommandOperation.BuscarRenglones, padre, sqlCnn, false);
 
                 try
                 {
@@ -88,22 +85,22 @@ namespace Drarara.Base.Data
                 catch (InvalidOperationException ex)
                 {
                     // Failures while reading or mapping rows reach WCF clients as an
-                    // ArmarObjetoFromDr fault.
+                    // ExcepcionDataReflection fault.
                     throw new FaultException<DrararaDataExcepcion>
-                        (new DrararaDataExcepcion(DataExcepcion.ArmarObjetoFromDr, ex), "Excepción WCF en ObtenerListaDelObjeto()");
+                        (new DrararaDataExcepcion(DataExcepcion.ExcepcionDataReflection, ex), "Excepción WCF en ObtenerListaDelObjeto()");
                 }
                 catch (SqlException ex)
                 {
                     int codigoError = ex.Number;
                     switch (codigoError)
                     {
-                        // SqlClient timeout number; all other SQL errors map to Generica.
+                        // SqlClient timeout number; all other SQL errors map to ExcepcionData.
                         case (-2):
                             throw new FaultException<DrararaDataExcepcion>
-                                (new DrararaDataExcepcion(DataExcepcion.TimeOutException, ex), "Excepción WFC en ObtenerListaDelObjeto()");
+                                (new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, ex), "Excepción WFC en ObtenerListaDelObjeto()");
                         default:
                             throw new FaultException<DrararaDataExcepcion>
-                                (new DrararaDataExcepcion(DataExcepcion.Generica, ex), "Excepción WFC en ObtenerListaDelObjeto()");
+                                (new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WFC en ObtenerListaDelObjeto()");
                     }
                 }
                 finally

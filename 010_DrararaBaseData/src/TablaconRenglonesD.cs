@@ -10,10 +10,8 @@ using System.ServiceModel;
 using Drarara.Base.ExcepcionWCF;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.DefinicionBO;
-using Drarara.Base.DefinicionBO.Atributos;
-using Drarara.Base.DefinicionBO.Atributos.DatabaseTableATR;
+using static Drarara.Base.DefinicionBO.DatabaseTableATR;
 using static Drarara.Base.DefinicionBO.PantalladeBusqueda;
-using Drarara.Base.ErrorNegocio;
 
 namespace Drarara.Base.Data
 {
@@ -50,20 +48,20 @@ namespace Drarara.Base.Data
 
             using (SqlConnection sqlCnn = SqldatabaseSingleton.GetConexion(objDraraRaTokenBO))
             {
-                // The InnerJoin command is built from padre's key, so the rows it reads are
+                // The BuscarRenglones command is built from padre's key, so the rows it reads are
                 // padre's detail rows.
-                SqlCommand sqlCmd = Instancia.ArmarSqlCommandFromObject(SqlCommandOperation.InnerJoin, padre, sqlCnn, false);
+                SqlCommand sqlCmd = Instancia.ArmarSqlCommandFromObject(SqlCommandOperation.BuscarRenglones, padre, sqlCnn, false);
 
                 try
                 {
                     using (var dr = sqlCmd.ExecuteReader())
                     {
-                        // Finding no rows is raised as a typed ObjetoNoEncontrado fault rather
+                        // Finding no rows is raised as a typed ExcepcionDataNoEncontrado fault rather
                         // than returned as null, unlike the sub-row variant.
                         if (Equals(dr, null) || dr.RecordsAffected.Equals(0))
                         {
                             throw new FaultException<DrararaDataExcepcion>(
-                                new DrararaDataExcepcion(DataExcepcion.ObjetoNoEncontrado, "Obtener genérico no se encontró el objeto."),
+                                new DrararaDataExcepcion(DataExcepcion.ExcepcionDataNoEncontrado, "Obtener genérico no se encontró el objeto."),
                                 "Excepción WCF en ObtenerListaDelObjeto()");
                         }
 
@@ -88,9 +86,9 @@ namespace Drarara.Base.Data
                 catch (InvalidOperationException ex)
                 {
                     // Reader misuse or column-mapping failures while filling rows reach the WCF
-                    // client as an ArmarObjetoFromDr fault.
+                    // client as an ExcepcionDataReflection fault.
                     throw new FaultException<DrararaDataExcepcion>
-                        (new DrararaDataExcepcion(DataExcepcion.ArmarObjetoFromDr, ex), "Excepción WCF en ObtenerListaDelObjeto()");
+                        (new DrararaDataExcepcion(DataExcepcion.ExcepcionDataReflection, ex), "Excepción WCF en ObtenerListaDelObjeto()");
                 }
                 catch (SqlException ex)
                 {
@@ -98,13 +96,13 @@ namespace Drarara.Base.Data
                     switch (codigoError)
                     {
                         // SqlClient reports a command timeout as number -2, so it gets its own
-                        // fault kind; every other SQL error is Generica.
+                        // fault kind; every other SQL error is ExcepcionData.
                         case (-2):
                             throw new FaultException<DrararaDataExcepcion>
-                                (new DrararaDataExcepcion(DataExcepcion.TimeOutException, ex), "Excepción WFC en ObtenerListaDelObjeto()");
+                                (new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, ex), "Excepción WFC en ObtenerListaDelObjeto()");
                         default:
                             throw new FaultException<DrararaDataExcepcion>
-                                (new DrararaDataExcepcion(DataExcepcion.Generica, ex), "Excepción WFC en ObtenerListaDelObjeto()");
+                                (new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WFC en ObtenerListaDelObjeto()");
                     }
                 }
                 finally
@@ -202,6 +200,42 @@ namespace Drarara.Base.Data
             return lstResult;
         }
 
+        /// <summary>
+        /// Saves first the lines read from the database whose number changed, in the order
+        /// OrdenarArreglo gives (a line moving to a higher number waits for the line that holds
+        /// that number), and marks them EsRenglonHijo so that SalvarLista does not save them again.
+        /// </summary>
+        private static List<IDataBaseProcBO<IPKRGL>> SalvarListaRecursiva(IListaRenglonesBO<IOBJRGL> listaRenglonesBO, IDrararaTokenBO objDraraRaTokenBO)
+        {
+            var lstResult = new List<IDataBaseProcBO<IPKRGL>>();
+            var renglones = listaRenglonesBO.Lista.Where(el => el.TipoObjeto == AuxiliarDefinicionBOBase.TipoObjeto.Viejo &&
+                el.Original is IRenglonesBO original && original.Pk_Reng_Num != el.Pk_Reng_Num).ToList();
+            var arrayPosiciones = new int[renglones.Count, 3];
+            for (int i = 0; i < renglones.Count; i++)
+            {
+                arrayPosiciones[i, Convert.ToInt32(TipoDatoPosicion.ViejoRengNum)] = ((IRenglonesBO)renglones[i].Original).Pk_Reng_Num;
+                arrayPosiciones[i, Convert.ToInt32(TipoDatoPosicion.NuevoRengNum)] = renglones[i].Pk_Reng_Num;
+                arrayPosiciones[i, Convert.ToInt32(TipoDatoPosicion.PosicionActualizacion)] = -1;
+            }
+
+            int ordenActualizacion = 0;
+            for (int i = 0; i < renglones.Count; i++)
+            {
+                if (arrayPosiciones[i, Convert.ToInt32(TipoDatoPosicion.PosicionActualizacion)] < 0)
+                {
+                    OrdenarArreglo(i, ref ordenActualizacion, ref arrayPosiciones, renglones.Count);
+                }
+            }
+
+            foreach (var i in Enumerable.Range(0, renglones.Count).OrderBy(i => arrayPosiciones[i, Convert.ToInt32(TipoDatoPosicion.PosicionActualizacion)]))
+            {
+                SalvarRenglon(renglones[i], objDraraRaTokenBO, lstResult);
+                renglones[i].EsRenglonHijo = true;
+            }
+
+            return lstResult;
+        }
+
         private static void SalvarRenglon(IOBJRGL renglon, IDrararaTokenBO objDraraRaTokenBO,
                                           ICollection<IDataBaseProcBO<IPKRGL>> result)
         {
@@ -244,11 +278,11 @@ namespace Drarara.Base.Data
                         using (var dr = sqlCmd.ExecuteReader())
                         {
                             // Fewer than two affected records is treated as no matching record,
-                            // and it raises NoRegistroBaseDatos.
+                            // and it raises ExcepcionDataOperacionInvalida.
                             if (Equals(dr, null) || dr.RecordsAffected < 2)
                             {
                                 throw new FaultException<DrararaDataExcepcion>
-                                    (new DrararaDataExcepcion(DataExcepcion.NoRegistroBaseDatos), "Excepción WCF en ActualizarEncabezado()");
+                                    (new DrararaDataExcepcion(DataExcepcion.ExcepcionDataOperacionInvalida), "Excepción WCF en ActualizarEncabezado()");
                             }
 
                             // The command must also return a row carrying the saved header values;
@@ -256,7 +290,7 @@ namespace Drarara.Base.Data
                             if (!dr.Read())
                             {
                                 throw new FaultException<DrararaDataExcepcion>(
-                                    new DrararaDataExcepcion(DataExcepcion.Generica,
+                                    new DrararaDataExcepcion(DataExcepcion.ExcepcionData,
                                                              "No se pudo salvar el registro requerido."), "Excepción WCF en ActualizarEncabezado()");
                             }
 
@@ -278,28 +312,28 @@ namespace Drarara.Base.Data
                             // constraint conflict; 8152 is data too long for its column.
                             case (-2):
                                 throw new FaultException<DrararaDataExcepcion>
-                                    (new DrararaDataExcepcion(DataExcepcion.TimeOutException, ex), "Excepción WCF en ActualizarEncabezado()");
+                                    (new DrararaDataExcepcion(DataExcepcion.ExcepcionDataTimeOutOperacion, ex), "Excepción WCF en ActualizarEncabezado()");
                             case (2627):
                             case (2601):
                                 throw new FaultException<DrararaDataExcepcion>
-                                    (new DrararaDataExcepcion(DataExcepcion.RegistroDuplicado, ex), "Excepción WCF en ActualizarEncabezado()");
+                                    (new DrararaDataExcepcion(DataExcepcion.ExcepcionDataRegistroDuplicado, ex), "Excepción WCF en ActualizarEncabezado()");
                             case (547):
                             // 44446 is grouped with 547 and gets the same fault kind.
                             case (44446):
                                 throw new FaultException<DrararaDataExcepcion>
-                                    (new DrararaDataExcepcion(DataExcepcion.ViolacionLLavePrimaria, ex), "Excepción WCF en ActualizarEncabezado()");
+                                    (new DrararaDataExcepcion(DataExcepcion.ExcepcionDataConstraint, ex), "Excepción WCF en ActualizarEncabezado()");
                             case (8152):
                                 throw new FaultException<DrararaDataExcepcion>
-                                    (new DrararaDataExcepcion(DataExcepcion.DatoDemasiadoLargo, ex), "Excepción WCF en ActualizarEncabezado()");
+                                    (new DrararaDataExcepcion(DataExcepcion.ExcepcionDataCadenaTruncada, ex), "Excepción WCF en ActualizarEncabezado()");
                             default:
                                 throw new FaultException<DrararaDataExcepcion>
-                                    (new DrararaDataExcepcion(DataExcepcion.Generica, ex), "Excepción WCF en ActualizarEncabezado()");
+                                    (new DrararaDataExcepcion(DataExcepcion.ExcepcionData, ex), "Excepción WCF en ActualizarEncabezado()");
                         }
                     }
                     catch (InvalidOperationException ex)
                     {
                         throw new FaultException<DrararaDataExcepcion>
-                            (new DrararaDataExcepcion(DataExcepcion.ArmarObjetoFromDr, ex), "Excepción WCF en ActualizarEncabezado()");
+                            (new DrararaDataExcepcion(DataExcepcion.ExcepcionDataReflection, ex), "Excepción WCF en ActualizarEncabezado()");
                     }
                 }
                 finally

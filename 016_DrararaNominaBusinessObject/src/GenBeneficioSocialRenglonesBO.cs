@@ -270,6 +270,8 @@ namespace Drarara.Nomina.BusinessObject
                 }
             }
         }
+        public string Orde_Num2 { get; set; }
+        public string Mov_Num2 { get; set; }
         [DatabaseColumnAttribute("cod_ben", ColumnDomain.Char, Size = 10, Nullable = true)]
         /// <summary>
         /// Cod_Ben.

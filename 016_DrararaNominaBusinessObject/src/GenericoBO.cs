@@ -115,6 +115,16 @@ namespace Drarara.Nomina.BusinessObject
             return objGeneralBOMetodos.Deserializar<GenericoBO>(objServiciosGenerico.EjecutarSpDataSet(ConvertirAXml())).Ds;
         }
 
+        /// <summary>
+        /// Datos de la empresa administrativa sEmp_Adm (Admin 8.0 si bAdmin80) con que se validan
+        /// los recibos a transferir, una tabla cada uno: beneficiarios, cuentas de ingreso/egreso,
+        /// cuentas bancarias, cajas, (4), si maneja sucursales y sucursales.
+        /// </summary>
+        public DataSet ObtenerDatosInfoAdmin(bool bAdmin80, string sEmp_Adm)
+        {
+            return EjecutarSpDataSet("pObtenerDatosInfoAdmin", new ParametroSql("@bAdmin80", bAdmin80), new ParametroSql("@sEmp_Adm", sEmp_Adm));
+        }
+
         private static object CapaDatos(string sMetodo, params object[] parametros)
         {
             try

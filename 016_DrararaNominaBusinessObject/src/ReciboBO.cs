@@ -237,6 +237,12 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
 
+        public string Orde_Num2
+        {
+            get { return objRecibo.Orde_num2; }
+            set { objRecibo.Orde_num2 = value; }
+        }
+
         [DatabaseColumnAttribute("cod_ben", ColumnDomain.Char, Size = 10, Nullable = false)]
         public string Cod_Ben
         {
