@@ -75,6 +75,8 @@ namespace Drarara.Nomina.Data
             var lista = Procedimientos(tipo, metodo);
             var sp = lista.FirstOrDefault(p => p.Key.StartsWith(prefijo, StringComparison.OrdinalIgnoreCase) && !EsDeRenglones(p));
             if (sp.Key == null) { sp = lista.FirstOrDefault(p => p.Value == operacion && !EsDeRenglones(p)); }
+            // A row object's own procedures name Renglon too.
+            if (sp.Key == null) { sp = lista.FirstOrDefault(p => p.Key.StartsWith(prefijo, StringComparison.OrdinalIgnoreCase)); }
             if (sp.Key == null)
             {
                 throw new DrararaDataNotFoundException("DataEstatica", metodo, "El objeto '" + tipo.Name + "' no define el procedimiento de " + metodo + ".", 4000);
