@@ -7,6 +7,14 @@ using Xunit;
 
 namespace Drarara.Tests
 {
+    /// <summary>
+    /// The loggers keep their file and writer in static fields that every DrararaException of the other
+    /// tests also uses, so these tests run alone.
+    /// </summary>
+    [CollectionDefinition("Loggers", DisableParallelization = true)]
+    public class Loggers { }
+
+    [Collection("Loggers")]
     public class BaseTests
     {
         [Fact]
