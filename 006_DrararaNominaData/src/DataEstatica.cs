@@ -515,22 +515,12 @@ namespace Drarara.Nomina.Data
         /// </summary>
         public static void InsertarPista<T>(T objPista, DrararaTokenBO objDrararaTokenBO)
         {
-            Type tipo = objPista.GetType();
-            Func<string, object> valor = nombre => tipo.GetProperty(nombre).GetValue(objPista, null);
             try
             {
-                using (SqlConnection conexion = ObtenerSqlConnection(objDrararaTokenBO))
-                using (SqlCommand comando = CrearComando("pInsertarPista", conexion))
-                {
-                    comando.Parameters.AddWithValue("@sUsuario_Id", valor("Usuario_id"));
-                    comando.Parameters.AddWithValue("@sTablaOri", valor("Pk_Tabla"));
-                    comando.Parameters.AddWithValue("@sCodigo", valor("Pk_Codigo") ?? DBNull.Value);
-                    comando.Parameters.AddWithValue("@sTipo_Op", valor("Tipo_op"));
-                    comando.Parameters.AddWithValue("@sMaquina", valor("Maquina") ?? DBNull.Value);
-                    comando.Parameters.AddWithValue("@sCampos", valor("Campos") ?? DBNull.Value);
-                    conexion.Open();
-                    comando.ExecuteNonQuery();
-                }
+                Ejecutar("pInsertarPista", objDrararaTokenBO, false,
+                    new SqlParameter("@sUsuario_Id", Valor(objPista, "Usuario_id")), new SqlParameter("@sTablaOri", Valor(objPista, "Pk_Tabla")),
+                    new SqlParameter("@sCodigo", Valor(objPista, "Pk_Codigo")), new SqlParameter("@sTipo_Op", Valor(objPista, "Tipo_op")),
+                    new SqlParameter("@sMaquina", Valor(objPista, "Maquina")), new SqlParameter("@sCampos", Valor(objPista, "Campos")));
             }
             catch (SqlException ex)
             {
