@@ -41,10 +41,9 @@ namespace Drarara.Base.BusinessObjectsRules
             if (!string.IsNullOrEmpty(objLicenciamiento.Empresa) &&
                 !string.IsNullOrEmpty(objLicenciamiento.Seguridad) &&
                 !string.IsNullOrEmpty(objLicenciamiento.Num_Clave) && strFrases.Length > 4 &&
-                Encripta.ValidadorLicencia(Encripta.Encriptar(objLicenciamiento.Empresa.TrimEnd() + objLicenciamiento.Serial.TrimEnd() + objLicenciamiento.Num_Clave.TrimEnd()),
-                                           Encripta.Encriptar(objLicenciamiento.Seguridad)))
+                Autorizada(objLicenciamiento, objLicenciamiento.Seguridad))
             {
-                // El cuarto segmento del serial da la edición: OP ilimitada, o el número de usuarios.
+                // El quinto segmento del serial da la edición: OP ilimitada, o el número de usuarios.
                 int iEdicion;
                 string sEdicion = strFrases[4].ToUpper();
                 if (sEdicion.Equals("OP"))
@@ -85,13 +84,21 @@ namespace Drarara.Base.BusinessObjectsRules
         {
             objLicenciamientoBO = LicenciamientoD.GenerarClave(objLicenciamientoBO, tokenBO);
 
-            if (!Encripta.ValidadorLicencia(Encripta.Encriptar(objLicenciamientoBO.Empresa.TrimEnd() + objLicenciamientoBO.Serial.TrimEnd() + objLicenciamientoBO.Num_Clave.TrimEnd()),
-                                            Encripta.Encriptar(objLicenciamientoBO.Autorizacion)))
+            if (!Autorizada(objLicenciamientoBO, objLicenciamientoBO.Autorizacion))
             {
                 return false;
             }
             LicenciamientoD.Licenciar(objLicenciamientoBO, tokenBO);
             return true;
+        }
+
+        /// <summary>
+        /// La autorización corresponde a la empresa, el serial y la clave de este servidor.
+        /// </summary>
+        private static bool Autorizada(LicenciamientoBO objLicenciamientoBO, string autorizacion)
+        {
+            return Encripta.ValidadorLicencia(Encripta.Encriptar(objLicenciamientoBO.Empresa.TrimEnd() + objLicenciamientoBO.Serial.TrimEnd() + objLicenciamientoBO.Num_Clave.TrimEnd()),
+                                              Encripta.Encriptar(autorizacion));
         }
     }
 }
