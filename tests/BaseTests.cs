@@ -44,6 +44,17 @@ namespace Drarara.Tests
         }
 
         [Fact]
+        public void ErrorLoggerCreaSuArchivoPorDefecto()
+        {
+            // UbicacionArchivoLog empty, as the program leaves it: ArchivoLog.txt under the application folder.
+            string archivo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ArchivoLog.txt");
+            File.Delete(archivo);
+            ErrorLogger.UbicacionArchivoLog = string.Empty;
+            Assert.True(ErrorLogger.ErrorEjecutado(new Exception("fallo por defecto 015"), "Drarara", 7, 1));
+            Assert.Contains("fallo por defecto 015", File.ReadAllText(archivo));
+        }
+
+        [Fact]
         public void MensajeDeNominaEscribeElErrorEnDisco()
         {
             // Error = 2 (Disco): the applicationSettings value of the logger's own settings class.

@@ -233,10 +233,9 @@ namespace Drarara.Logger
         {
             try
             {
-                // Expects a backslash-separated path; with no backslash iIndex is -1, Substring
-                // throws, and the method returns false.
-                var iIndex = strUbicacionLog.Trim().LastIndexOf(@"\");
-                string sCarpeta = strUbicacionLog.Trim().Substring(0, iIndex);
+                // The folder by this system's separators; a bare file name has none, so
+                // CreateDirectory throws and the method returns false.
+                string sCarpeta = Path.GetDirectoryName(strUbicacionLog.Trim());
 
                 if (!Directory.Exists(sCarpeta))
                     Directory.CreateDirectory(sCarpeta);
