@@ -16,5 +16,15 @@ namespace Drarara.Tests
             Assert.True(impresora.RenglonesFactura("0", 1m, 10m, "Sal", "002", 5.5m));
             Assert.Equal("p-0550", impresora.lcadena);
         }
+
+        [Fact]
+        public void TFHKAOKIYBMCCAMELEnvianLaCantidadConTresDecimales()
+        {
+            Assert.True(new TFHKAOKI().RenglonesFactura("0", 2.5m, 10.25m, "Harina PAN", "001", 0m));
+            Assert.Equal(" " + "000001025" + "0" + "00002500" + "Harina PAN", TFHKAOKI.Mi_Enlace.Comandos[TFHKAOKI.Mi_Enlace.Comandos.Count - 1]);
+
+            Assert.True(new BMCCAMEL().RenglonesFactura("0", 2.5m, 10.25m, "Harina PAN", "001", 0m));
+            Assert.Equal(" " + "0000001025" + "00002500" + "Harina PAN", FPtest.FPctrl.Comandos[FPtest.FPctrl.Comandos.Count - 1]);
+        }
     }
 }

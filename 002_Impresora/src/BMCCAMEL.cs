@@ -182,9 +182,8 @@ namespace Impresora
 
             cant2 = decimal.Multiply(cantidad, 1000);
             enteros = System.Convert.ToInt32(decimal.Truncate(cantidad));
-            // Quantity takes 5 integer digits plus 3 digits holding only two decimals times 100.
-            // For example, 1.5 gives "00001" + "050".
-            decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 100));
+            // Quantity takes 5 integer digits plus 3 decimals. For example, 1.5 gives "00001" + "500".
+            decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 1000));
             cant = String.Format("{0:00000}", enteros);
             cant += String.Format("{0:000}", decimales);
             enteros = System.Convert.ToInt32(decimal.Truncate(precio));
@@ -338,7 +337,7 @@ namespace Impresora
 
             cant2 = decimal.Multiply(cantidad, 1000);
             enteros = System.Convert.ToInt32(decimal.Truncate(cantidad));
-            decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 100));
+            decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 1000));
             cant = String.Format("{0:00000}", enteros);
             cant += String.Format("{0:000}", decimales);
             enteros = System.Convert.ToInt32(decimal.Truncate(precio));

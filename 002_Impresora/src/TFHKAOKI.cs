@@ -84,7 +84,7 @@ namespace Impresora
             }
 
             enteros = System.Convert.ToInt32(decimal.Truncate(cantidad));
-            decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 100));
+            decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 1000));
             cant = String.Format("{0:00000}", enteros);
             cant += String.Format("{0:000}", decimales);
             enteros = System.Convert.ToInt32(decimal.Truncate(precio));
@@ -329,7 +329,7 @@ namespace Impresora
             }
 
             enteros = System.Convert.ToInt32(decimal.Truncate(cantidad));
-            decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 100));
+            decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 1000));
             String cant = String.Format("{0:00000}", enteros);
             cant += String.Format("{0:000}", decimales);
             enteros = System.Convert.ToInt32(decimal.Truncate(precio));
