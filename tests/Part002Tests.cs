@@ -26,5 +26,15 @@ namespace Drarara.Tests
             Assert.True(new BMCCAMEL().RenglonesFactura("0", 2.5m, 10.25m, "Harina PAN", "001", 0m));
             Assert.Equal(" " + "0000001025" + "00002500" + "Harina PAN", FPtest.FPctrl.Comandos[FPtest.FPctrl.Comandos.Count - 1]);
         }
+
+        [Fact]
+        public void TFHKAOKIYBMCCAMELEnvianPrecioYCantidadDelRenglonDevuelto()
+        {
+            Assert.True(new TFHKAOKI().RenglonesDevolucion("0", 1.5m, 10.25m, "Harina PAN", "001", 0m));
+            Assert.Equal("d0" + "000001025" + "0" + "00001500" + "Harina PAN", TFHKAOKI.Mi_Enlace.Comandos[TFHKAOKI.Mi_Enlace.Comandos.Count - 1]);
+
+            Assert.True(new BMCCAMEL().RenglonesDevolucion("0", 1.5m, 10.25m, "Harina PAN", "001", 0m));
+            Assert.Equal("d0" + "0000001025" + "00001500" + "Harina PAN", FPtest.FPctrl.Comandos[FPtest.FPctrl.Comandos.Count - 1]);
+        }
     }
 }

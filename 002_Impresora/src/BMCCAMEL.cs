@@ -413,8 +413,8 @@ namespace Impresora
         }
 
         /// <summary>
-        /// Return item line: "d" plus a rate digit, then the quantity with 3 truncated decimals.
-        /// For example, 2.5 gives "00002500".
+        /// Return item line: "d" plus a rate digit, the price, then the quantity with 3 truncated
+        /// decimals. For example, 2.5 gives "00002500".
         /// </summary>
         public override Boolean RenglonesDevolucion(string tasa, decimal cantidad, decimal precio, string descripcion, string codigo, decimal descuento)
         {

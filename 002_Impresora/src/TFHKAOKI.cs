@@ -263,12 +263,16 @@ namespace Impresora
 
             enteros = System.Convert.ToInt32(decimal.Truncate(cantidad));
             decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 1000));
-            prec = String.Format("{0:00000}", enteros);
-            prec += String.Format("{0:000}", decimales);
+            String cant = String.Format("{0:00000}", enteros);
+            cant += String.Format("{0:000}", decimales);
+            enteros = System.Convert.ToInt32(decimal.Truncate(precio));
+            decimales = System.Convert.ToInt32(decimal.Truncate((precio - enteros) * 100));
+            prec = String.Format("{0:0000000}", enteros);
+            prec += String.Format("{0:00}", decimales);
             lCant = lCant + cant2.ToString();
             lPrec = lPrec + prec2.ToString();
-            // The price field is always "00000000", as in the other model.
-            lcadena = lcadena + prec + lPrec.Remove(1, lPrec.Length - 8) + (descripcion.Length > 36 ? descripcion.Trim().Substring(0, 36) : descripcion.Trim());
+            // The price, then the quantity, laid out as in the invoice line.
+            lcadena = lcadena + prec + "0" + cant + (descripcion.Length > 36 ? descripcion.Trim().Substring(0, 36) : descripcion.Trim());
 
             port_status = Mi_Enlace.SendCmd(lcadena);
 
