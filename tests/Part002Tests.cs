@@ -36,5 +36,18 @@ namespace Drarara.Tests
             Assert.True(new BMCCAMEL().RenglonesDevolucion("0", 1.5m, 10.25m, "Harina PAN", "001", 0m));
             Assert.Equal("d0" + "0000001025" + "00001500" + "Harina PAN", FPtest.FPctrl.Comandos[FPtest.FPctrl.Comandos.Count - 1]);
         }
+
+        [Fact]
+        public void TFHKAOKIYBMCCAMELCierranUnaSegundaFacturaYUnaDevolucion()
+        {
+            string fact = null, serial = null, numZ = null;
+            foreach (Impresora.Impresora impresora in new Impresora.Impresora[] { new TFHKAOKI(), new BMCCAMEL() })
+            {
+                Assert.Equal(1, impresora.CierreFacturaFinal(ref fact, ref serial, ref numZ, 2, "", "", "", "", "", "", "", "", "2", "0", 40.83m));
+                Assert.Equal(1, impresora.CierreFacturaFinal(ref fact, ref serial, ref numZ, 2, "", "", "", "", "", "", "", "", "2", "0", 40.83m));
+                Assert.True(impresora.CierreDevolucion(ref fact, ref serial, ref numZ, 2, "", "", "", "", "", "", "", "", "1", "0"));
+                Assert.NotNull(impresora.UltimaFactura());
+            }
+        }
     }
 }

@@ -62,8 +62,6 @@ namespace Impresora
             // field per line, and the reads below depend on that line order.
             iRet = FPtest.FPctrl.UploadReportCmd(ref status, ref error, "S1", "nombre.txt");
 
-            // The reader is never disposed, so the file stays open until it is collected and may
-            // block the next upload to the same file.
             StreamReader reader = new StreamReader("nombre.txt");
             string linea = null;
 
@@ -122,6 +120,7 @@ namespace Impresora
 
                 serial = linea;
             }
+            reader.Close();
             bRet = FPtest.FPctrl.CloseFpctrl();
             return 1;
         }
@@ -447,13 +446,16 @@ namespace Impresora
 
             enteros = System.Convert.ToInt32(decimal.Truncate(cantidad));
             decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 1000));
-            prec = String.Format("{0:00000}", enteros);
-            prec += String.Format("{0:000}", decimales);
+            string cant = String.Format("{0:00000}", enteros);
+            cant += String.Format("{0:000}", decimales);
+            enteros = System.Convert.ToInt32(decimal.Truncate(precio));
+            decimales = System.Convert.ToInt32(decimal.Truncate((precio - enteros) * 100));
+            prec = String.Format("{0:00000000}", enteros);
+            prec += String.Format("{0:00}", decimales);
             lCant = lCant + cant2.ToString();
             lPrec = lPrec + prec2.ToString();
-            // lPrec is "00000000" + "0", so Remove leaves "00000000"; the price field is always
-            // zero and precio is never used.
-            lcadena = lcadena + prec + lPrec.Remove(1, lPrec.Length - 8) + (descripcion.Length > 36 ? descripcion.Trim().Substring(0, 36) : descripcion.Trim());
+            // The price, then the quantity, as in the invoice line.
+            lcadena = lcadena + prec + cant + (descripcion.Length > 36 ? descripcion.Trim().Substring(0, 36) : descripcion.Trim());
 
             iRet = FPtest.FPctrl.SendCmd(ref status, ref error, lcadena);
 
@@ -610,7 +612,7 @@ namespace Impresora
 
         /// <summary>
         /// opcion 1 reads line 3 (last invoice), 2 reads line 9 (last Z), 3 reads line 12 (serial).
-        /// Any other opcion returns null. The reader stays open.
+        /// Any other opcion returns null.
         /// </summary>
         public string datos_impre(int opcion)
         {
@@ -648,6 +650,7 @@ namespace Impresora
                         linea = reader.ReadLine();
                     } break;
             }
+            reader.Close();
             bRet = FPtest.FPctrl.CloseFpctrl();
             return linea;
          }

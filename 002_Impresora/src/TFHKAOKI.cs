@@ -178,6 +178,7 @@ namespace Impresora
             string linea = null;
 
             linea = reader.ReadLine();
+            reader.Close();
 
             // Throws if line 1 is shorter than 75 characters or the file is empty.
             fact_num = linea.Substring(20, 8);
@@ -393,13 +394,13 @@ namespace Impresora
         public override string UltimoZ()
         {
 
-             // Reads the last Z number from columns 42–49 of the first status line. The reader is
-             // never closed.
+             // Reads the last Z number from columns 42–49 of the first status line.
              port_status = Mi_Enlace.UploadReportCmd("S1", "nombre.txt");
             StreamReader reader = new StreamReader("nombre.txt");
             string linea = null;
             
             linea = reader.ReadLine();
+            reader.Close();
              return linea.Substring(42, 8);
         }
 
@@ -410,6 +411,7 @@ namespace Impresora
             string linea = null;
 
             linea = reader.ReadLine();
+            reader.Close();
             return linea.Substring(20, 8);
         }
 
@@ -420,6 +422,7 @@ namespace Impresora
             string linea = null;
 
             linea = reader.ReadLine();
+            reader.Close();
             return linea.Substring(65, 10);
         }
 
