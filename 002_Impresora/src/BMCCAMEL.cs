@@ -62,8 +62,6 @@ namespace Impresora
             // field per line, and the reads below depend on that line order.
             iRet = FPtest.FPctrl.UploadReportCmd(ref status, ref error, "S1", "nombre.txt");
 
-            // The reader is never disposed, so the file stays open until it is collected and may
-            // block the next upload to the same file.
             StreamReader reader = new StreamReader("nombre.txt");
             string linea = null;
 
@@ -122,6 +120,7 @@ namespace Impresora
 
                 serial = linea;
             }
+            reader.Close();
             bRet = FPtest.FPctrl.CloseFpctrl();
             return 1;
         }
@@ -182,9 +181,8 @@ namespace Impresora
 
             cant2 = decimal.Multiply(cantidad, 1000);
             enteros = System.Convert.ToInt32(decimal.Truncate(cantidad));
-            // Quantity takes 5 integer digits plus 3 digits holding only two decimals times 100.
-            // For example, 1.5 gives "00001" + "050".
-            decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 100));
+            // Quantity takes 5 integer digits plus 3 decimals. For example, 1.5 gives "00001" + "500".
+            decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 1000));
             cant = String.Format("{0:00000}", enteros);
             cant += String.Format("{0:000}", decimales);
             enteros = System.Convert.ToInt32(decimal.Truncate(precio));
@@ -338,7 +336,7 @@ namespace Impresora
 
             cant2 = decimal.Multiply(cantidad, 1000);
             enteros = System.Convert.ToInt32(decimal.Truncate(cantidad));
-            decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 100));
+            decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 1000));
             cant = String.Format("{0:00000}", enteros);
             cant += String.Format("{0:000}", decimales);
             enteros = System.Convert.ToInt32(decimal.Truncate(precio));
@@ -414,8 +412,8 @@ namespace Impresora
         }
 
         /// <summary>
-        /// Return item line: "d" plus a rate digit, then the quantity with 3 truncated decimals.
-        /// For example, 2.5 gives "00002500".
+        /// Return item line: "d" plus a rate digit, the price, then the quantity with 3 truncated
+        /// decimals. For example, 2.5 gives "00002500".
         /// </summary>
         public override Boolean RenglonesDevolucion(string tasa, decimal cantidad, decimal precio, string descripcion, string codigo, decimal descuento)
         {
@@ -448,13 +446,16 @@ namespace Impresora
 
             enteros = System.Convert.ToInt32(decimal.Truncate(cantidad));
             decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 1000));
-            prec = String.Format("{0:00000}", enteros);
-            prec += String.Format("{0:000}", decimales);
+            string cant = String.Format("{0:00000}", enteros);
+            cant += String.Format("{0:000}", decimales);
+            enteros = System.Convert.ToInt32(decimal.Truncate(precio));
+            decimales = System.Convert.ToInt32(decimal.Truncate((precio - enteros) * 100));
+            prec = String.Format("{0:00000000}", enteros);
+            prec += String.Format("{0:00}", decimales);
             lCant = lCant + cant2.ToString();
             lPrec = lPrec + prec2.ToString();
-            // lPrec is "00000000" + "0", so Remove leaves "00000000"; the price field is always
-            // zero and precio is never used.
-            lcadena = lcadena + prec + lPrec.Remove(1, lPrec.Length - 8) + (descripcion.Length > 36 ? descripcion.Trim().Substring(0, 36) : descripcion.Trim());
+            // The price, then the quantity, as in the invoice line.
+            lcadena = lcadena + prec + cant + (descripcion.Length > 36 ? descripcion.Trim().Substring(0, 36) : descripcion.Trim());
 
             iRet = FPtest.FPctrl.SendCmd(ref status, ref error, lcadena);
 
@@ -611,7 +612,7 @@ namespace Impresora
 
         /// <summary>
         /// opcion 1 reads line 3 (last invoice), 2 reads line 9 (last Z), 3 reads line 12 (serial).
-        /// Any other opcion returns null. The reader stays open.
+        /// Any other opcion returns null.
         /// </summary>
         public string datos_impre(int opcion)
         {
@@ -649,6 +650,7 @@ namespace Impresora
                         linea = reader.ReadLine();
                     } break;
             }
+            reader.Close();
             bRet = FPtest.FPctrl.CloseFpctrl();
             return linea;
          }

@@ -84,7 +84,7 @@ namespace Impresora
             }
 
             enteros = System.Convert.ToInt32(decimal.Truncate(cantidad));
-            decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 100));
+            decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 1000));
             cant = String.Format("{0:00000}", enteros);
             cant += String.Format("{0:000}", decimales);
             enteros = System.Convert.ToInt32(decimal.Truncate(precio));
@@ -178,6 +178,7 @@ namespace Impresora
             string linea = null;
 
             linea = reader.ReadLine();
+            reader.Close();
 
             // Throws if line 1 is shorter than 75 characters or the file is empty.
             fact_num = linea.Substring(20, 8);
@@ -263,12 +264,16 @@ namespace Impresora
 
             enteros = System.Convert.ToInt32(decimal.Truncate(cantidad));
             decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 1000));
-            prec = String.Format("{0:00000}", enteros);
-            prec += String.Format("{0:000}", decimales);
+            String cant = String.Format("{0:00000}", enteros);
+            cant += String.Format("{0:000}", decimales);
+            enteros = System.Convert.ToInt32(decimal.Truncate(precio));
+            decimales = System.Convert.ToInt32(decimal.Truncate((precio - enteros) * 100));
+            prec = String.Format("{0:0000000}", enteros);
+            prec += String.Format("{0:00}", decimales);
             lCant = lCant + cant2.ToString();
             lPrec = lPrec + prec2.ToString();
-            // The price field is always "00000000", as in the other model.
-            lcadena = lcadena + prec + lPrec.Remove(1, lPrec.Length - 8) + (descripcion.Length > 36 ? descripcion.Trim().Substring(0, 36) : descripcion.Trim());
+            // The price, then the quantity, laid out as in the invoice line.
+            lcadena = lcadena + prec + "0" + cant + (descripcion.Length > 36 ? descripcion.Trim().Substring(0, 36) : descripcion.Trim());
 
             port_status = Mi_Enlace.SendCmd(lcadena);
 
@@ -329,7 +334,7 @@ namespace Impresora
             }
 
             enteros = System.Convert.ToInt32(decimal.Truncate(cantidad));
-            decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 100));
+            decimales = System.Convert.ToInt32(decimal.Truncate((cantidad - enteros) * 1000));
             String cant = String.Format("{0:00000}", enteros);
             cant += String.Format("{0:000}", decimales);
             enteros = System.Convert.ToInt32(decimal.Truncate(precio));
@@ -389,13 +394,13 @@ namespace Impresora
         public override string UltimoZ()
         {
 
-             // Reads the last Z number from columns 42–49 of the first status line. The reader is
-             // never closed.
+             // Reads the last Z number from columns 42–49 of the first status line.
              port_status = Mi_Enlace.UploadReportCmd("S1", "nombre.txt");
             StreamReader reader = new StreamReader("nombre.txt");
             string linea = null;
             
             linea = reader.ReadLine();
+            reader.Close();
              return linea.Substring(42, 8);
         }
 
@@ -406,6 +411,7 @@ namespace Impresora
             string linea = null;
 
             linea = reader.ReadLine();
+            reader.Close();
             return linea.Substring(20, 8);
         }
 
@@ -416,6 +422,7 @@ namespace Impresora
             string linea = null;
 
             linea = reader.ReadLine();
+            reader.Close();
             return linea.Substring(65, 10);
         }
 
