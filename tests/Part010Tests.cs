@@ -77,6 +77,24 @@ namespace Drarara.Tests
             }
         }
 
+        /// <summary>
+        /// A table's navigation as TablaD runs it, keeping the command it builds instead of running
+        /// it (no database here).
+        /// </summary>
+        public class NavegarD<PK, IOBJ, OBJ, RA> : TablaD<PK, IOBJ, OBJ, NavegarD<PK, IOBJ, OBJ, RA>, RA>
+            where PK : IPKBaseBO where IOBJ : IPersistenteBO where OBJ : PersistenteBO where RA : new()
+        {
+            public static SqlCommand Comando;
+
+            protected override string NombreSpNavegacion() { return "pObtenerTablaStr"; }
+
+            protected override PK ObtenerGenericoNavegacion(IPKBaseBO objPk, AuxiliarDefinicionBOBase.BusquedaTabla tipoBusqueda, IDrararaTokenBO objDraraRaTokenBo)
+            {
+                Comando = ArmarSqlCommandFromObject(DatabaseTableATR.SqlCommandOperation.Navegacion, objPk, null, true);
+                return (PK)objPk;
+            }
+        }
+
         private static object Valor(SqlCommand cmd, string parametro)
         {
             return cmd.Parameters[parametro].Value;
@@ -157,6 +175,15 @@ namespace Drarara.Tests
             Assert.Equal("pNavegarPrueba", cmd.CommandText);
             Assert.Equal("saPrueba", Valor(cmd, "@sTabla"));
             Assert.Equal("co_prueba", Valor(cmd, "@sCampo"));
+        }
+
+        [Fact]
+        public void PrimeroNavegaConUnaLlaveVaciaDeLaClaseDeLaTabla()
+        {
+            var llave = NavegarD<IPKGrupoCampoBO, IGrupoCampoBO, GrupoCampoBO, GrupoCampoRA>.ObtenerPrimero(new DrararaTokenBO());
+
+            Assert.IsType<GrupoCampoBO>(llave);
+            Assert.Equal("saAdiGrupo", Valor(NavegarD<IPKGrupoCampoBO, IGrupoCampoBO, GrupoCampoBO, GrupoCampoRA>.Comando, "@sTabla"));
         }
 
         [Fact]

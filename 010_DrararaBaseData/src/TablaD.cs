@@ -132,9 +132,9 @@ namespace Drarara.Base.Data
     /// <returns>El objeto requerido.</returns>
     private PK ObtenerGenericoNavegacion(AuxiliarDefinicionBOBase.BusquedaTabla tipoBusqueda, IDrararaTokenBO objDraraRaTokenBo)
     {
-      // When no key is given, a fresh PK is created by type name from this assembly only; if PK is
-      // defined in another assembly, CreateInstance returns null and the cast yields a null key.
-      return this.ObtenerGenericoNavegacion((PK)System.Reflection.Assembly.GetExecutingAssembly().CreateInstance(typeof(PK).FullName), tipoBusqueda, objDraraRaTokenBo);
+      // When no key is given, an empty object of the table's own class (OBJ, which implements PK)
+      // serves as the key.
+      return this.ObtenerGenericoNavegacion((PK)System.Activator.CreateInstance(typeof(OBJ)), tipoBusqueda, objDraraRaTokenBo);
     }
 
     /// <summary>
