@@ -187,6 +187,20 @@ namespace Drarara.Tests
         }
 
         [Fact]
+        public void SiguienteYAnteriorEnvianLaLlaveDelGrupoYDelCampoAdicional()
+        {
+            NavegarD<IPKGrupoCampoBO, IGrupoCampoBO, GrupoCampoBO, GrupoCampoRA>.ObtenerSiguiente(new GrupoCampoBO { Pk_Co_AdiGrupo = "GRPCLI01" }, null);
+            var grupo = NavegarD<IPKGrupoCampoBO, IGrupoCampoBO, GrupoCampoBO, GrupoCampoRA>.Comando;
+            Assert.Equal("co_adigrupo", Valor(grupo, "@sColumna1"));
+            Assert.Equal("GRPCLI01", Valor(grupo, "@sCampoClave1"));
+
+            NavegarD<IPKCampoAdicionalBO, ICampoAdicionalBO, CampoAdicionalBO, CampoAdicionalRA>.ObtenerAnterior(new CampoAdicionalBO { Pk_Co_AdiCampo = "RIFALT" }, null);
+            var campo = NavegarD<IPKCampoAdicionalBO, ICampoAdicionalBO, CampoAdicionalBO, CampoAdicionalRA>.Comando;
+            Assert.Equal("co_adicampo", Valor(campo, "@sColumna1"));
+            Assert.Equal("RIFALT", Valor(campo, "@sCampoClave1"));
+        }
+
+        [Fact]
         public void LosRenglonesDeCobroUsanSuPropioProcedimiento()
         {
             var cmd = new PruebaD().Armar(DatabaseTableATR.SqlCommandOperation.Insert, new CobroDocRenglonABO { Codigo = "A01" }, false);

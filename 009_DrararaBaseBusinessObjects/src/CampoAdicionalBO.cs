@@ -14,6 +14,7 @@ namespace Drarara.Base.BusinessObjects
     [Serializable]
     [DatabaseTable("saAdiCampo")]
     [DatabaseColumn("Campo", ColumnDomain.VarChar, Size = 8, CRUD = (int)CRUD.Nothing)]
+    [Navegacion("Columna1", System.Data.SqlDbType.VarChar, "co_adicampo")]
     public sealed class CampoAdicionalBO : TablaBO, ICampoAdicionalBO
     {
         #region Variables
@@ -57,10 +58,12 @@ namespace Drarara.Base.BusinessObjects
 
         /// <summary>
         /// The second mapping carries the previous key (GetObjectOld), which is used only on edit
-        /// and delete, so that a record can be found by its old code after the key is changed.
+        /// and delete, so that a record can be found by its old code after the key is changed. The
+        /// third is the key that navigation sends for the column Columna1 names.
         /// </summary>
         [DatabaseColumn("Co_AdiCampo", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         [DatabaseColumn("Co_AdiCampoOri", ColumnDomain.VarChar, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)(CRUD.Update | CRUD.Delete))]
+        [DatabaseColumn("CampoClave1", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = Navegar)]
         public string Pk_Co_AdiCampo
         {
             get { return _pkCodAdiCampo; }

@@ -8,10 +8,11 @@ namespace Drarara.Base.BusinessObjects
 {
     /// <summary>
     /// Additional field group. The map is keyed by Co_AdiGrupo, with the Ori column used for UPDATE
-    /// and DELETE.
+    /// and DELETE, and CampoClave1 (the key in the column Columna1 names) for navigation.
     /// </summary>
     [DatabaseTableAttribute("saAdiGrupo")]
     [DatabaseColumnAttribute("Campo", ColumnDomain.VarChar, Size = 8, CRUD = (int)CRUD.Select)]
+    [Navegacion("Columna1", System.Data.SqlDbType.VarChar, "co_adigrupo")]
     [Serializable()]
     public class GrupoCampoBO : TablaBO, IGrupoCampoBO
     {
@@ -38,6 +39,7 @@ namespace Drarara.Base.BusinessObjects
 
         [DatabaseColumnAttribute("Co_AdiGrupo", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = (int)(CRUD.Select | CRUD.Insert | CRUD.Update))]
         [DatabaseColumnAttribute("Co_AdiGrupoOri", ColumnDomain.VarChar, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)(CRUD.Update | CRUD.Delete))]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.VarChar, Size = 8, IsPk = true, CRUD = Navegar)]
         public string Pk_Co_AdiGrupo
         {
             get
