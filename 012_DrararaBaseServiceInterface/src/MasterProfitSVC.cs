@@ -47,7 +47,7 @@ namespace Drarara.Base.ServiceInterface
         public object[] ObtenerGrupoReportesTipo(string codProducto, string codGrupoReporte, string tipo, object[] sTokenBoXml)
         {
             var tokenBO = AuxiliarBase.Deserializar<IDrararaTokenBO>((object[])sTokenBoXml);
-            return AuxiliarBase.Serializar(MasterProfitD.ObtenerGrupoReportesTipo(codProducto, codGrupoReporte, "I", tokenBO));
+            return AuxiliarBase.Serializar(MasterProfitD.ObtenerGrupoReportesTipo(codProducto, codGrupoReporte, tipo, tokenBO));
         }
 
         public object[] ObtenerGrupoReportes(string codProducto, string codGrupoReporte, bool esFormato, object[] sTokenBoXml)
