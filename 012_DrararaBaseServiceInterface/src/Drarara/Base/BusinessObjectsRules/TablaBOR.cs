@@ -1,5 +1,7 @@
+using System.ServiceModel;
 using Drarara.Base.Data;
 using Drarara.Base.DefinicionBO;
+using Drarara.Base.ExcepcionWCF;
 
 namespace Drarara.Base.BusinessObjectsRules
 {
@@ -44,7 +46,8 @@ namespace Drarara.Base.BusinessObjectsRules
         /// Próximo código de la tabla para el prefijo: sin códigos con ese prefijo, el prefijo
         /// relleno con ceros hasta la longitud de la máscara y terminado en 1 (o el prefijo solo si
         /// ya termina en un dígito); si no, el último código con su parte numérica más uno. El
-        /// resultado se corta a largoMaximo caracteres.
+        /// resultado se corta a largoMaximo caracteres. Sin longitud ni último código (ProximoCodigoD
+        /// solo registra el error de la base de datos) responde con la falla de datos.
         /// </summary>
         public static string ObtenerProximoNumero(string strTabla, string strCampo, string strPrefijo, int largoMaximo, IDrararaTokenBO tokenBO)
         {
@@ -58,6 +61,10 @@ namespace Drarara.Base.BusinessObjectsRules
                 sCodigo = (strPrefijo.Length > 0 && char.IsDigit(strPrefijo[strPrefijo.Length - 1]) && strPrefijo.Length < intLongitud)
                     ? strPrefijo
                     : strPrefijo.PadRight(intLongitud - 1, '0') + "1";
+            }
+            else if (string.IsNullOrEmpty(strUltimo))
+            {
+                throw new FaultException<DrararaDataExcepcion>(new DrararaDataExcepcion(DataExcepcion.ExcepcionData, "No se obtuvo el próximo código."), "Excepción WCF en ObtenerProximoNumero()");
             }
             else
             {
