@@ -1,4 +1,3 @@
-using System;
 using System.ServiceModel;
 using Drarara.Base.BusinessObjectsRules;
 using Drarara.Base.DefinicionBO;
@@ -15,7 +14,8 @@ namespace Drarara.Base.ServiceInterface
         /// </summary>
         protected override void ValoresPorDefectoInt()
         {
-            throw new NotImplementedException();
+            Pantalla = (int)AuxiliarDefinicionBOBase.IdPantallaBase.UnidadTributaria;
+            Modulo = 12;
         }
 
         /// <summary>
@@ -25,7 +25,7 @@ namespace Drarara.Base.ServiceInterface
         /// <returns></returns>
         public override IUnidadTributariaBO ArmarObtenerPrimero(IDrararaTokenBO tokenBO)
         {
-            throw new NotImplementedException();
+            return UnidadTributariaBOR.ObtenerPrimero(tokenBO);
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace Drarara.Base.ServiceInterface
         /// <returns></returns>
         public override IUnidadTributariaBO ArmarObtenerUltimo(IDrararaTokenBO tokenBO)
         {
-            throw new NotImplementedException();
+            return UnidadTributariaBOR.ObtenerUltimo(tokenBO);
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace Drarara.Base.ServiceInterface
         /// <returns></returns>
         public override IUnidadTributariaBO ArmarObtenerSiguiente(IPKUnidadTributariaBO pk, IDrararaTokenBO tokenBO)
         {
-            throw new NotImplementedException();
+            return UnidadTributariaBOR.ObtenerSiguiente(pk, tokenBO);
         }
 
         /// <summary>
@@ -57,7 +57,17 @@ namespace Drarara.Base.ServiceInterface
         /// <returns></returns>
         public override IUnidadTributariaBO ArmarObtenerAnterior(IPKUnidadTributariaBO pk, IDrararaTokenBO tokenBO)
         {
-            throw new NotImplementedException();
+            return UnidadTributariaBOR.ObtenerAnterior(pk, tokenBO);
+        }
+
+        public override IUnidadTributariaBO ArmarObtenerObjeto(IPKUnidadTributariaBO pk, IDrararaTokenBO tokenBO)
+        {
+            return UnidadTributariaBOR.ObtenerObjeto(pk, tokenBO);
+        }
+
+        public override IDataBaseBO ArmarActualizar(IUnidadTributariaBO obj, IDrararaTokenBO tokenBO)
+        {
+            return UnidadTributariaBOR.Actualizar(obj, tokenBO);
         }
     }
     #endregion
