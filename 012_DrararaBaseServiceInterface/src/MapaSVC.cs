@@ -52,6 +52,11 @@ namespace Drarara.Base.ServiceInterface
             return MapaBOR.Actualizar(obj, tokenBO);
         }
 
+        public override string ArmarObtenerProximoCodigo(string strCodigo, IDrararaTokenBO tokenBO)
+        {
+            return MapaBOR.ObtenerProximoNumero("MpMapa", "co_mapa", strCodigo, 6, tokenBO);
+        }
+
         public string ObtenerMapa(Object[] token, string producto)
         {
             return MapaBOR.ObtenerMapa(AuxiliarBase.Deserializar<IDrararaTokenBO>(token), producto);
