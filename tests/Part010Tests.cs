@@ -201,6 +201,16 @@ namespace Drarara.Tests
         }
 
         [Fact]
+        public void SiguienteUnidadTributariaEnviaSuFecha()
+        {
+            var fecha = new DateTime(2024, 1, 15);
+            NavegarD<IPKUnidadTributariaBO, IUnidadTributariaBO, Drarara.Administrativo.BusinessObjects.UnidadTributariaBO, UnidadTributariaRA>.ObtenerSiguiente(new Drarara.Administrativo.BusinessObjects.PKUnidadTributariaBO { Pk_Co_Fec = fecha }, null);
+            var unidad = NavegarD<IPKUnidadTributariaBO, IUnidadTributariaBO, Drarara.Administrativo.BusinessObjects.UnidadTributariaBO, UnidadTributariaRA>.Comando;
+            Assert.Equal("uni_fec", Valor(unidad, "@sColumna1"));
+            Assert.Equal(fecha, Valor(unidad, "@dCampoClave1"));
+        }
+
+        [Fact]
         public void LosRenglonesDeCobroUsanSuPropioProcedimiento()
         {
             var cmd = new PruebaD().Armar(DatabaseTableATR.SqlCommandOperation.Insert, new CobroDocRenglonABO { Codigo = "A01" }, false);

@@ -10,8 +10,8 @@ namespace Drarara.Base.BusinessObjects
     public class PKUnidadTributaria : PKPersistenteBO, IPKUnidadTributariaBO
     {
         /// <summary>
-        /// Tax unit key is a date. Each of the three mappings applies to a different CRUD
-        /// operation.
+        /// Tax unit key is a date. Co_Fec goes on insert and read, CampoClave1 on delete and
+        /// navigation (the column PKUnidadTributariaBO's Navegacion names), Co_FecOri on update.
         /// </summary>
         private DateTime pk_co_fec;
 
@@ -42,8 +42,8 @@ namespace Drarara.Base.BusinessObjects
         /// <summary>
         /// Fecha de la Unidad Tributaria
         /// </summary>
-        [DatabaseColumnAttribute("Co_Fec", ColumnDomain.DateTime, IsPk = true, CRUD = (int)CRUD.Insert)]
-        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.DateTime, IsPk = true, CRUD = (int)CRUD.Delete)]
+        [DatabaseColumnAttribute("Co_Fec", ColumnDomain.DateTime, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select))]
+        [DatabaseColumnAttribute("CampoClave1", ColumnDomain.DateTime, IsPk = true, CRUD = (int)CRUD.Delete | Navegar)]
         [DatabaseColumnAttribute("Co_FecOri", ColumnDomain.DateTime, IsPk = true, CRUD = (int)CRUD.Update)]
         public DateTime Pk_Co_Fec
         {
