@@ -1,6 +1,8 @@
 using System;
+using System.Data.SqlClient;
 using System.Reflection;
 using Drarara.Nomina.BusinessObject;
+using Drarara.Nomina.Data;
 using Drarara.Nomina.Objeto.Usuario;
 using Xunit;
 
@@ -180,6 +182,16 @@ namespace Drarara.Tests
             CompiladorCliente.GenerarConceptosCliente("public class C_Q004 : ConceptoBase { public static Decimal ValorConcepto() { return ; ", "Q004", "public class C_Q005 : ConceptoBase { }");
             Exception ex = Assert.Throws<Exception>(() => CompiladorCliente.GenerarDllConceptosCliente());
             Assert.Contains("Error compilando la expresión", ex.Message);
+        }
+
+        [Fact]
+        public void LaLecturaDelContratoEnviaSuCodigo()
+        {
+            // The parameters DataEstatica.ObtenerObjeto gives pSeleccionarContrato for the key.
+            SqlCommand comando = new SqlCommand("pSeleccionarContrato");
+            typeof(DataEstatica).GetMethod("AgregarParametros", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { comando, new PK_ContratoBO { Pk_Co_Cont = "CQUIN01" }, 2, true });
+            Assert.Equal("CQUIN01", comando.Parameters["@sCo_Cont"].Value);
         }
 
         [Fact]

@@ -70,7 +70,7 @@ namespace Drarara.Nomina.BusinessObject
             CRUD = (int)(CRUD.Update | CRUD.Delete)),
          PantalladeBusqueda.IfCombo(0, "Código Curso"),
         DatabaseColumnAttribute("Co_Curso", ColumnDomain.Char, Size = 8, IsPk = true,
-            CRUD = (int)(CRUD.Insert | CRUD.Update | CRUD.Delete))]
+            CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update | CRUD.Delete))]
         public string Pk_Co_Curso
         {
             // Co_CursoOri is flagged GetObjectOld and serves ELIMINAR and the MODIFICAR WHERE

@@ -68,7 +68,7 @@ namespace Drarara.Nomina.BusinessObject
                 if (valor !=value ) valor = value;
             }
         }
-        [DatabaseColumnAttribute("size", ColumnDomain.Integer, CRUD = (int)(CRUD.Insert | CRUD.Update))]
+        [DatabaseColumnAttribute("size", ColumnDomain.Integer, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public int Size
         {
             get
@@ -80,7 +80,7 @@ namespace Drarara.Nomina.BusinessObject
                 if (size !=value ) size = value;
             }
         }
-        [DatabaseColumnAttribute("italic", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Update))]
+        [DatabaseColumnAttribute("italic", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public bool  Italic
         {
             get
@@ -92,7 +92,7 @@ namespace Drarara.Nomina.BusinessObject
                 if (italic !=value ) italic = value;
             }
         }
-        [DatabaseColumnAttribute("bold", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Update))]
+        [DatabaseColumnAttribute("bold", ColumnDomain.Boolean, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public bool Bold
         {
             get
@@ -104,7 +104,7 @@ namespace Drarara.Nomina.BusinessObject
                 if (bold !=value ) bold = value;
             }
         }
-        [DatabaseColumnAttribute("maxlength", ColumnDomain.Integer, CRUD = (int)(CRUD.Insert | CRUD.Update))]
+        [DatabaseColumnAttribute("maxlength", ColumnDomain.Integer, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public int Maxlength
         {
             get
@@ -117,7 +117,7 @@ namespace Drarara.Nomina.BusinessObject
             }
         }
         [DatabaseColumnAttribute("Producto", ColumnDomain.Char, Size = 6, IsPk = true, 
-            CRUD = (int)(CRUD.Insert | CRUD.Update))]
+            CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public string Pk_Producto
         {
             get
@@ -131,7 +131,7 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         [DatabaseColumnAttribute("Co_Etiqueta", ColumnDomain.Char, Size = 12, IsPk = true,
-            CRUD = (int)(CRUD.Insert | CRUD.Update))]
+            CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public string Pk_Co_Etiqueta
         {
             get

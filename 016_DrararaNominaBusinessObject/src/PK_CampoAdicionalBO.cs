@@ -62,7 +62,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// PK_Co_Campadi
         /// </summary>
-        [DatabaseColumnAttribute("Co_Campadi", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Update)),
+        [DatabaseColumnAttribute("Co_Campadi", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update)),
         DatabaseColumnAttribute("Co_CampadiOri", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Update),
         DatabaseColumnAttribute("CampoClave1", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public string Pk_Co_Campadi
@@ -79,7 +79,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         [DatabaseColumnAttribute("Co_GrupadiOri", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Update),
          DatabaseColumnAttribute("CampoClave2", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo),
-            DatabaseColumnAttribute("Co_Grupadi", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Update))]
+            DatabaseColumnAttribute("Co_Grupadi", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public string Pk_Co_Grupadi
         {
             get { return pk_co_grupadi; }

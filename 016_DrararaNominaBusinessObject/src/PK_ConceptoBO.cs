@@ -56,7 +56,7 @@ namespace Drarara.Nomina.BusinessObject
         /// Pk_Co_Conce
         /// </summary>
         [DatabaseColumnAttribute("CampoClave1", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo),
-        DatabaseColumnAttribute("Co_Conce", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Update)),
+        DatabaseColumnAttribute("Co_Conce", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update)),
         DatabaseColumnAttribute("Co_ConceOri", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)CRUD.Update)]
         public string Pk_Co_Conce
         {

@@ -48,7 +48,7 @@ namespace Drarara.Nomina.BusinessObject
         /// PK_Co_Cont
         /// </summary>
         [DatabaseColumnAttribute("Co_ContOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Update),
-        DatabaseColumnAttribute("Co_Cont", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Update)),
+        DatabaseColumnAttribute("Co_Cont", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update)),
         DatabaseColumnAttribute("CampoClave1", ColumnDomain.VarChar, Size = 12, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public string Pk_Co_Cont
         {

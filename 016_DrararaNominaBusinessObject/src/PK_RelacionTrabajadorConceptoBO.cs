@@ -61,7 +61,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>
         [DatabaseColumnAttribute("Co_ConceOri", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)CRUD.Update),
          DatabaseColumnAttribute("CampoClave1", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo),
-            DatabaseColumnAttribute("Co_Conce", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Update))]
+            DatabaseColumnAttribute("Co_Conce", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update))]
         public string Pk_Co_Conce
         {
             // Co_Conce is 12 characters in this key, while PK_ConceptoBO maps Co_Conce at 8. Each
@@ -73,7 +73,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// PK_Cod_Emp
         /// </summary>
-        [DatabaseColumnAttribute("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Update)),
+        [DatabaseColumnAttribute("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update)),
         DatabaseColumnAttribute("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Update),
         DatabaseColumnAttribute("CampoClave2", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public string Pk_Cod_Emp

@@ -60,7 +60,7 @@ namespace Drarara.Nomina.BusinessObject
         /// <summary>
         /// Pk_Co_TipoAus
         /// </summary>
-        [DatabaseColumnAttribute("Co_TipoAus", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Update | CRUD.Delete)),
+        [DatabaseColumnAttribute("Co_TipoAus", ColumnDomain.Char, Size = 8, IsPk = true, CRUD = (int)(CRUD.Insert | CRUD.Select | CRUD.Update | CRUD.Delete)),
         DatabaseColumnAttribute("Co_TipoAusOri", ColumnDomain.Char, Size = 8, IsPk = true, GetObjectOld = true, CRUD = (int)(CRUD.Update | CRUD.Delete)), PantalladeBusqueda.IfCombo(0, "Código Tipo de Ausencia")]
         public string Pk_Co_TipoAus
         {
