@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Reflection;
 using Drarara.Nomina.BusinessObject;
 using Drarara.Nomina.BusinessObjectRules;
 using Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent;
@@ -110,6 +111,19 @@ namespace Drarara.Tests
             CacheConceptosBOR.InicializarListaConceptos();
             cache.ObtenerValorConcepto(new ConceptoEnMemoria(), token);
             Assert.Equal(2, ConceptoEnMemoria.Llamadas);
+        }
+
+        [Fact]
+        public void ConceptoCompiladoEnElServidorSeEvalua()
+        {
+            var token = new DrararaTokenBO { Empresa = new EmpresaBO { Pk_Cod_Empresa = "PRUEBA005" } };
+            var compilador = new CompiladorServidor { ObjDrararaToken = token };
+            typeof(Compilador).GetMethod("GenerarConcepto", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(compilador,
+                new object[] { "", "", "public class C_Q002 : ConceptoBase { public static Decimal ValorConcepto() { return 1000.5m; } }" });
+            typeof(Compilador).GetMethod("Compilar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(compilador, new object[] { true });
+            new CacheConceptosBOR();
+            CacheConceptosBOR.InicializarListaConceptos();
+            Assert.Equal(1000.5m, new CacheConceptosBOR().ObtenerValorConcepto("C_Q002", token));
         }
 
         [Fact]

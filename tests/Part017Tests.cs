@@ -1,4 +1,6 @@
 using System;
+using System.Data.SqlClient;
+using System.Reflection;
 using System.Runtime.Serialization;
 using Drarara.Nomina.Exceptions;
 using Drarara.Nomina.Objeto.Usuario;
@@ -49,6 +51,18 @@ namespace Drarara.Tests
             // A year counts on the day before the anniversary.
             Assert.Equal(1, f.anhos_transcurridos(new DateTime(2020, 3, 10), new DateTime(2021, 3, 9)));
             Assert.Equal(0, f.anhos_transcurridos(new DateTime(2020, 3, 10), new DateTime(2021, 3, 8)));
+        }
+
+        [Fact]
+        public void FuncionesDelServidorConsultanLaBaseDeDatos()
+        {
+            // The constructor reads the company's par_emp; on the server it goes to the database
+            // (nothing listens at the tests' address) and not to the Generico web service.
+            var token = new Drarara.Nomina.BusinessObject.DrararaTokenBO { Empresa = new Drarara.Nomina.BusinessObject.EmpresaBO { Pk_Cod_Empresa = "DEMONOM" } };
+            var ex = Assert.Throws<TargetInvocationException>(() => new FuncionesNomina("Q002", false, DateTime.Today, DateTime.Today, DateTime.Today,
+                new UTrabajador { Pk_Cod_Emp = "T0007" }, new UContrato(), new UVacacion(true), new UNovedadesPorDia(true), new UNovedadesPorHora(true),
+                new UPrestamoActual(true), new UControlPrestamo(true), new UControlPrestamoCuota(true), new FuncionesBase(token)));
+            Assert.IsType<SqlException>(ex.InnerException);
         }
 
         [Fact]

@@ -62,13 +62,13 @@ namespace Drarara.Nomina.BusinessObject
         {
             // The Contains check stops the same CompilerParameters from getting a duplicate
             // reference when it is passed in again.
-            if (!compiladorParametros.ReferencedAssemblies.Contains(AppDomain.CurrentDomain.RelativeSearchPath + "\\Drarara.Nomina.BusinessObjectRules.dll"))
+            if (!compiladorParametros.ReferencedAssemblies.Contains(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Drarara.Nomina.BusinessObjectRules.dll")))
             {
-                compiladorParametros.ReferencedAssemblies.Add(AppDomain.CurrentDomain.RelativeSearchPath + "\\Drarara.Nomina.BusinessObjectRules.dll");
+                compiladorParametros.ReferencedAssemblies.Add(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Drarara.Nomina.BusinessObjectRules.dll"));
             }
             // This assigns CompilerOptions rather than appending to it, so any options set earlier
             // are replaced.
-            compiladorParametros.CompilerOptions = string.Format("/reference:\"{0}\"", AppDomain.CurrentDomain.RelativeSearchPath + "\\Drarara.Nomina.Objeto.Usuario.dll");
+            compiladorParametros.CompilerOptions = string.Format("/reference:\"{0}\"", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Drarara.Nomina.Objeto.Usuario.dll"));
         }        
         /// <summary>
         /// Metodo que define el cuerpo de la funcion EvaluarConceptoCode

@@ -98,7 +98,7 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones
         protected DataSet ObtenerDatosGenerico(StringBuilder pConsulta)
         {
             ObjGenerico.GetType().GetField("Query").SetValue(ObjGenerico, pConsulta);
-            if (System.IO.File.Exists(AppDomain.CurrentDomain.RelativeSearchPath + @"\Drarara.Nomina.Data.dll"))
+            if (System.IO.File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Drarara.Nomina.Data.dll")))
             {
                 ObjGenerico.GetType().GetProperty("TokenActual").SetValue(ObjGenerico, objDrararaTokenBO, null);
             }
