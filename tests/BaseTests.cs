@@ -5,6 +5,9 @@ using Drarara.Nomina.Logger;
 using Drarara.Seguridad;
 using Xunit;
 
+// Mono's loader crashes now and then when test classes load the parts' assemblies on several threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Drarara.Tests
 {
     /// <summary>

@@ -2,6 +2,7 @@ using System.Data;
 using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
+using System.Threading;
 using Drarara.Base.BusinessObjects;
 using Drarara.Base.ServiceInterface;
 using Drarara.Base.ServiceInterfaceWCF;
@@ -20,7 +21,12 @@ namespace Drarara.Tests
             int puerto = ((IPEndPoint)libre.LocalEndpoint).Port;
             libre.Stop();
 
-            ServiceHost host = Programa.AbrirServicio(typeof(SemaforoServicio), puerto);
+            // Mono's default help page listener leaves an ambient transaction on the thread that opens the host;
+            // on the test thread it would break the later tests' database calls.
+            ServiceHost host = null;
+            var apertura = new Thread(() => host = Programa.AbrirServicio(typeof(SemaforoServicio), puerto));
+            apertura.Start();
+            apertura.Join();
             try
             {
                 var fabrica = new ChannelFactory<ISemaforoSC>(Programa.Enlace(), new EndpointAddress("http://127.0.0.1:" + puerto + "/SemaforoServicio"));
