@@ -5,19 +5,12 @@ using Drarara.Nomina.Logger;
 using Drarara.Seguridad;
 using Xunit;
 
-// Mono's loader crashes now and then when test classes load the parts' assemblies on several threads at once.
+// Tests run one at a time: Mono's loader crashes now and then when test classes load the parts' assemblies on
+// several threads at once, and the loggers' writers, 005's accumulators and its concept cache are static fields.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Drarara.Tests
 {
-    /// <summary>
-    /// The loggers keep their file and writer in static fields that every DrararaException of the other
-    /// tests also uses, so these tests run alone.
-    /// </summary>
-    [CollectionDefinition("Loggers", DisableParallelization = true)]
-    public class Loggers { }
-
-    [Collection("Loggers")]
     public class BaseTests
     {
         [Fact]

@@ -15,9 +15,7 @@ namespace Drarara.Tests
 {
     /// <summary>
     /// The payroll rules (005) and payroll data layer (006) parts that work without a database.
-    /// The accumulators and the concept cache are static, so these tests run one at a time.
     /// </summary>
-    [Collection("Part005")]
     public class Part005Tests
     {
         public class UsarEnMemoria : Attribute
