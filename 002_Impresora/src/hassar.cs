@@ -116,9 +116,8 @@ namespace Impresora
             if (descripcion.Length > 20)
                 descripcion = descripcion.Substring(0, 20);
             int entero = (int)decimal.Truncate(cantidad);
-            // Only two decimal digits of quantity are kept, padded to three; 2.5 gives "0002" +
-            // "050".
-            int decimales = (int)decimal.Truncate(((cantidad - entero) * 100));
+            // Quantity keeps three truncated decimal digits; 2.5 gives "0002" + "500".
+            int decimales = (int)decimal.Truncate(((cantidad - entero) * 1000));
             string cant = string.Format("{0:0000}", entero);
             cant = cant + string.Format("{0:000}", decimales);
             entero = (int)decimal.Truncate(precio);
@@ -159,9 +158,8 @@ namespace Impresora
                 descuento = 100 - descuento;
                 string comando, aux;
                 int entero = (int)decimal.Truncate(descuento);
-                // The fraction is multiplied by 100 but padded to three digits, so 12.5 becomes
-                // "012,050".
-                int decimales = (int)decimal.Truncate(((descuento - entero) * 100));
+                // The fraction keeps three truncated digits, so 12.5 becomes "012,500".
+                int decimales = (int)decimal.Truncate(((descuento - entero) * 1000));
                 aux = string.Format("{0:000}", entero);
                 aux = aux + "," + string.Format("{0:000}", decimales);
                 comando = "D" + lcar + "Descuento Global" + lcar + aux + lcar + "D" + lcar + "0000";
@@ -257,7 +255,7 @@ namespace Impresora
             if (descripcion.Length > 20)
                 descripcion = descripcion.Substring(0, 20);
             int entero = (int)decimal.Truncate(cantidad);
-            int decimales = (int)decimal.Truncate(((cantidad - entero) * 100));
+            int decimales = (int)decimal.Truncate(((cantidad - entero) * 1000));
             string cant = string.Format("{0:0000}", entero);
             cant = cant + string.Format("{0:000}", decimales);
             entero = (int)decimal.Truncate(precio);
@@ -288,7 +286,7 @@ namespace Impresora
             if (descripcion.Length > 20)
                 descripcion = descripcion.Substring(0, 20);
             int entero = (int)decimal.Truncate(cantidad);
-            int decimales = (int)decimal.Truncate(((cantidad - entero) * 100));
+            int decimales = (int)decimal.Truncate(((cantidad - entero) * 1000));
             string cant = string.Format("{0:0000}", entero);
             cant = cant + string.Format("{0:000}", decimales);
             entero = (int)decimal.Truncate(precio);
@@ -532,7 +530,7 @@ namespace Impresora
                 descuento = 100 - descuento;
                 string comando, aux;
                 int entero = (int)decimal.Truncate(descuento);
-                int decimales = (int)decimal.Truncate(((descuento - entero) * 100));
+                int decimales = (int)decimal.Truncate(((descuento - entero) * 1000));
                 aux = string.Format("{0:000}", entero);
                 aux = aux + "," + string.Format("{0:000}", decimales);
                 comando = "D" + lcar + "Descuento Global" + lcar + aux + lcar + "D" + lcar + "0000";
