@@ -1,3 +1,7 @@
+using System;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
 using Impresora;
 using Xunit;
 
@@ -5,6 +9,19 @@ namespace Drarara.Tests
 {
     public class Part002Tests
     {
+        [DllImport("BemaFi32.dll", EntryPoint = "Comandos")]
+        static extern int ComandosBemaFi32(StringBuilder destino, int tamano);
+
+        [DllImport("winfis32.dll", EntryPoint = "Comandos")]
+        static extern int ComandosWinfis32(StringBuilder destino, int tamano);
+
+        static string UltimoComando(Func<StringBuilder, int, int> comandos)
+        {
+            StringBuilder destino = new StringBuilder(comandos(null, 0) + 1);
+            comandos(destino, destino.Capacity);
+            return destino.ToString().TrimEnd('\n').Split('\n').Last();
+        }
+
         [Fact]
         public void TFHKA350StarArmaElRenglonDeFacturaYSuDescuento()
         {
@@ -48,6 +65,36 @@ namespace Drarara.Tests
                 Assert.True(impresora.CierreDevolucion(ref fact, ref serial, ref numZ, 2, "", "", "", "", "", "", "", "", "1", "0"));
                 Assert.NotNull(impresora.UltimaFactura());
             }
+        }
+
+        [Fact]
+        public void BemaFI32EnviaElRenglonYNumeraCadaFacturaCerrada()
+        {
+            BemaFI32 impresora = new BemaFI32();
+            Assert.True(impresora.RenglonesFactura("12", 2.5m, 10.25m, "Harina PAN", "001", 0m));
+            Assert.Equal("VendeArticulo,001,Harina PAN,1200,F,02500,2,1025,%,0000", UltimoComando(ComandosBemaFi32));
+
+            string fact = null, serial = null, numZ = null;
+            Assert.Equal(1, impresora.CierreFacturaFinal(ref fact, ref serial, ref numZ, 2, "", "", "", "", "", "", "", "", "1", "0", 25.62m));
+            int primera = int.Parse(fact);
+            Assert.Equal(1, impresora.CierreFacturaFinal(ref fact, ref serial, ref numZ, 2, "", "", "", "", "", "", "", "", "1", "0", 25.62m));
+            Assert.Equal(primera + 1, int.Parse(fact));
+        }
+
+        [Fact]
+        public void HassarEnviaLaCantidadConTresDecimalesYNumeraCadaFacturaCerrada()
+        {
+            Hassar impresora = new Hassar("COM1");
+            Assert.True(impresora.RenglonesFactura("12", 2.5m, 10.25m, "Harina PAN", "001", 0m));
+            Assert.Equal("B\u001cHarina PAN\u001c0002500\u001c000001025\u001c1200\u001cM\u001c", UltimoComando(ComandosWinfis32));
+
+            string fact = null, serial = null, numZ = null;
+            Assert.True(impresora.EncabezadoFactura("Cliente", "J-123", "", "", "F001"));
+            Assert.Equal(1, impresora.CierreFacturaFinal(ref fact, ref serial, ref numZ, 2, "", "", "", "", "", "", "", "", "1", "0", 25.62m));
+            int primera = int.Parse(fact);
+            Assert.True(impresora.EncabezadoFactura("Cliente", "J-123", "", "", "F002"));
+            Assert.Equal(1, impresora.CierreFacturaFinal(ref fact, ref serial, ref numZ, 2, "", "", "", "", "", "", "", "", "1", "0", 25.62m));
+            Assert.Equal(primera + 1, int.Parse(fact));
         }
     }
 }
