@@ -713,8 +713,9 @@ namespace Drarara.Nomina.Data
         }
 
         /// <summary>
-        /// Sets Num_Clave, the installation code the licence is issued for: 16 letters and digits
-        /// folded from the database file's GUID and the server's machine name.
+        /// Sets Num_Clave, the installation code the licence is issued for, as the base data layer
+        /// builds it (010's LicenciamientoD.GenerarClave): the disk's volume serial, the server's
+        /// machine name and the database file's GUID, folded into 16 characters.
         /// </summary>
         public static LicenciamientoBO GenerarClave(LicenciamientoBO objLicenciamientoBO, DrararaTokenBO objDrararaTokenBO)
         {
@@ -723,19 +724,11 @@ namespace Drarara.Nomina.Data
             {
                 conexion.Open();
                 comando.Parameters.AddWithValue("@sBase", conexion.Database);
-                string origen = Convert.ToString(comando.ExecuteScalar()).ToUpper();
+                string guid = Convert.ToString(comando.ExecuteScalar()).TrimEnd().ToUpper();
                 comando.CommandText = "SELECT SERVERPROPERTY('ComputerNamePhysicalNetBIOS')";
-                origen = Convert.ToString(comando.ExecuteScalar()) + origen;
-
-                const string digitos = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ";
-                var clave = new int[16];
-                int i = 0;
-                foreach (char caracter in origen.ToUpper().Where(c => digitos.IndexOf(c) >= 0))
-                {
-                    clave[i % 16] = (clave[i % 16] * 7 + digitos.IndexOf(caracter) + i + 1) % digitos.Length;
-                    i++;
-                }
-                objLicenciamientoBO.Num_Clave = new string(clave.Select(c => digitos[c]).ToArray());
+                string maquina = Convert.ToString(comando.ExecuteScalar());
+                objLicenciamientoBO.Num_Clave = Drarara.Base.Data.LicenciamientoD.ConvertirString(
+                    Drarara.Base.Data.LicenciamientoD.GetVolumeSerial().TrimEnd() + maquina + guid, 16).TrimEnd().ToUpper();
             }
             return objLicenciamientoBO;
         }

@@ -317,7 +317,7 @@ namespace Drarara.Base.Data
         ///     - string: Nuevo string.
         /// Excepciones: FaultException<DrararaDataExcepcion> cuando se produce alguna excepcion
         /// </summary>
-        private static string ConvertirString(IEnumerable<char> strInput, int intLongitud)
+        public static string ConvertirString(IEnumerable<char> strInput, int intLongitud)
         {
             // Builds a key of at most intLongitud characters. The first intLongitud alphanumeric
             // input characters are appended, and every later one is folded into slot pos %
@@ -410,7 +410,7 @@ namespace Drarara.Base.Data
         ///     - string: Serial del disco duro, o vacio si no se pudo obtener.
         /// Excepciones: Ninguna, los errores se registran en el log.
         /// </summary>
-        private static string GetVolumeSerial()
+        public static string GetVolumeSerial()
         {
             uint serial = 0;
 
