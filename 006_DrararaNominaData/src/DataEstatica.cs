@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 using Drarara.Nomina.BusinessObject;
 using Drarara.Exceptions.Data;
 
@@ -30,8 +29,6 @@ namespace Drarara.Nomina.Data
         /// </summary>
         public static SqlConnection ObtenerSqlConnection(DrararaTokenBO objDrararaTokenBO)
         {
-            SqlDatabase sqlDb;
-            SqldatabaseSingletonD.Instancia(objDrararaTokenBO, out sqlDb);
             return SqldatabaseSingletonD.ObtenerSqlConnection(objDrararaTokenBO);
         }
 

@@ -104,8 +104,13 @@ namespace Drarara.Nomina.Data
 
         public static SqlConnection ObtenerSqlConnection(DrararaTokenBO objDrararaTokenBO)
         {
-            SqlConnection conn = new SqlConnection(SConectar.ConnectionString);
-            return conn;
+            lock (padlock)
+            {
+                SqlDatabase sqlDb;
+                Instancia(objDrararaTokenBO, out sqlDb);
+                SqlConnection conn = new SqlConnection(SConectar.ConnectionString);
+                return conn;
+            }
         }
     }
 }
