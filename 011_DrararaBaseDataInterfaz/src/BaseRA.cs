@@ -56,12 +56,12 @@ namespace Drarara.Base.Data.Interfaz
                 //Ejemplo: private const string nombreEntidadAdicional = "Drarara.Seguridad.Data.ReglaAplicacionRA";
                 //El nombre dde la entitdad que contiene las acciones remotas en este caso:
                 //"Drarara.Seguridad.Data.ReglaAplicacionRA" par ppoder instanciar la entidad y acceder a sus componenntes
+                // The assembly is looked up under the domain's relative search path, not the
+                // working directory, so the file must be deployed beside the application's
+                // other private assemblies.
+                string path = AppDomain.CurrentDomain.RelativeSearchPath ?? AppDomain.CurrentDomain.BaseDirectory;
                 try
                 {
-                    // The assembly is looked up under the domain's relative search path, not the
-                    // working directory, so the file must be deployed beside the application's
-                    // other private assemblies.
-                    string path = AppDomain.CurrentDomain.RelativeSearchPath ?? AppDomain.CurrentDomain.BaseDirectory;
                     _assembly = Assembly.LoadFrom(Path.Combine(path, nombreDll));
                     // CreateInstance returns null rather than throwing when the type name is not
                     // found in the assembly. In that case isInstanciable reports false and the
@@ -73,8 +73,7 @@ namespace Drarara.Base.Data.Interfaz
                     // Any load or creation error is swallowed so the data layer keeps working
                     // without rules. The log file is opened without append, so each failure
                     // replaces the previous message.
-                    using (StreamWriter w = new StreamWriter(Path.Combine(AppDomain.CurrentDomain.RelativeSearchPath
-                       ?? AppDomain.CurrentDomain.BaseDirectory, "ErrorCargandoDll.txt")))
+                    using (StreamWriter w = new StreamWriter(Path.Combine(path, "ErrorCargandoDll.txt")))
                     {
                         // The message names both the assembly and the type because either one may
                         // be the cause.
