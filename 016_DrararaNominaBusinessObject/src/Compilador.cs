@@ -266,9 +266,7 @@ namespace Drarara.Nomina.BusinessObject
 
         private DataTable ObtenerTabla(string sQuery)
         {
-            GenericoBO objGenericoBO = new GenericoBO(sQuery, false);
-            objGenericoBO.TokenActual = ObjDrararaToken;
-            return objGenericoBO.ObtenerDataset().Tables[0];
+            return new GenericoBO(sQuery, false, ObjDrararaToken).ObtenerDataset().Tables[0];
         }
 
         /// <summary>

@@ -373,12 +373,7 @@ namespace Drarara.Nomina.BusinessObject
 
         public override void ArmarEventosAlAgregar_ListaRenglones(PrestamoDetalladoRenglonBO objeto, bool bSumaMonto)
         {
-            objeto.eventRenglonCambio += new EventHandler(this.EventoRenglonCambio);
-        }
-
-        private void EventoRenglonCambio(object sender, EventArgs e)
-        {
-            OnPropertyChanged((PropertyChangedEventArgs)sender);
+            objeto.eventRenglonCambio += new EventHandler(this.EventHandlerOnPropertyChanged);
         }
 
         protected override void IniServicios()
