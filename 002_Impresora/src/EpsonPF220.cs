@@ -86,8 +86,12 @@ namespace Impresora
 
         public override bool ReporteZ()
         {
-            // The printer's reply is not read, so this always reports success.
-            Mi_enlace.Reporte_Z();
+            // Only a 200 status in the printer's reply counts as success.
+            lcadena = Mi_enlace.Reporte_Z();
+            if (!lcadena.Split(Convert.ToChar(","))[2].Equals("200"))
+            {
+                return false;
+            }
             return true;
         }
 
@@ -106,6 +110,10 @@ namespace Impresora
 
             lcadena = string.Empty;
             lcadena = Mi_enlace.Item_Fiscal("M", descripcion, tasa, Convert.ToDouble(cantidad), Convert.ToDouble(precio));
+            if (!lcadena.Split(Convert.ToChar(","))[2].Equals("200"))
+            {
+                return false;
+            }
 
             if (descuento != 0)
             {
@@ -123,6 +131,10 @@ namespace Impresora
                 // The discount goes out as a separate "P" entry right after its item, so it must
                 // follow Item_Fiscal within the same open document.
                 lcadena = Mi_enlace.Pago_Des_Cancel_Fiscal("P", "Desc. " + descripcion, tasa, Convert.ToDouble(montoDescuento));
+                if (!lcadena.Split(Convert.ToChar(","))[2].Equals("200"))
+                {
+                    return false;
+                }
 
             }
 
@@ -138,7 +150,10 @@ namespace Impresora
 
             lcadena = string.Empty;
             lcadena = Mi_enlace.Item_Fiscal("M", descripcion, tasa, Convert.ToDouble(cantidad), Convert.ToDouble(precio));
-
+            if (!lcadena.Split(Convert.ToChar(","))[2].Equals("200"))
+            {
+                return false;
+            }
 
             if (descuento != 0)
             {
@@ -150,6 +165,10 @@ namespace Impresora
                 }
 
                 lcadena = Mi_enlace.Pago_Des_Cancel_Fiscal("P", "Desc. " + descripcion, tasa, Convert.ToDouble(montoDescuento));
+                if (!lcadena.Split(Convert.ToChar(","))[2].Equals("200"))
+                {
+                    return false;
+                }
             }
 
             return true;
@@ -390,6 +409,10 @@ namespace Impresora
             // The "m" type differs from the "M" used for sold items only in letter case, so that
             // case must be kept.
             lcadena = Mi_enlace.Item_Fiscal("m", descripcion, tasa, Convert.ToDouble(cantidad), Convert.ToDouble(negativo));
+            if (!lcadena.Split(Convert.ToChar(","))[2].Equals("200"))
+            {
+                return false;
+            }
             return true;
         }
 
