@@ -54,7 +54,8 @@ namespace Impresora
 
         public override bool ReporteZ()
         {
-            Mi_enlace.Reporte_Z();
+            lcadena = Mi_enlace.Reporte_Z();
+            if (!lcadena.Split(System.Convert.ToChar(","))[2].Equals("200")) return false;
             return true;
         }
 
@@ -72,6 +73,8 @@ namespace Impresora
             lcadena = string.Empty;
             lcadena = EpsonPF300.Mi_enlace.Item_Fiscal("M", descripcion, tasa,(double) cantidad,(double) precio);  
 
+            if (!lcadena.Split(System.Convert.ToChar(","))[2].Equals("200")) return false;
+
             if (descuento != 0)
             { //Hay descuento se manda al monto de pago linea o total de la fac
                 // The discount is a percentage converted to an amount. For example, 2 units at 50
@@ -80,10 +83,11 @@ namespace Impresora
 
                 if (descripcion.Length > 14) descripcion = descripcion.Substring(0, 14);
                 lcadena = EpsonPF300.Mi_enlace.Pago_Des_Cancel_Fiscal("P", "Desc. " + descripcion, tasa, (Double)desc_monto);
+                if (!lcadena.Split(System.Convert.ToChar(","))[2].Equals("200")) return false;
             }
 
-            // Always returns true; the printer's replies to the item and discount commands are not
-            // checked.
+            // Returns false when the printer's reply to the item or discount command is not
+            // "200".
             return true;
         }
 
@@ -163,6 +167,7 @@ namespace Impresora
             // example, 100 with 15% becomes 85.
             decimal preciodesc = precio - ((precio * descuento) / 100);
             lcadena = EpsonPF300.Mi_enlace.Item_Fiscal("m", descripcion, tasa,(double) cantidad,(double) preciodesc);
+            if (!lcadena.Split(System.Convert.ToChar(","))[2].Equals("200")) return false;
             return true;
         }
 
@@ -173,7 +178,7 @@ namespace Impresora
 
         public override bool AnularFactura()
         {
-            // Any exception from the cancel command is swallowed, so this always reports success.
+            // Any exception from the cancel command is caught and reported as failure.
             try
             {
                 EpsonPF300.Mi_enlace.Pago_Des_Cancel_Fiscal("C", "Documento cancelado", "0", 1);
@@ -181,7 +186,7 @@ namespace Impresora
             }
             catch (System.Exception)
             {
-
+                return false;
             }
             
             return true;
