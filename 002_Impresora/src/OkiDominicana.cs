@@ -125,9 +125,8 @@ namespace Impresora
         public override bool ProbarConexion()
         {
 
-            // The result is compared after converting the Boolean to text, so the comparison uses
-            // "True" or "False", not the native return code.
-            return OpenSerialPort(1, 10).ToString().Equals("SUCCESS");
+            // The Boolean result of the native call is returned as is.
+            return OpenSerialPort(1, 10);
         }
 
         public override bool PermiteRecargoGlobal()
