@@ -183,6 +183,8 @@ namespace Impresora
             // The S1 status is written to nombre.txt in the working directory and then read back.
             // The fixed offsets below assume the layout of that first line; a shorter line throws.
             port_status = Mi_Enlace.UploadReportCmd("S1", "nombre.txt");
+            if (!port_status)
+                throw new IOException("S1 status could not be read from the printer.");
             StreamReader r = new StreamReader("nombre.txt");
             string txt = null;
             txt = r.ReadLine();
@@ -208,6 +210,8 @@ namespace Impresora
 
 
             port_status = Mi_Enlace.UploadReportCmd("S1", "nombre.txt");
+            if (!port_status)
+                throw new IOException("S1 status could not be read from the printer.");
 
             
 
@@ -422,6 +426,8 @@ namespace Impresora
         public override string UltimoZ()
         {
             port_status = Mi_Enlace.UploadReportCmd("S1", "nombre.txt");
+            if (!port_status)
+                throw new IOException("S1 status could not be read from the printer.");
             StreamReader r = new StreamReader("nombre.txt");
             string txt = null;
             txt = r.ReadLine();
@@ -435,6 +441,8 @@ namespace Impresora
         public override string UltimaFactura()
         {
             port_status = Mi_Enlace.UploadReportCmd("S1", "nombre.txt");
+            if (!port_status)
+                throw new IOException("S1 status could not be read from the printer.");
             StreamReader r = new StreamReader("nombre.txt");
             string txt = null;
             txt = r.ReadLine();
@@ -445,6 +453,8 @@ namespace Impresora
         public override string SerialImpre()
         {
             port_status = Mi_Enlace.UploadReportCmd("S1", "nombre.txt");
+            if (!port_status)
+                throw new IOException("S1 status could not be read from the printer.");
             StreamReader r = new StreamReader("nombre.txt");
             string txt = null;
             txt = r.ReadLine();
