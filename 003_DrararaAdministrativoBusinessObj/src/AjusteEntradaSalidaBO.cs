@@ -76,6 +76,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         /// <param name="objPk_Aju">Llave del <code>Ajuste</code>.</param>
         public AjusteEntradaSalidaBO(IPKAjusteEntradaSalidaBO objPk_Aju)
+            : this()
         {
         }
         #endregion
@@ -521,7 +522,8 @@ namespace Drarara.Administrativo.BusinessObjects
 
             // The "lista" entry may hold null when the document was saved with no lines.
             Renglones.Lista = (List<IAjusteEntradaSalidaRenglonBO>)info.GetValue("lista",
-                                               typeof(List<IAjusteEntradaSalidaRenglonBO>));
+                                               typeof(List<IAjusteEntradaSalidaRenglonBO>))
+                              ?? new List<IAjusteEntradaSalidaRenglonBO>();
 
             // GetValue throws when a key is missing rather than returning null, so these checks
             // only guard against stored null values.
