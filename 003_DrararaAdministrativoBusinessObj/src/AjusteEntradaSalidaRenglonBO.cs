@@ -122,9 +122,10 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         /// <param name="objPk_AjusteEntradaSalidaBO"></param>
         public AjusteEntradaSalidaRenglonBO(IPKAjusteEntradaSalidaBO objPk_AjusteEntradaSalidaBO)
+            : this()
         {
-            // This overload does not chain to the parameterless constructor, so the defaults set
-            // there, including Tasa = 1, are not applied here.
+            // This overload chains to the parameterless constructor, so the defaults set there,
+            // including Tasa = 1, are applied before the key is copied.
             this.ActualizarObjetoBaseDesdeObjeto(objPk_AjusteEntradaSalidaBO);
         }
         #endregion
