@@ -106,6 +106,7 @@ namespace Drarara.Administrativo.BusinessObjects
             _website = string.Empty;
             _zip = string.Empty;
             _moneda = string.Empty;
+            _cond_pag = string.Empty;
             _rete_Regis_Doc = false;
         }
 
@@ -613,7 +614,7 @@ namespace Drarara.Administrativo.BusinessObjects
         public string Cond_Pag { get { return _cond_pag; }
             set {
                 // This setter also compares without trimming, even though the column is CHAR.
-                // Unlike Moneda, the constructor gives this field no starting value.
+                // Like Moneda, the constructor gives this field an empty starting value.
                 if (_cond_pag != value)
                 {
                     _cond_pag = value;
