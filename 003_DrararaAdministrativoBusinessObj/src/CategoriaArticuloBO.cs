@@ -44,8 +44,7 @@ namespace Drarara.Administrativo.BusinessObjects
 		}
 
     /// <summary>
-    /// The argument is unused, so the string fields remain null and Co_Imun/Co_Reten setters would
-    /// throw on first use.
+    /// The argument is unused, so the string fields remain null.
     /// </summary>
     public CategoriaArticuloBO(PKCategoriaArticuloBO objPk_CategoriaArticulo)
     {
@@ -88,8 +87,8 @@ namespace Drarara.Administrativo.BusinessObjects
       set
       {
         // Compares against the trimmed value but stores it untrimmed, so "A1 " over "A1" raises no
-        // notice and keeps "A1". A null value throws.
-        if (!this._co_imun.Equals(value.TrimEnd()))
+        // notice and keeps "A1". A null value is accepted.
+        if (!string.Equals(this._co_imun, value == null ? null : value.TrimEnd()))
         {
           this._co_imun = value;
           this.OnPropertyChanged(new PropertyChangedEventArgs("Co_Imun"));
@@ -104,7 +103,7 @@ namespace Drarara.Administrativo.BusinessObjects
       set
       {
         // Same rule as Co_Imun: trailing blanks alone do not count as a change.
-        if (!this._co_reten.Equals(value.TrimEnd()))
+        if (!string.Equals(this._co_reten, value == null ? null : value.TrimEnd()))
         {
           this._co_reten = value;
           this.OnPropertyChanged(new PropertyChangedEventArgs("Co_Reten"));
