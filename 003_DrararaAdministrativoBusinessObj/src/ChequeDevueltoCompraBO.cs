@@ -145,9 +145,9 @@ namespace Drarara.Administrativo.BusinessObjects
             {
                 // Trailing blanks are ignored when comparing and stripped when storing. For
                 // example, "P001  " and "P001" count as the same supplier and raise no change
-                // event. The incoming value must not be null, because TrimEnd is called on it.
-                if (_co_prov.TrimEnd() == value.TrimEnd()) return;
-                _co_prov = value.TrimEnd();
+                // event. A null value is stored as null.
+                if (_co_prov?.TrimEnd() == value?.TrimEnd()) return;
+                _co_prov = value?.TrimEnd();
                 OnPropertyChanged(new PropertyChangedEventArgs("Co_Prov"));
             }
         }
