@@ -85,11 +85,12 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// This constructor sets none of the defaults above; fields not filled from objPk_BancoBO
-        /// stay null, and Co_Cli's setter then throws on TrimEnd of a null field.
+        /// This constructor sets only the Co_Cli default above; other fields not filled from
+        /// objPk_BancoBO stay null.
         /// </summary>
         public ChequeDevueltoVentaBO(PKBancoBO objPk_BancoBO)
         {
+            _co_cli = string.Empty;
             // Copies matching values from the bank key object into this object through the base
             // class.
             ActualizarObjetoBaseDesdeObjeto(objPk_BancoBO);
