@@ -91,8 +91,8 @@ namespace Drarara.Administrativo.BusinessObjects
                        info.GetValue(propiedad.Name, propiedad.PropertyType), null);
             }
 
-            // "listacambio" is only written when Renglones was not null at serialization, so
-            // reading it here fails for such a stream.
+            // "listacambio" is written as false when Renglones was null at serialization, so
+            // it is always present in the stream.
             base.Renglones.Lista = (List<IChequeraRenglonBO>)info.GetValue("lista", typeof(List<IChequeraRenglonBO>));
             base.Renglones.ListaCambio = (bool)info.GetValue("listacambio", typeof(bool));
             base.RenglonesEliminados.Lista = (List<IChequeraRenglonBO>)info.GetValue("lista_eliminados", typeof(List<IChequeraRenglonBO>));
@@ -133,7 +133,10 @@ namespace Drarara.Administrativo.BusinessObjects
                 info.AddValue("listacambio", base.Renglones.ListaCambio);
             }
             else
+            {
                 info.AddValue("lista", null);
+                info.AddValue("listacambio", false);
+            }
             if (base.RenglonesEliminados != null)
                 info.AddValue("lista_eliminados", base.RenglonesEliminados.Lista);
             else
