@@ -103,8 +103,11 @@ namespace Drarara.Administrativo.BusinessObjects
 
         public CobroABO(IPKCobroABO objPkCobro)
         {
-            // Only the members of IPKCobroABO are copied over. The other fields keep their default
-            // values rather than the ones set in the parameterless constructor.
+            // Only the members of IPKCobroABO are copied over. Apart from the rates, which start at
+            // 1, the other fields keep their default values rather than the ones set in the
+            // parameterless constructor.
+            _tasa = 1;
+            _oldTasa = 1;
             ActualizarObjetoBaseDesdeObjeto<IPKCobroABO>(objPkCobro);
         }
 
