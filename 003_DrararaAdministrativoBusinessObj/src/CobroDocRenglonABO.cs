@@ -494,7 +494,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
 
         /// <summary>
-        /// The event raised here carries the name "Monto_DpCobro", not this property's name.
+        /// The event raised here carries this property's name, "Monto_Retencion_Iva".
         /// Listeners that bind by name receive that string.
         /// </summary>
         [DatabaseColumn("monto_retencion_iva", ColumnDomain.Decimal, Nullable = false)]
@@ -509,7 +509,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 if (_montoRetencionIva == value) return;
                 _montoRetencionIva = value;
                 if (_eventRenglonCambio != null) RenglonCambio(new System.ComponentModel.PropertyChangedEventArgs("Renglones"));
-                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Monto_DpCobro"));
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Monto_Retencion_Iva"));
             }
         }
 
@@ -526,13 +526,15 @@ namespace Drarara.Administrativo.BusinessObjects
 
                 return Math.Round(_montoRetencionIva / _tasa, 2);
             }
-            // Writes only when Tasa is not 1 and the rounded product differs from the stored
-            // amount. With Tasa 1 an assignment leaves Monto_Retencion_Iva unchanged. Example:
-            // 12.5 at rate 4 stores 50.00.
+            // With Tasa 1 the value is stored as is, matching the getter; otherwise it writes only
+            // when the rounded product differs from the stored amount. Example: 12.5 at rate 4
+            // stores 50.00.
             set
             {
                 if (Desactivar_OnPropertyChanged) return;
-                if(_tasa != 1)
+                if (_tasa == 1)
+                    Monto_Retencion_Iva = value;
+                else
                     if (_montoRetencionIva !=(Math.Round(value*_tasa,2)))
                         Monto_Retencion_Iva = Math.Round(value * _tasa, 2);
             }
