@@ -73,11 +73,12 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// This overload leaves the defaults unset: strings are null and the rate is 0, so
-        /// Mont_Doc_OM divides by zero until Tasa is assigned.
+        /// This overload leaves most defaults unset: strings are null, while the rate starts at 1
+        /// so Mont_Doc_OM equals Mont_Doc until Tasa is assigned.
         /// </summary>
         public CobroTPRenglonABO(IPKCobroRenglonArbolBO pkCobroRenglonArbolBO)
         {
+            _tasa = 1;
             ActualizarObjetoBaseDesdeObjeto(pkCobroRenglonArbolBO);
         }
 
@@ -498,6 +499,7 @@ namespace Drarara.Administrativo.BusinessObjects
             // effects run while the object is being rebuilt.
             foreach (var p in GetType().GetProperties().Where(p => p.Name != "EventRenglonCambio"))
                 p.SetValue(this, info.GetValue(p.Name, p.PropertyType), null);
+            _saldo = info.GetDecimal("Saldo");
         }
 
         /// <summary>
