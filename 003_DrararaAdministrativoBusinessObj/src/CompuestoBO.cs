@@ -115,9 +115,8 @@ namespace Drarara.Administrativo.BusinessObjects
             {
                 if (_precio != value)
                     _precio = value;
-                // The setter notifies "Cantidad" even when the price changes, and it notifies even
-                // when the value stays the same.
-                OnPropertyChanged(new PropertyChangedEventArgs("Cantidad"));
+                // The setter notifies even when the value stays the same.
+                OnPropertyChanged(new PropertyChangedEventArgs("Precio"));
             }
         }
         public decimal Cantidad
@@ -221,9 +220,9 @@ namespace Drarara.Administrativo.BusinessObjects
                 if (p.CanWrite)
                     p.SetValue(this, info.GetValue(p.Name, p.PropertyType), null);
             }
-            // The list may come back null when the sender had no rows, since GetObjectData writes
-            // null for an empty list.
-            Renglones.Lista = (List<ICompuestoRenglonBO>)info.GetValue("lista", typeof(List<ICompuestoRenglonBO>));
+            // GetObjectData writes null for an empty list, which is restored as an empty list.
+            Renglones.Lista = (List<ICompuestoRenglonBO>)info.GetValue("lista", typeof(List<ICompuestoRenglonBO>))
+                              ?? new List<ICompuestoRenglonBO>();
             if (info.GetValue("listacambio", typeof(bool)) != null)
                 Renglones.ListaCambio = (bool) info.GetValue("listacambio", typeof (bool));
 
