@@ -255,8 +255,6 @@ namespace Drarara.Administrativo.BusinessObjects
             }
             set
             {
-                if (_neto == value) return;
-                _neto = value;
             }
         }
 
@@ -266,7 +264,7 @@ namespace Drarara.Administrativo.BusinessObjects
         [DatabaseColumn("Cost_Unit_Om", ColumnDomain.Decimal, Nullable = false)]
         public decimal Cost_Unit_Om
         {
-            // Backed by _neto, the same field the Neto setter writes.
+            // Backed by _neto.
             get
             {
                 return _neto;
