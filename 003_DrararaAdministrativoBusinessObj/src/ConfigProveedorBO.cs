@@ -123,12 +123,11 @@ namespace Drarara.Administrativo.BusinessObjects
             _zip = String.Empty;
         }
         /// <summary>
-        /// This overload skips the field defaults set by the parameterless constructor. The trimmed
-        /// string fields stay null unless ActualizarObjetoBaseDesdeObjeto fills them, and their
-        /// setters throw until that happens.
+        /// This overload first applies the field defaults set by the parameterless constructor,
+        /// then ActualizarObjetoBaseDesdeObjeto fills the fields it loads.
         /// </summary>
         public ConfigProveedorBO(IPKConfigMovBancoBO objPk_ConfigProveedorBO)
-            : base()
+            : this()
         {
             ActualizarObjetoBaseDesdeObjeto(objPk_ConfigProveedorBO);
         }
