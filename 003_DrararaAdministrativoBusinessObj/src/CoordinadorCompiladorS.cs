@@ -128,7 +128,7 @@ namespace Drarara.Administrativo.BusinessObjects
             {
                 var exInterna = ex.InnerException ?? ex;
                 if (exInterna is FaultException<DrararaBusinessExcepcion>)
-                    throw;
+                    throw exInterna;
                 throw new FaultException<DrararaBusinessExcepcion>(
                        new DrararaBusinessExcepcion(default(BusinessExcepcion), exInterna),
                        "Excepción WCF en CoordinadorCompilador." + metodo + "()");    
