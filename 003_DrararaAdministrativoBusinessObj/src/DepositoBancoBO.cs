@@ -490,7 +490,9 @@ namespace Drarara.Administrativo.BusinessObjects
                 switch (renglon.Forma_Pag)
                 {
                     case "TJ":
-                        Total_Tarj = Total_Tarj - renglon.Monto;
+                        Total_Tarj -= (renglon.Monto - renglon.ValorComision - renglon.ValorImpuesto);
+                        Total_Comision -= renglon.ValorComision;
+                        Total_Impuesto -= renglon.ValorImpuesto;
                         break;
                     case "CH":
                         Total_Cheq = Total_Cheq - renglon.Monto;
@@ -527,8 +529,8 @@ namespace Drarara.Administrativo.BusinessObjects
             if (objRenglon.Forma_Pag == "CH")
                 Total_Cheq -= objRenglon.Monto;
 
-            // Unlike the add path, this sum includes cash.
-            Total_Deposito_Acumulado = Total_Tarj + Total_Cheq + Total_Efec;
+            // As in the add path, cash is not included here. It is added on read through Total_Deposito.
+            Total_Deposito_Acumulado = Total_Tarj + Total_Cheq;
             
             base.ArmarEventosAlEliminarListaRenglones(objRenglon);
         }
