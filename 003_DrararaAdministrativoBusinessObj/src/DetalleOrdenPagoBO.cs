@@ -177,6 +177,7 @@ namespace Drarara.Administrativo.BusinessObjects
             {
                 this.Debe += objeto.Monto_A;
                 this.Haber += objeto.Monto_Co;
+                this.TotalIva += objeto.Total_Reng_IVA;
                 // The debit must be updated before the net is derived from it, because the net
                 // reads the updated Debe and Haber.
                 this.MontoTotal = (this.Debe - this.Haber);
