@@ -31,7 +31,7 @@ namespace Drarara.Administrativo.BusinessObjects {
             // GetObjectData, or GetValue throws SerializationException. Setters run in reflection
             // order, so the recalculating setters can fire during restore.
             foreach (System.Reflection.PropertyInfo p in this.GetType().GetProperties()) {
-                if (p.CanWrite)
+                if (p.CanWrite && !p.Name.EndsWith("_OM"))
                     p.SetValue(this, info.GetValue(p.Name, p.PropertyType), null);
             }
 
@@ -579,11 +579,11 @@ namespace Drarara.Administrativo.BusinessObjects {
             set {
                 if (_monto_Imp2 == value)
                     return;
-                // While Desactivar_OnPropertyChanged is true, the new value is discarded, not just
-                // stored without notifying.
+                // While Desactivar_OnPropertyChanged is true, the new value is stored without
+                // notifying.
+                _monto_Imp2 = value;
                 if (!Desactivar_OnPropertyChanged)
                 {
-                    _monto_Imp2 = value;
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Monto_Imp2"));
                 }                
             }
@@ -601,9 +601,9 @@ namespace Drarara.Administrativo.BusinessObjects {
             set {
                 if (_monto_Imp3 == value)
                     return;
+                _monto_Imp3 = value;
                 if (!Desactivar_OnPropertyChanged)
                 {
-                    _monto_Imp3 = value;
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Monto_Imp3"));
                 }                
             }
@@ -1740,7 +1740,7 @@ namespace Drarara.Administrativo.BusinessObjects {
         /// <param name="context">contexto</param>
         public void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) {
             // Writes every public property, including read-only and derived ones. Only writable
-            // ones are read back by the deserializing constructor.
+            // ones, apart from the derived _OM ones, are read back by the deserializing constructor.
             foreach (System.Reflection.PropertyInfo p in this.GetType().GetProperties()) {
                 info.AddValue(p.Name, p.GetValue(this, null));
             }
