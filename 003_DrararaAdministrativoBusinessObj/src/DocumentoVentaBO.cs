@@ -649,8 +649,8 @@ namespace Drarara.Administrativo.BusinessObjects
             {
                 if (_iva != value)
                 {
-                    //Se obtiene la diferencia entre el monto calculado en mostrar en la pantalla de documuneto con el monto calculado al momento de guardar
-                    Monto_ImpOriginal = (value - _monto_ImpOriginal);
+                    //Se conserva el monto de impuesto calculado, sin sobre carga por el redondeo
+                    Monto_ImpOriginal = value;
 
                     _iva = value;
                     this.OnPropertyChanged(new PropertyChangedEventArgs("Monto_Imp"));
@@ -677,11 +677,9 @@ namespace Drarara.Administrativo.BusinessObjects
             {
                 if (object.Equals(_monto_imp2, value)) return;
 
-                // When notification is disabled, the value is dropped and not stored, unlike most
-                // other setters.
+                _monto_imp2 = value;
                 if (!base.Desactivar_OnPropertyChanged)
                 {
-                    _monto_imp2 = value;
                     this.OnPropertyChanged(new PropertyChangedEventArgs("Monto_Imp2"));
                 }
             }
@@ -695,9 +693,9 @@ namespace Drarara.Administrativo.BusinessObjects
             {
                 if (object.Equals(_monto_imp3, value)) return;
 
+                _monto_imp3 = value;
                 if (!base.Desactivar_OnPropertyChanged)
                 {
-                    _monto_imp3 = value;
                     this.OnPropertyChanged(new PropertyChangedEventArgs("Monto_Imp3"));
                 }
             }
