@@ -228,8 +228,8 @@ namespace Drarara.Administrativo.BusinessObjects
 		}
 
 		/// <summary>
-		/// This constructor only passes the object to the base as its concurrency part.
-		/// Pk_Co_Generacion is not copied and stays null.
+		/// This constructor passes the object to the base as its concurrency part; the base copies
+		/// Pk_Co_Generacion from it.
 		/// </summary>
 		public PKGeneracionComisionBO(IGeneracionComisionBO objGeneracionComisionBO)
 			: base((IManejaConcurrenciaBO)objGeneracionComisionBO)
