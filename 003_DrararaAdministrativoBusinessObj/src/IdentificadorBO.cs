@@ -73,11 +73,19 @@ namespace Drarara.Administrativo.BusinessObjects
             // when Renglones was null.
             Renglones.Lista = (List<IIdentificadorRenglonBO>) info.GetValue("lista", typeof (List<IIdentificadorRenglonBO>));
 
-            if (info.GetValue("listacambio", typeof (bool)) != null)
+            if (ContieneEntrada(info, "listacambio"))
                 Renglones.ListaCambio = (bool) info.GetValue("listacambio", typeof (bool));
 
             if (info.GetValue("lista_eliminados", typeof (List<IIdentificadorRenglonBO>)) != null)
                 RenglonesEliminados.Lista = (List<IIdentificadorRenglonBO>)info.GetValue("lista_eliminados", typeof(List<IIdentificadorRenglonBO>));
+        }
+
+        private static bool ContieneEntrada(SerializationInfo info, string nombre)
+        {
+            foreach (SerializationEntry entrada in info)
+                if (entrada.Name == nombre)
+                    return true;
+            return false;
         }
 
         /// <summary>
