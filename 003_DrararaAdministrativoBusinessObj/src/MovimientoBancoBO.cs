@@ -63,8 +63,7 @@ namespace Drarara.Administrativo.BusinessObjects
             _descrip = string.Empty;
             _codigo = string.Empty;
             _fecha = DateTime.Today;
-            // Defaults for a new movement: exchange rate 1, operation type "DP", origin "BAN". The
-            // Fecha setter depends on Origen being non-null.
+            // Defaults for a new movement: exchange rate 1, operation type "DP", origin "BAN".
             _tasa = 1;
             _tipoMov = "DP";
             _doc_Num = string.Empty;
@@ -151,9 +150,9 @@ namespace Drarara.Administrativo.BusinessObjects
                 if (_fecha != value)
                 {
                     // Unless the origin is "PAG", the cheque date follows the movement date. For
-                    // origin "PAG", Fecha_Che keeps its own value. Origen must be non-null here,
-                    // or Equals throws.
-                    _fecha = value; if (!Origen.Equals("PAG")) Fecha_Che = value; OnPropertyChanged(new PropertyChangedEventArgs("Fecha"));
+                    // origin "PAG", Fecha_Che keeps its own value. A null Origen counts as not
+                    // "PAG".
+                    _fecha = value; if (!string.Equals(Origen, "PAG")) Fecha_Che = value; OnPropertyChanged(new PropertyChangedEventArgs("Fecha"));
                 }
             }
         }
