@@ -225,7 +225,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 if (value == _monto_D)
                     return;
                 _monto_D = value;
-                OnPropertyChanged(new PropertyChangedEventArgs("Monto_D"));
+                OnPropertyChanged(new PropertyChangedEventArgs("Monto"));
             }
         }
 
