@@ -40,8 +40,7 @@ namespace Drarara.Administrativo.BusinessObjects
             foreach (PropertyInfo pi in this.GetType().GetProperties())
                 pi.SetValue(this, info.GetValue(pi.Name, pi.PropertyType), null);
             Renglones.Lista = (List<IOrdenCompraRenglonBO>)info.GetValue("lista", typeof(List<IOrdenCompraRenglonBO>));
-            // Throws if Renglones was null on the sending side, because "listacambio" is only
-            // written when Renglones is present.
+            // "listacambio" is written as false when Renglones was null on the sending side.
             Renglones.ListaCambio = (bool)info.GetValue("listacambio", typeof(bool));
             RenglonesEliminados.Lista = (List<IOrdenCompraRenglonBO>)info.GetValue("lista_eliminados", typeof(List<IOrdenCompraRenglonBO>));
         }
@@ -59,7 +58,10 @@ namespace Drarara.Administrativo.BusinessObjects
                 info.AddValue("listacambio", Renglones.ListaCambio);
             }
             else
+            {
                 info.AddValue("lista", null);
+                info.AddValue("listacambio", false);
+            }
             if (RenglonesEliminados != null)
                 info.AddValue("lista_eliminados", RenglonesEliminados.Lista);
             else
