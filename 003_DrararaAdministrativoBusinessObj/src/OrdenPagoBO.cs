@@ -568,7 +568,7 @@ namespace Drarara.Administrativo.BusinessObjects
             if (objRenglon.Monto_D != 0)
             {
                 Total_Monto -= objRenglon.Monto_D;
-                Total_MontoReten -= (objRenglon.Monto_D + objRenglon.Monto_H + objRenglon.Monto_Reten);
+                Total_MontoReten -= (objRenglon.Monto_D - objRenglon.Monto_H - objRenglon.Monto_Reten);
             }
             else
             {
@@ -618,9 +618,15 @@ namespace Drarara.Administrativo.BusinessObjects
         private void OrdenPagoBO_EventMontoTotal(decimal valor, bool esDebe)
         {
             if (esDebe)
+            {
                 Total_Monto += valor;
+                Total_MontoReten += valor;
+            }
             else
+            {
                 Total_Monto -= valor;
+                Total_MontoReten -= valor;
+            }
         }
 
         private void OrdenPagoBO_EventMontoIva(decimal valor)
@@ -635,9 +641,15 @@ namespace Drarara.Administrativo.BusinessObjects
         private void OrdenPagoBO_EventMontoTotalEliminar(decimal valor, bool esDebe)
         {
             if (esDebe)
+            {
                 Total_Monto -= valor;
+                Total_MontoReten -= valor;
+            }
             else
+            {
                 Total_Monto += valor;
+                Total_MontoReten += valor;
+            }
         }
 
         private void OrdenPagoBO_EventMontoIvaEliminar(decimal valor)
