@@ -277,7 +277,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 _descrip = value;
                 if (_eventRenglonCambio != null)
                     RenglonCambio(new PropertyChangedEventArgs("Renglones"));
-                OnPropertyChanged(new PropertyChangedEventArgs("Descrip"));
+                OnPropertyChanged(new PropertyChangedEventArgs("Comentario"));
             }
         }
 
@@ -364,7 +364,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 _monto_Pre = value;
                 if (_eventRenglonCambio != null)
                     RenglonCambio(new PropertyChangedEventArgs("Renglones"));
-                OnPropertyChanged(new PropertyChangedEventArgs("MontoPre"));
+                OnPropertyChanged(new PropertyChangedEventArgs("Monto_Pre"));
             }
         }
         #endregion
