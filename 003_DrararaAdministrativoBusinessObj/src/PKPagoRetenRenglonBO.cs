@@ -15,7 +15,7 @@ namespace Drarara.Administrativo.BusinessObjects
         #region Propiedades
         private Guid _pk_Rowguid_Reng_Cob;
 
-        [DatabaseColumn("Rowguid_Reng_CobOri", ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = 8)]
+        [DatabaseColumn("Rowguid_Reng_CobOri", ColumnDomain.VarChar, Size = 36, IsPk = true, CRUD = 8)]
         public Guid Pk_Rowguid_Reng_Cob
         {
             get { return _pk_Rowguid_Reng_Cob; }
