@@ -31,8 +31,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// Copies only the five key parts from the source. PrecioOm is not copied and keeps its
-        /// default of false.
+        /// Copies the five key parts and PrecioOm from the source.
         /// </summary>
         public PKPrecioBO(IPKPrecioBO objArticuloBO)
         {
@@ -41,7 +40,7 @@ namespace Drarara.Administrativo.BusinessObjects
             _pkCoTipoPrecio = objArticuloBO.PkCoTipoPrecio;
             _pkDesde = objArticuloBO.PkDesde;
             _pkHasta = objArticuloBO.PkHasta;
-
+            _precioOm = objArticuloBO.PrecioOm;
         }
 
         #endregion Constructores

@@ -62,8 +62,8 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// Copies only the key fields. PkHasta, Monto and the margins keep their defaults, and
-        /// PrecioOm stays false.
+        /// Copies only the key fields, PrecioOm among them. PkHasta, Monto and the margins keep their
+        /// defaults.
         /// </summary>
         public PrecioInnerBO(IPKPrecioBO pk, int orden)
             : this()
@@ -72,6 +72,7 @@ namespace Drarara.Administrativo.BusinessObjects
             _pkCoTipoPrecio = pk.PkCoTipoPrecio;
             _pkCoAlma = pk.PkCoAlma;
             _pkDesde = pk.PkDesde;
+            _precioOm = pk.PrecioOm;
             _orden = orden;
         }
 

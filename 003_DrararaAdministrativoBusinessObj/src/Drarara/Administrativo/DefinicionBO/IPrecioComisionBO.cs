@@ -47,6 +47,7 @@ namespace Drarara.Administrativo.DefinicionBO
         string PkCoTipoPrecio { get; set; }
         DateTime PkDesde { get; set; }
         DateTime PkHasta { get; set; }
+        bool PrecioOm { get; set; }
     }
     public interface IPrecioFacade01BO : IPrecioInnerBO { }
     public interface IPrecioFacade02BO : IPrecioInnerBO { }
