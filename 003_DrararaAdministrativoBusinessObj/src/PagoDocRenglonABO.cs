@@ -498,8 +498,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
 		/// <summary>
-		/// The property change raised here carries the name "Monto_Dppago", not
-		/// "Monto_Retencion_Iva". Bindings listening for this property's own name do not see it.
+		/// The property change raised here carries this property's name, "Monto_Retencion_Iva".
 		/// </summary>
 		[DatabaseColumnAttribute("monto_retencion_iva", ColumnDomain.Decimal, Nullable = false)]
 		public decimal Monto_Retencion_Iva {
@@ -508,7 +507,7 @@ namespace Drarara.Administrativo.BusinessObjects
 				if (_montoRetencionIva == value) return;
 				_montoRetencionIva = value;
 				if (_eventRenglonCambio != null) RenglonCambio(new System.ComponentModel.PropertyChangedEventArgs("Renglones"));
-				OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Monto_Dppago"));
+				OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Monto_Retencion_Iva"));
 			}
 		}
 
@@ -523,12 +522,13 @@ namespace Drarara.Administrativo.BusinessObjects
 				else
 					return Math.Round(_montoRetencionIva / _tasa, 2);
 			}
-			// When Tasa is 1 nothing is written, so the value can only be set through
-			// Monto_Retencion_Iva. The comparison before assigning avoids a notification when
-			// rounding gives the stored amount back.
+			// When Tasa is 1 the value is stored as is, matching the getter. The comparison before
+			// assigning avoids a notification when rounding gives the stored amount back.
 			set {
 				if (Desactivar_OnPropertyChanged) return;
-				if (_tasa != 1)
+				if (_tasa == 1)
+					Monto_Retencion_Iva = value;
+				else
 					if (_montoRetencionIva != Math.Round(value * _tasa, 2))
 						Monto_Retencion_Iva = Math.Round(value * _tasa, 2);
 			}
