@@ -89,7 +89,8 @@ namespace Drarara.Administrativo.BusinessObjects
 			: base()
 		{
 			// Unlike the empty constructor, this path does not run the field defaults above, so
-			// strings stay null and Tasa stays 0 unless the key copy fills them.
+			// strings stay null unless the key copy fills them; Tasa starts at 1.
+			_tasa=1;
 			ActualizarObjetoBaseDesdeObjeto(pkPagoRenglonArbolBO); 
 		}
 		#endregion
@@ -517,6 +518,7 @@ namespace Drarara.Administrativo.BusinessObjects
             // entry in GetObjectData makes GetValue throw on deserialization.
             foreach (PropertyInfo p in GetType().GetProperties().Where(p => p.Name != "EventRenglonCambio"))
                 p.SetValue(this, info.GetValue(p.Name, p.PropertyType), null);
+            _saldo = (decimal)info.GetValue("Saldo", typeof(decimal));
         }
 
         public void GetObjectData(SerializationInfo info, StreamingContext context)
