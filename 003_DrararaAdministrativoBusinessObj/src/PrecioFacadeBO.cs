@@ -32,9 +32,9 @@ namespace Drarara.Administrativo.BusinessObjects
         #region Constructor
         public PrecioFacadeBO()
         {
-            // Each level is built with false. The handlers are attached only after all twelve are
-            // created, so building them raises no nested notifications. Assigning the properties
-            // does raise Precio01 through Precio12 on this object.
+            // Each level is built with false. The handlers are attached by each setter after the
+            // level is created, so building them raises no nested notifications. Assigning the
+            // properties does raise Precio01 through Precio12 on this object.
             Precio01 = new PrecioFacade01BO(false);
             Precio02 = new PrecioFacade02BO(false);
             Precio03 = new PrecioFacade03BO(false);
@@ -47,22 +47,6 @@ namespace Drarara.Administrativo.BusinessObjects
             Precio10 = new PrecioFacade10BO(false);
             Precio11 = new PrecioFacade11BO(false);
             Precio12 = new PrecioFacade12BO(false);
-
-            // Handlers are attached to the instances created above. Replacing a level later
-            // through its setter leaves the new instance unsubscribed, and the old one keeps
-            // forwarding.
-            Precio01.PropertyChanged += Precio01PropertyChanged;
-            Precio02.PropertyChanged += Precio02PropertyChanged;
-            Precio03.PropertyChanged += Precio03PropertyChanged;
-            Precio04.PropertyChanged += Precio04PropertyChanged;
-            Precio05.PropertyChanged += Precio05PropertyChanged;
-            Precio06.PropertyChanged += Precio06PropertyChanged;
-            Precio07.PropertyChanged += Precio07PropertyChanged;
-            Precio08.PropertyChanged += Precio08PropertyChanged;
-            Precio09.PropertyChanged += Precio09PropertyChanged;
-            Precio10.PropertyChanged += Precio10PropertyChanged;
-            Precio11.PropertyChanged += Precio11PropertyChanged;
-            Precio12.PropertyChanged += Precio12PropertyChanged;
         }
         #endregion
 
@@ -76,7 +60,9 @@ namespace Drarara.Administrativo.BusinessObjects
                 // Comparison is by reference: assigning the same instance raises nothing, while an
                 // equal but different instance counts as a change.
                 if (_precio01 == value) return;
+                if (_precio01 != null) _precio01.PropertyChanged -= Precio01PropertyChanged;
                 _precio01 = value;
+                if (_precio01 != null) _precio01.PropertyChanged += Precio01PropertyChanged;
                 OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Precio01"));
             }
         }
@@ -87,7 +73,9 @@ namespace Drarara.Administrativo.BusinessObjects
             set
             {
                 if (_precio02 == value) return;
+                if (_precio02 != null) _precio02.PropertyChanged -= Precio02PropertyChanged;
                 _precio02 = value;
+                if (_precio02 != null) _precio02.PropertyChanged += Precio02PropertyChanged;
                 OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Precio02"));
             }
         }
@@ -98,7 +86,9 @@ namespace Drarara.Administrativo.BusinessObjects
             set
             {
                 if (_precio03 == value) return;
+                if (_precio03 != null) _precio03.PropertyChanged -= Precio03PropertyChanged;
                 _precio03 = value;
+                if (_precio03 != null) _precio03.PropertyChanged += Precio03PropertyChanged;
                 OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Precio03"));
             }
         }
@@ -109,7 +99,9 @@ namespace Drarara.Administrativo.BusinessObjects
             set
             {
                 if (_precio04 == value) return;
+                if (_precio04 != null) _precio04.PropertyChanged -= Precio04PropertyChanged;
                 _precio04 = value;
+                if (_precio04 != null) _precio04.PropertyChanged += Precio04PropertyChanged;
                 OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Precio04"));
             }
         }
@@ -120,7 +112,9 @@ namespace Drarara.Administrativo.BusinessObjects
             set
             {
                 if (_precio05 == value) return;
+                if (_precio05 != null) _precio05.PropertyChanged -= Precio05PropertyChanged;
                 _precio05 = value;
+                if (_precio05 != null) _precio05.PropertyChanged += Precio05PropertyChanged;
                 OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Precio05"));
             }
         }
@@ -131,7 +125,9 @@ namespace Drarara.Administrativo.BusinessObjects
             set
             {
                 if (_precio06 == value) return;
+                if (_precio06 != null) _precio06.PropertyChanged -= Precio06PropertyChanged;
                 _precio06 = value;
+                if (_precio06 != null) _precio06.PropertyChanged += Precio06PropertyChanged;
                 OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Precio06"));
             }
         }
@@ -142,7 +138,9 @@ namespace Drarara.Administrativo.BusinessObjects
             set
             {
                 if (_precio07 == value) return;
+                if (_precio07 != null) _precio07.PropertyChanged -= Precio07PropertyChanged;
                 _precio07 = value;
+                if (_precio07 != null) _precio07.PropertyChanged += Precio07PropertyChanged;
                 OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Precio07"));
             }
         }
@@ -153,7 +151,9 @@ namespace Drarara.Administrativo.BusinessObjects
             set
             {
                 if (_precio08 == value) return;
+                if (_precio08 != null) _precio08.PropertyChanged -= Precio08PropertyChanged;
                 _precio08 = value;
+                if (_precio08 != null) _precio08.PropertyChanged += Precio08PropertyChanged;
                 OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Precio08"));
             }
         }
@@ -164,7 +164,9 @@ namespace Drarara.Administrativo.BusinessObjects
             set
             {
                 if (_precio09 == value) return;
+                if (_precio09 != null) _precio09.PropertyChanged -= Precio09PropertyChanged;
                 _precio09 = value;
+                if (_precio09 != null) _precio09.PropertyChanged += Precio09PropertyChanged;
                 OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Precio09"));
             }
         }
@@ -175,7 +177,9 @@ namespace Drarara.Administrativo.BusinessObjects
             set
             {
                 if (_precio10 == value) return;
+                if (_precio10 != null) _precio10.PropertyChanged -= Precio10PropertyChanged;
                 _precio10 = value;
+                if (_precio10 != null) _precio10.PropertyChanged += Precio10PropertyChanged;
                 OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Precio10"));
             }
         }
@@ -186,7 +190,9 @@ namespace Drarara.Administrativo.BusinessObjects
             set
             {
                 if (_precio11 == value) return;
+                if (_precio11 != null) _precio11.PropertyChanged -= Precio11PropertyChanged;
                 _precio11 = value;
+                if (_precio11 != null) _precio11.PropertyChanged += Precio11PropertyChanged;
                 OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Precio11"));
             }
         }
@@ -196,7 +202,9 @@ namespace Drarara.Administrativo.BusinessObjects
             set
             {
                 if (_precio12 == value) return;
+                if (_precio12 != null) _precio12.PropertyChanged -= Precio12PropertyChanged;
                 _precio12 = value;
+                if (_precio12 != null) _precio12.PropertyChanged += Precio12PropertyChanged;
                 OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Precio12"));
             }
         }
