@@ -1219,11 +1219,11 @@ namespace Drarara.Administrativo.BusinessObjects
             }
             set
             {
-                // Same as Monto_Otr, but in original currency. The comparison uses _otros1Om,
-                // which this class never assigns, so it stays at its default unless set elsewhere.
+                // Same as Monto_Otr, but in original currency. The comparison uses the current
+                // Otros1_OM.
                 this.Otros2_OM = 0M;
                 this.Otros3_OM = 0M;
-                if (object.Equals(this._otros1Om, value))
+                if (object.Equals(this.Otros1_OM, value))
                 {
                     return;
                 }
