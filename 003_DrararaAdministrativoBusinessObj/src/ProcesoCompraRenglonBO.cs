@@ -351,20 +351,8 @@ namespace Drarara.Administrativo.BusinessObjects
                 {
                     this._co_Alma = value;
                     //Calculamos el monto solo si cambio
-                    decimal monto = Cost_Unit * Total_Art;
-                    decimal montodesc = FuncionalidadesBO.CalcularMontoPorcentaje(Porc_Desc, monto, true);
-
-                    Reng_Neto = (monto - montodesc);
-
-
-                    // Porc_Imp is passed as text, so the decimal separator is forced to "."
-                    // whatever the current culture uses. A culture whose separator is "," would
-                    // otherwise format 16.5 as "16,5".
-                    System.Globalization.CultureInfo tmpCulture = new System.Globalization.CultureInfo(System.Globalization.CultureInfo.CurrentCulture.LCID);
-                    tmpCulture.NumberFormat.NumberDecimalSeparator = ".";
-
-                    decimal monto_imp = FuncionalidadesBO.CalcularMontoPorcentaje(Porc_Imp.ToString(tmpCulture), (decimal)Reng_Neto, true);
-                    Monto_Imp = monto_imp;
+                    if (!this.Desactivar_OnPropertyChanged)
+                        this.ActualizarMontosRenglon(OrigenCambioRenglon.Monto_Descuento);
 
                     if (_eventRenglonCambio != null)
                         RenglonCambio(new PropertyChangedEventArgs("Renglones"));
