@@ -85,8 +85,7 @@ namespace Drarara.Administrativo.BusinessObjects
             _saldo_CxC_Ben = 0;
             _saldo_Aut_Sin_Emitir_Prov = 0;
             _saldo_Aut_Sin_Emitir_Ben = 0;
-            // Every string field starts non-null because the setters call Equals on the current
-            // value; a null field would throw NullReferenceException.
+            // Every string field starts non-null.
             _tipo_Doc_Prov = String.Empty;
             _saldo_A_Comparar_Prov = 0;
             _saldo_A_Comparar_Ben = 0;
@@ -112,9 +111,8 @@ namespace Drarara.Administrativo.BusinessObjects
             }
             set
             {
-                // The current value must never be null. Assigning null is allowed once, but the
-                // next set will throw on Equals.
-                if (_pk_proveedor.Equals(value)) return;
+                // The comparison accepts null for both the current and the new value.
+                if (string.Equals(_pk_proveedor, value)) return;
                 _pk_proveedor = value;
                 OnPropertyChanged(new PropertyChangedEventArgs("Pk_Proveedor"));
             }
@@ -128,7 +126,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
             set
             {
-                if (_pk_Beneficiario.Equals(value))
+                if (string.Equals(_pk_Beneficiario, value))
                     return;
                 _pk_Beneficiario = value;
                 OnPropertyChanged(new PropertyChangedEventArgs("Pk_Beneficiario"));
@@ -143,7 +141,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
             set
             {
-                if (_tipo_Saldo_Prov.Equals(value))
+                if (string.Equals(_tipo_Saldo_Prov, value))
                     return;
                 _tipo_Saldo_Prov = value;
                 OnPropertyChanged(new PropertyChangedEventArgs("Tipo_Saldo_Prov"));
@@ -158,7 +156,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
             set
             {
-                if (_tipo_Mont_Ben.Equals(value))
+                if (string.Equals(_tipo_Mont_Ben, value))
                     return;
                 _tipo_Mont_Ben = value;
                 OnPropertyChanged(new PropertyChangedEventArgs("Tipo_Monto_Ben"));
@@ -173,7 +171,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
             set
             {
-                if (_aut_Tipo_Docum_Prov.Equals(value))
+                if (string.Equals(_aut_Tipo_Docum_Prov, value))
                     return;
                 _aut_Tipo_Docum_Prov = value;
                 OnPropertyChanged(new PropertyChangedEventArgs("Aut_Tipo_Docum_Prov"));
@@ -188,7 +186,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
             set
             {
-                if (_aut_Tipo_Docum_Ben.Equals(value))
+                if (string.Equals(_aut_Tipo_Docum_Ben, value))
                     return;
                 _aut_Tipo_Docum_Ben = value;
                 OnPropertyChanged(new PropertyChangedEventArgs("Aut_Tipo_Docum_Ben"));
@@ -203,7 +201,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
             set
             {
-                if (_antiguedad_Prov.Equals(value))
+                if (string.Equals(_antiguedad_Prov, value))
                     return;
                 _antiguedad_Prov = value;
                 OnPropertyChanged(new PropertyChangedEventArgs("Antiguedad_Prov"));
@@ -280,7 +278,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
             set
             {
-                if (_tipo_CxC_Prov.Equals(value))
+                if (string.Equals(_tipo_CxC_Prov, value))
                     return;
                 _tipo_CxC_Prov = value;
                 OnPropertyChanged(new PropertyChangedEventArgs("Tipo_CxC_Prov"));
@@ -295,7 +293,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
             set
             {
-                if (_tipo_CxC_Ben.Equals(value))
+                if (string.Equals(_tipo_CxC_Ben, value))
                     return;
                 _tipo_CxC_Ben = value;
                 OnPropertyChanged(new PropertyChangedEventArgs("Tipo_CxC_Ben"));
@@ -415,7 +413,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
             set
             {
-                if (_tipo_Doc_Prov.Equals(value))
+                if (string.Equals(_tipo_Doc_Prov, value))
                     return;
                 _tipo_Doc_Prov = value;
                 OnPropertyChanged(new PropertyChangedEventArgs("Tipo_Doc_Prov"));
