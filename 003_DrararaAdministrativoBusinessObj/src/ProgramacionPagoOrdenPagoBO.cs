@@ -55,8 +55,7 @@ namespace Drarara.Administrativo.BusinessObjects
         #region CONSTRUCTORES
 
         /// <summary>
-        /// Strings start empty because most setters compare with this._field.Equals(value) and
-        /// would throw on a null field.
+        /// Strings start empty.
         /// </summary>
         public ProgramacionPagoOrdenPagoBO()
             : base()
@@ -117,7 +116,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _pk_Ord_Num; }
             set
             {
-                if (this._pk_Ord_Num.Equals(value))
+                if (string.Equals(this._pk_Ord_Num, value))
                     return;
 
                 _pk_Ord_Num = value;
@@ -160,7 +159,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _cod_Ben; }
             set
             {
-                if (this._cod_Ben.Equals(value))
+                if (string.Equals(this._cod_Ben, value))
                     return;
 
                 _cod_Ben = value;
@@ -174,7 +173,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _descrip; }
             set
             {
-                if (this._descrip.Equals(value))
+                if (string.Equals(this._descrip, value))
                     return;
 
                 _descrip = value;
@@ -188,7 +187,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _forma_Pag; }
             set
             {
-                if (this._forma_Pag.Equals(value))
+                if (string.Equals(this._forma_Pag, value))
                     return;
 
                 _forma_Pag = value;
@@ -220,7 +219,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _cod_Cta; }
             set
             {
-                if (this._cod_Cta.Equals(value))
+                if (string.Equals(this._cod_Cta, value))
                     return;
 
                 _cod_Cta = value;
@@ -234,7 +233,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _cheque; }
             set
             {
-                if (this._cheque.Equals(value))
+                if (string.Equals(this._cheque, value))
                     return;
 
                 _cheque = value;
@@ -248,7 +247,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _cod_Caja; }
             set
             {
-                if (this._cod_Caja.Equals(value))
+                if (string.Equals(this._cod_Caja, value))
                     return;
 
                 _cod_Caja = value;
@@ -262,7 +261,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _mov_Num_B; }
             set
             {
-                if (this._mov_Num_B.Equals(value))
+                if (string.Equals(this._mov_Num_B, value))
                     return;
 
                 _mov_Num_B = value;
@@ -276,7 +275,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _mov_Num_C; }
             set
             {
-                if (this._mov_Num_C.Equals(value))
+                if (string.Equals(this._mov_Num_C, value))
                     return;
 
                 _mov_Num_C = value;
@@ -307,7 +306,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _dis_Cen; }
             set
             {
-                if (this._dis_Cen.Equals(value))
+                if (string.Equals(this._dis_Cen, value))
                     return;
 
                 _dis_Cen = value;
@@ -349,7 +348,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _moneda; }
             set
             {
-                if (this._moneda.Equals(value))
+                if (string.Equals(this._moneda, value))
                     return;
 
                 _moneda = value;
@@ -405,7 +404,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _origen; }
             set
             {
-                if (this._origen.Equals(value))
+                if (string.Equals(this._origen, value))
                     return;
 
                 _origen = value;
@@ -419,7 +418,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _origen_D; }
             set
             {
-                if (this._origen_D.Equals(value))
+                if (string.Equals(this._origen_D, value))
                     return;
 
                 _origen_D = value;
@@ -436,7 +435,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _nroTabulador; }
             set
             {
-                if (this._nroTabulador.Equals(value))
+                if (string.Equals(this._nroTabulador, value))
                     return;
 
                 _nroTabulador = value;
@@ -448,7 +447,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _statusText; }
             set
             {
-                if (this._statusText.Equals(value))
+                if (string.Equals(this._statusText, value))
                     return;
 
                 _statusText = value;
@@ -460,7 +459,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _cod_Banco; }
             set
             {
-                if (this._cod_Banco.Equals(value))
+                if (string.Equals(this._cod_Banco, value))
                     return;
 
                 _cod_Banco = value;
@@ -532,8 +531,7 @@ namespace Drarara.Administrativo.BusinessObjects
             get { return _cta; }
             set
             {
-                // The static Equals handles a null _cta, unlike the instance Equals used in the
-                // other setters.
+                // The static Equals handles a null _cta.
                 if (Equals(_cta, value))
                     return;
 
@@ -597,14 +595,14 @@ namespace Drarara.Administrativo.BusinessObjects
 
                 return this._checkPagar;
             }
-            // Setting this only changes the cached flag and never touches Pagar. The next read
-            // overwrites it from Pagar, so a value set here does not persist.
+            // Setting this writes 1 or 0 to Pagar, so the next read returns the value set here.
             set
             {
-                if (this._checkPagar.Equals(value))
+                if (this.CheckPagar.Equals(value))
                     return;
 
                 _checkPagar = value;
+                this.Pagar = value ? 1 : 0;
                 OnPropertyChanged(new PropertyChangedEventArgs("CheckPagar"));
             }
         }
