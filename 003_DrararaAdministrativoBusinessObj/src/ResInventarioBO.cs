@@ -48,17 +48,17 @@ namespace Drarara.Administrativo.BusinessObjects
             this._co_mone = string.Empty;
             this._procesado = false;
             // Tasa starts at 1 so that TotalCostoOM can divide by it before any rate is loaded.
-            // The two totals also start at 1, not 0.
+            // The two totals start at 0.
             this._tasa = 1;
-            this._totalCosto = 1;
-            this._totalStock = 1;
+            this._totalCosto = 0;
+            this._totalStock = 0;
         }
 
         /// <summary>
-        /// This overload assigns no fields, so the string fields keep their null default and Fecha
-        /// keeps DateTime.MinValue.
+        /// This overload applies the defaults of the parameterless constructor, Tasa = 1 among them.
         /// </summary>
         public ResInventarioBO(PKAlmacenBO objPk_InvFisico)
+            : this()
         {
             ;
         }
