@@ -37,12 +37,11 @@ namespace Drarara.Administrativo.BusinessObjects
 		}
 
 		/// <summary>
-		/// The given key object is not read; the result is identical to the parameterless
-		/// constructor.
+		/// Takes the primary key from the given key object; the description starts empty.
 		/// </summary>
 		public SucursalBO(IPKSucursalBO objPk_SucursalBO)
 		{
-			_pk_Co_Sucur = string.Empty;
+			_pk_Co_Sucur = objPk_SucursalBO.Pk_Co_Sucur;
 			_sucur_Des = string.Empty;
 		}
 

@@ -96,7 +96,10 @@ namespace Drarara.Administrativo.DefinicionBO
     public interface IPKReglaIntegracionBO : IPKManejaConcurrenciaBO { }
     public interface IReporteBO : ITablaBO { }
     public interface ISucursalBO : ITablaBO, IPKSucursalBO { }
-    public interface IPKSucursalBO : IPKManejaConcurrenciaBO { }
+    public interface IPKSucursalBO : IPKManejaConcurrenciaBO
+    {
+        string Pk_Co_Sucur { get; set; }
+    }
     public interface ITipoDocumentoBO : ITablaBO, IPKTipoDocumentoBO { }
     public interface IPKTipoDocumentoBO : IPKManejaConcurrenciaBO { }
     public interface ITransferirAlAdminBO : ITablaBO, IPKTransferirAlAdminBO { }
