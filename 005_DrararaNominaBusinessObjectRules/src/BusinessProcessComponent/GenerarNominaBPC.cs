@@ -180,8 +180,7 @@ namespace Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent
 
                     // Each pass of this loop handles one employee: the rows of the current
                     // employee are removed from the table as they are processed, so the loop ends
-                    // when the table is empty. A row whose co_conce is empty is never removed, so
-                    // such a row keeps the table non-empty.
+                    // when the table is empty.
                     while (DatosCalculo.Rows.Count > 0)
                     {
                         DataRow ud = DatosCalculo.Rows[0];
@@ -320,8 +319,8 @@ namespace Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent
                             objPrestamoActual.Dispose();
                             objPrestamoDetalladoRenglon.Dispose();
                             objPrestamoDetallado.Dispose();
-                            objDepartamento.Dispose();
-                            objUbicacion.Dispose();
+                            if (acumulaV1) objDepartamento.Dispose();
+                            if (vacacionAcumula) objUbicacion.Dispose();
                             if (!string.IsNullOrEmpty(row["co_conce"].ToString()))
                             {
 
@@ -600,6 +599,10 @@ namespace Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent
                                 // without an error.
                                 DatosCalculo.Rows.Remove(row);
 
+                            }
+                            else
+                            {
+                                DatosCalculo.Rows.Remove(row);
                             }
 
                         }
