@@ -182,6 +182,10 @@ namespace Drarara.Nomina.BusinessObjectRules
         {
             // Both shared tables are emptied together, so cached values and accumulated totals
             // always start from zero for a run.
+            if (Object.Equals(ListaConceptos, null))
+            {
+                ListaConceptos = new Dictionary<ClaveCache, decimal>();
+            }
             ListaConceptos.Clear();
             ValoresAcumulados.Clear();
         }
