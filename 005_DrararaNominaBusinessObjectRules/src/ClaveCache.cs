@@ -50,7 +50,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         /// Constructor copia de la clase ClaveCache.
         /// </summary>
         /// <param name="cache">Objeto ClaveCache</param>
-        public ClaveCache(ClaveCache cache) : this(cache.Nombre, cache.Empresa)
+        public ClaveCache(ClaveCache cache) : this(cache.Nombre, cache.Empresa, cache.ParametroConstructor)
         {
 
         }
