@@ -109,7 +109,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                     // the same time could both try to insert the same co_tabla.
                     GenericoBO objGenericoBO = new GenericoBO( "SELECT @@rowcount FROM sntabla WHERE co_tabla=" + objTablaValoresBO.Pk_Co_Tabla, false,ObjDrararaTokenBO );
                     DataSet ds = objGenericoBO.ObtenerDataset();
-                    if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 && (int)ds.Tables[0].Rows[0][0] > 0)
+                    if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                     {
                         objTablaValoresBO.Pk_Co_Tabla = 0;
                     }
