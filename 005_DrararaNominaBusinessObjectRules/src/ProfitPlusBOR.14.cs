@@ -341,13 +341,13 @@ namespace Drarara.Nomina.BusinessObjectRules
 
             //Que no exista otra generacion cerrada en la misma fecha
             objGenericoBO.Query = new StringBuilder("Select top 1 co_genbensocial, fec_emis from dbo.sngenbensocial "
-                + "where cerrado = 1 and fec_emis = " + GeneralBOMetodos.ObtenerFechaSql(objGenBeneficioSocialBO.Fec_Emis) + " and co_genbensocial <> " + objGenBeneficioSocialBO.Pk_Co_GenBenSocial + "  order by co_genbensocial Asc");
+                + "where cerrado = 1 and fec_emis = " + GeneralBOMetodos.ObtenerFechaSql(objGenBeneficioSocialBO.Fec_Emis) + " and co_genbensocial <> " + objGenBeneficioSocialBO.Pk_Co_GenBenSocial + "  order by co_genbensocial Desc");
 
             objDataSet = objGenericoBO.ObtenerDataset();
             
-            // The query is ordered ascending, so row 0 is the lowest other closed number on this
-            // date. A higher number on this run than that one blocks the reopen.
-            if (objDataSet.Tables[0].Rows.Count > 0 && objGenBeneficioSocialBO.Pk_Co_GenBenSocial > Convert.ToInt32(objDataSet.Tables[0].Rows[0]["co_genbensocial"].ToString()))
+            // The query is ordered descending, so row 0 is the highest other closed number on this
+            // date. A lower number on this run than that one blocks the reopen.
+            if (objDataSet.Tables[0].Rows.Count > 0 && objGenBeneficioSocialBO.Pk_Co_GenBenSocial < Convert.ToInt32(objDataSet.Tables[0].Rows[0]["co_genbensocial"].ToString()))
             {
                 DataTable dt = objDataSet.Tables[0];
                 throw new Exception("No se puede reabrir la generación de beneficio social por que existe una con fecha igual " + ((DateTime)dt.Rows[0]["fec_emis"]).ToShortDateString() + " N° " + Convert.ToString(dt.Rows[0]["co_genbensocial"]));
@@ -393,7 +393,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                 {
                     case 1:
                         objGenericoBO.ParametrosSql = new ParametroSql[]{    
-                                    new ParametroSql("@iCo_BenSocial", objGenBeneficioSocialRenglonesBO.Co_BenSocial),
+                                    new ParametroSql("@sCo_BenSocial", objGenBeneficioSocialRenglonesBO.Co_BenSocial),
                                     new ParametroSql("@bInactivo", DBNull.Value),
                                     new ParametroSql("@sdProximoPago", proximoPago.AddDays(-7)),
                                     new ParametroSql("@iTipoOperacion", 2)
@@ -401,7 +401,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                         break;
                     case 2:
                         objGenericoBO.ParametrosSql = new ParametroSql[]{    
-                                    new ParametroSql("@iCo_BenSocial", objGenBeneficioSocialRenglonesBO.Co_BenSocial),
+                                    new ParametroSql("@sCo_BenSocial", objGenBeneficioSocialRenglonesBO.Co_BenSocial),
                                     new ParametroSql("@bInactivo", DBNull.Value),
                                     new ParametroSql("@sdProximoPago", proximoPago.AddDays(-15)),
                                     new ParametroSql("@iTipoOperacion", 2)
@@ -409,7 +409,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                         break;
                     case 3:
                         objGenericoBO.ParametrosSql = new ParametroSql[]{    
-                                    new ParametroSql("@iCo_BenSocial", objGenBeneficioSocialRenglonesBO.Co_BenSocial),
+                                    new ParametroSql("@sCo_BenSocial", objGenBeneficioSocialRenglonesBO.Co_BenSocial),
                                     new ParametroSql("@bInactivo", DBNull.Value),
                                     new ParametroSql("@sdProximoPago", proximoPago.AddMonths(-1)),
                                     new ParametroSql("@iTipoOperacion", 2)
@@ -417,7 +417,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                         break;
                     case 4:
                         objGenericoBO.ParametrosSql = new ParametroSql[]{    
-                                    new ParametroSql("@iCo_BenSocial", objGenBeneficioSocialRenglonesBO.Co_BenSocial),
+                                    new ParametroSql("@sCo_BenSocial", objGenBeneficioSocialRenglonesBO.Co_BenSocial),
                                     new ParametroSql("@bInactivo", 0),
                                     new ParametroSql("@sdProximoPago", DBNull.Value),
                                     new ParametroSql("@iTipoOperacion", 2)
