@@ -68,10 +68,14 @@ namespace Drarara.Nomina.BusinessObjectRules
                     }
                     else if (objFeriadoBO.Estado != GeneralBO.Estado.Eliminado)
                     {
-                        // Unlike the branch above, the date is never advanced here, so each pass
-                        // saves the same date.
+                        // As in the branch above, the date is advanced a year before each repeat,
+                        // so each pass saves a later year.
                         for (int i = 0; i <= (objFeriadoBO.ObjetoConfigurador != null ? objFeriadoBO.ObjetoConfigurador.Recurrencia : 0); i++)
                         {
+                            if (i > 0)
+                            {
+                                objFeriadoBO.Pk_Fecha = objFeriadoBO.Pk_Fecha.AddYears(1);
+                            }
                             DataEstatica.Salvar(objFeriadoBO, ObjDrararaTokenBO, ref objDataBaseBO, false);
                         }
                     }
@@ -79,7 +83,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                     {
                         // Deletes through the date's key and does not go through the objDataBaseBO
                         // result.
-                        DataEstatica.Borrar<PK_FeriadoBO, FeriadoBO>(new PK_FeriadoBO(objFeriadoBO), ObjDrararaTokenBO);
+                        DataEstatica.Borrar<PK_FeriadoBO, FeriadoBO>(new PK_FeriadoBO(objFeriadoBO.Original), ObjDrararaTokenBO);
                     }
                 }
 
