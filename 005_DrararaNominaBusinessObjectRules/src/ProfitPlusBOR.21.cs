@@ -45,7 +45,8 @@ namespace Drarara.Nomina.BusinessObjectRules
 
                         GenericoBO GNval = new GenericoBO(sqlvalidador, false, ObjDrararaTokenBO);
                         DataTable dtvalidador = GNval.ObtenerDataset().Tables[0];
-                        dtReg.Rows[Indx2]["validador"] = dtvalidador.Rows[0][0];
+                        if (dtvalidador.Rows.Count > 0)
+                            dtReg.Rows[Indx2]["validador"] = dtvalidador.Rows[0][0];
                         
                         Indx2++;
                     }
