@@ -179,9 +179,8 @@ namespace Drarara.Nomina.BusinessObjectRules
                             var dt = generico.ObtenerDataset().Tables[0];
                             // The last posting date is reset to the newest processed integration
                             // date. If no row comes back the current time is used. A NULL max
-                            // still returns one row, and converting its empty string throws, which
-                            // aborts the whole scope.
-                            param.Fec_Cont = dt.Rows.Count > 0 ? Convert.ToDateTime(dt.Rows[0]["fecha"].ToString()) : DateTime.Now;
+                            // still returns one row, and it also falls back to the current time.
+                            param.Fec_Cont = dt.Rows.Count > 0 && dt.Rows[0]["fecha"] != DBNull.Value ? Convert.ToDateTime(dt.Rows[0]["fecha"].ToString()) : DateTime.Now;
                             param.Estado = GeneralBO.Estado.Modificado;
                             Actualizar<ParametrosEmpresaBO, DataBaseBO>(param, ObjDrararaTokenBO);
                         }
