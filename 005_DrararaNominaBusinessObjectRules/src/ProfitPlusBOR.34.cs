@@ -256,8 +256,8 @@ namespace Drarara.Nomina.BusinessObjectRules
         #region ParametrosEmpresaBO
         /// <summary>
         /// Company settings can never be deleted, and a delete request throws with code 2800. The
-        /// passwords are encrypted in place on the object passed in, so after saving, the caller's
-        /// object holds the encrypted values.
+        /// passwords are encrypted in place on the object passed in only while it is saved, so
+        /// afterwards the caller's object holds the plain-text values again.
         /// </summary>
         private static DataBaseBO ArmarActualizar(ParametrosEmpresaBO objParametrosEmpresaBO, DrararaTokenBO ObjDrararaTokenBO)
         {
@@ -268,8 +268,15 @@ namespace Drarara.Nomina.BusinessObjectRules
             }
             //Se encriptan los password
             EncriptarPasswords(objParametrosEmpresaBO);
-            //Se guarda
-            DataEstatica.Salvar<ParametrosEmpresaBO>(objParametrosEmpresaBO, ObjDrararaTokenBO, ref objResultado, true);
+            try
+            {
+                //Se guarda
+                DataEstatica.Salvar<ParametrosEmpresaBO>(objParametrosEmpresaBO, ObjDrararaTokenBO, ref objResultado, true);
+            }
+            finally
+            {
+                DesencriptarPasswords(objParametrosEmpresaBO);
+            }
             return objResultado;
         }
 
