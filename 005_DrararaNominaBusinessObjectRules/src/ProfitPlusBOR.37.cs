@@ -100,11 +100,6 @@ namespace Drarara.Nomina.BusinessObjectRules
 
             Assembly assembly = cr.CompiledAssembly;
 
-            // The connection is opened before the class and method are looked up, so if either is
-            // missing the exceptions below leave it open.
-            SqlConnection objSqlConnection = DataEstatica.ObtenerSqlConnection(ObjDrararaTokenBO);
-            objSqlConnection.Open();
-
             // The class must be in the Drarara.Nomina.Extraccion namespace and named by the
             // trimmed Pk_Co_ExtDat, not by the file name.
             Type type = assembly.GetType("Drarara.Nomina.Extraccion." + objExtraerDatosBO.Pk_Co_ExtDat.Trim());
@@ -119,6 +114,10 @@ namespace Drarara.Nomina.BusinessObjectRules
             {
                 throw new NullReferenceException("No se encuentra el metodo Extraer en la clase");
             }
+            // The connection is opened only once the class and method have been found.
+            SqlConnection objSqlConnection = DataEstatica.ObtenerSqlConnection(ObjDrararaTokenBO);
+            objSqlConnection.Open();
+
             object RetObj = null;
             try
             {
@@ -128,6 +127,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             }
             catch (Exception ex1)
             {
+                objSqlConnection.Close();
                 string msg1 = "Error al invocar el método Extraer: " + ex1.Message;
                 if (ex1.InnerException != null)
                     msg1 += Environment.NewLine + ex1.InnerException.Message;
@@ -143,7 +143,7 @@ namespace Drarara.Nomina.BusinessObjectRules
 
 
 
-            // The connection is closed only here, after a successful call.
+            // After a successful call the connection is closed here.
             if (!Equals(objSqlConnection, null))
             {
                 if (objSqlConnection.State == ConnectionState.Open)
