@@ -120,6 +120,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                                             // After the policy row is moved, the original group is
                                             // set to the new value.
                                             objPersonaBO.Original.Pk_Co_Gru_Fa = objPersonaBO.Pk_Co_Gru_Fa;
+                                            ProfitPlusBOR.Actualizar<PersonaBO, DataBaseBO>(objPersonaBO, ObjDrararaTokenBO);
 
                                         }
                                         else
