@@ -153,7 +153,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             DataBaseBO dataBaseBO = new DataBaseBO();
             if (objFechaCalendarioRotativoBO.Estado == GeneralBO.Estado.Eliminado)
             {
-                DataEstatica.Borrar<PK_FechaCalendarioRotativoBO, FechaCalendarioRotativoBO>(new PK_FechaCalendarioRotativoBO(objFechaCalendarioRotativoBO), ObjDrararaTokenBO);
+                DataEstatica.Borrar<PK_FechaCalendarioRotativoBO, FechaCalendarioRotativoBO>(new PK_FechaCalendarioRotativoBO(objFechaCalendarioRotativoBO.Original), ObjDrararaTokenBO);
             }
             else
             {
