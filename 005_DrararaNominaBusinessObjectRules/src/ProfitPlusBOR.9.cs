@@ -197,29 +197,35 @@ namespace Drarara.Nomina.BusinessObjectRules
             // The parameter is sent as VarChar of length 12; longer codes are cut to that size by
             // ADO.NET.
             cmd.Parameters.Add("@sCo_Cont", SqlDbType.VarChar, 12).Value = co_cont;
-            conn.Open();
-            using (var dr = cmd.ExecuteReader())
+            try
             {
-                while (dr.Read())
+                conn.Open();
+                using (var dr = cmd.ExecuteReader())
                 {
-                    try
+                    while (dr.Read())
                     {
-                        var objPk_ContratoBO = new PK_ContratoBO();
-                        // Only the key is filled from the reader row; the full contract is then
-                        // loaded by a separate lookup for each row.
-                        DataEstatica.ArmarObjetoFromDr(objPk_ContratoBO, dr, true, drararaTokenBO);
-                        lstPk_ContactoBO.Add(DataEstatica.ObtenerObjeto<PK_ContratoBO, ContratoBO>(objPk_ContratoBO, drararaTokenBO));
-                    }
-                    catch (Exception)
-                    {
-                        throw;
+                        try
+                        {
+                            var objPk_ContratoBO = new PK_ContratoBO();
+                            // Only the key is filled from the reader row; the full contract is then
+                            // loaded by a separate lookup for each row.
+                            DataEstatica.ArmarObjetoFromDr(objPk_ContratoBO, dr, true, drararaTokenBO);
+                            lstPk_ContactoBO.Add(DataEstatica.ObtenerObjeto<PK_ContratoBO, ContratoBO>(objPk_ContratoBO, drararaTokenBO));
+                        }
+                        catch (Exception)
+                        {
+                            throw;
+                        }
                     }
                 }
             }
-
-            // Close is reached only when no exception occurs; an error while reading leaves the
-            // connection open.
-            conn.Close();
+            finally
+            {
+                // Close is reached whether or not an error occurs while reading.
+                conn.Close();
+                cmd.Dispose();
+                conn.Dispose();
+            }
 
             return lstPk_ContactoBO.Select(a => a.ConvertirAXml()).ToList();
         }
