@@ -384,7 +384,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             // The sizes 17 and 6 limit the employee and user codes; longer values are truncated by
             // the parameter.
             cmdSel.Parameters.Add("@sCod_Emp", SqlDbType.VarChar, 17).Value = cod_emp;
-            cmdSel.Parameters.Add("@imFoto", SqlDbType.Image, foto == null ? 0 : foto.Length).Value = foto;
+            cmdSel.Parameters.Add("@imFoto", SqlDbType.Image, foto == null ? 0 : foto.Length).Value = (object)foto ?? DBNull.Value;
             cmdSel.Parameters.Add("@sCo_Us_Mo", SqlDbType.VarChar, 6).Value = drararaTokenBO.Usuario.Pk_Cod_Usuario;
             con.Open();
             Object resultado = cmdSel.ExecuteScalar();
