@@ -71,6 +71,17 @@ namespace Drarara.Administrativo.BusinessObject
         }
 
 
+        private sealed class BinderSoapRestringido : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (typeName == typeof(object[]).FullName) return typeof(object[]);
+                if (typeName == typeof(string).FullName) return typeof(string);
+                if (typeName == typeof(int).FullName) return typeof(int);
+                throw new System.Runtime.Serialization.SerializationException(typeName);
+            }
+        }
+
         public T Deserializar<T>(String sDocStructSoap)
         {
             T obj = default(T);
@@ -78,6 +89,7 @@ namespace Drarara.Administrativo.BusinessObject
             lock (padlock)
             {
             SoapFormatter LecturaDocStructSoap = new SoapFormatter();
+            LecturaDocStructSoap.Binder = new BinderSoapRestringido();
                 MemoryStream ms = new MemoryStream(Convert.FromBase64String(sDocStructSoap));
 
 
