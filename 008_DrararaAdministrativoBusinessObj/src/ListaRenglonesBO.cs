@@ -44,7 +44,6 @@ namespace Drarara.Administrativo.BusinessObject
 
 		public void AgregarRenglon(int iPosicion, OBJ objeto)
 		{
-			int iContador = 0;
 			int iCantidadObjetos = this.lista.Count;
 
 			// Positions past the end are clamped, so the row is appended. With 3 rows, position 5
@@ -56,21 +55,10 @@ namespace Drarara.Administrativo.BusinessObject
 
 			if (iPosicion < iCantidadObjetos)
 			{
-                BindingList<OBJ> listaTemp = new BindingList<OBJ>();
-
 				// Example: with rows a, b, c, position 1 gives a, X, b, c.
-				for (iContador = 0; iContador < iPosicion; iContador++)
-				{
-					listaTemp.Add(this.lista[iContador]);
-				}
-				listaTemp.Add(objeto);
-				for (; iContador < iCantidadObjetos; iContador++)
-				{
-					listaTemp.Add(this.lista[iContador]);
-				}
-				// The list is replaced by a new BindingList instance, so handlers or bindings
-				// attached to the old list do not see the insert.
-				this.lista = listaTemp;
+				// The row is inserted into the same BindingList instance, so handlers and bindings
+				// attached to the list see the insert.
+				this.lista.Insert(Math.Max(iPosicion, 0), objeto);
 			}
 			else
 			{
