@@ -125,27 +125,27 @@ namespace Drarara.Base.BusinessObjects
         private object[] SerializarImg(DataSet obj)
         {
             GC.Collect();
-            var datos = obj.Tables[0].Rows.OfType<DataRow>().Select((a, b) => obj.Tables[0].Columns.Contains("picture") ? new { ri = b, r = a, Data = (a["picture"] is DBNull ? null : Convert.ToBase64String((byte[])a["picture"])) } : null).ToList();
+            var datos = obj.Tables[0].Rows.OfType<DataRow>().Select((a, b) => obj.Tables[0].Columns.Contains("picture") ? new { ri = b, r = a, Data = (a["picture"] is DBNull ? null : Convert.ToBase64String((byte[])a["picture"])), c = "picture" } : null).ToList();
             foreach (var item in NombreCamposImg.Where(a => !a.Equals("picture")))
             {
-                var obtData = obj.Tables[0].Rows.OfType<DataRow>().Select((a, b) => !obj.Tables[0].Columns.Contains(item) ? null : new { ri = b, r = a, Data = (a[item] is DBNull ? null : Convert.ToBase64String((byte[])a[item])) }).ToList();
+                var obtData = obj.Tables[0].Rows.OfType<DataRow>().Select((a, b) => !obj.Tables[0].Columns.Contains(item) ? null : new { ri = b, r = a, Data = (a[item] is DBNull ? null : Convert.ToBase64String((byte[])a[item])), c = item }).ToList();
                 datos.AddRange(obtData.Distinct());
             }
 
             datos = datos.Where(a => a != null).ToList();
-            datos.Add(new { ri = 0, r = obj.Tables[0].Rows[0], Data = "" });
+            datos.Add(new { ri = 0, r = obj.Tables[0].Rows[0], Data = "", c = (string)null });
 
             NombreCamposImg.Where(a => obj.Tables[0].Columns.Contains(a)).ToList().ForEach(aa =>
             {
                 datos.ForEach(a => a.r[aa] = (new byte[0]));
             });
             GC.Collect();
-            object[] imgEncriptado = this.Serializar(datos.Select(a => a.Data).Distinct().Select(a => new object[] { a, datos.Where(b => b.Data == a).Select(b => b.ri).ToArray() }).ToList());
+            object[] imgEncriptado = this.Serializar(datos.Select(a => new { a.Data, a.c }).Distinct().Select(a => new object[] { a.Data, datos.Where(b => b.Data == a.Data && b.c == a.c).Select(b => b.ri).ToArray(), a.c }).ToList());
 
             GC.Collect();
 
             DataSet objTmp = obj.Clone();
-            datos.ForEach(a => objTmp.Tables[0].Rows.Add(a.r.ItemArray));
+            datos.Select(a => a.r).Distinct().ToList().ForEach(r => objTmp.Tables[0].Rows.Add(r.ItemArray));
 
             object[] paquete = this.Serializar(objTmp);
 
@@ -228,7 +228,7 @@ namespace Drarara.Base.BusinessObjects
                     if (!res.Tables[0].Columns.Contains(item))
                         continue;
 
-                    infoImg.ForEach(a => ((int[])a[1]).ToList().ForEach(b => res.Tables[0].Rows[b][item] = (a[0] != null ? Convert.FromBase64String((string)a[0]) : DBNull.Value)));
+                    infoImg.Where(a => a.Length < 3 || item.Equals(a[2])).ToList().ForEach(a => ((int[])a[1]).ToList().ForEach(b => res.Tables[0].Rows[b][item] = (a[0] != null ? Convert.FromBase64String((string)a[0]) : DBNull.Value)));
                 }
             }
             catch
