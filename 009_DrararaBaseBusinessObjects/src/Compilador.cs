@@ -48,7 +48,7 @@ namespace Drarara.Base.BusinessObjects
         protected abstract string[] Referencias { get; }
         /// <summary>
         /// Keyed by company code; a later compilation for the same company replaces the earlier
-        /// assembly. Plain Dictionary with no lock of its own, and Compilar writes to it outside
+        /// assembly. Plain Dictionary with no lock of its own; Compilar writes to it inside
         /// BloquearLlamadaCompilador.
         /// </summary>
         private static readonly Dictionary<string, Assembly> DllreglasIntegracion = new Dictionary<string, Assembly>();
@@ -276,8 +276,8 @@ namespace Drarara.Base.BusinessObjects
             objEspacioNombre.WriteLine("xmlArch.Append(strDisCen);");
             objEspacioNombre.WriteLine("xmlDoc.LoadXml(xmlArch.ToString());");
 
-            // Only the percentages below use this culture. Monto is parsed with the current
-            // culture, so the decimal separator it accepts depends on the machine.
+            // Monto and the percentages below are parsed with this culture, so they accept '.'
+            // as the decimal separator on any machine.
             objEspacioNombre.WriteLine("CultureInfo innerCulture = new CultureInfo(CultureInfo.CurrentCulture.LCID);");
             objEspacioNombre.WriteLine("innerCulture.NumberFormat.NumberDecimalSeparator = \".\";");
 
@@ -298,7 +298,7 @@ namespace Drarara.Base.BusinessObjects
             objEspacioNombre.WriteLine("objTemp.Descripcion = dato.InnerText;");
             objEspacioNombre.WriteLine("break;");
             objEspacioNombre.WriteLine("case \"Monto\":");
-            objEspacioNombre.WriteLine("objTemp.Monto = String.IsNullOrEmpty(dato.InnerText) ? 0 : Decimal.Parse(dato.InnerText);");
+            objEspacioNombre.WriteLine("objTemp.Monto = String.IsNullOrEmpty(dato.InnerText) ? 0 : Decimal.Parse(dato.InnerText,innerCulture);");
             objEspacioNombre.WriteLine("break;");
             objEspacioNombre.WriteLine("case \"DistribucionCentros\":");
             objEspacioNombre.WriteLine("foreach (XmlNode cc in dato.ChildNodes)");
@@ -472,13 +472,17 @@ namespace Drarara.Base.BusinessObjects
             CompiladorParametros.CompilerOptions = "/optimize";
 
             // The source goes to a fixed "temp" file in the application folder and is overwritten
-            // on every call. Runs that happen at the same time share that path, and this method
-            // takes no lock.
-            using (StreamWriter sw = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + "temp", false))
+            // on every call. Runs that happen at the same time share that path, so writing and
+            // compiling it is done under BloquearLlamadaCompilador.
+            CompilerResults resultados;
+            lock (BloquearLlamadaCompilador)
             {
-                sw.WriteLine(this.ClaseReglaIntegracion.ToString());
+                using (StreamWriter sw = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + "temp", false))
+                {
+                    sw.WriteLine(this.ClaseReglaIntegracion.ToString());
+                }
+                resultados = codeProvider.CompileAssemblyFromFile(CompiladorParametros, (AppDomain.CurrentDomain.BaseDirectory) + "temp");
             }
-            CompilerResults resultados = codeProvider.CompileAssemblyFromFile(CompiladorParametros, (AppDomain.CurrentDomain.BaseDirectory) + "temp");
             codeProvider.Dispose();
             // The buffer is cleared before the error check, so after a failed compilation the
             // source is only left in the "temp" file.
@@ -501,8 +505,11 @@ namespace Drarara.Base.BusinessObjects
             // The assembly is stored under the company resolved at this moment, and it replaces
             // any earlier one for that company.
             string empresaObjetivo = ObtenerEmpresaActual();
-            if (DllreglasIntegracion.ContainsKey(empresaObjetivo)) DllreglasIntegracion[empresaObjetivo] = assembly;
-            else DllreglasIntegracion.Add(empresaObjetivo, assembly);
+            lock (BloquearLlamadaCompilador)
+            {
+                if (DllreglasIntegracion.ContainsKey(empresaObjetivo)) DllreglasIntegracion[empresaObjetivo] = assembly;
+                else DllreglasIntegracion.Add(empresaObjetivo, assembly);
+            }
 
             
             codeProvider.Dispose();
