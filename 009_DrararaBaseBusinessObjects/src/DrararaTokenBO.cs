@@ -255,7 +255,7 @@ namespace Drarara.Base.BusinessObjects
         { return this.MemberwiseClone(); }
 
         public object[] ConvertirAPaquete()
-        { return this._objAuxiliarBaseBOMetodos.Serializar(this); }
+        { return (this._objAuxiliarBaseBOMetodos ?? new AuxiliarBaseBO()).Serializar(this); }
 
         
         /// <summary>
