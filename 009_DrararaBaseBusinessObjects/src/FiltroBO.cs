@@ -476,22 +476,22 @@ namespace Drarara.Base.BusinessObjects
             // This reads the sender's EditValue property and always stores it as a trimmed string.
             // A non-string key in EditValue therefore becomes text, and Equals with a non-string
             // property value will fail.
-            Valor1 = sender.GetType().GetProperty("EditValue").GetValue(sender, null).ToString().TrimEnd();
+            Valor1 = Convert.ToString(sender.GetType().GetProperty("EditValue").GetValue(sender, null)).TrimEnd();
         }
 
         public void ActualizarValorporControl2(object sender, EventArgs arg)
         {
-            Valor2 = sender.GetType().GetProperty("EditValue").GetValue(sender, null).ToString().TrimEnd();
+            Valor2 = Convert.ToString(sender.GetType().GetProperty("EditValue").GetValue(sender, null)).TrimEnd();
         }
 
         public void ActualizarValorporControl3(object sender, EventArgs arg)
         {
-            Valor3 = sender.GetType().GetProperty("EditValue").GetValue(sender, null).ToString().TrimEnd();
+            Valor3 = Convert.ToString(sender.GetType().GetProperty("EditValue").GetValue(sender, null)).TrimEnd();
         }
 
         public void ActualizarValorporControl4(object sender, EventArgs arg)
         {
-            Valor4 = sender.GetType().GetProperty("EditValue").GetValue(sender, null).ToString().TrimEnd();
+            Valor4 = Convert.ToString(sender.GetType().GetProperty("EditValue").GetValue(sender, null)).TrimEnd();
         }
 
         #endregion
