@@ -33,7 +33,7 @@ namespace Drarara.Base.BusinessObjects
 
         public object[] ConvertirAPaquete()
         {
-            return this._objAuxiliarBaseBOMetodos.Serializar(this);
+            return (this._objAuxiliarBaseBOMetodos ?? new AuxiliarBaseBO()).Serializar(this);
         }
 
         /// <summary>
