@@ -16,11 +16,12 @@ namespace Drarara.Base.Data
 {
     /// <summary>
     /// Exports extra fields and their groups one record at a time through stored procedures. All
-    /// state is static, so two exports running at once share the error count, the first error and
-    /// the report.
+    /// state is static and kept per thread, so each export running on its own thread keeps its own
+    /// error count, first error and report.
     /// </summary>
     public class BaseExportarRegistroD : BaseD<IPKBaseBO, IExportarRegistroBO, ExportarRegistroBO, BaseExportarRegistroD, object>
     {
+        [ThreadStatic]
         protected static int _numeroErroresExportar;
         /// <summary>
         /// Setting any positive value marks the current record as touched, so its report entry gets
@@ -38,6 +39,7 @@ namespace Drarara.Base.Data
         /// <summary>
         /// Cleared after each record is reported in ObtenerInfoFinal.
         /// </summary>
+        [ThreadStatic]
         protected static bool _haSidoModificado = false;
 
         /// <summary>
@@ -328,7 +330,9 @@ namespace Drarara.Base.Data
         /// <summary>
         /// Holds the first SqlException since the last record was reported.
         /// </summary>
+        [ThreadStatic]
         protected static SqlException InformacionErrores;
+        [ThreadStatic]
         public static string InformacionProcesos;
     }
 }
