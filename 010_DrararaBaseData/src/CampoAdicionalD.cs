@@ -68,10 +68,8 @@ namespace Drarara.Base.Data
                         commandSelect.Parameters.AddWithValue("@sCo_AdiGrupo", Co_AdiGrupo);
                         commandSelect.Parameters.AddWithValue("@sCo_AdiCampo", Co_AdiCampo);
                         // ExecuteScalar returns null when no row matches and DBNull for a NULL
-                        // val_str; the cast yields null for the first and throws
-                        // InvalidCastException for the second, which none of the catch clauses
-                        // handle.
-                        ValCampoAdicional = (String)commandSelect.ExecuteScalar();
+                        // val_str; the conversion yields null for both.
+                        ValCampoAdicional = commandSelect.ExecuteScalar() as String;
                         // An empty stored string counts the same as a missing row, so an existing
                         // field with an empty value still returns false.
                         if (String.IsNullOrEmpty(ValCampoAdicional))
@@ -122,9 +120,8 @@ namespace Drarara.Base.Data
                     {
                         commandSelect.Parameters.AddWithValue("@sCo_AdiGrupo", Co_AdiGrupo);
                         commandSelect.Parameters.AddWithValue("@sCo_AdiCampo", Co_AdiCampo);
-                        // The scalar is cast to String, so val_entero must come back as text; any
-                        // other column type throws InvalidCastException, which is not caught here.
-                        String auxValCampoAdicional = (String)commandSelect.ExecuteScalar();
+                        // The scalar is converted to text; a missing row or NULL gives an empty string.
+                        String auxValCampoAdicional = Convert.ToString(commandSelect.ExecuteScalar());
                         // ValCampoAdicional is only assigned when text was found, so on a false
                         // return it keeps the caller's value.
                         if (!String.IsNullOrEmpty(auxValCampoAdicional))
@@ -174,9 +171,8 @@ namespace Drarara.Base.Data
                     {
                         commandSelect.Parameters.AddWithValue("@sCo_AdiGrupo", Co_AdiGrupo);
                         commandSelect.Parameters.AddWithValue("@sCo_AdiCampo", Co_AdiCampo);
-                        // As in the integer overload, val_decimal must come back as text for this
-                        // cast to succeed.
-                        String auxValCampoAdicional = (String)commandSelect.ExecuteScalar();
+                        // As in the integer overload, the scalar is converted to text.
+                        String auxValCampoAdicional = Convert.ToString(commandSelect.ExecuteScalar());
                         if (!String.IsNullOrEmpty(auxValCampoAdicional))
                             ValCampoAdicional = Convert.ToDecimal(auxValCampoAdicional);
                         if (String.IsNullOrEmpty(auxValCampoAdicional))
