@@ -48,15 +48,18 @@ namespace Drarara.Base.Data
             }
             set
             {
-                // The hooks for this property are named Codigo_Modulo rather than co_modulo, and a
-                // partial implementation must match that name exactly.
-                OnCodigo_ModuloPropertyChanging(value);
-                // Changing is reported before the field is overwritten so the change tracker can
-                // keep the old value. The string must equal the mapped property name.
-                ReportPropertyChanging("co_modulo");
-                _co_modulo = StructuralObject.SetValidValue(value, false);
-                ReportPropertyChanged("co_modulo");
-                OnCodigo_ModuloPropertyChanged();
+                if (_co_modulo != value)
+                {
+                    // The hooks for this property are named Codigo_Modulo rather than co_modulo, and a
+                    // partial implementation must match that name exactly.
+                    OnCodigo_ModuloPropertyChanging(value);
+                    // Changing is reported before the field is overwritten so the change tracker can
+                    // keep the old value. The string must equal the mapped property name.
+                    ReportPropertyChanging("co_modulo");
+                    _co_modulo = StructuralObject.SetValidValue(value, false);
+                    ReportPropertyChanged("co_modulo");
+                    OnCodigo_ModuloPropertyChanged();
+                }
             }
         }
         private global::System.String _co_modulo;
@@ -118,11 +121,14 @@ namespace Drarara.Base.Data
             }
             set
             {
-                OnproductoPropertyChanging(value);
-                ReportPropertyChanging("producto");
-                _producto = StructuralObject.SetValidValue(value, false);
-                ReportPropertyChanged("producto");
-                OnproductoPropertyChanged();
+                if (_producto != value)
+                {
+                    OnproductoPropertyChanging(value);
+                    ReportPropertyChanging("producto");
+                    _producto = StructuralObject.SetValidValue(value, false);
+                    ReportPropertyChanged("producto");
+                    OnproductoPropertyChanged();
+                }
             }
         }
         private global::System.String _producto;
