@@ -64,9 +64,12 @@ namespace Drarara.Base.Data
             }
             set
             {
-                this.ReportPropertyChanging("producto");
-                this._producto = StructuralObject.SetValidValue(value, false);
-                this.ReportPropertyChanged("producto");
+                if (_producto != value)
+                {
+                    this.ReportPropertyChanging("producto");
+                    this._producto = StructuralObject.SetValidValue(value, false);
+                    this.ReportPropertyChanged("producto");
+                }
             }
         }
         private global::System.String _producto;
