@@ -45,9 +45,12 @@ namespace Drarara.Base.Data
             }
             set
             {
-                this.ReportPropertyChanging("codigo");
-                this._codigo = StructuralObject.SetValidValue(value, false);
-                this.ReportPropertyChanged("codigo");
+                if (_codigo != value)
+                {
+                    this.ReportPropertyChanging("codigo");
+                    this._codigo = StructuralObject.SetValidValue(value, false);
+                    this.ReportPropertyChanged("codigo");
+                }
             }
         }
         private global::System.String _codigo;
