@@ -48,6 +48,7 @@ namespace Drarara.Base.Data
 		/// </summary>
 		private static volatile Dictionary<string,ConexionProfit>	_listaConexionesT;
 		private static volatile Dictionary<string, ConexionProfit> _listaConexionesTNomi;
+		private static readonly object						_lockConexionesT = new object();
 
 		public static string GetNameMaster()
 		{
@@ -260,6 +261,7 @@ namespace Drarara.Base.Data
 				{
 					strTransactionLocalIdentifier = Transaction.Current.TransactionInformation.LocalIdentifier;
 
+					lock (_lockConexionesT)
 					if (_listaConexionesT.ContainsKey(strTransactionLocalIdentifier))
 					{
 						if (_listaConexionesT[strTransactionLocalIdentifier].sqlConexion.State == ConnectionState.Closed)
@@ -294,7 +296,8 @@ namespace Drarara.Base.Data
 						sqlConexion = sqlConexion,
 						sqlStrConexion = sqlConexion.ConnectionString
 					};
-					_listaConexionesT.Add(strTransactionLocalIdentifier, conexion);
+					lock (_lockConexionesT)
+						_listaConexionesT.Add(strTransactionLocalIdentifier, conexion);
 
 					// Subscribes once per transaction, because this line is reached only when no
 					// entry exists for the identifier yet.
@@ -345,6 +348,7 @@ namespace Drarara.Base.Data
 				{
 					strTransactionLocalIdentifier = Transaction.Current.TransactionInformation.LocalIdentifier;
 
+					lock (_lockConexionesT)
 					if (_listaConexionesTNomi.ContainsKey(strTransactionLocalIdentifier))
 					{
 						if (_listaConexionesTNomi[strTransactionLocalIdentifier].sqlConexion.State == ConnectionState.Closed)
@@ -374,7 +378,8 @@ namespace Drarara.Base.Data
 						sqlConexion = sqlConexion,
 						sqlStrConexion = sqlConexion.ConnectionString
 					};
-					_listaConexionesTNomi.Add(strTransactionLocalIdentifier, conexion);
+					lock (_lockConexionesT)
+						_listaConexionesTNomi.Add(strTransactionLocalIdentifier, conexion);
 
 					Transaction.Current.TransactionCompleted += CurrentTransactionCompletedNomi;
 				}
@@ -413,6 +418,7 @@ namespace Drarara.Base.Data
 		/// </summary>
 		private static void CurrentTransactionCompleted(object sender, TransactionEventArgs e)
 		{
+			lock (_lockConexionesT)
 			try
 			{
 				var keyValuePair =
@@ -429,6 +435,7 @@ namespace Drarara.Base.Data
 
 		private static void CurrentTransactionCompletedNomi(object sender, TransactionEventArgs e)
 		{
+			lock (_lockConexionesT)
 			try
 			{
 				var keyValuePair =
