@@ -59,7 +59,7 @@ namespace Drarara.Base.Data
 
                     // When no rows are found, null is returned instead of a fault; the command is
                     // still disposed in finally.
-                    if (Equals(dr, null) || dr.RecordsAffected.Equals(0))
+                    if (Equals(dr, null) || !dr.HasRows)
                     {
                         return null;
                     }
