@@ -11,7 +11,7 @@ using Drarara.Base.BusinessObjects;
 
 namespace Drarara.Base.ServiceInterface
 {
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall, IncludeExceptionDetailInFaults = true)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall, IncludeExceptionDetailInFaults = false)]
     public class ExportarRegistroSVC : BaseSVC<IExportarRegistroBO, IPKBaseBO, ExportarRegistroRA>, IExportarRegistroSC
     {
         #region IExportarRegistroSC Members
