@@ -51,6 +51,7 @@ namespace Drarara.Base.ServiceInterface
         /// <returns></returns>
         public object[] ConsultarNombresCampos(string nombreTabla, Object[] tokenBO)
         {
+            ValidarUsuarioWebMethod(AuxiliarBase.Deserializar<DrararaTokenBO>(tokenBO));
             BaseIFComboD sql = new BaseIFComboD();
 
             return AuxiliarBase.Serializar(sql.ConsultarNombresCampos(nombreTabla, AuxiliarBase.Deserializar<DrararaTokenBO>(tokenBO))); ;
@@ -66,6 +67,7 @@ namespace Drarara.Base.ServiceInterface
         /// <returns></returns>
         public object[] ConsultarDescCampos(string nombreTabla, int tblId, int colId, Object[] tokenBO)
         {
+            ValidarUsuarioWebMethod(AuxiliarBase.Deserializar<DrararaTokenBO>(tokenBO));
             BaseIFComboD sql = new BaseIFComboD();
 
             return AuxiliarBase.Serializar(sql.ConsultarDescCampos(nombreTabla, tblId, colId, AuxiliarBase.Deserializar<DrararaTokenBO>(tokenBO))); ;
