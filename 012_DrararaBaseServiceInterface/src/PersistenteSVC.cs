@@ -37,7 +37,7 @@ namespace Drarara.Base.ServiceInterface
                 }
 
                 if (tipoObjeto == TipoObjeto.Informante) ValidarAutorizacionUsuario(IdPropiedadesPantalla.BaseModificacion, tokenBO);
-                else ValidarAutorizacionUsuario(IdPropiedadesPantalla.BaseConsulta, tokenBO);
+                else ValidarAutorizacionUsuario(IdPropiedadesPantalla.BaseModificacion, tokenBO);
 
                 var borrarCache = new Thread(BorrarCache);
                 borrarCache.Start(objetoBOXml);
