@@ -248,7 +248,7 @@ namespace Drarara.BusinessObject
             strbQuery.Append("C.man_adi3,C.co_tab3,C.flujo_efe,C.afecta_pm,isnull(B.des_cue,'') As des_cuepadre,P.moneda, ");
             // When the currency rate is 0, the rate comes from dbo.TasaAUnaFecha for the current
             // date.
-            strbQuery.Append("CASE WHEN M.Cambio = 0 OR M.Cambio = NULL THEN dbo.TasaAUnaFecha(p.moneda,'1', GETDATE()) ELSE M.Cambio END AS Cambio ");
+            strbQuery.Append("CASE WHEN M.Cambio = 0 OR M.Cambio IS NULL THEN dbo.TasaAUnaFecha(p.moneda,'1', GETDATE()) ELSE M.Cambio END AS Cambio ");
             strbQuery.Append("FROM SCCUENTA C left join SCCUENTA B On C.co_cuepadre = B.co_cue, ");
             strbQuery.Append("par_emp P INNER JOIN SCMONEDA M ON P.moneda= M.co_mone ");
             // A null Co_Cue is queried as an empty code.
