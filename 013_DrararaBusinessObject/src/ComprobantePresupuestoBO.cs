@@ -87,7 +87,7 @@ namespace Drarara.BusinessObject
         public int Pk_Mes
         {
             get { return this.Pk_Fecha_Emision.Month; }
-            set { this.pk_fecha_emision = new System.DateTime(this.Pk_Anho, value, this.Pk_Dia); }
+            set { this.pk_fecha_emision = new System.DateTime(this.Pk_Anho, value, Math.Min(this.Pk_Dia, System.DateTime.DaysInMonth(this.Pk_Anho, value))); }
         }
 
         /// <summary>
