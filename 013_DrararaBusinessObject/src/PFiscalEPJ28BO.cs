@@ -2623,6 +2623,13 @@ namespace Drarara.BusinessObject
             Monto5 = 0;
             Monto6 = 0;
             Monto7 = 0;
+            Imp_pag_exce_a_compen_ipp = null;
+            Total_imp_pagar_desp_comp = null;
+            Imp_pag_exce_nocompen = null;
+            Imp_pag_exce_a_compen_iap = null;
+            Total_imp_pag_exce_sincompen_iap = null;
+            Total_imp_pag_exce_sincompen_ipp = null;
+            Credi_ejer = null;
             // The base reset runs after every value above is written, so anything the base sets
             // overrides what this method wrote.
             base.ValoresPorDefecto();
