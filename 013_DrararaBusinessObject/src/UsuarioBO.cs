@@ -64,7 +64,7 @@ namespace Drarara.BusinessObject
                 // so stored values come padded with trailing spaces; trimming them keeps
                 // comparisons by code exact.
                 pk_cod_usuario = value.TrimEnd();
-                this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Pk_CodUsuario"));
+                this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Pk_Cod_Usuario"));
             }
         }
        
@@ -258,7 +258,7 @@ namespace Drarara.BusinessObject
             set
             {
                 acceso_todas_empresa = value;
-                this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Control_empresa"));
+                this.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Acceso_Todas_empresa"));
             }
         }
         /// <summary>
