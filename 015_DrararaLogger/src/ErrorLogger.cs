@@ -73,7 +73,7 @@ namespace Drarara.Logger
                     // Creating an event source needs administrative rights; if it fails, the
                     // exception is caught by ErrorEjecutado, which then returns false.
                     if (!EventLog.SourceExists(NombreEventoLog))
-                        EventLog.CreateEventSource(objError.Message, NombreEventoLog);
+                        EventLog.CreateEventSource(NombreEventoLog, "Application");
 
                     var objEventLog = new EventLog();
                     objEventLog.Source = NombreEventoLog;
