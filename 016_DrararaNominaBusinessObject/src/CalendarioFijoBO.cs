@@ -183,7 +183,7 @@ namespace Drarara.Nomina.BusinessObject
                 {
                     // The rest-day counters are moved before the flag is cleared, so each removed
                     // rest day becomes a working day again.
-                    if (fecha.Descanso)
+                    if (fecha.Descanso && tipoFecha.ToString() == "Descanso")
                     {
                         DiasDescanso--;
                         DiasLaborables++;
