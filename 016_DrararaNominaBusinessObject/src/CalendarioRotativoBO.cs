@@ -381,8 +381,8 @@ namespace Drarara.Nomina.BusinessObject
                     totalDias = (fechaFin.Value.Subtract(fechaIni.Value)).Days + 1;
 
                 // Holidays are dates in Mes/Anho flagged Feriado with no shift, not Eliminado and
-                // not Obsoleto. Distinct counts a date once even if several entries share it. They
-                // are counted over the whole month, not only the fechaIni–fechaFin range.
+                // not Obsoleto. Distinct counts a date once even if several entries share it. When a
+                // partial range is used, only holidays inside the fechaIni–fechaFin range are counted.
                 DiasFeriados = (decimal)(from dias in Lista_Fechas
                                   where dias.Feriado &&
                                   !dias.Turno1 &&
@@ -394,7 +394,8 @@ namespace Drarara.Nomina.BusinessObject
                                   !dias.Turno7 &&
                                   !dias.Turno8 &&
                
-                                  dias.Pk_Fecha.Month == Mes && dias.Pk_Fecha.Year == Anho && dias.Estado != GeneralBO.Estado.Eliminado && !dias.Obsoleto
+                                  dias.Pk_Fecha.Month == Mes && dias.Pk_Fecha.Year == Anho && dias.Estado != GeneralBO.Estado.Eliminado && !dias.Obsoleto &&
+                                  (fechaIni == null || fechaFin == null || fechaIni.Value.Month != fechaFin.Value.Month || (dias.Pk_Fecha.Date >= fechaIni.Value.Date && dias.Pk_Fecha.Date <= fechaFin.Value.Date))
                                   select dias.Pk_Fecha).Distinct().Count();
                 
                 // Only holidays are subtracted; rest days are not. Example: 30 days with 2
