@@ -111,7 +111,7 @@ namespace Drarara.Nomina.BusinessObject
                     // This must run before the flag is cleared below, so that removing Descanso
                     // still sees it set. New dates are skipped because the month count never
                     // included them.
-                    if (fecha.Descanso && fecha.TipoObjeto != GeneralBO.TipoObjeto.Nuevo)
+                    if (tipoFecha == GeneralBO.TipoFecha.Descanso && fecha.Descanso && fecha.TipoObjeto != GeneralBO.TipoObjeto.Nuevo)
                     {
                         //Si se quita el descanso, se decrementa 1.
                         DiasDescanso--;
@@ -138,7 +138,8 @@ namespace Drarara.Nomina.BusinessObject
 
                 //Recorriendo lista de días feriados y buscando los que son del mes del calendario.
                 var feriados = Lista_Fechas.Where(dias => dias.Feriado && !dias.Turno1 && !dias.Turno2 && !dias.Turno3 && !dias.Turno4 && !dias.Turno5 && !dias.Turno6 && !dias.Turno7 && !dias.Turno8 &&
-                          dias.Pk_Fecha.Month == Mes && dias.Pk_Fecha.Year == Anho && dias.Estado != GeneralBO.Estado.Eliminado && !dias.Obsoleto).Select(dias => dias.Pk_Fecha);
+                          dias.Pk_Fecha.Month == Mes && dias.Pk_Fecha.Year == Anho && dias.Estado != GeneralBO.Estado.Eliminado && !dias.Obsoleto &&
+                          (fechaIni == null || fechaFin == null || fechaIni.Value.Month != fechaFin.Value.Month || fechaIni.Value.Year != fechaFin.Value.Year || (dias.Pk_Fecha.Date >= fechaIni.Value.Date && dias.Pk_Fecha.Date <= fechaFin.Value.Date))).Select(dias => dias.Pk_Fecha);
                 // Distinct counts a date once even if it appears in several entries.
                 int diasFeriados = feriados.Distinct().Count();
 
