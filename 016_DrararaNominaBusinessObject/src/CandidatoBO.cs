@@ -273,7 +273,7 @@ namespace Drarara.Nomina.BusinessObject
                 if (_estadoResidencia != value)
                 {
                     _estadoResidencia = value;
-                    OnPropertyChanged(new PropertyChangedEventArgs("Estado"));
+                    OnPropertyChanged(new PropertyChangedEventArgs("EstadoResidencia"));
                 }
             }
         }
