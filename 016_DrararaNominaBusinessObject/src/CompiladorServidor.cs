@@ -27,6 +27,10 @@ namespace Drarara.Nomina.BusinessObject
         /// ObjDrararaToken on that same instance before compiling.
         /// </summary>
         private static readonly object _bloquearLlamadaConstructor = new object();
+        /// <summary>
+        /// Serializes generation and compilation on the shared instance and access to the change dictionaries.
+        /// </summary>
+        private static readonly object _bloquearCompilacion = new object();
         private static CompiladorServidor CompiladorBO
         {
             get
@@ -105,6 +109,8 @@ namespace Drarara.Nomina.BusinessObject
             
             // Rebuild when the company has no library yet, when a concept or constant change is
             // flagged, or when generarSiempre is set.
+            lock (_bloquearCompilacion)
+            {
             if (!DllConceptos.ContainsKey(token.Empresa.Pk_Cod_Empresa) || (ConceptoCambio.ContainsKey(token.Empresa.Pk_Cod_Empresa) && ConceptoCambio[token.Empresa.Pk_Cod_Empresa]) || (ConstanteCambio.ContainsKey(token.Empresa.Pk_Cod_Empresa) && ConstanteCambio[token.Empresa.Pk_Cod_Empresa]) || generarSiempre)
             {
                 CompiladorBO.ObjDrararaToken = token;
@@ -126,6 +132,7 @@ namespace Drarara.Nomina.BusinessObject
                 // No rebuild needed counts as success.
                 compilar = true;
             }
+            }
             return compilar;
         }
 
@@ -141,6 +148,8 @@ namespace Drarara.Nomina.BusinessObject
                 bool compilar = true;
                 // Unlike concepts, there is no option to force a rebuild. Only a missing library
                 // or a raised flag triggers one.
+                lock (_bloquearCompilacion)
+                {
                 if (!DllReglasIntegracion.ContainsKey(token.Empresa.Pk_Cod_Empresa) || (ReglaIntegracionCambio.ContainsKey(token.Empresa.Pk_Cod_Empresa) && ReglaIntegracionCambio[token.Empresa.Pk_Cod_Empresa]))
                 {
                     CompiladorBO.ObjDrararaToken = token;
@@ -150,6 +159,7 @@ namespace Drarara.Nomina.BusinessObject
                         ReglaIntegracionCambio[token.Empresa.Pk_Cod_Empresa] = !compilar;
                     else
                         ReglaIntegracionCambio.Add(token.Empresa.Pk_Cod_Empresa, !compilar);
+                }
                 }
                 
                 return compilar;
