@@ -133,7 +133,7 @@ namespace Drarara.Nomina.BusinessObject
                     // day gives 31 Mar. Hasta is set through the field, so only the Desde change
                     // is notified.
                     if (numcom == 0 && DateTime.Compare(feccom, new DateTime(1900, 1, 1)) == 0)
-                        hasta = desde.AddMonths(1).AddDays(-desde.Day);
+                        hasta = desde.AddDays(1 - desde.Day).AddMonths(1).AddDays(-1);
                     OnPropertyChanged(new PropertyChangedEventArgs("Desde"));
                 }
             }
