@@ -142,7 +142,7 @@ namespace Drarara.Nomina.BusinessObject
         public override void ValoresPorDefecto()
         {
             if (Equals(Marca_TiempoReqPers, null))
-                Marca_Tiempo = new byte[8];
+                Marca_TiempoReqPers = new byte[8];
 
             base.ValoresPorDefecto();
             // Set after the base call, so this is the final value whatever the base assigns.
