@@ -211,7 +211,7 @@ namespace Drarara.Nomina.BusinessObject
                 // IniServicios sits inside the try, but only SoapException is caught.
                 // Configuration and network errors reach the caller unchanged.
                 IniServicios();
-                objEtiquetaServicios.ActualizarIdiomaEtiqueta(this.ConvertirAXml());
+                objEtiquetaServicios.ActualizarIdiomaEtiqueta(objeto.ConvertirAXml());
             }
             catch (SoapException ex)
             {
