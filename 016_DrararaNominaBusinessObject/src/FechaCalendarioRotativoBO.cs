@@ -93,12 +93,11 @@ namespace Drarara.Nomina.BusinessObject
 
 
         /// <summary>
-        /// Declared without override, so it hides the base method. A call through a
-        /// BaseFechaCalendarioBO reference gets the base empty string; only a call typed as this
-        /// class reaches the service.
+        /// Overrides the base method, so a call through a BaseFechaCalendarioBO reference
+        /// also reaches the service.
         /// </summary>
         [DatabaseMethod("pObtenerProximoNumeroCalendario", TipoOperacion = 32)]
-        public string ArmarProximoCodigo(string sPrefijo)
+        public override string ArmarProximoCodigo(string sPrefijo)
         {
             IniServicios();
             return objServicioFechaCalendarioRotativo.ObtenerProximoCodigo(sPrefijo);
