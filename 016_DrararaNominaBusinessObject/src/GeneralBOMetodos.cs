@@ -510,7 +510,7 @@ namespace Drarara.Nomina.BusinessObject
             aux = aux.AddYears(anios_antiguedad);
             for (; aux.AddMonths(meses_antiguedad + 1).AddDays(-1) <= fecha_egreso; meses_antiguedad++) ;
             aux = aux.AddMonths(meses_antiguedad);
-            for (; aux.AddDays(dias_antiguedad + 1).AddDays(-1) < fecha_egreso; dias_antiguedad++) ;
+            for (; aux.AddDays(dias_antiguedad + 1).AddDays(-1) <= fecha_egreso; dias_antiguedad++) ;
         }
         #endregion
         #endregion
