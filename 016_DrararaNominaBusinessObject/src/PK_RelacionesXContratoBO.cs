@@ -238,14 +238,15 @@ namespace Drarara.Nomina.BusinessObject
         }
 
         /// <summary>
-        /// Takes the snapshot only when no deletion has been recorded yet, then empties the list.
+        /// Takes the snapshot only when no addition or deletion has been recorded yet, then empties the list.
         /// </summary>
         public void VaciarListaGrupoContrato()
         {
             if (!HayEliminadasRelGrupoContrato)
             {
                 HayEliminadasRelGrupoContrato = true;
-                Original.RelacionesGrupoContrato = new List<ContratoGrupoBO>(RelacionesGrupoContrato);
+                if (!HayNuevasRelGrupoContrato)
+                    Original.RelacionesGrupoContrato = new List<ContratoGrupoBO>(RelacionesGrupoContrato);
             }
             lstGrupoContrato.Clear();
         }
