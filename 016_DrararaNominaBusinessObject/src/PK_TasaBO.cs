@@ -38,12 +38,12 @@ namespace Drarara.Nomina.BusinessObject
 
        
         /// <summary>
-        /// The key is mapped under three names, chosen by the CRUD value. CampoClave1 is also used
+        /// The key is mapped under three names, chosen by the CRUD value. CampoClave1 is used
         /// by Pk_Co_Mone with a Char domain.
         /// </summary>
         [DatabaseColumn("Fecha", ColumnDomain.DateTime, IsPk = true, CRUD = 2)]
         [DatabaseColumn("FechaOri", ColumnDomain.DateTime, IsPk = true, CRUD = 8)]
-        [DatabaseColumn("CampoClave1", ColumnDomain.DateTime, IsPk = true, CRUD = 16)]
+        [DatabaseColumn("CampoClave2", ColumnDomain.DateTime, IsPk = true, CRUD = 16)]
         public DateTime Pk_Fecha
         {
             get
