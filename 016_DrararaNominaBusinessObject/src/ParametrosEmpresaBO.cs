@@ -1696,6 +1696,7 @@ namespace Drarara.Nomina.BusinessObject
             Temp_Char7 = string.Empty;
             Temp_Char8 = string.Empty;
             Temp_Fech = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
+            Fec_Cont = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
             Temp_Num = 0;
             Tempor1 = 0;
             // The contract codes are set through their fields, not their properties. The setters
