@@ -511,7 +511,7 @@ namespace Drarara.Nomina.BusinessObject
         public void GuardarLog(int recib_num, bool generado, string generadoerror,bool enviado,string enviadoerror,string correo, string rutaarchivo)
         {
             IniServicios();
-            _objServiciosReciboPdfGen.GuardarLog(this.Pk_Co_Recibo_Pdf, recib_num, generado, generadoerror, enviado, enviadoerror, correo, this.Ruta_Arch);
+            _objServiciosReciboPdfGen.GuardarLog(this.Pk_Co_Recibo_Pdf, recib_num, generado, generadoerror, enviado, enviadoerror, correo, rutaarchivo);
         }
         #endregion
 
