@@ -54,7 +54,7 @@ namespace Drarara.Nomina.BusinessObject
         public string Pk_Co_TipoBenSoc
         {
             get { return pk_co_TipoBenSoc; }
-            set { if (pk_co_TipoBenSoc != value) { pk_co_TipoBenSoc = value; OnPropertyChanged(new PropertyChangedEventArgs("Pk_Co_TipoBeneficioSocial")); } }
+            set { if (pk_co_TipoBenSoc != value) { pk_co_TipoBenSoc = value; OnPropertyChanged(new PropertyChangedEventArgs("Pk_Co_TipoBenSoc")); } }
         }
 
         [DatabaseColumn("Des_TipoBenSoc", ColumnDomain.VarChar, Size = 60, Nullable = false, IsDescripcion = true)]
@@ -62,7 +62,7 @@ namespace Drarara.Nomina.BusinessObject
         public string Des_TipoBenSoc
         {
             get { return des_TipoBenSoc; }
-            set { if (des_TipoBenSoc != value) { des_TipoBenSoc = value; OnPropertyChanged(new PropertyChangedEventArgs("Des_TipoBeneficioSocial")); } }
+            set { if (des_TipoBenSoc != value) { des_TipoBenSoc = value; OnPropertyChanged(new PropertyChangedEventArgs("Des_TipoBenSoc")); } }
         }
         #endregion Columnas de Base de Datos
         #endregion Propiedades
