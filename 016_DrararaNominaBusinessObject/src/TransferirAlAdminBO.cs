@@ -961,8 +961,8 @@ namespace Drarara.Nomina.BusinessObject
                         {
                             if (!String.IsNullOrEmpty(conseID06) && conseNum06 > 0)
                             {
-                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID06) -
-                                    (objTransferirAlAdmin.ConseNu06 == conseNum06 ? 0 : 1));
+                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID06) +
+                                    (objTransferirAlAdmin.ConseNu06 - conseNum06));
                                 conseNum06--;
                             }
                             else
@@ -1000,32 +1000,32 @@ namespace Drarara.Nomina.BusinessObject
                             //y numerados con el de mayor numero en el ultimo
                             if (!String.IsNullOrEmpty(conseID01) && conseNum01 > 0)
                             {
-                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID01) -
-                                    (objTransferirAlAdmin.ConseNu01 == conseNum01 ? 0 : 1));
+                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID01) +
+                                    (objTransferirAlAdmin.ConseNu01 - conseNum01));
                                 conseNum01--;
                             }
                             else if (!String.IsNullOrEmpty(conseID02) && conseNum02 > 0)
                             {
-                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID02) -
-                                    (objTransferirAlAdmin.ConseNu02 == conseNum02 ? 0 : 1));
+                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID02) +
+                                    (objTransferirAlAdmin.ConseNu02 - conseNum02));
                                 conseNum02--;
                             }
                             else if (!String.IsNullOrEmpty(conseID03) && conseNum03 > 0)
                             {
-                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID03) -
-                                    (objTransferirAlAdmin.ConseNu03 == conseNum03 ? 0 : 1));
+                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID03) +
+                                    (objTransferirAlAdmin.ConseNu03 - conseNum03));
                                 conseNum03--;
                             }
                             else if (!String.IsNullOrEmpty(conseID04) && conseNum04 > 0)
                             {
-                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID04) -
-                                    (objTransferirAlAdmin.ConseNu04 == conseNum04 ? 0 : 1));
+                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID04) +
+                                    (objTransferirAlAdmin.ConseNu04 - conseNum04));
                                 conseNum04--;
                             }
                             else if (!String.IsNullOrEmpty(conseID05) && conseNum05 > 0)
                             {
-                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID05) -
-                                    (objTransferirAlAdmin.ConseNu05 == conseNum05 ? 0 : 1));
+                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID05) +
+                                    (objTransferirAlAdmin.ConseNu05 - conseNum05));
                                 conseNum05--;
                             }
                             else
@@ -1235,8 +1235,8 @@ namespace Drarara.Nomina.BusinessObject
                         {
                             if (!String.IsNullOrEmpty(conseID06) && conseNum06 > 0)
                             {
-                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID06) -
-                                    (objTransferirAlAdmin.ConseNu06 == conseNum06 ? 0 : 1));
+                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID06) +
+                                    (objTransferirAlAdmin.ConseNu06 - conseNum06));
                                 conseNum06--;
                             }
                             else
@@ -1268,32 +1268,32 @@ namespace Drarara.Nomina.BusinessObject
                             //y numerados con el de mayor numero en el ultimo
                             if (!String.IsNullOrEmpty(conseID01) && conseNum01 > 0)
                             {
-                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID01) -
-                                    (objTransferirAlAdmin.ConseNu01 == conseNum01 ? 0 : 1));
+                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID01) +
+                                    (objTransferirAlAdmin.ConseNu01 - conseNum01));
                                 conseNum01--;
                             }
                             else if (!String.IsNullOrEmpty(conseID02) && conseNum02 > 0)
                             {
-                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID02) -
-                                    (objTransferirAlAdmin.ConseNu02 == conseNum02 ? 0 : 1));
+                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID02) +
+                                    (objTransferirAlAdmin.ConseNu02 - conseNum02));
                                 conseNum02--;
                             }
                             else if (!String.IsNullOrEmpty(conseID03) && conseNum03 > 0)
                             {
-                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID03) -
-                                    (objTransferirAlAdmin.ConseNu03 == conseNum03 ? 0 : 1));
+                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID03) +
+                                    (objTransferirAlAdmin.ConseNu03 - conseNum03));
                                 conseNum03--;
                             }
                             else if (!String.IsNullOrEmpty(conseID04) && conseNum04 > 0)
                             {
-                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID04) -
-                                    (objTransferirAlAdmin.ConseNu04 == conseNum04 ? 0 : 1));
+                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID04) +
+                                    (objTransferirAlAdmin.ConseNu04 - conseNum04));
                                 conseNum04--;
                             }
                             else if (!String.IsNullOrEmpty(conseID05) && conseNum05 > 0)
                             {
-                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID05) -
-                                    (objTransferirAlAdmin.ConseNu05 == conseNum05 ? 0 : 1));
+                                numeroCheque = Convert.ToString(Convert.ToInt32(conseID05) +
+                                    (objTransferirAlAdmin.ConseNu05 - conseNum05));
                                 conseNum05--;
                             }
                             else
