@@ -172,6 +172,7 @@ namespace Drarara.Nomina.BusinessObject
             // Written under a new name and not over the .jpg, which the Bitmap above was loaded
             // from.
             b.Save(Path.Combine(rutaImg, nombreArchivoFinal), ImageFormat.Png);
+            b.Dispose();
             return nombreArchivoFinal;
         }
 
@@ -293,7 +294,15 @@ namespace Drarara.Nomina.BusinessObject
             if (File.Exists(ruta))
                 File.Delete(ruta);
 
-            MergeXpsDocument(ruta, ListaXps.Select(a => new XpsDocument(a.rutaArchivo, FileAccess.Read)).ToList());
+            List<XpsDocument> documentosOrigen = ListaXps.Select(a => new XpsDocument(a.rutaArchivo, FileAccess.Read)).ToList();
+            try
+            {
+                MergeXpsDocument(ruta, documentosOrigen);
+            }
+            finally
+            {
+                documentosOrigen.ForEach(d => d.Close());
+            }
             GC.Collect();
             // The header is added only when both text and function are given. In that case the
             // returned path is the new Xps's own output file, not the merged file.
@@ -341,7 +350,9 @@ namespace Drarara.Nomina.BusinessObject
             XpsDocument xpsDoc = new XpsDocument(name, FileAccess.Read);
             FixedDocumentSequence docSeq = xpsDoc.GetFixedDocumentSequence();
             // True when the file opens and has a fixed document sequence.
-            return docSeq != null;
+            bool valido = docSeq != null;
+            xpsDoc.Close();
+            return valido;
         }
 
         private static void CopiarArchivos(List<Xps> ListaXps, Xps doc, ref int contador)
