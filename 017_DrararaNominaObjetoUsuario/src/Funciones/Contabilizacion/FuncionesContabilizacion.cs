@@ -271,7 +271,7 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Contabilizacion
                             (IsServer() ? objBOR.GetExportedTypes()[0].GetMethod("ObtenerObjeto").MakeGenericMethod(pkContrato.GetType(), objContrato.GetType()).Invoke(null, new[] { pkContrato, objDrararaTokenBO })
                          : InvocarMetodo(objContrato, new[] { pkContrato.GetType(), objContrato.GetType() }, "ObtenerObjeto", new[] { pkContrato })
                           );
-                        string strDis_Cen = (objContrato.GetType().GetProperty("Dis_Cen").GetValue(objContrato, null)).ToString();
+                        string strDis_Cen = Convert.ToString(objContrato.GetType().GetProperty("Dis_Cen").GetValue(objContrato, null));
 
                         _disCenTabla.Add(pTabla, strDis_Cen);
 
@@ -292,7 +292,7 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Contabilizacion
                          : InvocarMetodo(objTrabajador, new[] { pkTrabajador.GetType(), objTrabajador.GetType() }, "ObtenerObjeto", new[] { pkTrabajador })
                           );
                          
-                        string strDis_Cen = (objTrabajador.GetType().GetProperty("Dis_Cen").GetValue(objTrabajador, null)).ToString();
+                        string strDis_Cen = Convert.ToString(objTrabajador.GetType().GetProperty("Dis_Cen").GetValue(objTrabajador, null));
 
                         _disCenTabla.Add(pTabla, strDis_Cen);
 
@@ -310,7 +310,7 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Contabilizacion
                             (IsServer() ? objBOR.GetExportedTypes()[0].GetMethod("ObtenerObjeto").MakeGenericMethod(pkDepartamento.GetType(), objDepartamento.GetType()).Invoke(null, new[] { pkDepartamento, objDrararaTokenBO })
                          : InvocarMetodo(objDepartamento, new[] { pkDepartamento.GetType(), objDepartamento.GetType() }, "ObtenerObjeto", new[] { pkDepartamento })
                           );
-                        string strDis_Cen = (objDepartamento.GetType().GetProperty("Dis_Cen").GetValue(objDepartamento, null)).ToString();
+                        string strDis_Cen = Convert.ToString(objDepartamento.GetType().GetProperty("Dis_Cen").GetValue(objDepartamento, null));
 
                         _disCenTabla.Add(pTabla, strDis_Cen);
 
@@ -337,7 +337,7 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Contabilizacion
                             (IsServer() ? objBOR.GetExportedTypes()[0].GetMethod("ObtenerObjeto").MakeGenericMethod(pkConcepto.GetType(), objConcepto.GetType()).Invoke(null, new[] { pkConcepto, objDrararaTokenBO })
                          : InvocarMetodo(objConcepto, new[] { pkConcepto.GetType(), objConcepto.GetType() }, "ObtenerObjeto", new[] { pkConcepto })
                           );
-                        string strDis_Cen = (objConcepto.GetType().GetProperty("Dis_Cen").GetValue(objConcepto, null)).ToString();
+                        string strDis_Cen = Convert.ToString(objConcepto.GetType().GetProperty("Dis_Cen").GetValue(objConcepto, null));
 
                         _disCenTabla.Add(pTabla, strDis_Cen);
 
@@ -345,11 +345,11 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Contabilizacion
                     }
                     break;
                 case TablasContabilizacion.snubicacion:
-                    if (!String.IsNullOrEmpty(_objRecibo.Co_Depart))
+                    if (!String.IsNullOrEmpty(_objRecibo.Cod_Emp))
                     {
                         object objUbicacion = CrearInstancia("UbicacionBO");
                         // The location key is the employee's Co_Ubicacion, found by a second
-                        // employee lookup, although the guard tests the department code.
+                        // employee lookup.
                         objUbicacion.GetType().GetProperty("Pk_Co_Ubicacion").SetValue(objUbicacion, ObtenerDatosEmpleado(_objRecibo.Cod_Emp, true), null);
                         object pkUbicacion =
                           CrearInstancia("PK_UbicacionBO", new[] { objUbicacion });
@@ -357,7 +357,7 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Contabilizacion
                             (IsServer() ? objBOR.GetExportedTypes()[0].GetMethod("ObtenerObjeto").MakeGenericMethod(pkUbicacion.GetType(), objUbicacion.GetType()).Invoke(null, new[] { pkUbicacion, objDrararaTokenBO })
                          : InvocarMetodo(objUbicacion, new[] { pkUbicacion.GetType(), objUbicacion.GetType() }, "ObtenerObjeto", new[] { pkUbicacion })
                           );
-                        string strDis_Cen = (objUbicacion.GetType().GetProperty("Dis_Cen").GetValue(objUbicacion, null)).ToString();
+                        string strDis_Cen = Convert.ToString(objUbicacion.GetType().GetProperty("Dis_Cen").GetValue(objUbicacion, null));
 
                         _disCenTabla.Add(pTabla, strDis_Cen);
 
