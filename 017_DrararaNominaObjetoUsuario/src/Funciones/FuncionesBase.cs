@@ -280,7 +280,7 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones
             if (!pIsServer)
                 return ObjBO.CreateInstance(clase, false, BindingFlags.CreateInstance, null, pParametros, null, null);
             else
-                return objBOR.CreateInstance(clase, false, BindingFlags.DeclaredOnly, null, pParametros, null, null);
+                return objBOR.CreateInstance(clase, false, BindingFlags.DeclaredOnly | BindingFlags.Public | BindingFlags.Instance, null, pParametros, null, null);
         }
         /// <summary>
         /// funcion que permite invocar un metodo por reflexion de un objeto pasado por parametro
