@@ -261,7 +261,8 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
 					else if (fechaFin.TimeOfDay <= _finJornadaNocturna || fechaFin.TimeOfDay > _iniJornadaNocturna)
 					{
 						horas[0] += _finJornadaDiurna.Subtract(fechaInicio.TimeOfDay).TotalHours;
-						horas[1] += fechaFin.TimeOfDay.Subtract(_iniJornadaNocturna).TotalHours;
+						var horasNocturnas = fechaFin.TimeOfDay.Subtract(_iniJornadaNocturna).TotalHours;
+						horas[1] += horasNocturnas < 0 ? horasNocturnas + 24 : horasNocturnas;
 					}
 				}
 				else if (fechaInicio.TimeOfDay > _iniJornadaNocturna || fechaInicio.TimeOfDay <= _finJornadaNocturna)
