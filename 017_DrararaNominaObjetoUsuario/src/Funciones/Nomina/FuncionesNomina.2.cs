@@ -121,7 +121,7 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
             if (!ValidarDs(ds))
                 return 0;
 
-            return Convert.ToDecimal(ds.Tables[0].Rows[0]["total"]);
+            return ds.Tables[0].Rows[0]["total"] is DBNull ? 0 : Convert.ToDecimal(ds.Tables[0].Rows[0]["total"]);
         }
         public bool sueldo_supera_tope(DateTime? Fecha_Ini_Nomina, int CantMeses, string ConceptoSueldoVariable, string ConceptoVerificacion)
         {
@@ -264,7 +264,7 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
             if (!ValidarDs(rs))
                 return ndefault;
 
-            return Convert.ToDecimal(rs.Tables[0].Rows[0]["total"]);
+            return rs.Tables[0].Rows[0]["total"] is DBNull ? ndefault : Convert.ToDecimal(rs.Tables[0].Rows[0]["total"]);
         }
 
         public decimal actualizar_campovariable(string eVariable, object pValor)
@@ -361,7 +361,7 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
 
         public object campo_var_histor(string pcodigo, DateTime pfecha, string pcontrato, string ptrabajador)
         {
-            if (string.IsNullOrEmpty(pcodigo) || pfecha.Equals(null) || string.IsNullOrEmpty(pcontrato) || string.IsNullOrEmpty(ptrabajador))
+            if (string.IsNullOrEmpty(pcodigo) || pfecha.Equals(null) || string.IsNullOrEmpty(pcontrato))
                 return null;
 
             string[] nomvar = pcodigo.Split('_');
@@ -421,6 +421,8 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
                 return 0;
 
             StringBuilder prueba = null;
+            if (pValor == null)
+                return 0;
             if (pValor.GetType() == typeof(string))
                 prueba = new StringBuilder("EXEC\t[dbo].[pActualizarConstanteFuncion] @sVal_C = '" + EscaparSql((string)pValor) + "',@sCo_Const = '" + EscaparSql(constante[1]) + "'");
             if (pValor.GetType() == typeof(decimal))
@@ -428,6 +430,8 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
             if (pValor.GetType() == typeof(DateTime))
                 prueba = new StringBuilder(" declare @fechaVal smalldatetime; \r\n                select @fechaVal = " + ObtenerFechaSql((DateTime)pValor) + ";  EXEC\t[dbo].[pActualizarConstanteFuncion] @sdVal_F = @fechaVal,@sCo_Const = '" + EscaparSql(constante[1]) + "'");
 
+            if (prueba == null)
+                return 0;
             ObtenerDatosGenerico(prueba);
             return 1;
         }
