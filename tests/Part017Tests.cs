@@ -33,6 +33,9 @@ namespace Drarara.Tests
             Assert.Equal(new DateTime(2024, 2, 29), f.ult_mes(new DateTime(2024, 2, 10)));
             Assert.Equal(new DateTime(2023, 12, 31), f.fin_mes_ant(new DateTime(2024, 1, 10)));
             Assert.Null(f.fin_mes_act(null));
+            // September 2024 starts on a Sunday and March 2024 ends on one.
+            Assert.Equal(new DateTime(2024, 8, 26), f.inicio_primera_semana(new DateTime(2024, 9, 1), new DateTime(2024, 9, 30)));
+            Assert.Equal(new DateTime(2024, 3, 31), f.fin_ultima_semana(new DateTime(2024, 3, 1), new DateTime(2024, 3, 31)));
         }
 
         [Fact]
@@ -51,6 +54,7 @@ namespace Drarara.Tests
             // A year counts on the day before the anniversary.
             Assert.Equal(1, f.anhos_transcurridos(new DateTime(2020, 3, 10), new DateTime(2021, 3, 9)));
             Assert.Equal(0, f.anhos_transcurridos(new DateTime(2020, 3, 10), new DateTime(2021, 3, 8)));
+            Assert.Equal(53, f.semanas_transcurridas(new DateTime(2023, 1, 10), new DateTime(2024, 1, 16)));
         }
 
         [Fact]
@@ -74,8 +78,9 @@ namespace Drarara.Tests
             // The present value of the instalments is the amount lent.
             Assert.Equal(1000m, Math.Round(f.Pv(cuota, 0.01m, 12), 2));
             Assert.Equal(1268.25m, Math.Round(f.Fv(100m, 0.01m, 12), 2));
-            // At zero interest the payment comes out as 0.
-            Assert.Equal(0m, f.Payment(1000m, 0m, 12));
+            // At zero interest the payment is the amount divided by the instalments.
+            Assert.Equal(83.33m, Math.Round(f.Payment(1000m, 0m, 12), 2));
+            Assert.Equal(1200m, f.Fv(100m, 0m, 12));
         }
 
         [Fact]

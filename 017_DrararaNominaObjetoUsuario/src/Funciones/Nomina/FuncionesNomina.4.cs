@@ -25,9 +25,8 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
             if (!ValidarDs(ds))
                 return 0;
 
-            // ValidarDs is expected to ensure a first row exists. A DBNull total becomes an empty
-            // string here, and decimal.Parse throws on it.
-            return decimal.Parse(ds.Tables[0].Rows[0]["total"].ToString());
+            // ValidarDs is expected to ensure a first row exists. A DBNull total gives 0.
+            return ds.Tables[0].Rows[0]["total"] is DBNull ? 0 : decimal.Parse(ds.Tables[0].Rows[0]["total"].ToString());
         }
 
         public decimal prestamo_pendiente_total(int? pTipo)
@@ -57,7 +56,7 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
             if (!ValidarDs(ds))
                 return 0;
 
-            return decimal.Parse(ds.Tables[0].Rows[0]["pendiente"].ToString());
+            return ds.Tables[0].Rows[0]["pendiente"] is DBNull ? 0 : decimal.Parse(ds.Tables[0].Rows[0]["pendiente"].ToString());
         }
 
         private decimal actualizar_prestamo(bool? pOperacion, bool? pIncrementar, ActualizarPrestamo pAccion)
@@ -127,21 +126,25 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
             // 1000 at 1% over 12 instalments gives base 1.01^12 ≈ 1.1268 and payment ≈ 88.85.
             decimal baseExponencial = Convert.ToDecimal(Math.Pow(Convert.ToDouble(1 + interesMensual), Convert.ToDouble(cantidadCuotas)));
             // At zero interest the base is 1 and the divisor would be zero, so the payment comes
-            // out as 0 rather than monto / cantidadCuotas.
-            decimal resultado = (baseExponencial - 1) != 0 ? (interesMensual * baseExponencial) / (baseExponencial - 1) : 0;
+            // out as monto / cantidadCuotas.
+            decimal resultado = (baseExponencial - 1) != 0 ? (interesMensual * baseExponencial) / (baseExponencial - 1) : (cantidadCuotas != 0 ? 1m / cantidadCuotas : 0);
             return monto * resultado;
         }
         public decimal Fv(decimal payment, decimal interesMensual, int periodos)
         {
             // This is the future value of an annuity: payment·((1+i)^n − 1)/i. With i = 0 the
-            // double division gives NaN, and Convert.ToDecimal throws on NaN.
+            // value is simply payment·n.
+            if (interesMensual == 0)
+                return payment * periodos;
             return Convert.ToDecimal(payment * Convert.ToDecimal((((Math.Pow(Convert.ToDouble(1 + interesMensual), Convert.ToDouble(periodos))) - 1) / Convert.ToDouble(interesMensual))));
         }
 
         public decimal Pv(decimal payment, decimal interesMensual, int totalPagos)
         {
             // This is the present value of an annuity: payment·(1 − (1+i)^−n)/i. Zero interest
-            // fails the same way as in Fv.
+            // is handled the same way as in Fv.
+            if (interesMensual == 0)
+                return payment * totalPagos;
             return Convert.ToDecimal(payment * Convert.ToDecimal((((1 - (Math.Pow(Convert.ToDouble(1 + interesMensual), Convert.ToDouble(-totalPagos)))) / Convert.ToDouble(interesMensual)))));
         }
 
@@ -429,14 +432,16 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
 
             StringBuilder cadenaSql = new StringBuilder();
 
-            // A novelty counts if either of its ends falls inside the period, so one that spans
-            // the whole period without either end inside is not found.
+            // A novelty counts if either of its ends falls inside the period, or if it spans
+            // the whole period.
             cadenaSql.Append("SELECT TOP(1) desde, co_novedad_dia " +
                 " FROM snnovedad_dia " +
                 " WHERE (desde BETWEEN " + ObtenerFechaSql(Convert.ToDateTime(pFecIniNomi)) +
                 " AND " + ObtenerFechaSql(Convert.ToDateTime(pFecFinNomi)) +
                 " or hasta BETWEEN " + ObtenerFechaSql(Convert.ToDateTime(pFecIniNomi)) +
-                " AND " + ObtenerFechaSql(Convert.ToDateTime(pFecFinNomi)) + ")" +
+                " AND " + ObtenerFechaSql(Convert.ToDateTime(pFecFinNomi)) +
+                " or (desde < " + ObtenerFechaSql(Convert.ToDateTime(pFecIniNomi)) +
+                " AND hasta > " + ObtenerFechaSql(Convert.ToDateTime(pFecFinNomi)) + "))" +
                 "AND cod_emp = '" + EscaparSql(objTrabajador.Pk_Cod_Emp) + "' AND causa = " + Convert.ToInt32(novedad) +
                 " and remunerado = " + Convert.ToInt32(remunerado) +
                 " order by desde asc");
@@ -463,7 +468,9 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
                  " WHERE (desde BETWEEN " + ObtenerFechaSql(Convert.ToDateTime(pFecIniNomi)) +
                  " AND " + ObtenerFechaSql(Convert.ToDateTime(pFecFinNomi)) +
                  " or hasta BETWEEN " + ObtenerFechaSql(Convert.ToDateTime(pFecIniNomi)) +
-                 " AND " + ObtenerFechaSql(Convert.ToDateTime(pFecFinNomi)) + ")" +
+                 " AND " + ObtenerFechaSql(Convert.ToDateTime(pFecFinNomi)) +
+                 " or (desde < " + ObtenerFechaSql(Convert.ToDateTime(pFecIniNomi)) +
+                 " AND hasta > " + ObtenerFechaSql(Convert.ToDateTime(pFecFinNomi)) + "))" +
                  "AND cod_emp = '" + EscaparSql(objTrabajador.Pk_Cod_Emp) + "' AND causa = " + Convert.ToInt32(novedad) +
                 " and remunerado = " + Convert.ToInt32(remunerado) +
                  " order by hasta desc");
