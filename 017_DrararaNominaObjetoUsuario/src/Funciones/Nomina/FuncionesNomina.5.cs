@@ -263,12 +263,13 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
             {
                 // The answer is the difference of week-of-year numbers. A negative difference
                 // means the range crosses a year boundary, so 52 weeks are added per year counted
-                // in diff_años.
+                // in diff_años. Otherwise 52 weeks are added per year in diff_años beyond its
+                // +1 offset.
                 resultado = semana_anual(fechaFin) - semana_anual(fechaInicio);
                 if (resultado < 0)
                     return resultado + diff_años * 52;
                 else
-                    return resultado;
+                    return resultado + (diff_años - 1) * 52;
             }
         }
 
