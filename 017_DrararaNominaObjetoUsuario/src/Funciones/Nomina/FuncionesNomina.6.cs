@@ -447,11 +447,11 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
 
             // Only the start date's month is used. tfecfin serves only the validity check.
             var diasMes = new DateTime(tfecini.Value.Year, tfecini.Value.Month, 1);
-            // DayOfWeek counts Sunday as 0 and Monday as 1, so subtracting (DayOfWeek - 1) steps
+            // DayOfWeek counts Sunday as 0 and Monday as 1, so subtracting (DayOfWeek + 6) % 7 steps
             // back to Monday. For 01/09/2007, a Saturday (6), it steps back 5 days to 27/08/2007.
             semanaInicio = Convert.ToInt32(diasMes.DayOfWeek) == 1
                                ? diasMes
-                               : diasMes.AddDays(-Convert.ToDouble((diasMes.DayOfWeek - 1)));
+                               : diasMes.AddDays(-Convert.ToDouble(((int)diasMes.DayOfWeek + 6) % 7));
             return semanaInicio;
         }
 
@@ -477,7 +477,7 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
 
             // For 01/09/2007, a Saturday (6), 7 - 6 = 1 day is added, which gives Sunday
             // 02/09/2007.
-            finSemana = Convert.ToInt32(diasMes.DayOfWeek) == 7
+            finSemana = Convert.ToInt32(diasMes.DayOfWeek) == 0
                             ? diasMes
                             : diasMes.AddDays((7) - Convert.ToDouble(diasMes.DayOfWeek));
             return finSemana;
@@ -529,10 +529,10 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
                 // through and give null.
                 DateTime? ultimoDiaMes = ultimo_dia_mes(tfecini, true);
                 // For example, if the last day is Sunday 30/09/2007, DayOfWeek is 0, and
-                // subtracting -1 adds a day.
+                // six days are subtracted, giving Monday 24/09/2007.
                 semanaInicio = Convert.ToInt32(ultimoDiaMes.Value.DayOfWeek) == 1
                                    ? ultimoDiaMes
-                                   : ultimoDiaMes.Value.AddDays(-Convert.ToDouble((ultimoDiaMes.Value.DayOfWeek - 1)));
+                                   : ultimoDiaMes.Value.AddDays(-Convert.ToDouble(((int)ultimoDiaMes.Value.DayOfWeek + 6) % 7));
             }
 
             return semanaInicio;
@@ -579,7 +579,7 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
                 // For longer ranges, the last day of the start's month is moved forward by 7 -
                 // DayOfWeek days. For Friday 28/09/2012 (5), that is 2 days, to Sunday 30/09/2012.
                 DateTime? ultimoDiaMes = ultimo_dia_mes(tfecini, true);
-                semanaInicio = Convert.ToInt32(ultimoDiaMes.Value.DayOfWeek) == 7
+                semanaInicio = Convert.ToInt32(ultimoDiaMes.Value.DayOfWeek) == 0
                                    ? ultimoDiaMes
                                    : ultimoDiaMes.Value.AddDays((7) - Convert.ToDouble(ultimoDiaMes.Value.DayOfWeek));
             }
