@@ -402,6 +402,7 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
             if (tfecini.HasValue && tfecfin.HasValue && tfecfin.Value >= tfecini.Value)
             {
                 DateTime dia_copy = new DateTime(tfecfin.Value.Year, tfecfin.Value.Month, tfecfin.Value.Day);
+                DateTime fecha_inicio = tfecini.Value;
                 while (tfecini <= dia_copy)
                 {
                     // Every calendar day is counted with no workday filter, and nothing is done to
@@ -413,8 +414,8 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
                     tfecini = tfecini.Value.AddDays(1);
                 }
                 // After the loop tfecini holds the day after the range end, so this compares the
-                // month of that following day, not the original start date.
-                if (tfecfin.Value.Month == 2 && tfecini.Value.Month == 2)
+                // month of the original start date kept before the loop.
+                if (tfecfin.Value.Month == 2 && fecha_inicio.Month == 2)
                 {
                     if (objUContrato.Tip_Cont == 2 || objUContrato.Tip_Cont == 3)
                     {
