@@ -125,7 +125,9 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
             sqlBuilder.AppendFormat("WHERE R.i.value('.','char(17)') = '{0}' )) ", EscaparSql(this.objTrabajador.Pk_Cod_Emp));
             sqlBuilder.AppendFormat("and (v.desde between {0} and {1} ", ObtenerFechaSql(Convert.ToDateTime(Fecha_Ini_Nomina)),
                                                                              ObtenerFechaSql(Convert.ToDateTime(Fecha_Fin_Nomina)));
-            sqlBuilder.AppendFormat("or v.hasta between {0} and {1}) ", ObtenerFechaSql(Convert.ToDateTime(Fecha_Ini_Nomina)),
+            sqlBuilder.AppendFormat("or v.hasta between {0} and {1} ", ObtenerFechaSql(Convert.ToDateTime(Fecha_Ini_Nomina)),
+                                                                       ObtenerFechaSql(Convert.ToDateTime(Fecha_Fin_Nomina)));
+            sqlBuilder.AppendFormat("or (v.desde < {0} and v.hasta > {1})) ", ObtenerFechaSql(Convert.ToDateTime(Fecha_Ini_Nomina)),
                                                                        ObtenerFechaSql(Convert.ToDateTime(Fecha_Fin_Nomina)));
             sqlBuilder.Append("order by v.desde desc");
             DataSet ds = this.ObtenerDatosGenerico(sqlBuilder);
@@ -154,7 +156,9 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
             sqlBuilder.AppendFormat("WHERE R.i.value('.','char(17)') = '{0}' )) ", EscaparSql(this.objTrabajador.Pk_Cod_Emp));
             sqlBuilder.AppendFormat("and (v.desde between {0} and {1} ", ObtenerFechaSql(Convert.ToDateTime(Fecha_Ini_Nomina)),
                                                                         ObtenerFechaSql(Convert.ToDateTime(Fecha_Fin_Nomina)));
-            sqlBuilder.AppendFormat("or v.hasta between {0} and {1}) ", ObtenerFechaSql(Convert.ToDateTime(Fecha_Ini_Nomina)),
+            sqlBuilder.AppendFormat("or v.hasta between {0} and {1} ", ObtenerFechaSql(Convert.ToDateTime(Fecha_Ini_Nomina)),
+                                                                        ObtenerFechaSql(Convert.ToDateTime(Fecha_Fin_Nomina)));
+            sqlBuilder.AppendFormat("or (v.desde < {0} and v.hasta > {1})) ", ObtenerFechaSql(Convert.ToDateTime(Fecha_Ini_Nomina)),
                                                                         ObtenerFechaSql(Convert.ToDateTime(Fecha_Fin_Nomina)));
             sqlBuilder.Append("order by v.hasta desc");
             DataSet ds = this.ObtenerDatosGenerico(sqlBuilder);
@@ -239,10 +243,11 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
                 #endregion
 
                 fila["hasta"] = Hasta;
-                if (((Between(fila["desde"], fechaInicio, fechaFin)) && Between(fila["hasta"], fechaInicio, fechaFin)) ||
+                if ((((Between(fila["desde"], fechaInicio, fechaFin)) && Between(fila["hasta"], fechaInicio, fechaFin)) ||
                      (Convert.ToDateTime(fila["desde"]) < fechaInicio && (Between(fila["hasta"], fechaInicio, fechaFin))) ||
                      (Between(fila["desde"], fechaInicio, fechaFin) && (Convert.ToDateTime(fila["hasta"]) > fechaFin)) ||
-                     (Convert.ToDateTime(fila["desde"]) < fechaInicio && Convert.ToDateTime(fila["hasta"]) > fechaFin))
+                     (Convert.ToDateTime(fila["desde"]) < fechaInicio && Convert.ToDateTime(fila["hasta"]) > fechaFin)) &&
+                    Between(fila["hasta"], fechaInicio, fechaFin))
                 {
                     if (Convert.ToDateTime(fila["hasta"]).Day >= 28 &&
                        Dia == DiaDeSemana.Todos)
@@ -294,11 +299,11 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
         {
 
             StringBuilder sqlBuilder = new StringBuilder();
-            sqlBuilder.AppendFormat("Select * From  snvacaci Where co_vacaci = " + codVaca.ToString() + " and" +
+            sqlBuilder.AppendFormat("Select * From  snvacaci Where co_vacaci = " + codVaca.ToString() + " and (" +
                                     " cod_emp= '{0}' or " +
                                     "'{0}' in (select R.i.value('.','char(17)')   [Codigo] " +
                             " from snvacaci.trabajadores." +
-                            "nodes('/Trabajadores/Trabajador') R(i))", EscaparSql(this.objTrabajador.Pk_Cod_Emp));
+                            "nodes('/Trabajadores/Trabajador') R(i)))", EscaparSql(this.objTrabajador.Pk_Cod_Emp));
             DataSet ds = this.ObtenerDatosGenerico(sqlBuilder);
             if (!ValidarDs(ds))
             {
@@ -607,7 +612,7 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
         /// <returns>Total de personas de un criterio dado los empleados que tienen status activo.</returns>
         public int total_trabajadores(string pCondicion)
         {
-            return numero_trabajadores((string.IsNullOrEmpty(pCondicion) ? " " : pCondicion + " and ") + "status = 'A'");
+            return numero_trabajadores((string.IsNullOrEmpty(pCondicion) ? " " : "(" + pCondicion + ") and ") + "status = 'A'");
         }
         #endregion "Funciones"
     }
