@@ -530,9 +530,10 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
             DataSet dsDatos = ObtenerDatosGenerico(sqlCon);
             if (!ValidarDs(dsDatos))
                 return null;
-            // A DBNull in auxi_num turns into an empty string here, so decimal.Parse depends on
-            // that column holding a value.
-            return decimal.Parse(dsDatos.Tables[0].Rows[0]["auxi_num"].ToString()) > 0 ||
+            // A DBNull in auxi_num would turn into an empty string, so it is checked before
+            // decimal.Parse.
+            return !(dsDatos.Tables[0].Rows[0]["auxi_num"] is DBNull) &&
+                   decimal.Parse(dsDatos.Tables[0].Rows[0]["auxi_num"].ToString()) > 0 ||
                    dsDatos.Tables[0].Rows[0]["auxi_cha"] is DBNull
                        ? dsDatos.Tables[0].Rows[0]["auxi_num"]
                        : dsDatos.Tables[0].Rows[0]["auxi_cha"];
