@@ -61,6 +61,8 @@ namespace Impresora
             // The upload writes the printer status to nombre.txt in the working directory, one
             // field per line, and the reads below depend on that line order.
             iRet = FPtest.FPctrl.UploadReportCmd(ref status, ref error, "S1", "nombre.txt");
+            if (iRet != 1)
+                throw new IOException("S1 status could not be read from the printer.");
 
             StreamReader reader = new StreamReader("nombre.txt");
             string linea = null;
@@ -623,6 +625,8 @@ namespace Impresora
             lcadena = "101";
             iRet = FPtest.FPctrl.SendCmd(ref status, ref error, lcadena);
             iRet = FPtest.FPctrl.UploadReportCmd(ref status, ref error, "S1", "nombre.txt");
+            if (iRet != 1)
+                throw new IOException("S1 status could not be read from the printer.");
 
             StreamReader reader = new StreamReader("nombre.txt");
             string linea = null;

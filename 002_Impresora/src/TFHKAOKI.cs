@@ -174,6 +174,8 @@ namespace Impresora
             port_status = Mi_Enlace.SendCmd(lcadena);
 
             port_status = Mi_Enlace.UploadReportCmd("S1", "nombre.txt");
+            if (!port_status)
+                throw new IOException("S1 status could not be read from the printer.");
             StreamReader reader = new StreamReader("nombre.txt");
             string linea = null;
 
@@ -396,6 +398,8 @@ namespace Impresora
 
              // Reads the last Z number from columns 42–49 of the first status line.
              port_status = Mi_Enlace.UploadReportCmd("S1", "nombre.txt");
+            if (!port_status)
+                throw new IOException("S1 status could not be read from the printer.");
             StreamReader reader = new StreamReader("nombre.txt");
             string linea = null;
             
@@ -407,6 +411,8 @@ namespace Impresora
         public override string UltimaFactura()
         {
             port_status = Mi_Enlace.UploadReportCmd("S1", "nombre.txt");
+            if (!port_status)
+                throw new IOException("S1 status could not be read from the printer.");
             StreamReader reader = new StreamReader("nombre.txt");
             string linea = null;
 
@@ -418,6 +424,8 @@ namespace Impresora
         public override String SerialImpre()
         {
             port_status = Mi_Enlace.UploadReportCmd("S1", "nombre.txt");
+            if (!port_status)
+                throw new IOException("S1 status could not be read from the printer.");
             StreamReader reader = new StreamReader("nombre.txt");
             string linea = null;
 
