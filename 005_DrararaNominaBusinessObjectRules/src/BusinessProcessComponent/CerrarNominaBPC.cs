@@ -68,6 +68,8 @@ namespace Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent
             PK_TrabajadorBO objPKTrabajador;
             TrabajadorBO objTrabajador = null;
             bool bBuscDepartamento = true, bBuscUbicacion = true;
+            DepartamentoBO objDepartamentoBO = new DepartamentoBO();
+            UbicacionBO objUbicacionBO = new UbicacionBO();
 
             // Obtiene el contrato de la nomina
             ContratoBO objContrato = ObtenerContrato(objCerrarNominaBO.Co_Cont, ObjDrararaTokenBO);
@@ -206,9 +208,6 @@ namespace Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent
                                 PrestamoActualBO objPrestamoActual = new PrestamoActualBO();
                                 PrestamoDetalladoBO objPrestamoDetallado = new PrestamoDetalladoBO();
                                 PrestamoDetalladoRenglonBO objPrestamoDetalladoRenglon = new PrestamoDetalladoRenglonBO();
-
-                                DepartamentoBO objDepartamentoBO = new DepartamentoBO();
-                                UbicacionBO objUbicacionBO = new UbicacionBO();
 
                                 // Asignación de valores
                                 if ((bool)dr["re_vacacion"] && !String.IsNullOrEmpty(dr["CO_VACACI"].ToString()))
@@ -450,6 +449,8 @@ namespace Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent
             PK_TrabajadorBO objPKTrabajador;
             TrabajadorBO objTrabajador = null;
             bool bBuscDepartamento = true, bBuscUbicacion = true;
+            DepartamentoBO objDepartamentoBO = new DepartamentoBO();
+            UbicacionBO objUbicacionBO = new UbicacionBO();
 
             // Obtiene el contrato de la nomina
             ContratoBO objContrato = ObtenerContrato(objCerrarNominaBO.Co_Cont, ObjDrararaTokenBO);
@@ -523,8 +524,6 @@ namespace Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent
                                 PrestamoDetalladoBO objPrestamoDetallado = new PrestamoDetalladoBO();
                                 PrestamoDetalladoRenglonBO objPrestamoDetalladoRenglon = new PrestamoDetalladoRenglonBO();
 
-                                DepartamentoBO objDepartamentoBO = new DepartamentoBO();
-                                UbicacionBO objUbicacionBO = new UbicacionBO();
                                 // Asignación de valores
                                 if ((bool)dr["re_vacacion"] && !String.IsNullOrEmpty(dr["CO_VACACI"].ToString()))
                                 {
