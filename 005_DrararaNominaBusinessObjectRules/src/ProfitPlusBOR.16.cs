@@ -362,7 +362,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             cmd.Parameters.Add("@sco_recibo_pdf", SqlDbType.VarChar, 17).Value = co_recibo_pdf;
 
             connection.Open();
-            SqlDataReader dr = cmd.ExecuteReader();
+            SqlDataReader dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
             using (dr)
             {
                 while (dr.Read())
