@@ -32,7 +32,7 @@ namespace Drarara.Administrativo.BusinessObject
 
         public String ConvertirAXml()
         {
-            return objGeneralBOMetodos.Serializar(this);
+            return (objGeneralBOMetodos ?? new GeneralBOMetodos()).Serializar(this);
         }
 
         #region Manejo de Propiedades para la clase General
