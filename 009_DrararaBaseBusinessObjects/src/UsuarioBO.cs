@@ -128,9 +128,7 @@ namespace Drarara.Base.BusinessObjects
                 // it.
                 if (_pkCodUsuario == value.TrimEnd()) return;
                 _pkCodUsuario = value.TrimEnd();
-                // The event name here is "Pk_CodUsuario", not the property name. Listeners that
-                // bind by property name will not match it.
-                OnPropertyChanged(new PropertyChangedEventArgs("Pk_CodUsuario"));
+                OnPropertyChanged(new PropertyChangedEventArgs("Pk_Cod_Usuario"));
             }
         }
 
@@ -362,9 +360,7 @@ namespace Drarara.Base.BusinessObjects
             {
                 if (_accesoTodasEmpresaAdmi == value) return;
                 _accesoTodasEmpresaAdmi = value;
-                // The event reports the column name "Acceso_Todas_Empresa_admi" instead of the
-                // property name, so property-name bindings will not refresh.
-                OnPropertyChanged(new PropertyChangedEventArgs("Acceso_Todas_Empresa_admi"));
+                OnPropertyChanged(new PropertyChangedEventArgs("AccesoTodasEmpresaAdmi"));
             }
         }
 

@@ -60,7 +60,7 @@ namespace Drarara.Nomina.BusinessObject
                 if (pk_cod_usuario != value.TrimEnd())
                 {
                     pk_cod_usuario = value.TrimEnd();
-                    OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Pk_CodUsuario"));
+                    OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Pk_Cod_Usuario"));
                 }
             }
         }
@@ -369,7 +369,7 @@ namespace Drarara.Nomina.BusinessObject
                 if (acceso_todas_empresa != value)
                 {
                     acceso_todas_empresa = value;
-                    OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Control_empresa"));
+                    OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Acceso_Todas_empresa"));
                 }
             }
         }
