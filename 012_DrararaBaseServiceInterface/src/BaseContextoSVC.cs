@@ -87,7 +87,7 @@ namespace Drarara.Base.ServiceInterface
         {
             try
             {
-                Monitor.Enter(tokenBO);
+                Monitor.Enter(Aplicacion.Invocar().CacheUsuario);
                 if (Aplicacion.Invocar().CacheUsuario.ContainsKey(tokenBO.Usuario.Pk_Cod_Usuario.Trim()))
                 {
                     if (Aplicacion.Invocar().CacheUsuario[tokenBO.Usuario.Pk_Cod_Usuario.Trim()].Pk_Password.Trim()
@@ -112,7 +112,7 @@ namespace Drarara.Base.ServiceInterface
             }
             finally
             {
-                Monitor.Exit(tokenBO);
+                Monitor.Exit(Aplicacion.Invocar().CacheUsuario);
             }
         }
 
