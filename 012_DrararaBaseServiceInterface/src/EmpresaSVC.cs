@@ -14,7 +14,7 @@ using static Drarara.Base.DefinicionBO.AuxiliarDefinicionBOBase;
 
 namespace Drarara.Base.ServiceInterface
 {
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall, IncludeExceptionDetailInFaults = true)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall, IncludeExceptionDetailInFaults = false)]
     public class EmpresaSVC : BaseSVC<IEmpresaBO, IPKEmpresaBO, EmpresaRA>, IEmpresaSC 
     {
         protected override void ValoresPorDefectoInt()
