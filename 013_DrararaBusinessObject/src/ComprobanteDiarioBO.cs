@@ -154,9 +154,9 @@ namespace Drarara.BusinessObject
             get { return this.Pk_Fecha_Emision.Month; }
             set
             {
-                // The current day is kept. For example, moving day 31 to month 4 throws
-                // ArgumentOutOfRangeException.
-                this.Pk_Fecha_Emision = new DateTime(this.Pk_Anho, value, this.Pk_Dia);
+                // The current day is kept, up to the last day of the month. For example, day 31
+                // moved to month 4 becomes day 30.
+                this.Pk_Fecha_Emision = new DateTime(this.Pk_Anho, value, Math.Min(this.Pk_Dia, DateTime.DaysInMonth(this.Pk_Anho, value)));
             }
         }
 

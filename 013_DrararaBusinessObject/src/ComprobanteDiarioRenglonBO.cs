@@ -65,7 +65,7 @@ namespace Drarara.BusinessObject
         public int Pk_Mes
         {
             get { return pk_fecha_emision.Month; }
-            set { pk_fecha_emision = new DateTime(Pk_Anho, value, Pk_Dia); }
+            set { pk_fecha_emision = new DateTime(Pk_Anho, value, Math.Min(Pk_Dia, DateTime.DaysInMonth(Pk_Anho, value))); }
         }
 
         [DatabaseColumn("AnhoOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = Update | Delete)]

@@ -65,9 +65,8 @@ namespace Drarara.BusinessObject
 
         /// <summary>
         /// Setting the day, month or year rebuilds the date from the other two parts. If the date
-        /// holds day 31 and Pk_Mes is set to 2, the rebuild throws ArgumentOutOfRangeException. In
-        /// that case set the day first, or assign Pk_Fecha_Emision whole. These setters write the
-        /// field directly and raise no change notification.
+        /// holds day 31 and Pk_Mes is set to 2, the day becomes the last day of February. These
+        /// setters write the field directly and raise no change notification.
         /// </summary>
         public int Pk_Dia
         {
@@ -84,7 +83,7 @@ namespace Drarara.BusinessObject
         public int Pk_Mes
         {
             get { return Pk_Fecha_Emision.Month; }
-            set { pk_fecha_emision = new DateTime(Pk_Anho, value, Pk_Dia); }
+            set { pk_fecha_emision = new DateTime(Pk_Anho, value, Math.Min(Pk_Dia, DateTime.DaysInMonth(Pk_Anho, value))); }
         }
 
         [DatabaseColumnAttribute("AnhoOri", ColumnDomain.Integer, IsPk = true, GetObjectOld = true, CRUD = Update | Delete),

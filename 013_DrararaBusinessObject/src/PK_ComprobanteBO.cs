@@ -98,9 +98,9 @@ namespace Drarara.BusinessObject
       }
       set
       {
-        // Keeps the current day, so a move to a shorter month throws. For example, day 31 with
-        // value 4 throws. When setting all three parts, set Pk_Dia last.
-        this.Pk_Fecha_Emision = new DateTime(this.Pk_Anho , value , this.Pk_Dia);
+        // Keeps the current day, up to the last day of the month. For example, day 31 with
+        // value 4 gives day 30. When setting all three parts, set Pk_Dia last.
+        this.Pk_Fecha_Emision = new DateTime(this.Pk_Anho , value , Math.Min(this.Pk_Dia, DateTime.DaysInMonth(this.Pk_Anho, value)));
       }
     }
 

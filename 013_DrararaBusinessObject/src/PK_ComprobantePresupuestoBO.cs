@@ -60,8 +60,8 @@ namespace Drarara.BusinessObject
         public Int32 Pk_Mes
         {
             get { return Pk_Fecha_Emision.Month; }
-            // Keeps the current day, so moving from day 31 to month 4 throws. Lower the day first.
-            set { Pk_Fecha_Emision = new DateTime(Pk_Anho, value , Pk_Dia); }
+            // Keeps the current day, up to the last day of the month: day 31 moved to month 4 gives 30.
+            set { Pk_Fecha_Emision = new DateTime(Pk_Anho, value , Math.Min(Pk_Dia, DateTime.DaysInMonth(Pk_Anho, value))); }
         }
 
         [DatabaseColumn("CampoClave1", ColumnDomain.Integer, IsPk = true, CRUD = Read | Find)]
@@ -70,7 +70,7 @@ namespace Drarara.BusinessObject
         public Int32 Pk_Anho
         {
             get { return Pk_Fecha_Emision.Year; }
-            // Same rule: from 29 February of a leap year, setting a non-leap year throws.
+            // The day is kept as is: from 29 February of a leap year, setting a non-leap year throws.
             set { Pk_Fecha_Emision = new DateTime(value, Pk_Mes, Pk_Dia); }
         }
 
