@@ -165,8 +165,8 @@ namespace Drarara.BusinessObject
       try
       {
         this.IniServicios();
-        // Sends the XML of this instance.
-        objEtiquetaServicios.ActualizarIdiomaEtiqueta(ConvertirAXml());
+        // Sends the XML of the given label.
+        objEtiquetaServicios.ActualizarIdiomaEtiqueta(objeto.ConvertirAXml());
       }
       catch (SoapException exp)
       {
