@@ -546,12 +546,11 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                // Trim is called on value, so null must not be passed. The comparison uses the
-                // trimmed text, so a change in padding only neither stores anything nor raises an
-                // event.
-                if (objRecibo.Campo1 != value.Trim())
+                // A null value is stored as null. The comparison uses the trimmed text, so a
+                // change in padding only neither stores anything nor raises an event.
+                if (objRecibo.Campo1 != (value == null ? null : value.Trim()))
                 {
-                    objRecibo.Campo1 = value.Trim();
+                    objRecibo.Campo1 = (value == null ? null : value.Trim());
 
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo1"));
                 }
@@ -567,9 +566,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objRecibo.Campo2 != value.Trim())
+                if (objRecibo.Campo2 != (value == null ? null : value.Trim()))
                 {
-                    objRecibo.Campo2 = value.Trim();
+                    objRecibo.Campo2 = (value == null ? null : value.Trim());
 
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo2"));
                 }
@@ -585,9 +584,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objRecibo.Campo3 != value.Trim())
+                if (objRecibo.Campo3 != (value == null ? null : value.Trim()))
                 {
-                    objRecibo.Campo3 = value.Trim();
+                    objRecibo.Campo3 = (value == null ? null : value.Trim());
 
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo3"));
                 }
@@ -603,9 +602,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objRecibo.Campo4 != value.Trim())
+                if (objRecibo.Campo4 != (value == null ? null : value.Trim()))
                 {
-                    objRecibo.Campo4 = value.Trim();
+                    objRecibo.Campo4 = (value == null ? null : value.Trim());
 
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo4"));
                 }
@@ -621,9 +620,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objRecibo.Campo5 != value.Trim())
+                if (objRecibo.Campo5 != (value == null ? null : value.Trim()))
                 {
-                    objRecibo.Campo5 = value.Trim();
+                    objRecibo.Campo5 = (value == null ? null : value.Trim());
 
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo5"));
                 }
@@ -639,9 +638,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objRecibo.Campo6 != value.Trim())
+                if (objRecibo.Campo6 != (value == null ? null : value.Trim()))
                 {
-                    objRecibo.Campo6 = value.Trim();
+                    objRecibo.Campo6 = (value == null ? null : value.Trim());
 
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo6"));
                 }
@@ -657,9 +656,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objRecibo.Campo7 != value.Trim())
+                if (objRecibo.Campo7 != (value == null ? null : value.Trim()))
                 {
-                    objRecibo.Campo7 = value.Trim();
+                    objRecibo.Campo7 = (value == null ? null : value.Trim());
 
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo7"));
                 }
@@ -675,9 +674,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objRecibo.Campo8 != value.Trim())
+                if (objRecibo.Campo8 != (value == null ? null : value.Trim()))
                 {
-                    objRecibo.Campo8 = value.Trim();
+                    objRecibo.Campo8 = (value == null ? null : value.Trim());
 
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo8"));
                 }

@@ -1725,12 +1725,11 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                // value.Trim() throws NullReferenceException on null, so Campo1 to Campo8 need a
-                // non-null string. The comparison uses the trimmed text. With "abc" stored,
-                // setting " abc " stores nothing and raises nothing.
-                if (objTrabajador.Campo1 != value.Trim())
+                // Campo1 to Campo8 store null as null. The comparison uses the trimmed text. With
+                // "abc" stored, setting " abc " stores nothing and raises nothing.
+                if (objTrabajador.Campo1 != (value == null ? null : value.Trim()))
                 {
-                    objTrabajador.Campo1 = value.Trim();
+                    objTrabajador.Campo1 = (value == null ? null : value.Trim());
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo1"));
                 }
             }
@@ -1745,9 +1744,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objTrabajador.Campo2 != value.Trim())
+                if (objTrabajador.Campo2 != (value == null ? null : value.Trim()))
                 {
-                    objTrabajador.Campo2 = value.Trim();
+                    objTrabajador.Campo2 = (value == null ? null : value.Trim());
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo2"));
                 }
             }
@@ -1762,9 +1761,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objTrabajador.Campo3 != value.Trim())
+                if (objTrabajador.Campo3 != (value == null ? null : value.Trim()))
                 {
-                    objTrabajador.Campo3 = value.Trim();
+                    objTrabajador.Campo3 = (value == null ? null : value.Trim());
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo3"));
                 }
             }
@@ -1779,9 +1778,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objTrabajador.Campo4 != value.Trim())
+                if (objTrabajador.Campo4 != (value == null ? null : value.Trim()))
                 {
-                    objTrabajador.Campo4 = value.Trim();
+                    objTrabajador.Campo4 = (value == null ? null : value.Trim());
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo4"));
                 }
             }
@@ -1796,9 +1795,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objTrabajador.Campo5 != value.Trim())
+                if (objTrabajador.Campo5 != (value == null ? null : value.Trim()))
                 {
-                    objTrabajador.Campo5 = value.Trim();
+                    objTrabajador.Campo5 = (value == null ? null : value.Trim());
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo5"));
                 }
             }
@@ -1813,9 +1812,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objTrabajador.Campo6 != value.Trim())
+                if (objTrabajador.Campo6 != (value == null ? null : value.Trim()))
                 {
-                    objTrabajador.Campo6 = value.Trim();
+                    objTrabajador.Campo6 = (value == null ? null : value.Trim());
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo6"));
                 }
             }
@@ -1830,9 +1829,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objTrabajador.Campo7 != value.Trim())
+                if (objTrabajador.Campo7 != (value == null ? null : value.Trim()))
                 {
-                    objTrabajador.Campo7 = value.Trim();
+                    objTrabajador.Campo7 = (value == null ? null : value.Trim());
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo7"));
                 }
             }
@@ -1847,9 +1846,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objTrabajador.Campo8 != value.Trim())
+                if (objTrabajador.Campo8 != (value == null ? null : value.Trim()))
                 {
-                    objTrabajador.Campo8 = value.Trim();
+                    objTrabajador.Campo8 = (value == null ? null : value.Trim());
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo8"));
                 }
             }
