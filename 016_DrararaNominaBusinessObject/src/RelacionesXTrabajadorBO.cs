@@ -421,14 +421,15 @@ namespace Drarara.Nomina.BusinessObject
 
         /// <summary>
         /// On the first removal since the last reset, the list is copied into Original before it is
-        /// cleared. The copy is made whether or not an addition was already recorded.
+        /// cleared, unless an addition already took the copy.
         /// </summary>
         public void VaciarListaCampoTrabajador()
         {
             if (!HayEliminadasRelCampoTrabajador)
             {
                 HayEliminadasRelCampoTrabajador = true;
-                Original.RelacionesCampoTrabajador = new List<CampoTrabajadorRenglonBO>(RelacionesCampoTrabajador);
+                if (!HayNuevasRelCampoTrabajador)
+                    Original.RelacionesCampoTrabajador = new List<CampoTrabajadorRenglonBO>(RelacionesCampoTrabajador);
             }
             lstCampoTrabajador.Clear();
         }
@@ -441,7 +442,8 @@ namespace Drarara.Nomina.BusinessObject
             if (!HayEliminadasRelConceptoTrabajador)
             {
                 HayEliminadasRelConceptoTrabajador = true;
-                Original.RelacionesConceptoTrabajador = new List<ConceptoTrabajadorBO>(RelacionesConceptoTrabajador);
+                if (!HayNuevasRelConceptoTrabajador)
+                    Original.RelacionesConceptoTrabajador = new List<ConceptoTrabajadorBO>(RelacionesConceptoTrabajador);
             }
             lstConceptoTrabajador.Clear();
         }
@@ -454,7 +456,8 @@ namespace Drarara.Nomina.BusinessObject
             if (!HayEliminadasRelGrupoTrabajador)
             {
                 HayEliminadasRelGrupoTrabajador = true;
-                Original.RelacionesGrupoTrabajador = new List<TrabajadorGrupoBO>(RelacionesGrupoTrabajador);
+                if (!HayNuevasRelGrupoTrabajador)
+                    Original.RelacionesGrupoTrabajador = new List<TrabajadorGrupoBO>(RelacionesGrupoTrabajador);
             }
             lstGrupoTrabajador.Clear();
         }
