@@ -228,6 +228,15 @@ namespace Drarara.Tests
         }
 
         [Fact]
+        public void ParametrosQueNoSeGuardanConservanSusClaves()
+        {
+            var parametros = new ParametrosEmpresaBO { Password = "clave", Password_Admin = "admin" };
+            Assert.ThrowsAny<Exception>(() => ProfitPlusBOR.Actualizar<ParametrosEmpresaBO, DataBaseBO>(parametros, new DrararaTokenBO()));
+            Assert.Equal("clave", parametros.Password);
+            Assert.Equal("admin", parametros.Password_Admin);
+        }
+
+        [Fact]
         public void CargoEsDocumentoConSusSueldos()
         {
             var cargo = new CargoBO { Pk_Co_Cargo = "GER" };

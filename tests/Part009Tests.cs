@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Reflection;
 using System.ServiceModel;
 using Drarara.Base.BusinessObjects;
@@ -94,6 +95,33 @@ namespace Drarara.Tests
 
             string texto = new string('x', 5000);
             Assert.Equal(texto, aux.DeserializarStr<string>(aux.SerializarAStr(texto)));
+
+            // A token that came in as a package goes on as one again.
+            var token = aux.Deserializar<DrararaTokenBO>(new DrararaTokenBO { VersionAplicacion = "8.0.0.0" }.ConvertirAPaquete());
+            Assert.Equal("8.0.0.0", aux.Deserializar<DrararaTokenBO>(token.ConvertirAPaquete()).VersionAplicacion);
+        }
+
+        [Fact]
+        public void PaqueteConImagenesDevuelveCadaImagenEnSuColumna()
+        {
+            // The package Serializar falls back to when a table with images does not fit in memory.
+            var ds = new DataSet();
+            DataTable t = ds.Tables.Add("t");
+            t.Columns.Add("id", typeof(int));
+            t.Columns.Add("picture", typeof(byte[]));
+            t.Columns.Add("picture1", typeof(byte[]));
+            t.Rows.Add(1, new byte[] { 1 }, new byte[] { 2 });
+            t.Rows.Add(2, DBNull.Value, new byte[] { 3 });
+
+            var aux = new AuxiliarBaseBO();
+            var paquete = (object[])typeof(AuxiliarBaseBO).GetMethod("SerializarImg", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(aux, new object[] { ds });
+            DataTable copia = aux.Deserializar<DataSet>(paquete).Tables[0];
+
+            Assert.Equal(2, copia.Rows.Count);
+            Assert.Equal(new byte[] { 1 }, copia.Rows[0]["picture"]);
+            Assert.Equal(new byte[] { 2 }, copia.Rows[0]["picture1"]);
+            Assert.Equal(DBNull.Value, copia.Rows[1]["picture"]);
+            Assert.Equal(new byte[] { 3 }, copia.Rows[1]["picture1"]);
         }
     }
 }

@@ -67,6 +67,23 @@ namespace Drarara.Tests
         }
 
         [Fact]
+        public void CambiarElMesLlevaElDiaAlUltimoDelMes()
+        {
+            var presupuesto = new ComprobantePresupuestoBO { Pk_Fecha_Emision = new DateTime(2026, 1, 31) };
+            presupuesto.Pk_Mes = 2;
+            Assert.Equal(new DateTime(2026, 2, 28), presupuesto.Pk_Fecha_Emision);
+        }
+
+        [Fact]
+        public void ValoresPorDefectoVaciaLosTotalesDeLaPlanilla()
+        {
+            var planilla = new PFiscalEPJ28BO { Credi_ejer = 500m, Total_imp_pagar_desp_comp = 120m };
+            planilla.ValoresPorDefecto();
+            Assert.Null(planilla.Credi_ejer);
+            Assert.Null(planilla.Total_imp_pagar_desp_comp);
+        }
+
+        [Fact]
         public void RenglonSinCuentaNoEsValido()
         {
             var renglon = new ComprobanteDiarioRenglonBO();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Reflection;
 using Drarara.Nomina.BusinessObject;
@@ -89,6 +90,32 @@ namespace Drarara.Tests
 
             calendario.CalcularDiasHorasAsignadas(new DateTime(2024, 3, 1), new DateTime(2024, 3, 15));
             Assert.Equal(14m, calendario.DiasLaborables);
+
+            calendario.CalcularDiasHorasAsignadas(new DateTime(2024, 3, 2), new DateTime(2024, 3, 15));
+            Assert.Equal(14m, calendario.DiasLaborables);
+        }
+
+        [Fact]
+        public void ContabilizacionLlevaHastaAlFinDelMesDeDesde()
+        {
+            ContabilizacionBO contabilizacion = new ContabilizacionBO();
+            contabilizacion.Desde = new DateTime(2024, 1, 31);
+            Assert.Equal(new DateTime(2024, 1, 31), contabilizacion.Hasta);
+        }
+
+        [Fact]
+        public void TransferenciaDeBeneficiosNumeraLosChequesEnOrden()
+        {
+            TransferirAlAdminBO transferencia = new TransferirAlAdminBO();
+            transferencia.Tipo_Transf = 1;
+            transferencia.ConseId01 = "1000";
+            transferencia.ConseNu01 = 3;
+            transferencia.BeneficioSocial = new List<GenBeneficioSocialRenglonesBO>();
+            for (int i = 0; i < 3; i++)
+                transferencia.BeneficioSocial.Add(new GenBeneficioSocialRenglonesBO { Forma_Pag = "CH" });
+
+            var ordenes = transferencia.ObtenerTransferirNominaAlAdmin(transferencia).OrdenesDePago;
+            Assert.Equal(new[] { "1000", "1001", "1002" }, ordenes.ConvertAll(o => o.Cheq_Num).ToArray());
         }
 
         [Fact]
