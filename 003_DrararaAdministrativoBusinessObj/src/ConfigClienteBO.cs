@@ -78,11 +78,11 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// This overload copies its values from the given key object. It does not run the default
-        /// initialisation above, so the trimming setters will throw on their first assignment
-        /// unless that copy has set their fields.
+        /// This overload first runs the default initialisation above, then copies its values from
+        /// the given key object.
         /// </summary>
         public ConfigClienteBO(IPKConfigMovBancoBO objPk_ConfigClienteBO)
+            : this()
         {
             ActualizarObjetoBaseDesdeObjeto(objPk_ConfigClienteBO);
         }

@@ -63,10 +63,10 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// This overload leaves every field at its default, so strings are null and Tasa is 0
-        /// rather than 1; reading Cost_Unit_Om before setting Tasa divides by zero.
+        /// This overload applies the defaults of the parameterless constructor, Tasa = 1 among them.
         /// </summary>
         public ResInventarioRenglonBO(IPKResInventarioBO objPk_TransladoBO)
+            : this()
         {
 
         }

@@ -67,6 +67,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         public TrasladoBO(IPKTrasladoBO objPk_TrasladoBO)
+            : this()
         {
         }
 

@@ -47,6 +47,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         public TrasladoRenglonBO(IPKTrasladoBO objPk_TransladoBO)
+            : this()
         {
  
         }
