@@ -165,9 +165,10 @@ namespace Drarara.Administrativo.BusinessObjects
 				property.SetValue(this, info.GetValue(property.Name, property.PropertyType), null);
 			}
 
-			// Rows are restored after the scalar properties; "lista" may come back null when the
-			// object was serialized with no rows.
-			Renglones.Lista = (List<ICostoHistoricoEntradaBO>)info.GetValue("lista", typeof(List<ICostoHistoricoEntradaBO>));
+			// Rows are restored after the scalar properties; "lista" holds null when the object was
+			// serialized with no rows, which is restored as an empty list.
+			Renglones.Lista = (List<ICostoHistoricoEntradaBO>)info.GetValue("lista", typeof(List<ICostoHistoricoEntradaBO>))
+			                  ?? new List<ICostoHistoricoEntradaBO>();
 			// GetValue on a missing key throws rather than returning null, so this check only
 			// guards a stored null value.
 			if (info.GetValue("listacambio", typeof(bool)) != null)

@@ -365,9 +365,10 @@ namespace Drarara.Administrativo.BusinessObjects
                 if (p.CanWrite)
                     p.SetValue(this, info.GetValue(p.Name, p.PropertyType), null);
 
-            // When the document had no rows, "lista" was written as null, so Lista is restored as
-            // null rather than an empty list.
-            Renglones.Lista = (List<IGiroCompraRenglonBO>)info.GetValue("lista", typeof(List<IGiroCompraRenglonBO>));
+            // When the document had no rows, "lista" was written as null, and Lista is restored as
+            // an empty list.
+            Renglones.Lista = (List<IGiroCompraRenglonBO>)info.GetValue("lista", typeof(List<IGiroCompraRenglonBO>))
+                              ?? new List<IGiroCompraRenglonBO>();
             if (info.GetValue("listacambio", typeof(Boolean)) != null)
                 Renglones.ListaCambio = (Boolean)info.GetValue("listacambio", typeof(Boolean));
 

@@ -423,7 +423,8 @@ namespace Drarara.Administrativo.BusinessObjects
                     propiedad.SetValue(this, info.GetValue(propiedad.Name, propiedad.PropertyType), null);
 
             //Lista
-            Renglones.Lista = (System.Collections.Generic.List<IGiroVentaRenglonBO>) info.GetValue("lista", typeof (System.Collections.Generic.List<IGiroVentaRenglonBO>));
+            Renglones.Lista = (System.Collections.Generic.List<IGiroVentaRenglonBO>) info.GetValue("lista", typeof (System.Collections.Generic.List<IGiroVentaRenglonBO>))
+                              ?? new System.Collections.Generic.List<IGiroVentaRenglonBO>();
             if (info.GetValue("listacambio", typeof(bool)) != null)
                 Renglones.ListaCambio = (bool)info.GetValue("listacambio", typeof(bool));
 

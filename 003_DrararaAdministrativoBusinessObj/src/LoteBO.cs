@@ -145,9 +145,10 @@ namespace Drarara.Administrativo.BusinessObjects
             foreach (PropertyInfo p in _propiedades.Where(p => p.Name != "Renglones" && p.Name != "RenglonesEliminados"))
                 p.SetValue(this, info.GetValue(p.Name, p.PropertyType), null);
 
-            // When the object was saved with no line items, the stored value is null, so the list
-            // is set to null.
-            Renglones.Lista = (List<ILoteRenglonBO>)info.GetValue("lista", typeof(List<ILoteRenglonBO>));
+            // When the object was saved with no line items, the stored value is null, and the list
+            // is set to an empty list.
+            Renglones.Lista = (List<ILoteRenglonBO>)info.GetValue("lista", typeof(List<ILoteRenglonBO>))
+                              ?? new List<ILoteRenglonBO>();
             // The null check allows data whose change flag was stored as null, which is what
             // happens when the list was empty.
             if (info.GetValue("listacambio", typeof(bool)) != null)

@@ -156,9 +156,10 @@ namespace Drarara.Administrativo.BusinessObjects
             foreach (
                var prop in
                    _propiedades.Where(p => p.Name != "Renglones" && p.Name != "RenglonesEliminados")) prop.SetValue(this, info.GetValue(prop.Name, prop.PropertyType), null);
-            // "lista" is always written, but it holds null when the object had no lines, so the
-            // restored Lista can be null.
-            this.Renglones.Lista = (List<ISerialesRenglonBO>)info.GetValue("lista", typeof(List<ISerialesRenglonBO>));
+            // "lista" is always written, but it holds null when the object had no lines, which is
+            // restored as an empty list.
+            this.Renglones.Lista = (List<ISerialesRenglonBO>)info.GetValue("lista", typeof(List<ISerialesRenglonBO>))
+                                   ?? new List<ISerialesRenglonBO>();
 
             // "listacambio" is written as null when there were no lines. The flag is only copied
             // when a value was stored, which avoids unboxing null into bool.

@@ -83,8 +83,9 @@ namespace Drarara.Administrativo.BusinessObjects
                     prop.SetValue(this, info.GetValue(prop.Name, prop.PropertyType), null);
             }
             // "lista" may have been stored as null when there were no rows, in which case the list
-            // is set to null.
-            base.Renglones.Lista = (System.Collections.Generic.List<IUnidadArticuloFachadaRenglonBO>)info.GetValue("lista", typeof(System.Collections.Generic.List<IUnidadArticuloFachadaRenglonBO>));
+            // is set to an empty list.
+            base.Renglones.Lista = (System.Collections.Generic.List<IUnidadArticuloFachadaRenglonBO>)info.GetValue("lista", typeof(System.Collections.Generic.List<IUnidadArticuloFachadaRenglonBO>))
+                                   ?? new System.Collections.Generic.List<IUnidadArticuloFachadaRenglonBO>();
             // "listacambio" is stored as null when "lista" is empty. Casting a null to bool would
             // throw, hence this check.
             if (info.GetValue("listacambio", typeof (bool)) != null)
