@@ -124,7 +124,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 _descrip = value;
                 if (_eventRenglonCambio != null)
                     RenglonCambio(new System.ComponentModel.PropertyChangedEventArgs("Renglones"));
-                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Descrip"));
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Comentario"));
             }
         }
 
