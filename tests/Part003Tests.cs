@@ -231,6 +231,86 @@ namespace Drarara.Tests
         }
 
         [Fact]
+        public void TotalesDelDepositoAlQuitarRenglones()
+        {
+            var deposito = new DepositoBancoBO { Total_Efec = 50m };
+            var tarjeta = new DepositoBancoRenglonBO { Forma_Pag = "TJ", Monto = 100m, Comision = 2m, Impuesto = 1m };
+            var cheque = new DepositoBancoRenglonBO { Forma_Pag = "CH", Monto = 40m };
+            deposito.AgregarListaRenglones(tarjeta);
+            deposito.AgregarListaRenglones(cheque);
+            Assert.Equal(97m, deposito.Total_Tarj);
+            Assert.Equal(187m, deposito.Total_Deposito);
+
+            // Clearing the card line takes off what was added for it: the net, the commission and the tax.
+            tarjeta.Monto = 0m;
+            Assert.Equal(0m, deposito.Total_Tarj);
+            Assert.Equal(0m, deposito.Total_Comision);
+            Assert.Equal(0m, deposito.Total_Impuesto);
+            deposito.EliminarListaRenglones(cheque);
+            Assert.Equal(50m, deposito.Total_Deposito);
+        }
+
+        [Fact]
+        public void ImpuestosDelDocumentoSeConservan()
+        {
+            var venta = new DocumentoVentaBO { Tasa = 2m };
+            venta.Monto_Imp = 152m;
+            venta.Monto_Imp = 160m;
+            Assert.Equal(80m, venta.Monto_Imp_OM);
+
+            // The data layer loads with notifications off; the second and third tax still arrive.
+            var compra = new DocumentoCompraBO { Desactivar_OnPropertyChanged = true };
+            compra.Monto_Imp2 = 12m;
+            compra.Monto_Imp3 = 3m;
+            venta.Desactivar_OnPropertyChanged = true;
+            venta.Monto_Imp2 = 12m;
+            Assert.Equal(new[] { 12m, 3m, 12m }, new[] { compra.Monto_Imp2, compra.Monto_Imp3, venta.Monto_Imp2 });
+        }
+
+        [Fact]
+        public void SaldoDelRenglonDeCobroSobreviveLaCopia()
+        {
+            var renglon = new CobroTPRenglonABO { Mont_Doc = 100m, Saldo = 40m };
+            Assert.Equal(40m, ((CobroTPRenglonABO)renglon.Clonar()).Saldo);
+        }
+
+        [Fact]
+        public void RetencionDeLaOrdenDePagoSigueALosRenglones()
+        {
+            var orden = new OrdenPagoBO();
+            var debito = new OrdenPagoRenglonBO { Monto_D = 100m, Monto_Reten = 10m };
+            var otro = new OrdenPagoRenglonBO { Monto_D = 50m };
+            orden.AgregarListaRenglones(debito);
+            orden.AgregarListaRenglones(otro);
+            Assert.Equal(140m, orden.Total_MontoReten);
+
+            otro.Monto_D = 80m;
+            Assert.Equal(170m, orden.Total_MontoReten);
+
+            orden.EliminarListaRenglones(debito);
+            Assert.Equal(80m, orden.Total_Monto);
+            Assert.Equal(80m, orden.Total_MontoReten);
+        }
+
+        [Fact]
+        public void MovimientoBancarioCargadoPorSuLlaveAceptaLaFecha()
+        {
+            var movimiento = new MovimientoBancoBO(new PKMovimientoBancoBO { Pk_Mov_Num = "M-1" });
+            var fecha = new DateTime(2024, 5, 6);
+            movimiento.Fecha = fecha;
+            Assert.Equal(fecha, movimiento.Fecha_Che);
+        }
+
+        [Fact]
+        public void ProgramacionDePagoGuardaLaMarcaDePagar()
+        {
+            var orden = new ProgramacionPagoOrdenPagoBO();
+            orden.CheckPagar = true;
+            Assert.Equal(1, orden.Pagar);
+            Assert.True(orden.CheckPagar);
+        }
+
+        [Fact]
         public void SucursalesYMultimonedaSeApaganEnLasLicenciasMenores()
         {
             var parametros = new ParametrosEmpresaBO { V_Maneja_Sucursales = true, I_Multiple_Moneda = true };
