@@ -68,10 +68,10 @@ namespace Drarara.Administrativo.BusinessObjects
                     // is long. For example, with a definition 30 characters long and a query 12
                     // characters long, the substring starts at index 18. If the query is longer
                     // than the definition, the start index is negative and Substring throws.
-                    int leftringth = col_XtDat.Length;
+                    int inicio_cadena = col_XtDat.Length;
                     int longitud_cadena = this.consSelDatEx.Length;
-                    leftringth = leftringth - longitud_cadena;
-                    col_XtDat = col_XtDat.Substring(leftringth, longitud_cadena);
+                    inicio_cadena = inicio_cadena - longitud_cadena;
+                    col_XtDat = col_XtDat.Substring(inicio_cadena, longitud_cadena);
                     // When more than four characters remain, the last one is dropped.
                     if (col_XtDat.Length > 4)
                     {

@@ -1,4 +1,0 @@
-namespace Drarara.Nomina.BusinessObject.TarifaISRLServices {
-    using System.Xml.Serialization;
-    using System.Web.Services.Protocols;
-}
