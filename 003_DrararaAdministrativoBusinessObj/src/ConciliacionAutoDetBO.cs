@@ -75,7 +75,7 @@ namespace Drarara.Administrativo.BusinessObjects
         {
           for (int i = 0; i < Renglones.Lista.Count; i++)
           {
-            IConciliacionDetRenglonBO renglon = (IConciliacionDetRenglonBO)Renglones.Lista[i];
+            IConciliacionDetRenglonBO renglon = Renglones.Lista[i];
             ArmarEventosAlAgregarListaRenglones(renglon);
           }
         }

@@ -312,7 +312,7 @@ namespace Drarara.Administrativo.BusinessObjects
                     IDetalleOrdenPagoRenglonBO dato;
                     for (int i = 0; i < this.Renglones.Lista.Count; i++)
                     {
-                        dato = (IDetalleOrdenPagoRenglonBO)this.Renglones.Lista[i];
+                        dato = this.Renglones.Lista[i];
                         // The single-argument overload is called, so whether totals are
                         // recalculated depends on the base class default.
                         this.ArmarEventosAlAgregarListaRenglones(dato);

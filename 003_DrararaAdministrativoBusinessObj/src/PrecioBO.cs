@@ -211,7 +211,7 @@ namespace Drarara.Administrativo.BusinessObjects
                     int i;
                     for (i = 0; i < Renglones.Lista.Count; i++)
                     {
-                        IPrecioRenglonBO objRenglon = (IPrecioRenglonBO)Renglones.Lista[i];
+                        IPrecioRenglonBO objRenglon = Renglones.Lista[i];
 
                         //En el deserializado al igual que onpropertychanged se tiene que llamar a los eventos, si se quita la funcion se cae la aplicaicon
                         ArmarEventosAlAgregarListaRenglones(objRenglon);
