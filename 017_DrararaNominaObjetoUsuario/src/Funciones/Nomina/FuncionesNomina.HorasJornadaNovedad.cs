@@ -12,7 +12,7 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
 		#region Metodos Públicos
 
 		/// <summary>
-		/// Horas de la jornada por tipo de turno y novedad entre dos fechas dadas [tarea:282454]
+		/// Horas de la jornada por tipo de turno y novedad entre dos fechas dadas
 		/// </summary>
 		/// <param name="tfecini">Fecha inicial.</param>
 		/// <param name="tfecfin">Fecha Final.</param>
@@ -37,7 +37,6 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
 			// local and reused for every day in the range.
 			decimal horasDiurnas = _horasDiurnas;
 			
-			myMetodo = new StringBuilder();
 			// The calendar row is chosen once, from the start date and the employee. Every day in
 			// the range is then measured against that same row, and only its first row is read. If
 			// the employee's calendar changes partway through the range, the later days still use

@@ -37,15 +37,13 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
             NumberFormatInfo formato = new NumberFormatInfo();
             formato.NumberDecimalSeparator = ".";
 
-            // The cast to decimal below assumes this always returns a boxed decimal; any other
-            // type throws InvalidCastException.
-            object interesCalculado = CalcularIntereses(false);
+            decimal interesCalculado = CalcularIntereses(false);
 
             // Loans with tip_inte = 1 take their interest as a percentage of each row's monto. All
             // other loans add the single value from CalcularIntereses to every summed row. The "."
             // separator keeps that value valid as an SQL literal whatever the current culture is.
             cadenaSql.Append(" SELECT   sum(isnull(monto,0)+" +
-                                 "       case           when tip_inte=1 then isnull(monto*interes/100,0)           else " + ((decimal)interesCalculado).ToString(formato) + " end" +
+                                 "       case           when tip_inte=1 then isnull(monto*interes/100,0)           else " + interesCalculado.ToString(formato) + " end" +
                             " - isnull(abonado+abono1+abono2+abono3+abono4+abono5,0)) as pendiente " +
                             " FROM SNPRESTA WHERE status = 0 And cod_emp = '"
                             + EscaparSql(objTrabajador.Pk_Cod_Emp) + "' and co_presta = "
@@ -136,7 +134,7 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
             // value is simply payment·n.
             if (interesMensual == 0)
                 return payment * periodos;
-            return Convert.ToDecimal(payment * Convert.ToDecimal((((Math.Pow(Convert.ToDouble(1 + interesMensual), Convert.ToDouble(periodos))) - 1) / Convert.ToDouble(interesMensual))));
+            return payment * Convert.ToDecimal((((Math.Pow(Convert.ToDouble(1 + interesMensual), Convert.ToDouble(periodos))) - 1) / Convert.ToDouble(interesMensual)));
         }
 
         public decimal Pv(decimal payment, decimal interesMensual, int totalPagos)
@@ -145,7 +143,7 @@ namespace Drarara.Nomina.Objeto.Usuario.Funciones.Nomina
             // is handled the same way as in Fv.
             if (interesMensual == 0)
                 return payment * totalPagos;
-            return Convert.ToDecimal(payment * Convert.ToDecimal((((1 - (Math.Pow(Convert.ToDouble(1 + interesMensual), Convert.ToDouble(-totalPagos)))) / Convert.ToDouble(interesMensual)))));
+            return payment * Convert.ToDecimal((((1 - (Math.Pow(Convert.ToDouble(1 + interesMensual), Convert.ToDouble(-totalPagos)))) / Convert.ToDouble(interesMensual))));
         }
 
         public decimal actualizar_control_prestamo(bool pIncrementar)
