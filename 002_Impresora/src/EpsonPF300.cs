@@ -291,8 +291,7 @@ namespace Impresora
                 if (lc % 50 == 0)
                 {
                     string lcadena;
-                    string prueba = string.Empty;
-                    prueba = linea.Substring(i, (linea.Length - lc) >= 50 ? 50 : (linea.Length - lc));
+                    string prueba = linea.Substring(i, (linea.Length - lc) >= 50 ? 50 : (linea.Length - lc));
                     lcadena = EpsonPF300.Mi_enlace.Texto_Fiscal(prueba);
                     aux = lcadena.Split(System.Convert.ToChar(","));
                     if (!aux[2].ToString().Equals("200")) return false;

@@ -186,8 +186,7 @@ namespace Impresora
             if (!port_status)
                 throw new IOException("S1 status could not be read from the printer.");
             StreamReader r = new StreamReader("nombre.txt");
-            string txt = null;
-            txt = r.ReadLine();
+            string txt = r.ReadLine();
             r.Close();
 
           fact_num=   txt.Substring(20, 8);
@@ -217,8 +216,7 @@ namespace Impresora
 
 
             StreamReader r = new StreamReader("nombre.txt");
-            string txt = null;
-            txt = r.ReadLine();
+            string txt = r.ReadLine();
             r.Close();
 
             fact_num = txt.Substring(20, 8);
@@ -429,8 +427,7 @@ namespace Impresora
             if (!port_status)
                 throw new IOException("S1 status could not be read from the printer.");
             StreamReader r = new StreamReader("nombre.txt");
-            string txt = null;
-            txt = r.ReadLine();
+            string txt = r.ReadLine();
             r.Close();
             // The Z number is read from offset 42 for 8 characters. The Z value returned by the
             // closing methods is the 4 characters at offset 46.
@@ -444,8 +441,7 @@ namespace Impresora
             if (!port_status)
                 throw new IOException("S1 status could not be read from the printer.");
             StreamReader r = new StreamReader("nombre.txt");
-            string txt = null;
-            txt = r.ReadLine();
+            string txt = r.ReadLine();
             r.Close();
             return txt.Substring(20, 8); 
         }
@@ -456,8 +452,7 @@ namespace Impresora
             if (!port_status)
                 throw new IOException("S1 status could not be read from the printer.");
             StreamReader r = new StreamReader("nombre.txt");
-            string txt = null;
-            txt = r.ReadLine();
+            string txt = r.ReadLine();
             r.Close();
             return txt.Substring(65, 10);
         }

@@ -129,8 +129,7 @@ namespace Drarara.Administrativo.BusinessObject
                         if (DatabaseColumnAttributeObjetoBO.IsPk && (DatabaseColumnAttributeObjetoBO.CRUD & 1) == 1)
                         {
                             ComandoStrBuilder.Append(DatabaseColumnAttributeObjetoBO.ColumnName.ToLower()+"=");
-                            object ObjetoBOInvocado = (object)ObjetoBO;
-                            string ValorPk = System.Convert.ToString(PropertyInfoBOUnit.GetValue(ObjetoBOInvocado, null));
+                            string ValorPk = System.Convert.ToString(PropertyInfoBOUnit.GetValue(ObjetoBO, null));
                             ComandoStrBuilder.Append(ValorPk.Trim());
                             ComandoStrBuilder.Append(",");
                             break;

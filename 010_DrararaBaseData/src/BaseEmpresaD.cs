@@ -115,9 +115,7 @@ namespace Drarara.Base.Data
 
         public static string ObtenerEmpresasMasterProfitD(IDrararaTokenBO objToken, string codProducto)
         {
-            var tabla = string.Empty;
-            tabla = SqldatabaseSingleton.GetNameMaster();
-            return tabla;
+            return SqldatabaseSingleton.GetNameMaster();
         }
 
         /// <summary>

@@ -510,8 +510,7 @@ namespace Drarara.Base.Data
         {
             using (SqlConnection conn = SqldatabaseSingleton.GetConexion(sTokenBoXml.ObtenerTokenMasterProfit()))
             {
-                string sql = string.Empty;
-                sql = @"SELECT co_reporte, des_reporte FROM MpReporte WHERE co_reporte = @codReporte  AND inactivo = 0  AND producto = @codProducto";
+                string sql = @"SELECT co_reporte, des_reporte FROM MpReporte WHERE co_reporte = @codReporte  AND inactivo = 0  AND producto = @codProducto";
                 using (SqlCommand cmd = new SqlCommand { CommandText = sql, CommandTimeout = Configurador.TiempoEsperaCommand, Connection = conn })
                 {
                     cmd.Parameters.AddWithValue("@codReporte", codReporte);

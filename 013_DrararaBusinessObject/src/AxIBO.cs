@@ -198,8 +198,7 @@ namespace Drarara.BusinessObject
                 // caller set.
                 objAxIBO.Pk_Codigo_Emp = DrararaBO.Instancia.Empresa.Pk_Cod_Emp;
 
-                object[] objParametros = new object[1];
-                objParametros = (object[])objGeneralBOMetodos.Deserializar(objServiciosAxI.Actualizar(objAxIBO.ConvertirAXml()));
+                object[] objParametros = (object[])objGeneralBOMetodos.Deserializar(objServiciosAxI.Actualizar(objAxIBO.ConvertirAXml()));
 
                 // The reply is an array whose first element is the updated object. Callers must
                 // use the returned instance, not the one they passed in.

@@ -352,8 +352,7 @@ namespace Drarara.BusinessObject
             if (objComprobanteDiarioBO.Estado != GeneralBO.Estado.Eliminado)                
                     this.ValidarHijos(iOrigen); 
             this.IniServicios();
-            object[] resultado = new object[2];            
-            resultado =(object[])this.objGeneralBOMetodos.Deserializar(
+            object[] resultado = (object[])this.objGeneralBOMetodos.Deserializar(
                                                 this.objServiciosComprobanteDiario.Actualizar(
                                                                         objComprobanteDiarioBO.ConvertirAXml()));
             // The result is a pair: element 0 holds the stored header values, and element 1 holds

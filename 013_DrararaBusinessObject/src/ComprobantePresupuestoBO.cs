@@ -188,8 +188,7 @@ namespace Drarara.BusinessObject
 
             ValidarHijos(origen);
             IniServicios();
-            object[] resultado = new object[2];
-            resultado = (object[])objGeneralBOMetodos.Deserializar(objServiciosComprobantePresupuesto.Actualizar(ObjComprobantePresupuesto.ConvertirAXml()));
+            object[] resultado = (object[])objGeneralBOMetodos.Deserializar(objServiciosComprobantePresupuesto.Actualizar(ObjComprobantePresupuesto.ConvertirAXml()));
             DataBaseBO objDBBO = (DataBaseBO)resultado[0];
             ObjComprobantePresupuesto.ActualizarObjetoBaseDesdeObjeto(objDBBO, true);
             ObjComprobantePresupuesto.Pk_Comp_Num = (int)resultado[1];
