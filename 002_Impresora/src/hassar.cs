@@ -121,7 +121,7 @@ namespace Impresora
             string cant = string.Format("{0:0000}", entero);
             cant = cant + string.Format("{0:000}", decimales);
             entero = (int)decimal.Truncate(precio);
-            decimal asd;
+            decimal tasaNumerica;
             // Price keeps whole units in seven digits plus two truncated cents; 85.999 becomes
             // "000008599".
             decimales = (int)decimal.Truncate(((precio - entero) * 100));
@@ -129,9 +129,9 @@ namespace Impresora
             preci = preci + string.Format("{0:00}", decimales);
             // The rate string is parsed with the current culture, so its decimal separator must
             // match it; 12.5 becomes "1250".
-            asd = System.Convert.ToDecimal(tasa);
-            entero = (int)decimal.Truncate(asd);
-            decimales = (int)decimal.Truncate(((asd - entero) * 100));
+            tasaNumerica = System.Convert.ToDecimal(tasa);
+            entero = (int)decimal.Truncate(tasaNumerica);
+            decimales = (int)decimal.Truncate(((tasaNumerica - entero) * 100));
             string ta = string.Format("{0:00}", entero);
             ta = ta + string.Format("{0:00}", decimales);
             // The trailing "M" marks a sale line, while the return-line method sends lowercase "m"
@@ -259,13 +259,13 @@ namespace Impresora
             string cant = string.Format("{0:0000}", entero);
             cant = cant + string.Format("{0:000}", decimales);
             entero = (int)decimal.Truncate(precio);
-            decimal asd;
+            decimal tasaNumerica;
             decimales = (int)decimal.Truncate(((precio - entero) * 100));
             string preci = string.Format("{0:0000000}", entero);
             preci = preci + string.Format("{0:00}", decimales);
-            asd = System.Convert.ToDecimal(tasa);
-            entero = (int)decimal.Truncate(asd);
-            decimales = (int)decimal.Truncate(((asd - entero) * 100));
+            tasaNumerica = System.Convert.ToDecimal(tasa);
+            entero = (int)decimal.Truncate(tasaNumerica);
+            decimales = (int)decimal.Truncate(((tasaNumerica - entero) * 100));
             string ta = string.Format("{0:00}", entero);
             ta = ta + string.Format("{0:00}", decimales);
             string prueba = "B" + lcar + descripcion + lcar + cant + lcar + preci + lcar + ta + lcar + "M" + lcar;
@@ -290,13 +290,13 @@ namespace Impresora
             string cant = string.Format("{0:0000}", entero);
             cant = cant + string.Format("{0:000}", decimales);
             entero = (int)decimal.Truncate(precio);
-            decimal asd;
+            decimal tasaNumerica;
             decimales = (int)decimal.Truncate(((precio - entero) * 100));
             string preci = string.Format("{0:0000000}", entero);
             preci = preci + string.Format("{0:00}", decimales);
-            asd = System.Convert.ToDecimal(tasa);
-            entero = (int)decimal.Truncate(asd);
-            decimales = (int)decimal.Truncate(((asd - entero) * 100));
+            tasaNumerica = System.Convert.ToDecimal(tasa);
+            entero = (int)decimal.Truncate(tasaNumerica);
+            decimales = (int)decimal.Truncate(((tasaNumerica - entero) * 100));
             string ta = string.Format("{0:00}", entero);
             ta = ta + string.Format("{0:00}", decimales);
             string prueba = "B" + lcar + descripcion + lcar + cant + lcar + preci + lcar + ta + lcar + "m" + lcar;
