@@ -87,13 +87,13 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static EmpresaBO ArmarObtenerObjeto(PK_EmpresaBO objPk_Empresa, DrararaTokenBO ObjDrararaTokenBO)
         {
             EmpresaBO objEmpresaBO = new EmpresaBO();
-            objEmpresaBO = (EmpresaBO)DataEstatica.ObtenerObjeto<PK_EmpresaBO, EmpresaBO>(objPk_Empresa, ObjDrararaTokenBO);
+            objEmpresaBO = DataEstatica.ObtenerObjeto<PK_EmpresaBO, EmpresaBO>(objPk_Empresa, ObjDrararaTokenBO);
             return objEmpresaBO;
         }
 
         private static DepartamentoBO ArmarObtenerObjeto(PK_DepartamentoBO objPk_DepartamentoBO, DrararaTokenBO ObjDrararaTokenBO)
         {
-            DepartamentoBO objDepartamento = (DepartamentoBO)DataEstatica.ObtenerObjeto<PK_DepartamentoBO, DepartamentoBO>(objPk_DepartamentoBO, ObjDrararaTokenBO);
+            DepartamentoBO objDepartamento = DataEstatica.ObtenerObjeto<PK_DepartamentoBO, DepartamentoBO>(objPk_DepartamentoBO, ObjDrararaTokenBO);
             return objDepartamento;
         }
 
@@ -102,7 +102,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             // The key parameter is overwritten with the first key found, and then the full
             // department is loaded by that key.
             objPk_DepartamentoBO = (PK_DepartamentoBO)DataEstatica.ObtenerPrimero<PK_DepartamentoBO, DepartamentoBO>(objPk_DepartamentoBO, ObjDrararaTokenBO);
-            DepartamentoBO objDepartamento = (DepartamentoBO)DataEstatica.ObtenerObjeto<PK_DepartamentoBO, DepartamentoBO>(objPk_DepartamentoBO, ObjDrararaTokenBO);
+            DepartamentoBO objDepartamento = DataEstatica.ObtenerObjeto<PK_DepartamentoBO, DepartamentoBO>(objPk_DepartamentoBO, ObjDrararaTokenBO);
             return objDepartamento;
         }
 
@@ -111,7 +111,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             // The key parameter is replaced with the last key, and then the department is loaded
             // by it.
             objPk_DepartamentoBO = (PK_DepartamentoBO)DataEstatica.ObtenerUltimo<PK_DepartamentoBO, DepartamentoBO>(objPk_DepartamentoBO, ObjDrararaTokenBO);
-            DepartamentoBO objDepartamento = (DepartamentoBO)DataEstatica.ObtenerObjeto<PK_DepartamentoBO, DepartamentoBO>(objPk_DepartamentoBO, ObjDrararaTokenBO);
+            DepartamentoBO objDepartamento = DataEstatica.ObtenerObjeto<PK_DepartamentoBO, DepartamentoBO>(objPk_DepartamentoBO, ObjDrararaTokenBO);
             return objDepartamento;
         }
 
@@ -120,7 +120,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             // The key parameter is replaced with the key after the given one, and then the
             // department is loaded.
             objPk_DepartamentoBO = (PK_DepartamentoBO)DataEstatica.ObtenerSiguiente<PK_DepartamentoBO, DepartamentoBO>(objPk_DepartamentoBO, ObjDrararaTokenBO);
-            DepartamentoBO objDepartamento = (DepartamentoBO)DataEstatica.ObtenerObjeto<PK_DepartamentoBO, DepartamentoBO>(objPk_DepartamentoBO, ObjDrararaTokenBO);
+            DepartamentoBO objDepartamento = DataEstatica.ObtenerObjeto<PK_DepartamentoBO, DepartamentoBO>(objPk_DepartamentoBO, ObjDrararaTokenBO);
             return objDepartamento;
         }
 
@@ -129,7 +129,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             // The key parameter is replaced with the key before the given one, and then the
             // department is loaded.
             objPk_DepartamentoBO = (PK_DepartamentoBO)DataEstatica.ObtenerAnterior<PK_DepartamentoBO, DepartamentoBO>(objPk_DepartamentoBO, ObjDrararaTokenBO);
-            DepartamentoBO objDepartamento = (DepartamentoBO)DataEstatica.ObtenerObjeto<PK_DepartamentoBO, DepartamentoBO>(objPk_DepartamentoBO, ObjDrararaTokenBO);
+            DepartamentoBO objDepartamento = DataEstatica.ObtenerObjeto<PK_DepartamentoBO, DepartamentoBO>(objPk_DepartamentoBO, ObjDrararaTokenBO);
             return objDepartamento;
         }
 
@@ -151,7 +151,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         // ejecuta la función para obtener un objeto.
         private static ContratoBO ArmarObtenerObjeto(PK_ContratoBO objPk_ContratoBO, DrararaTokenBO ObjDrararaTokenBO)
         {
-            ContratoBO objContratoBO = (ContratoBO)DataEstatica.ObtenerObjeto<PK_ContratoBO, ContratoBO>(objPk_ContratoBO, ObjDrararaTokenBO);
+            ContratoBO objContratoBO = DataEstatica.ObtenerObjeto<PK_ContratoBO, ContratoBO>(objPk_ContratoBO, ObjDrararaTokenBO);
             return objContratoBO;
         }
 
@@ -159,7 +159,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         {
             // The first contract key replaces the parameter before the full contract is loaded.
             objPk_ContratoBO = (PK_ContratoBO)DataEstatica.ObtenerPrimero<PK_ContratoBO, ContratoBO>(objPk_ContratoBO, ObjDrararaTokenBO);
-            ContratoBO objContratoBO = (ContratoBO)DataEstatica.ObtenerObjeto<PK_ContratoBO, ContratoBO>(objPk_ContratoBO, ObjDrararaTokenBO);
+            ContratoBO objContratoBO = DataEstatica.ObtenerObjeto<PK_ContratoBO, ContratoBO>(objPk_ContratoBO, ObjDrararaTokenBO);
             return objContratoBO;
         }
 
@@ -167,7 +167,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         {
             // The last contract key replaces the parameter before loading.
             objPk_ContratoBO = (PK_ContratoBO)DataEstatica.ObtenerUltimo<PK_ContratoBO, ContratoBO>(objPk_ContratoBO, ObjDrararaTokenBO);
-            ContratoBO objContratoBO = (ContratoBO)DataEstatica.ObtenerObjeto<PK_ContratoBO, ContratoBO>(objPk_ContratoBO, ObjDrararaTokenBO);
+            ContratoBO objContratoBO = DataEstatica.ObtenerObjeto<PK_ContratoBO, ContratoBO>(objPk_ContratoBO, ObjDrararaTokenBO);
             return objContratoBO;
         }
 
@@ -175,7 +175,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         {
             // The next contract key replaces the parameter before loading.
             objPk_ContratoBO = (PK_ContratoBO)DataEstatica.ObtenerSiguiente<PK_ContratoBO, ContratoBO>(objPk_ContratoBO, ObjDrararaTokenBO);
-            ContratoBO objContratoBO = (ContratoBO)DataEstatica.ObtenerObjeto<PK_ContratoBO, ContratoBO>(objPk_ContratoBO, ObjDrararaTokenBO);
+            ContratoBO objContratoBO = DataEstatica.ObtenerObjeto<PK_ContratoBO, ContratoBO>(objPk_ContratoBO, ObjDrararaTokenBO);
             return objContratoBO;
         }
 
@@ -184,7 +184,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         {
             // The previous contract key replaces the parameter before loading.
             objPk_ContratoBO = (PK_ContratoBO)DataEstatica.ObtenerAnterior<PK_ContratoBO, ContratoBO>(objPk_ContratoBO, ObjDrararaTokenBO);
-            ContratoBO objContratoBO = (ContratoBO)DataEstatica.ObtenerObjeto<PK_ContratoBO, ContratoBO>(objPk_ContratoBO, ObjDrararaTokenBO);
+            ContratoBO objContratoBO = DataEstatica.ObtenerObjeto<PK_ContratoBO, ContratoBO>(objPk_ContratoBO, ObjDrararaTokenBO);
             return objContratoBO;
         }
 
@@ -207,7 +207,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         private static ContabilizacionBO ArmarObtenerObjeto(PK_ContabilizacionBO objPk_ContabilizacionBO, DrararaTokenBO ObjDrararaTokenBO)
         {
             ContabilizacionBO objContabilizacionBO = new ContabilizacionBO();
-            objContabilizacionBO = (ContabilizacionBO)DataEstatica.ObtenerObjeto<PK_ContabilizacionBO, ContabilizacionBO>(objPk_ContabilizacionBO, ObjDrararaTokenBO);
+            objContabilizacionBO = DataEstatica.ObtenerObjeto<PK_ContabilizacionBO, ContabilizacionBO>(objPk_ContabilizacionBO, ObjDrararaTokenBO);
             return objContabilizacionBO;
         }
 
@@ -216,7 +216,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             ContabilizacionBO objContabilizacionBO = new ContabilizacionBO();
             // The first posting key replaces the parameter, and the posting is then loaded by it.
             objPk_ContabilizacionBO = (PK_ContabilizacionBO)DataEstatica.ObtenerPrimero<PK_ContabilizacionBO, ContabilizacionBO>(objPk_ContabilizacionBO, ObjDrararaTokenBO);
-            objContabilizacionBO = (ContabilizacionBO)DataEstatica.ObtenerObjeto<PK_ContabilizacionBO, ContabilizacionBO>(objPk_ContabilizacionBO, ObjDrararaTokenBO);
+            objContabilizacionBO = DataEstatica.ObtenerObjeto<PK_ContabilizacionBO, ContabilizacionBO>(objPk_ContabilizacionBO, ObjDrararaTokenBO);
             return objContabilizacionBO;
         }
 
@@ -225,7 +225,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             ContabilizacionBO objContabilizacionBO = new ContabilizacionBO();
             // The last posting key replaces the parameter before loading.
             objPk_ContabilizacionBO = (PK_ContabilizacionBO)DataEstatica.ObtenerUltimo<PK_ContabilizacionBO, ContabilizacionBO>(objPk_ContabilizacionBO, ObjDrararaTokenBO);
-            objContabilizacionBO = (ContabilizacionBO)DataEstatica.ObtenerObjeto<PK_ContabilizacionBO, ContabilizacionBO>(objPk_ContabilizacionBO, ObjDrararaTokenBO);
+            objContabilizacionBO = DataEstatica.ObtenerObjeto<PK_ContabilizacionBO, ContabilizacionBO>(objPk_ContabilizacionBO, ObjDrararaTokenBO);
             return objContabilizacionBO;
         }
 
@@ -234,7 +234,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             ContabilizacionBO objContabilizacionBO = new ContabilizacionBO();
             // The next posting key replaces the parameter before loading.
             objPk_ContabilizacionBO = (PK_ContabilizacionBO)DataEstatica.ObtenerSiguiente<PK_ContabilizacionBO, ContabilizacionBO>(objPk_ContabilizacionBO, ObjDrararaTokenBO);
-            objContabilizacionBO = (ContabilizacionBO)DataEstatica.ObtenerObjeto<PK_ContabilizacionBO, ContabilizacionBO>(objPk_ContabilizacionBO, ObjDrararaTokenBO);
+            objContabilizacionBO = DataEstatica.ObtenerObjeto<PK_ContabilizacionBO, ContabilizacionBO>(objPk_ContabilizacionBO, ObjDrararaTokenBO);
             return objContabilizacionBO;
         }
 
@@ -243,7 +243,7 @@ namespace Drarara.Nomina.BusinessObjectRules
             ContabilizacionBO objContabilizacionBO = new ContabilizacionBO();
             // The previous posting key replaces the parameter before loading.
             objPk_ContabilizacionBO = (PK_ContabilizacionBO)DataEstatica.ObtenerAnterior<PK_ContabilizacionBO, ContabilizacionBO>(objPk_ContabilizacionBO, ObjDrararaTokenBO);
-            objContabilizacionBO = (ContabilizacionBO)DataEstatica.ObtenerObjeto<PK_ContabilizacionBO, ContabilizacionBO>(objPk_ContabilizacionBO, ObjDrararaTokenBO);
+            objContabilizacionBO = DataEstatica.ObtenerObjeto<PK_ContabilizacionBO, ContabilizacionBO>(objPk_ContabilizacionBO, ObjDrararaTokenBO);
             return objContabilizacionBO;
         }
 

@@ -143,7 +143,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                             // An exception while fetching the voucher is taken to mean it is no
                             // longer in accounting; the rollback still goes on to unmark receipts,
                             // so a voucher deleted by hand does not block unmarking.
-                            comp = new GeneralBOMetodos().Deserializar<ComprobanteDiarioBO>(comprobanteDiario_Service.ObtenerObjeto(new GeneralBOMetodos().Serializar((object)new PK_ComprobanteBO(comp))));
+                            comp = new GeneralBOMetodos().Deserializar<ComprobanteDiarioBO>(comprobanteDiario_Service.ObtenerObjeto(new GeneralBOMetodos().Serializar(new PK_ComprobanteBO(comp))));
                         }
                         catch (Exception)
                         {
@@ -156,7 +156,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                             // through the service's update call, not through a separate delete
                             // call.
                             comp.Estado = Drarara.BusinessObject.GeneralBO.Estado.Eliminado;
-                            new GeneralBOMetodos().Deserializar<object[]>(comprobanteDiario_Service.Actualizar(new GeneralBOMetodos().Serializar((object)comp)));
+                            new GeneralBOMetodos().Deserializar<object[]>(comprobanteDiario_Service.Actualizar(new GeneralBOMetodos().Serializar(comp)));
                         }
 
                         if (objContabilizacion.Marcar)

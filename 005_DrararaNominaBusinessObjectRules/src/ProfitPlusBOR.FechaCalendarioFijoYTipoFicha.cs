@@ -84,7 +84,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                     objDatos.Query.Remove(0, objDatos.Query.Length);
                     // Single quotes are doubled because the key is written straight into the SQL
                     // text.
-                    objDatos.Query.Append("Select count(*) as total from snnomi where co_novedad_Hora = '" + Convert.ToString((object)objNovedadesPorHoraBO.Pk_Co_Novedad_Hora).Replace("'", "''") + "'");
+                    objDatos.Query.Append("Select count(*) as total from snnomi where co_novedad_Hora = '" + Convert.ToString(objNovedadesPorHoraBO.Pk_Co_Novedad_Hora).Replace("'", "''") + "'");
                     dtsSource = objDatos.ObtenerDataset().Tables[0];
                     if (dtsSource.Rows.Count > 0 && int.Parse(dtsSource.Rows[0]["total"].ToString()) > 0)
                     {
@@ -98,7 +98,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                 {
                     //1.2 VALIDAR QUE LA NOMINA NO ESTE CERRADA
                     objDatos.Query.Remove(0, objDatos.Query.Length);
-                    objDatos.Query.Append("SELECT COUNT(*) as numero FROM SNNOMI N INNER JOIN SNRECIBO R ON R.RECI_NUM = N.RECI_NUM INNER JOIN SNCERNOMI C ON C.FEC_FIN = R.FEC_EMIS AND C.CO_CONT = R.CO_CONT WHERE N.co_novedad_Hora = '" + Convert.ToString((object)objNovedadesPorHoraBO.Pk_Co_Novedad_Hora).Replace("'", "''") + "'");
+                    objDatos.Query.Append("SELECT COUNT(*) as numero FROM SNNOMI N INNER JOIN SNRECIBO R ON R.RECI_NUM = N.RECI_NUM INNER JOIN SNCERNOMI C ON C.FEC_FIN = R.FEC_EMIS AND C.CO_CONT = R.CO_CONT WHERE N.co_novedad_Hora = '" + Convert.ToString(objNovedadesPorHoraBO.Pk_Co_Novedad_Hora).Replace("'", "''") + "'");
 
                     dtsSource = objDatos.ObtenerDataset().Tables[0];
                     if (dtsSource.Rows.Count > 0 && int.Parse(dtsSource.Rows[0]["numero"].ToString()) > 0)

@@ -413,7 +413,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                                     {
                                         // Reads the first column of the row, which the condition
                                         // above checks through the name monto_Campo.
-                                        decimal MontoP = (decimal)Convert.ToDecimal((dtaux2.Rows[0].ItemArray[0]).ToString());
+                                        decimal MontoP = Convert.ToDecimal((dtaux2.Rows[0].ItemArray[0]).ToString());
 
                                         // Commas become dots so a culture that formats 1234,5
                                         // still produces the SQL literal 1234.5.
