@@ -473,13 +473,13 @@ namespace Drarara.Nomina.BusinessObjectRules
                                 // The distribution string has the form "[centre;percent]...". For
                                 // example, "[C01;60][C02;40]" splits one amount into two lines,
                                 // with 60% and 40% of it.
-                                String aaa;
+                                String distribucionCentros;
                                 // para poder agrupar por centros de costo o cuentas de gasto, necesito separar el centro de costo de la cuenta de gasto
                                 if (objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Ninguno || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.CntrCostos ||
                                     objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.GlobalCostosGastos)
                                 {
-                                    aaa = (string)EnsambladoBOR.InvocarMetodo("DistribucionCentros", InstanciaRegla);
-                                    if (string.IsNullOrEmpty(aaa))
+                                    distribucionCentros = (string)EnsambladoBOR.InvocarMetodo("DistribucionCentros", InstanciaRegla);
+                                    if (string.IsNullOrEmpty(distribucionCentros))
                                     {
                                         throw new DrararaBusinessException("ContabilizacionBOR", "La regla no genera centro de costo.", 3006);
                                     }
@@ -489,7 +489,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                                     // When the mode does not group by centre, the whole amount
                                     // goes to the account's own cost centre at 100%. The rule's
                                     // distribution is ignored.
-                                    aaa = "[" + ObtenerCuenta(cuCu, ObjDrararaTokenBO).Co_Cen + ";100]";
+                                    distribucionCentros = "[" + ObtenerCuenta(cuCu, ObjDrararaTokenBO).Co_Cen + ";100]";
                                 }
 
                                 if (cuCu != Ult)
@@ -510,32 +510,32 @@ namespace Drarara.Nomina.BusinessObjectRules
 
                                 #region Cuentas de Gasto
                                 prop = "CuentaGasto";
-                                String aaa2;
+                                String cuentaGasto;
                                 if (objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Ninguno || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.CtaGastos ||
                                     objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.GlobalCostosGastos)
                                 {
                                     // The expense account comes from the rule only in the modes
                                     // that keep it apart. Otherwise the account's own expense
                                     // account is used.
-                                    aaa2 = (string)EnsambladoBOR.InvocarMetodo("CuentaGasto", InstanciaRegla);    // si las cuentas de gasto van agrupadas, les toma en cuenta la agrupación
+                                    cuentaGasto = (string)EnsambladoBOR.InvocarMetodo("CuentaGasto", InstanciaRegla);    // si las cuentas de gasto van agrupadas, les toma en cuenta la agrupación
                                 }
                                 else
                                 {
-                                    aaa2 = ObtenerCuenta(cuCu, ObjDrararaTokenBO).Co_Gas;                       // de lo contrario toma la cuenta de gasto de la cuenta contable
+                                    cuentaGasto = ObtenerCuenta(cuCu, ObjDrararaTokenBO).Co_Gas;                       // de lo contrario toma la cuenta de gasto de la cuenta contable
                                 }
                                 #endregion
 
                                 #region Calculo  Descripción y Monto
                                 prop = "Descripcion";
-                                String aaa3 = (String)EnsambladoBOR.InvocarMetodo("Descripcion", InstanciaRegla);
+                                String descripcion = (String)EnsambladoBOR.InvocarMetodo("Descripcion", InstanciaRegla);
                                 prop = "Monto";
-                                Decimal aaa4 = (Decimal)EnsambladoBOR.InvocarMetodo("Monto", InstanciaRegla);
+                                Decimal monto = (Decimal)EnsambladoBOR.InvocarMetodo("Monto", InstanciaRegla);
                                 #endregion
 
                                 // Removing "[" and splitting on "]" turns "[C01;60][C02;40]" into
                                 // "C01;60", "C02;40" and a trailing empty entry. The empty entry
                                 // is skipped by the check below.
-                                string[] split1 = aaa.Replace("[", "").Split(']');
+                                string[] split1 = distribucionCentros.Replace("[", "").Split(']');
 
                                 for (int d = 0; d < split1.Length; d++)
                                 {
@@ -548,7 +548,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                                         // with the same account, expense account, description and
                                         // document data.
                                         objDiarioRen.SCo_Cue(cuCu, objToken, true);
-                                        objDiarioRen.Cu_Gasto = aaa2;
+                                        objDiarioRen.Cu_Gasto = cuentaGasto;
                                         objDiarioRen.Regla = llaveRegla.ToString().Trim();
                                         objDiarioRen.Doc_Ref = objRecB.Pk_Reci_Num.ToString().Trim();
                                         objDiarioRen.Tipo_Doc = "NOMI";
@@ -592,13 +592,13 @@ namespace Drarara.Nomina.BusinessObjectRules
                                                 // Receipt-level amounts are rounded to 2 decimals
                                                 // for each centre. For example, 1234.567 at 33.33%
                                                 // gives 411.4812, which becomes 411.48.
-                                                objDiarioRen.Monto_D = Math.Round(Math.Abs(aaa4 * Decimal.Parse(split2[1], cu) / 100), 2);
+                                                objDiarioRen.Monto_D = Math.Round(Math.Abs(monto * Decimal.Parse(split2[1], cu) / 100), 2);
                                             }
                                             else
                                             {
-                                                objDiarioRen.Monto_H = Math.Round(Math.Abs(aaa4 * Decimal.Parse(split2[1], cu) / 100), 2);
+                                                objDiarioRen.Monto_H = Math.Round(Math.Abs(monto * Decimal.Parse(split2[1], cu) / 100), 2);
                                             }
-                                            objDiarioRen.Descri = aaa3;
+                                            objDiarioRen.Descri = descripcion;
                                             objDiarioRen.Co_Cen = split2[0];
                                         }
                                         else
@@ -646,7 +646,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                                                                                 : string.Empty;
                                                 // The expense account is part of the key only in the
                                                 // Gasto and P_Cen_Cue_Gas modes.
-                                                llaveAgrupaGlobal.Co_CtaGasto = objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.CtaGastos || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.GlobalCostosGastos ? aaa2 : string.Empty;
+                                                llaveAgrupaGlobal.Co_CtaGasto = objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.CtaGastos || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.GlobalCostosGastos ? cuentaGasto : string.Empty;
                                                 if (objDiarioRen.Monto_D != 0)
                                                 {
                                                     llaveAgrupaGlobal.Columna = "D";
@@ -811,44 +811,44 @@ namespace Drarara.Nomina.BusinessObjectRules
                                     
                                     #region Cálculo de Centros de Costo
                                     prop = "DistribucionCentros";
-                                    String aaa;
+                                    String distribucionCentros;
                                     if (objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Ninguno || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.CntrCostos ||
                                     objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.GlobalCostosGastos)
                                     {
-                                        aaa = (string)EnsambladoBOR.InvocarMetodo("DistribucionCentros", InstanciaRegla);
-                                        if (string.IsNullOrEmpty(aaa))
+                                        distribucionCentros = (string)EnsambladoBOR.InvocarMetodo("DistribucionCentros", InstanciaRegla);
+                                        if (string.IsNullOrEmpty(distribucionCentros))
                                         {
                                             throw new DrararaBusinessException("ContabilizacionBOR", "La regla no genera centro de costo.", 3006);
                                         }
                                     }
                                     else
                                     {
-                                        aaa = "[" + ObtenerCuenta(cuCu, ObjDrararaTokenBO).Co_Cen + ";100]";
+                                        distribucionCentros = "[" + ObtenerCuenta(cuCu, ObjDrararaTokenBO).Co_Cen + ";100]";
                                     }
                                     #endregion
 
                                     #region Cálculo de Cuentas de Gasto
                                     prop = "CuentaGasto";
-                                    String aaa2;
+                                    String cuentaGasto;
                                     if (objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.Ninguno || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.CtaGastos ||
                                     objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.GlobalCostosGastos)
                                     {
-                                        aaa2 = (string)EnsambladoBOR.InvocarMetodo("CuentaGasto", InstanciaRegla);
+                                        cuentaGasto = (string)EnsambladoBOR.InvocarMetodo("CuentaGasto", InstanciaRegla);
                                     }
                                     else
                                     {
-                                        aaa2 = ObtenerCuenta(cuCu, ObjDrararaTokenBO).Co_Gas;
+                                        cuentaGasto = ObtenerCuenta(cuCu, ObjDrararaTokenBO).Co_Gas;
                                     }
                                     #endregion
 
                                     #region Calculo Descripción y Monto
                                     prop = "Descripcion";
-                                    String aaa3 = (String)EnsambladoBOR.InvocarMetodo("Descripcion", InstanciaRegla);
+                                    String descripcion = (String)EnsambladoBOR.InvocarMetodo("Descripcion", InstanciaRegla);
                                     prop = "Monto";
-                                    Decimal aaa4 = (Decimal)EnsambladoBOR.InvocarMetodo("Monto", InstanciaRegla);
+                                    Decimal monto = (Decimal)EnsambladoBOR.InvocarMetodo("Monto", InstanciaRegla);
                                     #endregion
 
-                                    string[] split1 = aaa.Replace("[", "").Split(']');
+                                    string[] split1 = distribucionCentros.Replace("[", "").Split(']');
 
                                     for (int d = 0; d < split1.Length; d++)
                                     {
@@ -858,7 +858,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                                             ComprobanteDiarioRenglonBO objDiarioRen = new ComprobanteDiarioRenglonBO();
 
                                             objDiarioRen.SCo_Cue(cuCu, objToken, true);
-                                            objDiarioRen.Cu_Gasto = aaa2;
+                                            objDiarioRen.Cu_Gasto = cuentaGasto;
 
                                             objDiarioRen.Regla = llaveRegla.ToString();
                                             objDiarioRen.Doc_Ref = objRecB.Pk_Reci_Num.ToString();
@@ -894,13 +894,13 @@ namespace Drarara.Nomina.BusinessObjectRules
                                                     // Line-level amounts are stored here without
                                                     // rounding, so several centres can carry more than 2
                                                     // decimals into the voucher totals.
-                                                    objDiarioRen.Monto_D = Math.Abs(aaa4 * Decimal.Parse(split2[1], cu) / 100);
+                                                    objDiarioRen.Monto_D = Math.Abs(monto * Decimal.Parse(split2[1], cu) / 100);
                                                 }
                                                 else
                                                 {
-                                                    objDiarioRen.Monto_H = Math.Abs(aaa4 * Decimal.Parse(split2[1], cu) / 100);
+                                                    objDiarioRen.Monto_H = Math.Abs(monto * Decimal.Parse(split2[1], cu) / 100);
                                                 }
-                                                objDiarioRen.Descri = aaa3;
+                                                objDiarioRen.Descri = descripcion;
                                                 objDiarioRen.Co_Cen = split2[0];
                                             }
                                             else
@@ -931,7 +931,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                                                     llaveAgrupaGlobal.Co_Trab = string.Empty;
                                                     llaveAgrupaGlobal.Co_Cuenta = objDiarioRen.Co_Cue;
                                                     llaveAgrupaGlobal.Co_Centro = objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.CntrCostos || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.GlobalCostosGastos ? split1[d].Split(';')[0] : string.Empty;
-                                                    llaveAgrupaGlobal.Co_CtaGasto = objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.CtaGastos || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.GlobalCostosGastos ? aaa2 : string.Empty;
+                                                    llaveAgrupaGlobal.Co_CtaGasto = objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.CtaGastos || objContabilizacion.Agrupam == GeneralBO.CriterioAgrupacion.GlobalCostosGastos ? cuentaGasto : string.Empty;
                                                     if (objDiarioRen.Monto_D != 0)
                                                     {
                                                         llaveAgrupaGlobal.Columna = "D";
