@@ -197,35 +197,29 @@ namespace Drarara.Nomina.BusinessObjectRules
             // The parameter is sent as VarChar of length 12; longer codes are cut to that size by
             // ADO.NET.
             cmd.Parameters.Add("@sCo_Cont", SqlDbType.VarChar, 12).Value = co_cont;
-            try
+            conn.Open();
+            using (var dr = cmd.ExecuteReader(CommandBehavior.CloseConnection))
             {
-                conn.Open();
-                using (var dr = cmd.ExecuteReader())
+                while (dr.Read())
                 {
-                    while (dr.Read())
+                    try
                     {
-                        try
-                        {
-                            var objPk_ContratoBO = new PK_ContratoBO();
-                            // Only the key is filled from the reader row; the full contract is then
-                            // loaded by a separate lookup for each row.
-                            DataEstatica.ArmarObjetoFromDr(objPk_ContratoBO, dr, true, drararaTokenBO);
-                            lstPk_ContactoBO.Add(DataEstatica.ObtenerObjeto<PK_ContratoBO, ContratoBO>(objPk_ContratoBO, drararaTokenBO));
-                        }
-                        catch (Exception)
-                        {
-                            throw;
-                        }
+                        var objPk_ContratoBO = new PK_ContratoBO();
+                        // Only the key is filled from the reader row; the full contract is then
+                        // loaded by a separate lookup for each row.
+                        DataEstatica.ArmarObjetoFromDr(objPk_ContratoBO, dr, true, drararaTokenBO);
+                        lstPk_ContactoBO.Add(DataEstatica.ObtenerObjeto<PK_ContratoBO, ContratoBO>(objPk_ContratoBO, drararaTokenBO));
+                    }
+                    catch (Exception)
+                    {
+                        throw;
                     }
                 }
             }
-            finally
-            {
-                // Close is reached whether or not an error occurs while reading.
-                conn.Close();
-                cmd.Dispose();
-                conn.Dispose();
-            }
+
+            // The reader closes the connection when it is disposed, also after an error while
+            // reading, as in ObtenerRecibos.
+            conn.Close();
 
             return lstPk_ContactoBO.Select(a => a.ConvertirAXml()).ToList();
         }
