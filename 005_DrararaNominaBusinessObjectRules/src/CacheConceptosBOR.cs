@@ -32,12 +32,8 @@ namespace Drarara.Nomina.BusinessObjectRules
         /// </summary>
         public CacheConceptosBOR()
         {
-            // ListaConceptos is static, so every instance shares one cache. Only the first
-            // construction creates it; later instances reuse the existing entries.
-            if (Object.Equals(ListaConceptos, null))
-            {
-                ListaConceptos = new Dictionary<ClaveCache, decimal>();
-            }
+            // ListaConceptos is static, so every instance shares one cache and reuses the existing
+            // entries.
         }
 
         /// <summary>
@@ -101,7 +97,7 @@ namespace Drarara.Nomina.BusinessObjectRules
         /// <summary>
         /// Getter y Setter de la lista que contiene los Cacheé de los conceptos.
         /// </summary>
-        public static Dictionary<ClaveCache, decimal> ListaConceptos { get; private set; }
+        public static Dictionary<ClaveCache, decimal> ListaConceptos { get; private set; } = new Dictionary<ClaveCache, decimal>();
         #endregion
 
         #region Métodos
@@ -182,10 +178,6 @@ namespace Drarara.Nomina.BusinessObjectRules
         {
             // Both shared tables are emptied together, so cached values and accumulated totals
             // always start from zero for a run.
-            if (Object.Equals(ListaConceptos, null))
-            {
-                ListaConceptos = new Dictionary<ClaveCache, decimal>();
-            }
             ListaConceptos.Clear();
             ValoresAcumulados.Clear();
         }
