@@ -639,9 +639,9 @@ namespace Drarara.Nomina.BusinessObject
                 // The value is trimmed before comparing and storing, so re-setting the same text
                 // with extra spaces raises no event. A null value is stored as null. Campo2 to
                 // Campo8 follow the same rule.
-                if (objetoConcepto.Campo1 != (value == null ? null : value.Trim()))
+                if (objetoConcepto.Campo1 != value?.Trim())
                 {
-                    objetoConcepto.Campo1 = (value == null ? null : value.Trim());
+                    objetoConcepto.Campo1 = value?.Trim();
                     this.OnPropertyChanged(new PropertyChangedEventArgs("Campo1"));
                 }
             }
@@ -660,9 +660,9 @@ namespace Drarara.Nomina.BusinessObject
             get { return objetoConcepto.Campo2; }
             set
             {
-                if (objetoConcepto.Campo2 != (value == null ? null : value.Trim()))
+                if (objetoConcepto.Campo2 != value?.Trim())
                 {
-                    objetoConcepto.Campo2 = (value == null ? null : value.Trim());
+                    objetoConcepto.Campo2 = value?.Trim();
                     this.OnPropertyChanged(new PropertyChangedEventArgs("Campo2"));
                 }
             }
@@ -679,9 +679,9 @@ namespace Drarara.Nomina.BusinessObject
             get { return objetoConcepto.Campo3; }
             set
             {
-                if (objetoConcepto.Campo3 != (value == null ? null : value.Trim()))
+                if (objetoConcepto.Campo3 != value?.Trim())
                 {
-                    objetoConcepto.Campo3 = (value == null ? null : value.Trim());
+                    objetoConcepto.Campo3 = value?.Trim();
                     this.OnPropertyChanged(new PropertyChangedEventArgs("Campo3"));
                 }
             }
@@ -699,9 +699,9 @@ namespace Drarara.Nomina.BusinessObject
             get { return objetoConcepto.Campo4; }
             set
             {
-                if (objetoConcepto.Campo4 != (value == null ? null : value.Trim()))
+                if (objetoConcepto.Campo4 != value?.Trim())
                 {
-                    objetoConcepto.Campo4 = (value == null ? null : value.Trim());
+                    objetoConcepto.Campo4 = value?.Trim();
                     this.OnPropertyChanged(new PropertyChangedEventArgs("Campo4"));
                 }
             }
@@ -720,9 +720,9 @@ namespace Drarara.Nomina.BusinessObject
             get { return objetoConcepto.Campo5; }
             set
             {
-                if (objetoConcepto.Campo5 != (value == null ? null : value.Trim()))
+                if (objetoConcepto.Campo5 != value?.Trim())
                 {
-                    objetoConcepto.Campo5 = (value == null ? null : value.Trim());
+                    objetoConcepto.Campo5 = value?.Trim();
                     this.OnPropertyChanged(new PropertyChangedEventArgs("Campo5"));
                 }
             }
@@ -741,9 +741,9 @@ namespace Drarara.Nomina.BusinessObject
             get { return objetoConcepto.Campo6; }
             set
             {
-                if (objetoConcepto.Campo6 != (value == null ? null : value.Trim()))
+                if (objetoConcepto.Campo6 != value?.Trim())
                 {
-                    objetoConcepto.Campo6 = (value == null ? null : value.Trim());
+                    objetoConcepto.Campo6 = value?.Trim();
                     this.OnPropertyChanged(new PropertyChangedEventArgs("Campo6"));
                 }
             }
@@ -760,9 +760,9 @@ namespace Drarara.Nomina.BusinessObject
         {
             get { return objetoConcepto.Campo7; }
             set {
-                if (objetoConcepto.Campo7 != (value == null ? null : value.Trim()))
+                if (objetoConcepto.Campo7 != value?.Trim())
                 {
-                    objetoConcepto.Campo7 = (value == null ? null : value.Trim());
+                    objetoConcepto.Campo7 = value?.Trim();
                     this.OnPropertyChanged(new PropertyChangedEventArgs("Campo7"));
                 }
             }
@@ -779,9 +779,9 @@ namespace Drarara.Nomina.BusinessObject
         {
             get { return objetoConcepto.Campo8; }
             set {
-                if (objetoConcepto.Campo8 != (value == null ? null : value.Trim()))
+                if (objetoConcepto.Campo8 != value?.Trim())
                 {
-                    objetoConcepto.Campo8 = (value == null ? null : value.Trim());
+                    objetoConcepto.Campo8 = value?.Trim();
                     this.OnPropertyChanged(new PropertyChangedEventArgs("Campo8"));
                 }
             }

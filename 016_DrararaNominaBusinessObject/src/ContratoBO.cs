@@ -233,54 +233,54 @@ namespace Drarara.Nomina.BusinessObject
             get { return this.objContrato.Campo1; }
             // The value is stored trimmed, and the change is raised only when the trimmed text
             // differs from what is held.
-            set { if (this.objContrato.Campo1 != (value == null ? null : value.Trim())) { this.objContrato.Campo1 = (value == null ? null : value.Trim()); OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo1")); } }
+            set { if (this.objContrato.Campo1 != value?.Trim()) { this.objContrato.Campo1 = value?.Trim(); OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo1")); } }
         }
 
         [DatabaseTableATR.DatabaseColumn("campo2", DatabaseTableATR.ColumnDomain.VarChar, Size = 60, Nullable = true)]
         public string Campo2
         {
             get { return this.objContrato.Campo2; }
-            set { if (this.objContrato.Campo2 != (value == null ? null : value.Trim())) { this.objContrato.Campo2 = (value == null ? null : value.Trim()); OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo2")); } }
+            set { if (this.objContrato.Campo2 != value?.Trim()) { this.objContrato.Campo2 = value?.Trim(); OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo2")); } }
         }
 
         [DatabaseTableATR.DatabaseColumn("campo3", DatabaseTableATR.ColumnDomain.VarChar, Size = 60, Nullable = true)]
         public string Campo3
         {
             get { return this.objContrato.Campo3; }
-            set { if (this.objContrato.Campo3 != (value == null ? null : value.Trim())) { this.objContrato.Campo3 = (value == null ? null : value.Trim()); OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo3")); } }
+            set { if (this.objContrato.Campo3 != value?.Trim()) { this.objContrato.Campo3 = value?.Trim(); OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo3")); } }
         }
 
         [DatabaseTableATR.DatabaseColumn("campo4", DatabaseTableATR.ColumnDomain.VarChar, Size = 60, Nullable = true)]
         public string Campo4
         {
             get { return this.objContrato.Campo4; }
-            set { if (this.objContrato.Campo4 != (value == null ? null : value.Trim())) { this.objContrato.Campo4 = (value == null ? null : value.Trim()); OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo4")); } }
+            set { if (this.objContrato.Campo4 != value?.Trim()) { this.objContrato.Campo4 = value?.Trim(); OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo4")); } }
         }
 
         [DatabaseTableATR.DatabaseColumn("campo5", DatabaseTableATR.ColumnDomain.VarChar, Size = 60, Nullable = true)]
         public string Campo5
         {
             get { return this.objContrato.Campo5; }
-            set { if (this.objContrato.Campo5 != (value == null ? null : value.Trim())) { this.objContrato.Campo5 = (value == null ? null : value.Trim()); OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo5")); } }
+            set { if (this.objContrato.Campo5 != value?.Trim()) { this.objContrato.Campo5 = value?.Trim(); OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo5")); } }
         }
 
         [DatabaseTableATR.DatabaseColumn("campo6", DatabaseTableATR.ColumnDomain.VarChar, Size = 60, Nullable = true)]
         public string Campo6
         {
             get { return this.objContrato.Campo6; }
-            set { if (this.objContrato.Campo6 != (value == null ? null : value.Trim())) { this.objContrato.Campo6 = (value == null ? null : value.Trim()); OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo6")); } }
+            set { if (this.objContrato.Campo6 != value?.Trim()) { this.objContrato.Campo6 = value?.Trim(); OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo6")); } }
         }
         [DatabaseTableATR.DatabaseColumn("campo7", DatabaseTableATR.ColumnDomain.VarChar, Size = 60, Nullable = true)]
         public string Campo7
         {
             get { return this.objContrato.Campo7; }
-            set { if (this.objContrato.Campo7 != (value == null ? null : value.Trim())) { this.objContrato.Campo7 = (value == null ? null : value.Trim()); OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo7")); } }
+            set { if (this.objContrato.Campo7 != value?.Trim()) { this.objContrato.Campo7 = value?.Trim(); OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo7")); } }
         }
         [DatabaseTableATR.DatabaseColumn("campo8", DatabaseTableATR.ColumnDomain.VarChar, Size = 60, Nullable = true)]
         public string Campo8
         {
             get { return this.objContrato.Campo8; }
-            set { if (this.objContrato.Campo8 != (value == null ? null : value.Trim())) { this.objContrato.Campo8 = (value == null ? null : value.Trim()); OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo8")); } }
+            set { if (this.objContrato.Campo8 != value?.Trim()) { this.objContrato.Campo8 = value?.Trim(); OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo8")); } }
         }
 
         [DatabaseTableATR.DatabaseColumn("co_us_mo", DatabaseTableATR.ColumnDomain.Char, Size = 6, CRUD = 6)]

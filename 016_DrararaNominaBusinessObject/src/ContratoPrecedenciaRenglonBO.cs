@@ -128,8 +128,8 @@ namespace Drarara.Nomina.BusinessObject
             // nullable. The comparison uses the trimmed text, so assigning " abc " while "abc" is
             // stored raises nothing. The 60-character rule then sees length 3.
             set { 
-                if (campo1 != (value == null ? null : value.Trim())) { 
-                    campo1 = (value == null ? null : value.Trim());
+                if (campo1 != value?.Trim()) { 
+                    campo1 = value?.Trim();
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo1")); } 
             }
             get { return campo1; }
@@ -140,8 +140,8 @@ namespace Drarara.Nomina.BusinessObject
         public string Campo2
         {
             set { 
-                if (campo2 != (value == null ? null : value.Trim())) { 
-                    campo2 = (value == null ? null : value.Trim());
+                if (campo2 != value?.Trim()) { 
+                    campo2 = value?.Trim();
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo2")); } 
             }
             get { return campo2; }
@@ -152,8 +152,8 @@ namespace Drarara.Nomina.BusinessObject
         public string Campo3
         {
             set {
-                if (campo3 != (value == null ? null : value.Trim())) { 
-                    campo3 = (value == null ? null : value.Trim());
+                if (campo3 != value?.Trim()) { 
+                    campo3 = value?.Trim();
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo3")); } 
             }
             get { return campo3; }
@@ -164,8 +164,8 @@ namespace Drarara.Nomina.BusinessObject
         public string Campo4
         {
             set { 
-                if (campo4 != (value == null ? null : value.Trim())) { 
-                    campo4 = (value == null ? null : value.Trim());
+                if (campo4 != value?.Trim()) { 
+                    campo4 = value?.Trim();
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo4")); } 
             }
             get { return campo4; }
@@ -176,8 +176,8 @@ namespace Drarara.Nomina.BusinessObject
         public string Campo5
         {
             set { 
-                if (campo5 != (value == null ? null : value.Trim())) { 
-                    campo5 = (value == null ? null : value.Trim());
+                if (campo5 != value?.Trim()) { 
+                    campo5 = value?.Trim();
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo5")); } 
             }
             get { return campo5; }
@@ -188,8 +188,8 @@ namespace Drarara.Nomina.BusinessObject
         public string Campo6
         {
             set { 
-                if (campo6 != (value == null ? null : value.Trim())) { 
-                    campo6 = (value == null ? null : value.Trim());
+                if (campo6 != value?.Trim()) { 
+                    campo6 = value?.Trim();
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo6")); } 
             }
             get { return campo6; }
@@ -200,8 +200,8 @@ namespace Drarara.Nomina.BusinessObject
         public string Campo7
         {
             set { 
-                if (campo7 != (value == null ? null : value.Trim())) { 
-                    campo7 = (value == null ? null : value.Trim());
+                if (campo7 != value?.Trim()) { 
+                    campo7 = value?.Trim();
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo7")); } 
             }
             get { return campo7; }
@@ -212,8 +212,8 @@ namespace Drarara.Nomina.BusinessObject
         public string Campo8
         {
             set { 
-                if (campo8 != (value == null ? null : value.Trim())) { 
-                    campo8 = (value == null ? null : value.Trim());
+                if (campo8 != value?.Trim()) { 
+                    campo8 = value?.Trim();
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo8")); } 
             }
             get { return campo8; }

@@ -548,9 +548,9 @@ namespace Drarara.Nomina.BusinessObject
             {
                 // A null value is stored as null. The comparison uses the trimmed text, so a
                 // change in padding only neither stores anything nor raises an event.
-                if (objRecibo.Campo1 != (value == null ? null : value.Trim()))
+                if (objRecibo.Campo1 != value?.Trim())
                 {
-                    objRecibo.Campo1 = (value == null ? null : value.Trim());
+                    objRecibo.Campo1 = value?.Trim();
 
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo1"));
                 }
@@ -566,9 +566,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objRecibo.Campo2 != (value == null ? null : value.Trim()))
+                if (objRecibo.Campo2 != value?.Trim())
                 {
-                    objRecibo.Campo2 = (value == null ? null : value.Trim());
+                    objRecibo.Campo2 = value?.Trim();
 
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo2"));
                 }
@@ -584,9 +584,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objRecibo.Campo3 != (value == null ? null : value.Trim()))
+                if (objRecibo.Campo3 != value?.Trim())
                 {
-                    objRecibo.Campo3 = (value == null ? null : value.Trim());
+                    objRecibo.Campo3 = value?.Trim();
 
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo3"));
                 }
@@ -602,9 +602,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objRecibo.Campo4 != (value == null ? null : value.Trim()))
+                if (objRecibo.Campo4 != value?.Trim())
                 {
-                    objRecibo.Campo4 = (value == null ? null : value.Trim());
+                    objRecibo.Campo4 = value?.Trim();
 
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo4"));
                 }
@@ -620,9 +620,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objRecibo.Campo5 != (value == null ? null : value.Trim()))
+                if (objRecibo.Campo5 != value?.Trim())
                 {
-                    objRecibo.Campo5 = (value == null ? null : value.Trim());
+                    objRecibo.Campo5 = value?.Trim();
 
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo5"));
                 }
@@ -638,9 +638,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objRecibo.Campo6 != (value == null ? null : value.Trim()))
+                if (objRecibo.Campo6 != value?.Trim())
                 {
-                    objRecibo.Campo6 = (value == null ? null : value.Trim());
+                    objRecibo.Campo6 = value?.Trim();
 
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo6"));
                 }
@@ -656,9 +656,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objRecibo.Campo7 != (value == null ? null : value.Trim()))
+                if (objRecibo.Campo7 != value?.Trim())
                 {
-                    objRecibo.Campo7 = (value == null ? null : value.Trim());
+                    objRecibo.Campo7 = value?.Trim();
 
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo7"));
                 }
@@ -674,9 +674,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objRecibo.Campo8 != (value == null ? null : value.Trim()))
+                if (objRecibo.Campo8 != value?.Trim())
                 {
-                    objRecibo.Campo8 = (value == null ? null : value.Trim());
+                    objRecibo.Campo8 = value?.Trim();
 
                     OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Campo8"));
                 }

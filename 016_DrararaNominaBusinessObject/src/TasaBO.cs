@@ -134,9 +134,9 @@ namespace Drarara.Nomina.BusinessObject
             {
                 // A null value is kept as null; any other value is trimmed. " abc " and "abc" count
                 // as equal, so that assignment raises no event.
-                if (campo1 != (value == null ? null : value.Trim()))
+                if (campo1 != value?.Trim())
                 {
-                    campo1 = (value == null ? null : value.Trim());
+                    campo1 = value?.Trim();
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo1"));
                 }
             }
@@ -149,9 +149,9 @@ namespace Drarara.Nomina.BusinessObject
             get { return campo2; }
             set
             {
-                if (campo2 != (value == null ? null : value.Trim()))
+                if (campo2 != value?.Trim())
                 {
-                    campo2 = (value == null ? null : value.Trim());
+                    campo2 = value?.Trim();
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo2"));
                 }
             }
@@ -164,9 +164,9 @@ namespace Drarara.Nomina.BusinessObject
             get { return campo3; }
             set
             {
-                if (campo3 != (value == null ? null : value.Trim()))
+                if (campo3 != value?.Trim())
                 {
-                    campo3 = (value == null ? null : value.Trim());
+                    campo3 = value?.Trim();
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo3"));
                 }
             }
@@ -179,9 +179,9 @@ namespace Drarara.Nomina.BusinessObject
             get { return campo4; }
             set
             {
-                if (campo4 != (value == null ? null : value.Trim()))
+                if (campo4 != value?.Trim())
                 {
-                    campo4 = (value == null ? null : value.Trim());
+                    campo4 = value?.Trim();
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo4"));
                 }
             }
@@ -194,9 +194,9 @@ namespace Drarara.Nomina.BusinessObject
             get { return campo5; }
             set
             {
-                if (campo5 != (value == null ? null : value.Trim()))
+                if (campo5 != value?.Trim())
                 {
-                    campo5 = (value == null ? null : value.Trim());
+                    campo5 = value?.Trim();
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo5"));
                 }
             }
@@ -209,9 +209,9 @@ namespace Drarara.Nomina.BusinessObject
             get { return campo6; }
             set
             {
-                if (campo6 != (value == null ? null : value.Trim()))
+                if (campo6 != value?.Trim())
                 {
-                    campo6 = (value == null ? null : value.Trim());
+                    campo6 = value?.Trim();
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo6"));
                 }
             }
@@ -224,9 +224,9 @@ namespace Drarara.Nomina.BusinessObject
             get { return campo7; }
             set
             {
-                if (campo7 != (value == null ? null : value.Trim()))
+                if (campo7 != value?.Trim())
                 {
-                    campo7 = (value == null ? null : value.Trim());
+                    campo7 = value?.Trim();
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo7"));
                 }
             }
@@ -239,9 +239,9 @@ namespace Drarara.Nomina.BusinessObject
             get { return campo8; }
             set
             {
-                if (campo8 != (value == null ? null : value.Trim()))
+                if (campo8 != value?.Trim())
                 {
-                    campo8 = (value == null ? null : value.Trim());
+                    campo8 = value?.Trim();
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo8"));
                 }
             }

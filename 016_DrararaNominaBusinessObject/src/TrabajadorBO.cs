@@ -1727,9 +1727,9 @@ namespace Drarara.Nomina.BusinessObject
             {
                 // Campo1 to Campo8 store null as null. The comparison uses the trimmed text. With
                 // "abc" stored, setting " abc " stores nothing and raises nothing.
-                if (objTrabajador.Campo1 != (value == null ? null : value.Trim()))
+                if (objTrabajador.Campo1 != value?.Trim())
                 {
-                    objTrabajador.Campo1 = (value == null ? null : value.Trim());
+                    objTrabajador.Campo1 = value?.Trim();
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo1"));
                 }
             }
@@ -1744,9 +1744,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objTrabajador.Campo2 != (value == null ? null : value.Trim()))
+                if (objTrabajador.Campo2 != value?.Trim())
                 {
-                    objTrabajador.Campo2 = (value == null ? null : value.Trim());
+                    objTrabajador.Campo2 = value?.Trim();
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo2"));
                 }
             }
@@ -1761,9 +1761,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objTrabajador.Campo3 != (value == null ? null : value.Trim()))
+                if (objTrabajador.Campo3 != value?.Trim())
                 {
-                    objTrabajador.Campo3 = (value == null ? null : value.Trim());
+                    objTrabajador.Campo3 = value?.Trim();
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo3"));
                 }
             }
@@ -1778,9 +1778,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objTrabajador.Campo4 != (value == null ? null : value.Trim()))
+                if (objTrabajador.Campo4 != value?.Trim())
                 {
-                    objTrabajador.Campo4 = (value == null ? null : value.Trim());
+                    objTrabajador.Campo4 = value?.Trim();
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo4"));
                 }
             }
@@ -1795,9 +1795,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objTrabajador.Campo5 != (value == null ? null : value.Trim()))
+                if (objTrabajador.Campo5 != value?.Trim())
                 {
-                    objTrabajador.Campo5 = (value == null ? null : value.Trim());
+                    objTrabajador.Campo5 = value?.Trim();
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo5"));
                 }
             }
@@ -1812,9 +1812,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objTrabajador.Campo6 != (value == null ? null : value.Trim()))
+                if (objTrabajador.Campo6 != value?.Trim())
                 {
-                    objTrabajador.Campo6 = (value == null ? null : value.Trim());
+                    objTrabajador.Campo6 = value?.Trim();
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo6"));
                 }
             }
@@ -1829,9 +1829,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objTrabajador.Campo7 != (value == null ? null : value.Trim()))
+                if (objTrabajador.Campo7 != value?.Trim())
                 {
-                    objTrabajador.Campo7 = (value == null ? null : value.Trim());
+                    objTrabajador.Campo7 = value?.Trim();
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo7"));
                 }
             }
@@ -1846,9 +1846,9 @@ namespace Drarara.Nomina.BusinessObject
             }
             set
             {
-                if (objTrabajador.Campo8 != (value == null ? null : value.Trim()))
+                if (objTrabajador.Campo8 != value?.Trim())
                 {
-                    objTrabajador.Campo8 = (value == null ? null : value.Trim());
+                    objTrabajador.Campo8 = value?.Trim();
                     OnPropertyChanged(new PropertyChangedEventArgs("Campo8"));
                 }
             }

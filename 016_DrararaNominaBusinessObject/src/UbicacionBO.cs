@@ -195,8 +195,8 @@ namespace Drarara.Nomina.BusinessObject
             get { return objUbicacion.Campo1; }
             set
             {
-                if (objUbicacion.Campo1 != (value != null ? value.Trim() : value))
-                { objUbicacion.Campo1 = (value != null ? value.Trim() : value); OnPropertyChanged(new PropertyChangedEventArgs("Campo1")); }
+                if (objUbicacion.Campo1 != value?.Trim())
+                { objUbicacion.Campo1 = value?.Trim(); OnPropertyChanged(new PropertyChangedEventArgs("Campo1")); }
             }
         }
 
@@ -207,8 +207,8 @@ namespace Drarara.Nomina.BusinessObject
             get { return objUbicacion.Campo2; }
             set
             {
-                if (objUbicacion.Campo2 != (value != null ? value.Trim() : value))
-                { objUbicacion.Campo2 = (value != null ? value.Trim() : value); OnPropertyChanged(new PropertyChangedEventArgs("Campo2")); }
+                if (objUbicacion.Campo2 != value?.Trim())
+                { objUbicacion.Campo2 = value?.Trim(); OnPropertyChanged(new PropertyChangedEventArgs("Campo2")); }
             }
         }
 
@@ -219,8 +219,8 @@ namespace Drarara.Nomina.BusinessObject
             get { return objUbicacion.Campo3; }
             set
             {
-                if (objUbicacion.Campo3 != (value != null ? value.Trim() : value))
-                { objUbicacion.Campo3 = (value != null ? value.Trim() : value); OnPropertyChanged(new PropertyChangedEventArgs("Campo3")); }
+                if (objUbicacion.Campo3 != value?.Trim())
+                { objUbicacion.Campo3 = value?.Trim(); OnPropertyChanged(new PropertyChangedEventArgs("Campo3")); }
             }
         }
 
@@ -231,8 +231,8 @@ namespace Drarara.Nomina.BusinessObject
             get { return objUbicacion.Campo4; }
             set
             {
-                if (objUbicacion.Campo4 != (value != null ? value.Trim() : value))
-                { objUbicacion.Campo4 = (value != null ? value.Trim() : value); OnPropertyChanged(new PropertyChangedEventArgs("Campo4")); }
+                if (objUbicacion.Campo4 != value?.Trim())
+                { objUbicacion.Campo4 = value?.Trim(); OnPropertyChanged(new PropertyChangedEventArgs("Campo4")); }
             }
         }
 
@@ -243,8 +243,8 @@ namespace Drarara.Nomina.BusinessObject
             get { return objUbicacion.Campo5; }
             set
             {
-                if (objUbicacion.Campo5 != (value != null ? value.Trim() : value))
-                { objUbicacion.Campo5 = (value != null ? value.Trim() : value); OnPropertyChanged(new PropertyChangedEventArgs("Campo5")); }
+                if (objUbicacion.Campo5 != value?.Trim())
+                { objUbicacion.Campo5 = value?.Trim(); OnPropertyChanged(new PropertyChangedEventArgs("Campo5")); }
             }
         }
 
@@ -255,8 +255,8 @@ namespace Drarara.Nomina.BusinessObject
             get { return objUbicacion.Campo6; }
             set
             {
-                if (objUbicacion.Campo6 != (value != null ? value.Trim() : value))
-                { objUbicacion.Campo6 = (value != null ? value.Trim() : value); OnPropertyChanged(new PropertyChangedEventArgs("Campo6")); }
+                if (objUbicacion.Campo6 != value?.Trim())
+                { objUbicacion.Campo6 = value?.Trim(); OnPropertyChanged(new PropertyChangedEventArgs("Campo6")); }
             }
         }
 
@@ -267,8 +267,8 @@ namespace Drarara.Nomina.BusinessObject
             get { return objUbicacion.Campo7; }
             set
             {
-                if (objUbicacion.Campo7 != (value != null ? value.Trim() : value))
-                { objUbicacion.Campo7 = (value != null ? value.Trim() : value); OnPropertyChanged(new PropertyChangedEventArgs("Campo7")); }
+                if (objUbicacion.Campo7 != value?.Trim())
+                { objUbicacion.Campo7 = value?.Trim(); OnPropertyChanged(new PropertyChangedEventArgs("Campo7")); }
             }
         }
 
@@ -279,8 +279,8 @@ namespace Drarara.Nomina.BusinessObject
             get { return objUbicacion.Campo8; }
             set
             {
-                if (objUbicacion.Campo8 != (value != null ? value.Trim() : value))
-                { objUbicacion.Campo8 = (value != null ? value.Trim() : value); OnPropertyChanged(new PropertyChangedEventArgs("Campo8")); }
+                if (objUbicacion.Campo8 != value?.Trim())
+                { objUbicacion.Campo8 = value?.Trim(); OnPropertyChanged(new PropertyChangedEventArgs("Campo8")); }
             }
         }
         #endregion Campos Personalizados

@@ -86,49 +86,49 @@ namespace Drarara.Nomina.Objeto.Usuario
         public string Campo1
         {
             get { return _campo1; }
-            set { _campo1 = value == null ? null : value.Trim(); }
+            set { _campo1 = value?.Trim(); }
         }
 
         public string Campo2
         {
             get { return _campo2; }
-            set { _campo2 = value == null ? null : value.Trim(); }
+            set { _campo2 = value?.Trim(); }
         }
 
         public string Campo3
         {
             get { return _campo3; }
-            set { _campo3 = value == null ? null : value.Trim(); }
+            set { _campo3 = value?.Trim(); }
         }
 
         public string Campo4
         {
             get { return _campo4; }
-            set { _campo4 = value == null ? null : value.Trim(); }
+            set { _campo4 = value?.Trim(); }
         }
 
         public string Campo5
         {
             get { return _campo5; }
-            set { _campo5 = value == null ? null : value.Trim(); }
+            set { _campo5 = value?.Trim(); }
         }
 
         public string Campo6
         {
             get { return _campo6; }
-            set { _campo6 = value == null ? null : value.Trim(); }
+            set { _campo6 = value?.Trim(); }
         }
 
         public string Campo7
         {
             get { return _campo7; }
-            set { _campo7 = value == null ? null : value.Trim(); }
+            set { _campo7 = value?.Trim(); }
         }
 
         public string Campo8
         {
             get { return _campo8; }
-            set { _campo8 = value == null ? null : value.Trim(); }
+            set { _campo8 = value?.Trim(); }
         }
 		#endregion
 	}
