@@ -73,19 +73,11 @@ namespace Drarara.Administrativo.BusinessObjects
             // when Renglones was null.
             Renglones.Lista = (List<IIdentificadorRenglonBO>) info.GetValue("lista", typeof (List<IIdentificadorRenglonBO>));
 
-            if (ContieneEntrada(info, "listacambio"))
+            if (info.GetValue("listacambio", typeof (bool)) != null)
                 Renglones.ListaCambio = (bool) info.GetValue("listacambio", typeof (bool));
 
             if (info.GetValue("lista_eliminados", typeof (List<IIdentificadorRenglonBO>)) != null)
                 RenglonesEliminados.Lista = (List<IIdentificadorRenglonBO>)info.GetValue("lista_eliminados", typeof(List<IIdentificadorRenglonBO>));
-        }
-
-        private static bool ContieneEntrada(SerializationInfo info, string nombre)
-        {
-            foreach (SerializationEntry entrada in info)
-                if (entrada.Name == nombre)
-                    return true;
-            return false;
         }
 
         /// <summary>
@@ -117,12 +109,15 @@ namespace Drarara.Administrativo.BusinessObjects
             if (Renglones != null)
             {
                 info.AddValue("lista", Renglones.Lista);
-                // ListaCambio is saved only when Renglones exists; the reader then finds no
-                // "listacambio" entry.
                 info.AddValue("listacambio", Renglones.ListaCambio);
             }
             else
+            {
+                // "listacambio" is written as false when Renglones is null, so the reader always
+                // finds it.
                 info.AddValue("lista", null);
+                info.AddValue("listacambio", false);
+            }
 
             if (RenglonesEliminados != null)
                 info.AddValue("lista_eliminados", RenglonesEliminados.Lista);
