@@ -155,7 +155,7 @@ namespace Drarara.Nomina.Data
                 SqlCommand comSP = new SqlCommand(objGenericoBO.NombreSp);
                 CommandType cmdtype = new CommandType();
 
-                switch ((arrParametrosSql != null && arrParametrosSql.Length > 0 && arrParametrosSql[0] != null && arrParametrosSql[0].Valor != null) ? arrParametrosSql[0].Valor.ToString() : String.Empty)
+                switch (Convert.ToString(arrParametrosSql?.FirstOrDefault()?.Valor))
                 {
                     case "Text":
                         cmdtype = System.Data.CommandType.Text;
