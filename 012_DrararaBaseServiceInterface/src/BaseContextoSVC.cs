@@ -325,7 +325,7 @@ namespace Drarara.Base.ServiceInterface
                 resultado = (!objMapa.getValueModulo(_modulo));
             }
 
-            return ((!resultado) || (!objMapa.getValuePantalla(_pantalla, (int)pPropiedad)));
+            return ((!resultado) && (objMapa.getValuePantalla(_pantalla, (int)pPropiedad)));
         }
 
         private static void LimpiarCacheSegurida(Object sender, EventArgs arg)
