@@ -93,6 +93,7 @@ namespace Drarara.Base.ServiceInterface
         {
             ValoresPorDefecto();
             var tokenBo = AuxiliarBase.Deserializar<IDrararaTokenBO>(objTokenBO);
+            ValidarUsuarioWebMethod(tokenBo);
             return AuxiliarBase.Serializar(BaseEmpresaD.EjecutarConsulta(consulta, IsMasterProfit, tokenBo));
         }
 
@@ -100,6 +101,7 @@ namespace Drarara.Base.ServiceInterface
         {
             ValoresPorDefecto();
             var tokenBo = AuxiliarBase.Deserializar<IDrararaTokenBO>(objTokenBO);
+            ValidarUsuarioWebMethod(tokenBo);
             return AuxiliarBase.Serializar(BaseEmpresaD.EjecutarSP(consulta,ListaParam, IsMasterProfit, tokenBo));
         }
 
@@ -107,6 +109,7 @@ namespace Drarara.Base.ServiceInterface
         {
             ValoresPorDefecto();
             var tokenBo = AuxiliarBase.Deserializar<IDrararaTokenBO>(objTokenBO);
+            ValidarUsuarioWebMethod(tokenBo);
             return AuxiliarBase.Serializar(BaseEmpresaD.EjecutarComandoSql(ComandoSqlText, ListaParam, ComandoTipo, IsMasterProfit, tokenBo));
         }
 
@@ -114,6 +117,7 @@ namespace Drarara.Base.ServiceInterface
         {
             ValoresPorDefecto();
             var tokenBo = AuxiliarBase.Deserializar<IDrararaTokenBO>(objTokenBO);
+            ValidarUsuarioWebMethod(tokenBo);
             return AuxiliarBase.Serializar(BaseEmpresaD.EjecutarProcesoTransaccion(consulta, ListaParam, IsMasterProfit, tokenBo));
         }
     }

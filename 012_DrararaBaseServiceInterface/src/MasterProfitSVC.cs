@@ -77,12 +77,14 @@ namespace Drarara.Base.ServiceInterface
         public object[] EjecutarSP(string _nombreSP, Dictionary<string, object> _listaParam, object[] sTokenBoXml, bool _esMasterprofit)
         {
             var tokenBO = AuxiliarBase.Deserializar<IDrararaTokenBO>((object[])sTokenBoXml);
+            ValidarUsuarioWebMethod(tokenBO);
             return AuxiliarBase.Serializar(MasterProfitD.EjecutarSP(_nombreSP, _listaParam, tokenBO, _esMasterprofit));
         }
 
         public object[] EjecutarConsulta(string _consulta, object[] sTokenBoXml, bool _esMasterprofit)
         {
             var tokenBO = AuxiliarBase.Deserializar<IDrararaTokenBO>((object[])sTokenBoXml);
+            ValidarUsuarioWebMethod(tokenBO);
             return AuxiliarBase.Serializar(MasterProfitD.EjecutarConsulta(_consulta, tokenBO, _esMasterprofit));
         }
 
