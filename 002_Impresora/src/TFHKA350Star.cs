@@ -192,9 +192,7 @@ namespace Impresora
           fact_num=   txt.Substring(20, 8);
           NumZ = txt.Substring(46, 4);
           serial = txt.Substring(65, 10);
-          // The return value is taken from offset 22, which overlaps the 8 characters copied to
-          // fact_num from offset 20.
-          return Convert.ToInt32(txt.Substring(22, 8));
+          return Convert.ToInt32(txt.Substring(20, 8));
         }
 
         public override bool CierreDevolucion(ref string fact_num, ref string serial, ref string NumZ, int tipo, string telef, string direc, string vendedor, string turno, string num_fac, string caja, string sucursal, string cajero, string totalItems, string vuelto)
