@@ -52,6 +52,9 @@ namespace Drarara.Tests
 
             Assert.True(new BMCCAMEL().RenglonesDevolucion("0", 1.5m, 10.25m, "Harina PAN", "001", 0m));
             Assert.Equal("d0" + "0000001025" + "00001500" + "Harina PAN", FPtest.FPctrl.Comandos[FPtest.FPctrl.Comandos.Count - 1]);
+
+            Assert.True(new BMCCAMEL().RenglonesDevolucion("0", 1.5m, 10.25m, "Harina PAN", "001", 5.5m));
+            Assert.Equal("p-0550", FPtest.FPctrl.Comandos[FPtest.FPctrl.Comandos.Count - 1]);
         }
 
         [Fact]

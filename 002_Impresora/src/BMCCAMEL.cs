@@ -464,9 +464,7 @@ namespace Impresora
             if (descuento > 0)
             {
                 enteros = System.Convert.ToInt32(decimal.Truncate(descuento));
-                // The discount decimals are times 1000, so 1.5 gives "01" + "500" and the field is
-                // 5 digits, not 4.
-                decimales = System.Convert.ToInt32(decimal.Truncate((descuento - enteros) * 1000));
+                decimales = System.Convert.ToInt32(decimal.Truncate((descuento - enteros) * 100));
                 prec = String.Format("{0:00}", enteros);
                 prec += String.Format("{0:00}", decimales);
                 descuento = decimal.Multiply(descuento, 100);
