@@ -43,20 +43,20 @@ namespace Drarara.Nomina.BusinessObjectRules
 
             DataBaseBO objDataBaseBO = new DataBaseBO();
 
-            if (objCargoBO.Estado == GeneralBO.Estado.Eliminado)
-            {
-                // The key is built from Original, so a record whose key fields were edited before
-                // deletion is still removed under its stored key.
-                DataEstatica.Borrar<PK_CargoBO, CargoBO>(new PK_CargoBO(objCargoBO.Original), ObjDrararaTokenBO);
-            }
-            else
-            {
-                DataEstatica.Salvar<CargoBO>(objCargoBO, ObjDrararaTokenBO, ref objDataBaseBO, true);
-            }
-
-            // Se procesan los renglones.
             using (TransactionScope transactionScope = new TransactionScope(TransactionScopeOption.Required, new TimeSpan(1, 50, 0)))
             {
+                if (objCargoBO.Estado == GeneralBO.Estado.Eliminado)
+                {
+                    // The key is built from Original, so a record whose key fields were edited before
+                    // deletion is still removed under its stored key.
+                    DataEstatica.Borrar<PK_CargoBO, CargoBO>(new PK_CargoBO(objCargoBO.Original), ObjDrararaTokenBO);
+                }
+                else
+                {
+                    DataEstatica.Salvar<CargoBO>(objCargoBO, ObjDrararaTokenBO, ref objDataBaseBO, true);
+                }
+
+                // Se procesan los renglones.
                 try
                 {
                     // Rows run in a fixed order: deleted rows first, then modified existing rows,
@@ -94,7 +94,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                         }
                     }
                     // Complete is reached only when every row call succeeds. Leaving the scope
-                    // without it rolls back the row changes made in this scope.
+                    // without it rolls back the header and row changes made in this scope.
                     transactionScope.Complete();
 
                 }
