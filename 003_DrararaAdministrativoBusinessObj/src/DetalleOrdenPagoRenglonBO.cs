@@ -235,12 +235,10 @@ namespace Drarara.Administrativo.BusinessObjects
             {
                 if (_total_reng_iva == value)
                     return;
+                var temp = _total_reng_iva;
+                _total_reng_iva = value;
                 if (EventActualizarMontoTotalIva != null)
-                {
-                    var temp = _total_reng_iva;
-                    _total_reng_iva = value;
                     EventActualizarMontoTotalIva(value - temp);
-                }
             }
         }
 
