@@ -47,7 +47,7 @@ namespace Drarara.Administrativo.BusinessObjects
             _monto_doc = 0;
         }
 
-        public GiroVentaBO(IPKDepositoBancoBO objPKGiroVentaBO) : this()
+        public GiroVentaBO(IPKGiroVentaBO objPKGiroVentaBO) : this()
         {
             ActualizarObjetoBaseDesdeObjeto(objPKGiroVentaBO);
         }
