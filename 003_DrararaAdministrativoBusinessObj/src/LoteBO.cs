@@ -13,7 +13,7 @@ namespace Drarara.Administrativo.BusinessObjects
     /// Lot assignment for one document line. The header carries the quantities to assign and the
     /// line items hold each lot with its quantity and dates.
     /// </summary>
-    [DatabaseTable("saLoteEnntrada")]
+    [DatabaseTable("saLoteEntrada")]
     [Serializable]
     [DatabaseColumn("Campo1", ColumnDomain.Guid, CRUD = ProximoCodigo)]
     public class LoteBO : TablaConRenglonesBO<LoteRenglonBO, ILoteRenglonBO>, ILoteBO, IPKLoteBO, ISerializable
