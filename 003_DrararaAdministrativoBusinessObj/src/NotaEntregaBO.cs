@@ -23,7 +23,10 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         public NotaEntregaBO(IPKNotaEntregaBO objPk_NotaEntregaBO)
-            : base() { }
+            : this()
+        {
+            ActualizarObjetoBaseDesdeObjeto(objPk_NotaEntregaBO);
+        }
         /// <summary>
         /// Status a mostrar
         /// </summary>
