@@ -26,7 +26,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// This constructor does not run the empty-string defaults; any field
         /// ActualizarObjetoPkDesdeObjetoBase does not fill stays null.
         /// </summary>
-        public PKConcBancariaRenglonBO(IPKConsecutivoTipoBO objPK)
+        public PKConcBancariaRenglonBO(IConcBancariaRenglonBO objPK)
         {
             this.ActualizarObjetoPkDesdeObjetoBase(objPK);
         }
@@ -52,10 +52,7 @@ namespace Drarara.Administrativo.BusinessObjects
 			}
 		}
 
-		/// <summary>
-		/// Size is 6 here, while the movement's own mov_num column allows 20.
-		/// </summary>
-		[DatabaseColumn("Mov_Num", ColumnDomain.Char, Size=6, IsPk=true,CRUD=8)]
+		[DatabaseColumn("Mov_Num", ColumnDomain.Char, Size=20, IsPk=true,CRUD=8)]
 		public string Pk_Mov_Num
 		{
 			get { return _pk_Mov_Num; }
