@@ -19,13 +19,13 @@ namespace Drarara.Administrativo.BusinessObjects
         /// </summary>
         public PKCotizacionClienteBO()
         {
-            Contexto = AuxiliarDefinicionBO.IdPantalla.PedidoVenta;          
+            Contexto = AuxiliarDefinicionBO.IdPantalla.CotizacionCliente;          
         }
 
         public PKCotizacionClienteBO(ICotizacionClienteBO objCotizacionClienteBO)
             : base(objCotizacionClienteBO)
         {
-            Contexto = AuxiliarDefinicionBO.IdPantalla.PedidoVenta;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.CotizacionCliente;
         }
         #endregion
     }
