@@ -25,6 +25,7 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         public PKTransferirAlAdminBO(ITransferirAlAdminBO objTransferirAlAdminBO)
+            : base(objTransferirAlAdminBO)
         {
         }
 

@@ -61,12 +61,12 @@ namespace Drarara.Administrativo.BusinessObjects
 
 
         /// <summary>
-        /// The key object passed in is not read; only the company code is stored, so the caller
-        /// must still set Pk_Inte_Num and the other columns itself.
+        /// The key is copied from the key object; the caller still sets the other columns itself.
         /// </summary>
         public TransferirAlAdminBO(PKTransferirAlAdminBO objPk_TransferirAlAdmin, string coEmpresaAdmin)
         {
             co_empresa_admin = coEmpresaAdmin;
+            ActualizarObjetoBaseDesdeObjeto(objPk_TransferirAlAdmin);
         }
 
         /// <summary>
