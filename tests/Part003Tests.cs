@@ -83,6 +83,8 @@ namespace Drarara.Tests
             Assert.Equal(AuxiliarDefinicionBO.IdPantalla.OrdenCompra, llave.Contexto);
             Assert.Equal(AuxiliarDefinicionBO.IdPantalla.PlantillaCompra, new PKPlantillaCompraBO().Contexto);
             Assert.Equal(AuxiliarDefinicionBO.IdPantalla.PlantillaCompra, new PlantillaCompraBO().Contexto);
+            Assert.Equal(AuxiliarDefinicionBO.IdPantalla.CotizacionCliente, new PKCotizacionClienteBO().Contexto);
+            Assert.Equal(AuxiliarDefinicionBO.IdPantalla.CotizacionCliente, new PKCotizacionClienteBO(new CotizacionClienteBO()).Contexto);
         }
 
         [Fact]
@@ -290,6 +292,45 @@ namespace Drarara.Tests
             orden.EliminarListaRenglones(debito);
             Assert.Equal(80m, orden.Total_Monto);
             Assert.Equal(80m, orden.Total_MontoReten);
+        }
+
+        [Fact]
+        public void IvaDelRenglonDeOrdenDePagoCalculadoAntesDeAgregarlo()
+        {
+            var detalle = new DetalleOrdenPagoBO();
+            var renglon = new DetalleOrdenPagoRenglonBO { Porc_IVA = 16m, Monto_A = 116m };
+            var otro = new DetalleOrdenPagoRenglonBO();
+            Assert.Equal(16m, renglon.Total_Reng_IVA);
+            detalle.AgregarListaRenglones(renglon);
+            detalle.AgregarListaRenglones(otro);
+            Assert.Equal(16m, detalle.TotalIva);
+            detalle.EliminarListaRenglones(renglon);
+            Assert.Equal(0m, detalle.TotalIva);
+        }
+
+        [Fact]
+        public void ObjetosCreadosDesdeSuLlaveLaConservan()
+        {
+            var giro = new GiroVentaBO(new PKGiroVentaBO { Pk_Co_Giro = "G-1" });
+            Assert.Equal("G-1", giro.Pk_Co_Giro);
+            var nota = new NotaEntregaBO(new PKNotaEntregaBO { Pk_Doc_Num = "NE-1" });
+            Assert.Equal("NE-1", nota.Pk_Doc_Num);
+            Assert.Equal(AuxiliarDefinicionBO.IdPantalla.NotaEntrega, nota.Contexto);
+            Assert.Equal(string.Empty, nota.Dis_Cen);
+            var transferencia = new TransferirAlAdminBO(new PKTransferirAlAdminBO { Pk_Inte_Num = 7 }, "EMP");
+            Assert.Equal(7, transferencia.Pk_Inte_Num);
+            Assert.Equal(7, new PKTransferirAlAdminBO(transferencia).Pk_Inte_Num);
+            var movimiento = new ConcBancariaRenglonBO { Pk_Co_Auto_Con = "CA1", Pk_Mov_Num = "M-1234567" };
+            var llave = new PKConcBancariaRenglonBO(movimiento);
+            Assert.Equal("M-1234567", llave.Pk_Mov_Num);
+        }
+
+        [Fact]
+        public void LoteDeEntradaUsaLaTablaDeSusRenglones()
+        {
+            Func<Type, string> tabla = t => t.GetCustomAttributes(typeof(DatabaseTableAttribute), false).Cast<DatabaseTableAttribute>().Single().TableName;
+            Assert.Equal(tabla(typeof(LoteRenglonBO)), tabla(typeof(LoteBO)));
+            Assert.Equal(tabla(typeof(PKLoteBO)), tabla(typeof(LoteBO)));
         }
 
         [Fact]
