@@ -23,8 +23,8 @@ namespace Drarara.Administrativo.BusinessObjects
         }
 
         /// <summary>
-        /// Only the concurrency data is copied from the source object; Pk_Co_Comi stays null until
-        /// it is assigned.
+        /// The base constructor copies Pk_Co_Comi and the concurrency data from the source object by
+        /// name.
         /// </summary>
         public PKComisionTipoBO(IComisionTipoBO objComisionTipoBO)
             : base((IManejaConcurrenciaBO)objComisionTipoBO)
