@@ -99,5 +99,27 @@ namespace Drarara.Tests
             Assert.Equal(1, impresora.CierreFacturaFinal(ref fact, ref serial, ref numZ, 2, "", "", "", "", "", "", "", "", "1", "0", 25.62m));
             Assert.Equal(primera + 1, int.Parse(fact));
         }
+
+        [Fact]
+        public void TFHKAOKIYBMCCAMELEnvianLaTasaDelOchoYLaDescripcionRellenaDeEspacios()
+        {
+            Assert.True(new TFHKAOKI().RenglonesFactura("8", 1m, 10m, "Harina PAN".PadRight(130), "001", 0m));
+            Assert.Equal("\"" + "000001000" + "0" + "00001000" + "Harina PAN", TFHKAOKI.Mi_Enlace.Comandos[TFHKAOKI.Mi_Enlace.Comandos.Count - 1]);
+            Assert.True(new TFHKAOKI().RenglonesDevolucion("0", 1m, 10m, "Harina PAN".PadRight(40), "001", 0m));
+            Assert.EndsWith("00001000Harina PAN", TFHKAOKI.Mi_Enlace.Comandos[TFHKAOKI.Mi_Enlace.Comandos.Count - 1]);
+
+            Assert.True(new BMCCAMEL().RenglonesFactura("8,00", 1m, 10m, "Harina PAN".PadRight(40), "001", 0m));
+            Assert.Equal("\"" + "0000001000" + "00001000" + "Harina PAN", FPtest.FPctrl.Comandos[FPtest.FPctrl.Comandos.Count - 1]);
+            Assert.True(new BMCCAMEL().RenglonesDevolucion("0", 1m, 10m, "Harina PAN".PadRight(40), "001", 0m));
+            Assert.EndsWith("00001000Harina PAN", FPtest.FPctrl.Comandos[FPtest.FPctrl.Comandos.Count - 1]);
+        }
+
+        [Fact]
+        public void HassarAbreElPuertoDeDosCifras()
+        {
+            // The winfis32 stand-in gives the port's number as its handle.
+            Hassar impresora = new Hassar("COM12");
+            Assert.Equal(12, typeof(Hassar).GetField("lhandler", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(impresora));
+        }
     }
 }

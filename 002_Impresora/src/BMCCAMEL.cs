@@ -195,9 +195,8 @@ namespace Impresora
             cant2 = decimal.Multiply(cantidad, 1000);
             lCant = lCant + cant2.ToString();
             lPrec = lPrec + prec2.ToString();
-            // The length is checked before Trim, so a padded description can still be cut to 36
-            // characters after trimming.
-            lcadena = lcadena + prec + cant + (descripcion.Length > 36 ? descripcion.Trim().Substring(0, 36): descripcion.Trim());
+            // The description is trimmed, then cut to 36 characters.
+            lcadena = lcadena + prec + cant + (descripcion.Trim().Length > 36 ? descripcion.Trim().Substring(0, 36): descripcion.Trim());
                        
             iRet = FPtest.FPctrl.SendCmd(ref status, ref error, lcadena);
             if (iRet == 1) return true;
@@ -326,7 +325,7 @@ namespace Impresora
                     lcadena = "!";
                     break;
                 case "8,00":
-                    lcadena = "“";
+                    lcadena = "\"";
                     break;
                 case "22,00":
                     lcadena = "#";
@@ -348,7 +347,7 @@ namespace Impresora
             cant2 = decimal.Multiply(cantidad, 1000);
             lCant = lCant + cant2.ToString();
             lPrec = lPrec + prec2.ToString();
-            lcadena = lcadena + prec + cant + (descripcion.Length > 36 ? descripcion.Trim().Substring(0, 36) : descripcion.Trim());
+            lcadena = lcadena + prec + cant + (descripcion.Trim().Length > 36 ? descripcion.Trim().Substring(0, 36) : descripcion.Trim());
             
       
             iRet = FPtest.FPctrl.SendCmd(ref status, ref error, lcadena);
@@ -457,7 +456,7 @@ namespace Impresora
             lCant = lCant + cant2.ToString();
             lPrec = lPrec + prec2.ToString();
             // The price, then the quantity, as in the invoice line.
-            lcadena = lcadena + prec + cant + (descripcion.Length > 36 ? descripcion.Trim().Substring(0, 36) : descripcion.Trim());
+            lcadena = lcadena + prec + cant + (descripcion.Trim().Length > 36 ? descripcion.Trim().Substring(0, 36) : descripcion.Trim());
 
             iRet = FPtest.FPctrl.SendCmd(ref status, ref error, lcadena);
 

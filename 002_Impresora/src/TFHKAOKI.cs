@@ -72,7 +72,7 @@ namespace Impresora
             }
             else if (dTasa == 8)
             {
-                lcadena = "“";
+                lcadena = "\"";
             }
             else if (dTasa == 22)
             {
@@ -97,7 +97,7 @@ namespace Impresora
             lCant = lCant + cant2.ToString();
             lPrec = lPrec + prec2.ToString();
             // Descriptions are cut at 120 characters on this model.
-            lcadena = lcadena + prec + "0" + cant + (descripcion.Length > 120 ? descripcion.Trim().Substring(0, 120) : descripcion.Trim());
+            lcadena = lcadena + prec + "0" + cant + (descripcion.Trim().Length > 120 ? descripcion.Trim().Substring(0, 120) : descripcion.Trim());
 
             port_status = Mi_Enlace.SendCmd(lcadena);
 
@@ -275,7 +275,7 @@ namespace Impresora
             lCant = lCant + cant2.ToString();
             lPrec = lPrec + prec2.ToString();
             // The price, then the quantity, laid out as in the invoice line.
-            lcadena = lcadena + prec + "0" + cant + (descripcion.Length > 36 ? descripcion.Trim().Substring(0, 36) : descripcion.Trim());
+            lcadena = lcadena + prec + "0" + cant + (descripcion.Trim().Length > 36 ? descripcion.Trim().Substring(0, 36) : descripcion.Trim());
 
             port_status = Mi_Enlace.SendCmd(lcadena);
 
@@ -345,7 +345,7 @@ namespace Impresora
             prec += String.Format("{0:00}", decimales);
             lCant = lCant + cant2.ToString();
             lPrec = lPrec + prec2.ToString();
-            lcadena = lcadena + prec + "0" + cant + (descripcion.Length > 120 ? descripcion.Trim().Substring(0, 120) : descripcion.Trim());
+            lcadena = lcadena + prec + "0" + cant + (descripcion.Trim().Length > 120 ? descripcion.Trim().Substring(0, 120) : descripcion.Trim());
 
             port_status = Mi_Enlace.SendCmd(lcadena);
 

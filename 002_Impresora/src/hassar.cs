@@ -10,6 +10,7 @@ namespace Impresora
         private int lhandler;
         private char lcar;
         private char lcar2;
+        private int lpuerto = 1;
         
         [DllImport("winfis32.dll")]
         public static extern int OpenComFiscal(int port, int modo);
@@ -46,9 +47,10 @@ namespace Impresora
             this.lcar = '\x001c';
             this.lcar2 = '\x007f';
             SetModoEpson();
-            // Only the last character of the port name is used, so "COM3" opens port 3 and "COM12"
-            // opens port 2.
-            lhandler = OpenComFiscal(Convert.ToInt16(puerto.Substring(puerto.Length-1, 1)), 0);
+            // The digits that end the port name are used, so "COM3" opens port 3 and "COM12"
+            // opens port 12.
+            lpuerto = Convert.ToInt16(puerto.Substring(puerto.TrimEnd("0123456789".ToCharArray()).Length));
+            lhandler = OpenComFiscal(lpuerto, 0);
         }
         #endregion
 
@@ -544,11 +546,10 @@ namespace Impresora
         {
 
             int st = 0;
-            // Reopens only after a negative handle, and then on fixed port 9 regardless of the
-            // port given to the constructor.
+            // Reopens only after a negative handle, on the port given to the constructor.
             if (lhandler < 0)
             {
-                st = OpenComFiscal(9, 0);
+                st = OpenComFiscal(lpuerto, 0);
                 lhandler = st;
             }
             return true;
