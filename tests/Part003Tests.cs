@@ -352,6 +352,24 @@ namespace Drarara.Tests
         }
 
         [Fact]
+        public void PreciosDescuentosYCotizacionesGuardanLoQueSeLesDa()
+        {
+            // A bracket's lower bound reads back as assigned; the upper limit below it is one less.
+            var descuento = new DescuentoLineaBO { HastaSegunda = 101m, HastaSexta = 501m };
+            Assert.Equal(new[] { 100m, 101m, 500m, 501m }, new[] { descuento.Hasta1, descuento.HastaSegunda, descuento.Hasta5, descuento.HastaSexta });
+            // The price line key sends its currency flag as PrecioOm, as the line does; the line finds its row by the old flag.
+            Assert.Equal("PrecioOm", Columnas().Single(c => c.Item1 == typeof(PKPrecioArticuloRenglonBO) && c.Item2.Name == "Pk_Precio_Om").Item3.ColumnName);
+            Assert.True(Columnas().Single(c => c.Item1 == typeof(PrecioRenglonBO) && c.Item3.ColumnName == "precioOmOri").Item3.GetObjectOld);
+            // A changed supplier configuration code is saved; the configuration is built from its own key.
+            Assert.Equal(Crear | Buscar | Actualizar, Crud(typeof(ConfigProveedorBO), "Co_Config"));
+            Assert.Equal("C1", new ConfigProveedorBO(new PKConfigProveedorBO { Pk_Co_Config = "C1" }).Pk_Co_Config);
+            // A quote line belongs to the customer quote screen.
+            Assert.Equal(AuxiliarDefinicionBO.IdPantalla.CotizacionCliente, new CotizacionClienteRenglonBO().Contexto);
+            // At rate 1 the VAT withholding entered in the original currency is kept.
+            Assert.Equal(12m, new CobroDocRenglonABO { Monto_Retencion_Iva_OM = 12m }.Monto_Retencion_Iva);
+        }
+
+        [Fact]
         public void SucursalesYMultimonedaSeApaganEnLasLicenciasMenores()
         {
             var parametros = new ParametrosEmpresaBO { V_Maneja_Sucursales = true, I_Multiple_Moneda = true };

@@ -126,7 +126,7 @@ namespace Drarara.Administrativo.BusinessObjects
         /// This overload first applies the field defaults set by the parameterless constructor,
         /// then ActualizarObjetoBaseDesdeObjeto fills the fields it loads.
         /// </summary>
-        public ConfigProveedorBO(IPKConfigMovBancoBO objPk_ConfigProveedorBO)
+        public ConfigProveedorBO(IPKConfigProveedorBO objPk_ConfigProveedorBO)
             : this()
         {
             ActualizarObjetoBaseDesdeObjeto(objPk_ConfigProveedorBO);

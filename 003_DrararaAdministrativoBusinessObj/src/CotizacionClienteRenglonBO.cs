@@ -22,7 +22,7 @@ namespace Drarara.Administrativo.BusinessObjects
 
         public CotizacionClienteRenglonBO()
         {
-            Contexto = AuxiliarDefinicionBO.IdPantalla.PedidoVenta;
+            Contexto = AuxiliarDefinicionBO.IdPantalla.CotizacionCliente;
         }
 
         /// <summary>

@@ -295,9 +295,9 @@ namespace Drarara.Administrativo.BusinessObjects
                 if (_hasta1 == 0) return 0;
                 else return _hasta1 + 1;
             }
-            // The setter writes Hasta1 directly, without the +1 and without raising a change
-            // event. Reading the value back therefore returns it plus one.
-            set { _hasta1 = value; }
+            // The setter undoes the +1 and goes through Hasta1, so the value reads back as assigned
+            // and the change is raised.
+            set { Hasta1 = value == 0 ? 0 : value - 1; }
         }
 
         public decimal HastaTercera
@@ -307,7 +307,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 if (_hasta2 == 0) return 0;
                 else return _hasta2 + 1;
             }
-            set { _hasta2 = value; }
+            set { Hasta2 = value == 0 ? 0 : value - 1; }
         }
 
         public decimal HastaCuarta
@@ -317,7 +317,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 if(_hasta3==0) return 0;
                 else return _hasta3 + 1;
             }
-            set { _hasta3 = value; }
+            set { Hasta3 = value == 0 ? 0 : value - 1; }
         }
 
         public decimal HastaQuinta
@@ -327,7 +327,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 if(_hasta4==0) return 0;
                 else return _hasta4 + 1;
             }
-            set { _hasta4 = value; }
+            set { Hasta4 = value == 0 ? 0 : value - 1; }
         }
 
         /// <summary>
@@ -341,7 +341,7 @@ namespace Drarara.Administrativo.BusinessObjects
                 if (_hasta5 == 0) return 0;
                 else return _hasta5 + 1;
             }
-            set { _hasta5 = value; }
+            set { Hasta5 = value == 0 ? 0 : value - 1; }
         }
 
         #endregion Properties

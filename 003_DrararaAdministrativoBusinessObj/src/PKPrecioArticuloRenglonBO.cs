@@ -92,7 +92,7 @@ namespace Drarara.Administrativo.BusinessObjects
             }
         }
 
-        [DatabaseColumn("Desde", ColumnDomain.Boolean, IsPk = true, CRUD = 8)]
+        [DatabaseColumn("PrecioOm", ColumnDomain.Boolean, IsPk = true, CRUD = 8)]
         public bool Pk_Precio_Om
         {
             get { return _pk_Precio_Om; }

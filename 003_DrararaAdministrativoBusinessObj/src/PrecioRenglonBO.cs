@@ -203,10 +203,10 @@ namespace Drarara.Administrativo.BusinessObjects
 
         private bool _precioOm;
         /// <summary>
-        /// Unlike the other key columns, this "Ori" mapping has GetObjectOld set to false.
+        /// Like the other key columns, this "Ori" mapping takes the value from before editing.
         /// </summary>
         [DatabaseColumnAttribute("precioOm", ColumnDomain.Boolean, IsPk = true, CRUD = 7)]
-        [DatabaseColumnAttribute("precioOmOri", ColumnDomain.Boolean, IsPk = true, GetObjectOld = false, CRUD = 12)]
+        [DatabaseColumnAttribute("precioOmOri", ColumnDomain.Boolean, IsPk = true, GetObjectOld = true, CRUD = 12)]
         public bool PrecioOm
         {
             get { return _precioOm; }
