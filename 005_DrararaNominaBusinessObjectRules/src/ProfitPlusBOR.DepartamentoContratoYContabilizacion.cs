@@ -37,9 +37,9 @@ namespace Drarara.Nomina.BusinessObjectRules
                         ObtenerRenglonQueOcupa<PK_SeguridadIndustrialXTrabajadorBO, SeguridadIndustrialXTrabajadorBO, PK_SeguridadIndustrialRenglonBO, SeguridadIndustrialRenglonBO>(objSeguridadIndustrialRenglonEliminado.Original.Pk_Reng_Num, objSeguridadIndustrialXTrabajadorBO, ObjDrararaTokenBO);
                     }
 
-                    // This first pass saves only new person lines not yet marked Actualizado. They
-                    // must be written before the plan lines of the next pass. The loop walks from
-                    // the last index down to 0.
+                    // This first pass saves the edited stored (Viejo) lines not yet marked
+                    // Actualizado; the next pass saves the new lines. The loop walks from the last
+                    // index down to 0.
                     for (int i = objSeguridadIndustrialXTrabajadorBO.NumeroDeHijos() - 1; i >= 0; i--)
                     {
                         SeguridadIndustrialRenglonBO objSeguridadIndustrialRenglonIterar = (SeguridadIndustrialRenglonBO)objSeguridadIndustrialXTrabajadorBO.ObtenerRenglon(i);

@@ -142,8 +142,14 @@ namespace Drarara.Nomina.BusinessObjectRules
                         {
                             // An exception while fetching the voucher is taken to mean it is no
                             // longer in accounting; the rollback still goes on to unmark receipts,
-                            // so a voucher deleted by hand does not block unmarking.
+                            // so a voucher deleted by hand does not block unmarking. A service that
+                            // cannot be reached says nothing about the voucher, so that stops the
+                            // rollback before anything is changed.
                             comp = new GeneralBOMetodos().Deserializar<ComprobanteDiarioBO>(comprobanteDiario_Service.ObtenerObjeto(new GeneralBOMetodos().Serializar(new PK_ComprobanteBO(comp))));
+                        }
+                        catch (System.Net.WebException)
+                        {
+                            throw;
                         }
                         catch (Exception)
                         {

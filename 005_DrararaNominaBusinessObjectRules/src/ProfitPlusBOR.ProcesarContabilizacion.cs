@@ -1197,9 +1197,9 @@ namespace Drarara.Nomina.BusinessObjectRules
                             {
                                 sw.WriteLine("Error al generar la regla " + regla + " en el recibo " + recibo["reci_num"].ToString() + ".");
                             }
-                            // With MostrarError set, the run stops with error 3002 and reports the
-                            // innermost cause. Otherwise the error is not thrown, and the loop
-                            // goes on to the next receipt.
+                            // Either way the run stops with error 3002. With MostrarError set it
+                            // reports the named stage and the innermost cause; otherwise only the
+                            // error's own message.
                             if (objContabilizacion.MostrarError)
                             {
                                 Exception objError= ex;
@@ -1212,7 +1212,7 @@ namespace Drarara.Nomina.BusinessObjectRules
                             }
                             else
                             {
-                                new DrararaBusinessException("ContabilizacionBOR", ex.Message, 3002);
+                                throw new DrararaBusinessException("ContabilizacionBOR", ex.Message, 3002);
                             }
                         }
                     }
