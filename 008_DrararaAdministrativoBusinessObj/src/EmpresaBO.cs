@@ -177,7 +177,7 @@ namespace Drarara.Administrativo.BusinessObject
             objServiciosEmpresa = new Drarara.Administrativo.BusinessObject.EmpresaServices.Empresa();
             // The master token is wrapped as a SOAP header and attached to the proxy before any
             // call, so every request carries it.
-            objDrararaTokenBOXml = new DrararaTokenBOXml(new DrararaTokenBO().ObtenerTokenMasterProfit());
+            objDrararaTokenBOXml = new DrararaTokenBOXml(new DrararaTokenBO(DrararaBO.Instancia).ObtenerTokenMasterProfit());
             objServiciosEmpresa.DrararaTokenBOXmlValue = this.objDrararaTokenBOXml;
             // The timeout comes from the TiempoEspera app setting; a non-numeric value throws
             // FormatException here.
