@@ -559,7 +559,7 @@ namespace Drarara.Base.Data
                     sql = @"SELECT co_reporte, des_reporte, ubicacion, co_grupo, formato, cast(parametros as varchar(max)) as parametros, 
                                 sqlscript, comentario, paper_name, paper_source, printer_name, printer_duplex, copies_number,
                                 paper_orientation, directo_impresora, restriccion FROM MpReporte WHERE co_grupo = @codGrupoReporte  AND inactivo = 0  AND producto = @codProducto" +
-(filtro.Equals(string.Empty) ? string.Empty : " AND @filtro") + " ORDER BY des_reporte ASC";
+(filtro.Equals(string.Empty) ? string.Empty : " AND " + filtro) + " ORDER BY des_reporte ASC";
                     using (SqlCommand cmd = new SqlCommand { CommandText = sql, CommandTimeout = Configurador.TiempoEsperaCommand, Connection = conn })
                     {
                         cmd.Parameters.AddWithValue("@codGrupoReporte", codGrupoReporte);
@@ -599,7 +599,7 @@ namespace Drarara.Base.Data
                 }
                 catch
                 {
-                    sql = @"SELECT co_reporte, des_reporte, ubicacion, co_grupo, formato, cast(parametros as varchar(max)) as parametros, sqlscript FROM MpReporte WHERE co_grupo = @codGrupoReporte  AND inactivo = 0  AND producto = @codProducto" + (filtro.Equals(string.Empty) ? string.Empty : " AND @filtro") + " ORDER BY des_reporte ASC";
+                    sql = @"SELECT co_reporte, des_reporte, ubicacion, co_grupo, formato, cast(parametros as varchar(max)) as parametros, sqlscript FROM MpReporte WHERE co_grupo = @codGrupoReporte  AND inactivo = 0  AND producto = @codProducto" + (filtro.Equals(string.Empty) ? string.Empty : " AND " + filtro) + " ORDER BY des_reporte ASC";
                     using (SqlCommand cmd = new SqlCommand { CommandText = sql, CommandTimeout = Configurador.TiempoEsperaCommand, Connection = conn })
                     {
                         cmd.Parameters.AddWithValue("@codGrupoReporte", codGrupoReporte);

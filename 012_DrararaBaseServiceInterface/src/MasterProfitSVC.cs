@@ -65,6 +65,7 @@ namespace Drarara.Base.ServiceInterface
         public object[] ObtenerReportes(string codProducto, string codGrupoReporte, string filtro, object[] sTokenBoXml)
         {
             var tokenBO = AuxiliarBase.Deserializar<IDrararaTokenBO>((object[])sTokenBoXml);
+            ValidarUsuarioWebMethod(tokenBO);
             return AuxiliarBase.Serializar(MasterProfitD.ObtenerReportes(codProducto, codGrupoReporte, filtro, tokenBO));
         }
 
