@@ -219,6 +219,15 @@ namespace Drarara.Tests
             typeof(DataEstatica).GetMethod("AgregarParametros", BindingFlags.NonPublic | BindingFlags.Static)
                 .Invoke(null, new object[] { comando, new PK_ContratoBO { Pk_Co_Cont = "CQUIN01" }, 2, true });
             Assert.Equal("CQUIN01", comando.Parameters["@sCo_Cont"].Value);
+
+            // A value table's key sends its code to the select and to the delete.
+            foreach (int operacion in new[] { 2, 8 })
+            {
+                SqlCommand tabla = new SqlCommand("pSeleccionarTabla");
+                typeof(DataEstatica).GetMethod("AgregarParametros", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { tabla, new PK_ValorBO { Pk_Co_Tabla = "SUELDOS" }, operacion, true });
+                Assert.Equal("SUELDOS", tabla.Parameters[operacion == 2 ? "@sCo_Tabla" : "@sCo_TablaOri"].Value);
+            }
         }
 
         [Fact]

@@ -69,7 +69,7 @@ namespace Drarara.Nomina.BusinessObject
         /// </summary>        
         [DatabaseColumn("Cod_Emp", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Select)]
         [DatabaseColumn("Cod_EmpOri", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = (int)CRUD.Delete)]
-        [DatabaseColumn("TrabajadorClave2", ColumnDomain.Char, Size = 12, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
+        [DatabaseColumn("TrabajadorClave2", ColumnDomain.Char, Size = 17, IsPk = true, CRUD = DatabaseTableATR.ProximoCodigo)]
         public string Pk_Cod_Emp
         {
             // Goes out as Cod_Emp on select, as Cod_EmpOri on delete and as TrabajadorClave2

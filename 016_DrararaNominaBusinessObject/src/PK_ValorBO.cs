@@ -46,6 +46,9 @@ namespace Drarara.Nomina.BusinessObject
         /// Obtiene o establece la propiedad pk_co_tabla
         /// </summary>        
         /// <remarks/>
+        [DatabaseTableATR.DatabaseColumn("CampoClave1", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = 16)]
+        [DatabaseTableATR.DatabaseColumn("Co_Tabla", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = 2)]
+        [DatabaseTableATR.DatabaseColumn("Co_TablaOri", DatabaseTableATR.ColumnDomain.VarChar, Size = 20, IsPk = true, CRUD = 8)]
         public string Pk_Co_Tabla
         {
             get
