@@ -564,7 +564,6 @@ namespace Drarara.Base.Data
                     {
                         cmd.Parameters.AddWithValue("@codGrupoReporte", codGrupoReporte);
                         cmd.Parameters.AddWithValue("@codProducto", codProducto);
-                        cmd.Parameters.AddWithValue("@filtro", filtro);
                         using (SqlDataAdapter sqlAdaptador = new SqlDataAdapter { SelectCommand = cmd })
                         using (DataSet ds = new DataSet())
                         {
@@ -604,7 +603,6 @@ namespace Drarara.Base.Data
                     {
                         cmd.Parameters.AddWithValue("@codGrupoReporte", codGrupoReporte);
                         cmd.Parameters.AddWithValue("@codProducto", codProducto);
-                        cmd.Parameters.AddWithValue("@filtro", filtro);
                         using (SqlDataAdapter sqlAdaptador = new SqlDataAdapter { SelectCommand = cmd })
                         using (DataSet ds = new DataSet())
                         {
