@@ -215,19 +215,18 @@ namespace Drarara.Tests
         public void LaLecturaDelContratoEnviaSuCodigo()
         {
             // The parameters DataEstatica.ObtenerObjeto gives pSeleccionarContrato for the key.
+            MethodInfo agregarParametros = typeof(DataEstatica).GetMethod("AgregarParametros", BindingFlags.NonPublic | BindingFlags.Static);
             SqlCommand comando = new SqlCommand("pSeleccionarContrato");
-            typeof(DataEstatica).GetMethod("AgregarParametros", BindingFlags.NonPublic | BindingFlags.Static)
-                .Invoke(null, new object[] { comando, new PK_ContratoBO { Pk_Co_Cont = "CQUIN01" }, 2, true });
+            agregarParametros.Invoke(null, new object[] { comando, new PK_ContratoBO { Pk_Co_Cont = "CQUIN01" }, 2, true });
             Assert.Equal("CQUIN01", comando.Parameters["@sCo_Cont"].Value);
 
             // A value table's key sends its code to the select and to the delete.
-            foreach (int operacion in new[] { 2, 8 })
-            {
-                SqlCommand tabla = new SqlCommand("pSeleccionarTabla");
-                typeof(DataEstatica).GetMethod("AgregarParametros", BindingFlags.NonPublic | BindingFlags.Static)
-                    .Invoke(null, new object[] { tabla, new PK_ValorBO { Pk_Co_Tabla = "SUELDOS" }, operacion, true });
-                Assert.Equal("SUELDOS", tabla.Parameters[operacion == 2 ? "@sCo_Tabla" : "@sCo_TablaOri"].Value);
-            }
+            SqlCommand tabla = new SqlCommand("pSeleccionarTabla");
+            PK_ValorBO clave = new PK_ValorBO { Pk_Co_Tabla = "SUELDOS" };
+            agregarParametros.Invoke(null, new object[] { tabla, clave, 2, true });
+            agregarParametros.Invoke(null, new object[] { tabla, clave, 8, true });
+            Assert.Equal("SUELDOS", tabla.Parameters["@sCo_Tabla"].Value);
+            Assert.Equal("SUELDOS", tabla.Parameters["@sCo_TablaOri"].Value);
         }
 
         [Fact]
