@@ -85,7 +85,7 @@ namespace Drarara.Tests
         }
 
         [Fact]
-        public void HassarEnviaLaCantidadConTresDecimalesYNumeraCadaFacturaCerrada()
+        public void HassarEnviaLaCantidadConTresDecimalesYNumeraCadaFacturaYDevolucionCerrada()
         {
             Hassar impresora = new Hassar("COM1");
             Assert.True(impresora.RenglonesFactura("12", 2.5m, 10.25m, "Harina PAN", "001", 0m));
@@ -98,6 +98,9 @@ namespace Drarara.Tests
             Assert.True(impresora.EncabezadoFactura("Cliente", "J-123", "", "", "F002"));
             Assert.Equal(1, impresora.CierreFacturaFinal(ref fact, ref serial, ref numZ, 2, "", "", "", "", "", "", "", "", "1", "0", 25.62m));
             Assert.Equal(primera + 1, int.Parse(fact));
+            Assert.True(impresora.EncabezadoDevolucion("Cliente", "J-123", "", "", "F002", "01/02/202610:00", "1", "D001"));
+            Assert.True(impresora.CierreDevolucion(ref fact, ref serial, ref numZ, 2, "", "", "", "", "", "", "", "", "1", "0"));
+            Assert.Equal(primera + 2, int.Parse(fact));
         }
 
         [Fact]

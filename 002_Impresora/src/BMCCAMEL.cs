@@ -41,8 +41,8 @@ namespace Impresora
 
         /// <summary>
         /// Closes the invoice, then reads the status upload from nombre.txt to return the invoice
-        /// number, the next Z number and the serial. Always returns 1, whatever the printer
-        /// answered.
+        /// number, the next Z number and the serial. Returns 0 when the printer rejects the command,
+        /// else 1.
         /// </summary>
         public override int CierreFacturaFinal(ref string fact_num, ref string serial, ref string NumZ, int tipo, string telef, string direc, string vendedor, string turno, string num_fac, string caja, string sucursal, string cajero, string totalItems, string vuelto, decimal totalPag)
         {
@@ -58,6 +58,7 @@ namespace Impresora
             else lcadena = "101";
 
             iRet = FPtest.FPctrl.SendCmd(ref status, ref error, lcadena);
+            if (iRet != 1) return 0;
             // The upload writes the printer status to nombre.txt in the working directory, one
             // field per line, and the reads below depend on that line order.
             iRet = FPtest.FPctrl.UploadReportCmd(ref status, ref error, "S1", "nombre.txt");
@@ -83,11 +84,11 @@ namespace Impresora
                     linea = reader.ReadLine();
                 }
 
-                // Next Z number. For example, "0123" becomes 124, so DN is "0000124"; Remove(1, 3)
-                // keeps "0" + "124" = "0124". Convert.ToInt16 throws if the line is empty or not
+                // Next Z number in four digits. For example, "0123" becomes 124, so DN is "0000124";
+                // Remove(0, 3) keeps "0124", and 1000 keeps "1000". Convert.ToInt16 throws if the line is empty or not
                 // numeric, or above 32767.
                 DN = "0000" + (Convert.ToInt16(linea) + 1);
-                NumZ = DN.Remove(1, DN.Length - 4);
+                NumZ = DN.Remove(0, DN.Length - 4);
 
                 for (int i = 1; i <= 3; i++)
                 {
@@ -113,7 +114,7 @@ namespace Impresora
                 }
 
                 DN = "0000" + (Convert.ToInt16(linea) + 1);
-                NumZ = DN.Remove(1, DN.Length - 4);
+                NumZ = DN.Remove(0, DN.Length - 4);
 
                 for (int i = 1; i <= 3; i++)
                 {

@@ -162,8 +162,8 @@ namespace Impresora
 
         /// <summary>
         /// Sends "3", then the payment "f01000000000000", then uploads status. The invoice is read
-        /// from columns 20–27 and the serial from columns 65–74 of line 1. NumZ is not set. Always
-        /// returns 1.
+        /// from columns 20–27 and the serial from columns 65–74 of line 1. NumZ is not set. Returns
+        /// 0 when the printer rejects the payment, else 1.
         /// </summary>
         public override int CierreFacturaFinal(ref string fact_num, ref string serial, ref string NumZ, int tipo, string telef, string direc, string vendedor, string turno, string num_fac, string caja, string sucursal, string cajero, string totalItems, string vuelto, decimal totalPag)
         {
@@ -172,6 +172,7 @@ namespace Impresora
 
             lcadena = "f01000000000000";
             port_status = Mi_Enlace.SendCmd(lcadena);
+            if (!port_status) return 0;
 
             port_status = Mi_Enlace.UploadReportCmd("S1", "nombre.txt");
             if (!port_status)

@@ -198,6 +198,8 @@ namespace Impresora
             // This command closes the document after the trailing comment lines are printed.
             coment = "E" + lcar + "E";
             cerrar = MandaPaqueteFiscal(lhandler, coment);
+            if (cerrar != 0)
+                return 0;
             fact_num = this.UltimaFactura();
             return 1;
         }
@@ -207,8 +209,6 @@ namespace Impresora
         #region Impresión Devolución
         public override bool CierreDevolucion(ref string fact_num, ref string serial, ref string NumZ, int tipo, string telef, string direc, string vendedor, string turno, string num_fac, string caja, string sucursal, string cajero, string totalItems,string vuelto)
         {
-            // Here the invoice number is read before the closing, unlike the invoice path.
-            fact_num = this.UltimaFactura();
             serial = this.SerialImpre();
             NumZ = this.UltimoZ();
             direc = "Direc: " + direc;
@@ -233,6 +233,8 @@ namespace Impresora
             cerrar = MandaPaqueteFiscal(lhandler, coment);
             coment = "E" + lcar + "E";
             cerrar = MandaPaqueteFiscal(lhandler, coment);
+            // Read after the closing, as in the invoice path, so it is the return just closed.
+            fact_num = this.UltimaFactura();
             return true;
  
         }
