@@ -323,6 +323,8 @@ namespace Drarara.Tests
             var movimiento = new ConcBancariaRenglonBO { Pk_Co_Auto_Con = "CA1", Pk_Mov_Num = "M-1234567" };
             var llave = new PKConcBancariaRenglonBO(movimiento);
             Assert.Equal("M-1234567", llave.Pk_Mov_Num);
+            Guid renglon = Guid.NewGuid();
+            Assert.Equal(renglon, new LoteSalidaRenglonBO(new PKLoteSalidaRenglonBO { Pk_RowGuid_Reng = renglon }).Pk_RowGuid_Reng);
         }
 
         [Fact]

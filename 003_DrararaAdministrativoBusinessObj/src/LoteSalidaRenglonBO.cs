@@ -57,11 +57,12 @@ namespace Drarara.Administrativo.BusinessObjects
         /// <param name="objPKLoteSalidaRenglonBO">Referencia con la clave primaria del renglon </param>
         public LoteSalidaRenglonBO(IPKLoteSalidaRenglonBO objPKLoteSalidaRenglonBO)
         {
-            // Sets the same defaults as the default constructor. The key object passed in is not
-            // read here, so the line's key stays at Guid.Empty.
+            // Sets the same defaults as the default constructor, then copies the key values from
+            // the key object.
             Numero_Lote = string.Empty;
             Precio = 0;
             Cantidad = 0;
+            this.ActualizarObjetoBaseDesdeObjeto<IPKLoteSalidaRenglonBO>(objPKLoteSalidaRenglonBO);
         }
         #endregion
 
