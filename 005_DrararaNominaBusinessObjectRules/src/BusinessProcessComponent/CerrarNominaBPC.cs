@@ -665,6 +665,12 @@ namespace Drarara.Nomina.BusinessObjectRules.BusinessProcessComponent
                             var dtFecha = new DateTime(Convert.ToInt32(dsFecha.Tables[0].Rows[0]["anho"]), Convert.ToInt32(dsFecha.Tables[0].Rows[0]["mes"]), Convert.ToInt32(dsFecha.Tables[0].Rows[0]["dia"]));
                             dtFecha_Hasta = dtFecha.AddDays(-1);
                         }
+                        else
+                        {
+                            // With no generated payroll on the closing date, Fec_Ult returns to
+                            // the previous period date, as for the other contracts.
+                            dtFecha_Hasta = (DateTime)objContrato.Fec_Ant;
+                        }
                         
                     }
                     else
