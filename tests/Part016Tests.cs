@@ -96,6 +96,12 @@ namespace Drarara.Tests
         }
 
         [Fact]
+        public void ContratoQuincenalQueEmpiezaEl31CierraEl15()
+        {
+            Assert.Equal(new DateTime(2014, 2, 15), ContratoBO.GenerarFechaSiguiente(2, new DateTime(2014, 1, 31), new DateTime(2014, 2, 10)));
+        }
+
+        [Fact]
         public void ContabilizacionLlevaHastaAlFinDelMesDeDesde()
         {
             ContabilizacionBO contabilizacion = new ContabilizacionBO();

@@ -429,10 +429,10 @@ namespace Drarara.Nomina.BusinessObject
                     else
                     {
                         //se toma como base el dia de la fecha inicio y el dia de la quincena siguiente
-                        DateTime finicEval = new DateTime(fechaInicio.Year, 4, fechaInicio.Day);
+                        DateTime finicEval = new DateTime(fechaInicio.Year, 4, Math.Min(fechaInicio.Day, 30));
                         // April is used as a fixed 30-day month to pair the start day with its
-                        // half-month partner. Start day 10 pairs with 25, and start day 20 wraps
-                        // to 5.
+                        // half-month partner. Start day 10 pairs with 25, start day 20 wraps
+                        // to 5, and start day 31 counts as 30, so it pairs with 15.
                         DateTime finicEvalQuincena = new DateTime(finicEval.Year, finicEval.Month, finicEval.AddDays(15).Day);
                         int diaInicio = finicEval.Day;
                         int diaQuincena = finicEvalQuincena.Day;
@@ -582,7 +582,7 @@ namespace Drarara.Nomina.BusinessObject
                     else
                     {
                         //se toma como base el dia de la quincena siguiente a la fecha inicio
-                        DateTime finicEval = new DateTime(fechaInicio.Year, 4, fechaInicio.Day);
+                        DateTime finicEval = new DateTime(fechaInicio.Year, 4, Math.Min(fechaInicio.Day, 30));
                         DateTime finicEvalQuincena = new DateTime(finicEval.Year, finicEval.Month, finicEval.AddDays(15).Day);
                         // Year and month come from the start plus 15 days, and the day comes from
                         // the April pairing. For example, a start of 2014-01-10 gives 2014-01-25.
