@@ -84,9 +84,9 @@ namespace Impresora
                     linea = reader.ReadLine();
                 }
 
-                // Next Z number in four digits. For example, "0123" becomes 124, so DN is "0000124";
-                // Remove(0, 3) keeps "0124", and 1000 keeps "1000". Convert.ToInt16 throws if the line is empty or not
-                // numeric, or above 32767.
+                // Next Z number in four digits. For example, "0123" becomes 124, so DN is "0000124"
+                // and Remove(0, 3) keeps "0124"; a next Z of 1000 keeps "1000". Convert.ToInt16
+                // throws if the line is empty or not numeric, or above 32767.
                 DN = "0000" + (Convert.ToInt16(linea) + 1);
                 NumZ = DN.Remove(0, DN.Length - 4);
 
